@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+using Microsoft.Win32;
+using DatabaseManager;  //DLL
+using DatabaseUnitsNameSpace;   //Interface within Units
+using CustomMessageBox; //Interface within CommonUtilities
+using BeamManager;  //PageLayoutManagement.cs
+using Parameters;
+using ComboHelp;
+using AboutBoxWood;
+using ExtensionMethods;
+using DesignCalcsServices;
+using ArrayClasses;
+using BeamResult;
+using FunctionsImplementation;
+using CommonUtilities;
+using ConstantsNameSpace;
+using Configuration;
+using PageLayoutManagement;
+using SectionProperties;
+
+namespace Beam
+{
+    public partial class Beam : Form
+    {
+
+        /// <summary>
+        /// Both paths are worked out once, when the type is first used. CommonApplicationData is
+        /// one folder shared by every user, so anything stored there is the same for all accounts.
+        /// </summary>
+        private static string direcCommon = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+        private static string appPath = Path.GetDirectoryName(Application.ExecutablePath);
+    }
+}

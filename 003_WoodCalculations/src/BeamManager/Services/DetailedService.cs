@@ -1,0 +1,9 @@
+namespace BeamManager.Services
+{
+    public partial class DetailedService
+    {
+        public DetailedService()
+        {
+        }
+    }
+}

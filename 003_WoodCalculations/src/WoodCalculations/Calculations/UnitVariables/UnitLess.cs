@@ -1,0 +1,14 @@
+namespace WoodCalculations.Calculations.UnitVariables
+{
+	/// <summary>
+	/// Wraps a dimensionless value, so it needs no conversion and no unit switch.
+	/// </summary>
+	public class UnitLess : UnitVariables
+	{
+		public double val;
+		public UnitLess(double val)
+		{
+			this.val = val;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using WoodCalculations.WoodBeamDesign;
+using WoodCalculations.TimberProperties.NDS;
+
+
+namespace WoodCalculations.Calculations.WoodBeamAnalysis
+{
+    /// <summary>
+    /// Entry point for beam analysis. runAnalysis currently performs no work.
+    /// </summary>
+    public class Analysis
+    {
+        public void runAnalysis()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using WoodCalculations.Calculations.UnitVariables;
+
+namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
+{
+    /// <summary>
+    /// 4.1.4 Visually Graded
+    /// </summary>
+    public class SawnLumberTable4C : SawnLumber
+    {
+        /// <summary>
+        /// The Fb field and the Ft, Fv, FcPerpToGrain, Fc, E and Emin properties hide the inherited
+        /// members, so callers typed as SawnLumber read the base values instead.
+        /// </summary>
+        public Stress Fb;
+        public Density GSpecificGravity;
+
+        #region Properties
+
+        public string TableNumber { get; }
+        public string Description { get; }
+
+        public new Stress Ft { get; }
+        public new Stress Fv { get; }
+        public new Stress FcPerpToGrain { get; }
+        public new Stress Fc { get; }
+        public new ModulusOfElasticity E { get; }
+        public new ModulusOfElasticity Emin { get; }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,140 @@
+using System.Collections.Generic;
+using WoodCalculations.Calculations.UnitVariables;
+using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
+using System.Linq;
+
+namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
+{
+    public class StructuralGluedLaminatedTimberTable5B : StructuralGluedLaminatedTimber
+    {
+		#region Properties
+
+		public string TableNumber { get; }
+
+		public string Description { get; }
+
+		public string CombinationSymbol { get; }
+
+		public Stress FtTwoOrMoreLams { get; }
+
+		public Stress FbxTwoLamsTo15InchDeep;
+
+		public Stress Fvx { get; }
+
+		public Stress Fvy { get; }
+
+		public Stress FcxPerpToGrain { get; }
+
+		public Stress FcFourOrMoreLams { get; }
+
+		public Stress FcTwoOrThreeLams { get; }
+
+		public ModulusOfElasticity EAxial { get; }
+
+		public ModulusOfElasticity EAxial95 { get; }
+
+		public ModulusOfElasticity EAxialMin { get; }
+
+		public Stress FbyFourOrMoreLams;
+
+		public Stress FbyThreeLams;
+
+		public Stress FbyTwoLams;
+
+		public Stress FbyNegative;
+
+		public Density GSpecificGravity;
+
+		#endregion
+
+		#region GetNDSSupplement(CalcType calcType, params object[] args)
+
+		/// <summary>
+		/// Only a moisture content above 16% applies a table value; every other condition returns a
+		/// factor of 1 with no lookup.
+		/// </summary>
+		public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
+		{
+			var cmTable5B = GetCmTable5B();
+			if (cmConditions == CmConditions.MCgreaterThan16Percent)
+			{
+				// An item missing from the table gives null through FirstOrDefault, so callers
+				// must handle a null result before reading unitVal.
+				var getCm = cmTable5B.Where(x => x.cmItems == cmItems).Select(x => x.returnVal).FirstOrDefault();
+				return getCm;
+			}
+			else
+			{
+				// This branch cites Table 4A although the class holds Table 5B values; keep the
+				// citation text as it stands unless the source reference changes.
+				return new WoodCodeReturn("NDS Supplement, Table 4A", new UnitLess(1), "Moisture content < 16%");
+			}
+		}
+
+		/// <summary>
+		/// The list is rebuilt on every call, so each result is a fresh WoodCodeReturn that a
+		/// caller can change without affecting later lookups.
+		/// </summary>
+		private List<(CmItems cmItems, WoodCodeReturn returnVal)> GetCmTable5B()
+		{
+			var cmTable5B = new List<(CmItems cmItems, WoodCodeReturn returnVal)>();
+			cmTable5B.Add((cmItems: CmItems.Fb, returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(0.8), "Moisture content is more than 16% for an extended time.")));
+			cmTable5B.Add((cmItems: CmItems.Ft, returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(0.8), "Moisture content is more than 16% for an extended time.")));
+			cmTable5B.Add((cmItems: CmItems.Fv, returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(0.875), "Moisture content is more than 16% for an extended time.")));
+			cmTable5B.Add((cmItems: CmItems.Fcp, returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(0.53), "Moisture content is more than 16% for an extended time.")));
+			cmTable5B.Add((cmItems: CmItems.Fc, returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(0.73), "Moisture content is more than 16% for an extended time.")));
+			cmTable5B.Add((cmItems: CmItems.E_Emin, returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(0.833), "Moisture content is more than 16% for an extended time.")));
+
+			return cmTable5B;
+		}
+
+		/// <summary>
+		/// The flat argument is never read; the factor depends only on the width b.
+		/// </summary>
+		public override WoodCodeReturn GetCfu(Length b, bool flat)
+		{
+			var cfuTable5A = GetCfuTable5B();
+			// The match uses Length equality, so a width that is not exactly one of the listed
+			// sizes, such as 5.0 inch against 5.125, returns null.
+			var getCfu = cfuTable5A.Where(x => x.b == b).Select(x => x.returnVal).FirstOrDefault();
+			return getCfu;
+		}
+
+		/// <summary>
+		/// Pairs with close widths share a factor: 10.75 and 10.5 inch give 1.1, 8.75 and 8.5 give
+		/// 1.4, 5.125 and 5 give 1.1, and 3.125 and 3 give 1.16.
+		/// </summary>
+		private List<(Length b, WoodCodeReturn returnVal)> GetCfuTable5B()
+		{
+			var cfuTable5 = new List<(Length b, WoodCodeReturn returnVal)>();
+			cfuTable5.Add((b: new Length(10.75, LengthUnit.inch),
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))));
+			cfuTable5.Add((b: new Length(10.5, LengthUnit.inch), returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(1.1))));
+			cfuTable5.Add((b: new Length(8.75, LengthUnit.inch),
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.4))));
+			cfuTable5.Add((b: new Length(8.5, LengthUnit.inch), returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(1.4))));
+			cfuTable5.Add((b: new Length(6.75, LengthUnit.inch),
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.7))));
+			cfuTable5.Add((b: new Length(5.125, LengthUnit.inch),
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))));
+			cfuTable5.Add((b: new Length(5, LengthUnit.inch), returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(1.1))));
+			cfuTable5.Add((b: new Length(3.125, LengthUnit.inch),
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.16))));
+			cfuTable5.Add((b: new Length(3, LengthUnit.inch), returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
+				new UnitLess(1.16))));
+			cfuTable5.Add((b: new Length(2.5, LengthUnit.inch),
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.19))));
+			return cfuTable5;
+		}
+		#endregion GetNDSSupplement(CalcType calcType, params object[] args)
+	}
+}

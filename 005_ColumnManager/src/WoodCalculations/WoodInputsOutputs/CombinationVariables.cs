@@ -1,0 +1,33 @@
+using WoodCalculations.Calculations;
+using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
+using ColumnManager.Models;
+
+namespace WoodCalculations.WoodInputsOutputs
+{
+    /// <summary>
+    /// Copies the combination settings from the column model; the arrays are shared with it, not
+    /// copied.
+    /// </summary>
+    public class CombinationVariables
+    {
+        internal string F1 { get; set; }
+        internal double[,] serviceFactors_UserDefined { get; set; }
+        internal double[,] factoredFactors_UserDefined { get; set; }
+        public string[] Combo { get; set; }
+        public string[] ComboService { get; set; }
+
+        /// <summary>
+        /// The model's CombinationsVariables must not be null, or the first property read throws.
+        /// </summary>
+        public CombinationVariables(ColumnModel _columnModel)
+        {
+            CombinationsVariables combinationsVariables = _columnModel.CombinationsVariables;
+
+            F1 = combinationsVariables.F1;
+            serviceFactors_UserDefined = combinationsVariables.ServiceFactors_UserDefined;
+            factoredFactors_UserDefined = combinationsVariables.FactoredFactors_UserDefined;
+            Combo = combinationsVariables.Combo;
+            ComboService = combinationsVariables.ComboService;
+        }
+    }
+}

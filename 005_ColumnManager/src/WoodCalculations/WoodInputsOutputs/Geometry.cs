@@ -1,0 +1,61 @@
+using WoodCalculations.Calculations.UnitVariables;
+using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
+using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
+
+namespace WoodCalculations.WoodInputsOutputs
+{
+    public class Geometry
+    {
+        //column//
+        public string ColumnType { get; set; } = "Sawn";//Check cd and other factor calculations
+        #region For DEsignSize = 1
+        /// <summary>
+        /// "y" means custom dimensions with no species or nominal size; this is compared against
+        /// the exact string "n" elsewhere.
+        /// </summary>
+        public string SizeUserDefined { get; set; } = "n"; // y or n, if it's y it wont have species or nominal size
+        #endregion
+        public string SpeciesRegion { get; set; } = "Southern Pine";
+        public string NominalSize { get; set; } = "2x4"; //Depth = 2*.75=1.5
+        public double ColumnWidth { get; set; }
+        public double ColumnHeight { get; set; }
+        public double ColumnLength { get; set; }//of total beam assembly
+        public Length SpanLength { get; set; }//of total beam assembly
+        /// <summary>
+        /// Effective length factors; 1 means the member is treated as pinned at both ends.
+        /// </summary>
+        public double Kx { get; set; } = 1;
+        public double Ky { get; set; } = 1; //braced length L/d < 50
+        public string Sway_X { get; set; } = "n";//y or n//lb,lx,ly
+        /// <summary>
+        /// These section defaults are not derived from the size fields and are not updated by the
+        /// constructor.
+        /// </summary>
+        public double Area { get; set; } = 25.38;
+        public double Ix { get; set; } = 111.10;
+        public double Sx { get; set; } = 30.66;
+        public double Iy { get; set; } = 25.90;
+        public double Sy { get; set; } = 14.80;
+        public string BracingStatus { get; set; }
+        public Length BracingSpacing { get; set; }
+        public Ch3cLConditions3332 ch3CLConditions3332 { get; set; }
+        public Ch3cLConditions3333 ch3CLConditions3333 { get; set; }
+
+        /// <summary>
+        /// Only SpanLength and BracingStatus are set from the model; other members keep their
+        /// defaults.
+        /// </summary>
+        public Geometry(ColumnManager.Models.ColumnModel _columnModel)
+        {
+            ColumnManager.Models.Geometry geometry = _columnModel.Geometry;
+            // Neither UnitVariables instance is used after construction, but building them still
+            // runs their constructors.
+            UnitVariables unitVariables = new UnitVariables(_columnModel, false);
+            UnitVariables unitVariablesBearing = new UnitVariables(_columnModel, true);
+
+            //column//
+            SpanLength = new Length(_columnModel.Geometry.ColumnLength, LengthUnit.ft);
+            BracingStatus = geometry.BracingStatus;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using ColumnManager.Models;
+
+namespace WoodCalculations.WoodInputsOutputs
+{
+    /// <summary>
+    /// Built from the model but currently holds no values.
+    /// </summary>
+    public class OutputVariables
+    {
+        public OutputVariables(ColumnModel _columnModel)
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using CommonUtilities.UnitsOfMeasurement;
+using Material;
+using ShearWallManager;
+using Shapes;
+using System.Security.Policy;
+using WoodCalculations.WoodBeamDesign.WoodMaterial;
+using WoodCalculations.WoodInputsOutputs;
+using WoodInputsOutputs;
+
+namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
+{
+    public class Ch7PrefabricatedWoodIJoists
+    {
+        /// <summary>
+        /// The manager argument is neither stored nor read, so constructing this class has no
+        /// effect on shared wood design inputs or outputs.
+        /// </summary>
+        public Ch7PrefabricatedWoodIJoists(WoodIOManager woodIOManager)
+        {
+        }
+    }
+}
