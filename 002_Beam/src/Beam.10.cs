@@ -8,7 +8,6 @@ using BeamManager.Models;
 using DatabaseManager;
 using CustomMessageBox;
 using ExtensionMethods;
-using Units;
 using AboutBoxWood;
 
 namespace Beam

@@ -1,18 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Print_Preview;
 using AboutBoxWood;
 using Beam;
 using System.Diagnostics.SymbolStore;
 using System.Linq;
-using BeamManager.Library.Engine;
 using _beamModel = BeamManager.Library.Engine.BeamModel;
-using BeamManager.Library.Engine.Segment;
 using _beamResult = BeamManager.Library.Engine.BeamResult;
-using UnitsNet.Units;
-using UnitsNet;
-using DatabaseManager.Library; 
 
 namespace Beam
 {

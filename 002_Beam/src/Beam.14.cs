@@ -8,7 +8,6 @@ namespace Beam
   using System.Linq;
   using CustomMessageBox;
   using ExtensionMethods.Parsing;
-  using Units;
 
   public partial class Beam
   {

@@ -4,7 +4,6 @@ namespace Beam
     using System.Globalization;
     using System.Windows.Forms;
     using BeamManager;
-    using BeamManager.DataSource;
     using BeamManager.Models;
 
     public partial class Beam : Form

@@ -1,14 +1,9 @@
 using System;
 using System.Globalization;
 using System.Windows.Forms;
-using Beam.BeamUIManager;
 using BeamManager.Models;
-using BeamManager.Results;
-using BeamManager.UIManager;
-using BeamManager.Utility;
 using CommonUtilities;
 using DatabaseManager;
-using DatabaseService;
 using Loads = BeamManager.Results.Loads;
 
 namespace Beam

@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using BeamManager;
 using BeamManager.Models;
-using BeamManager.Units;
 using CustomMessageBox;
-using BeamManager.Calculations;
-using BeamManager.Controllers;
-using Print_Preview;
-using Units;
 using ExtensionMethods;
 using System.Globalization;
 

@@ -5,10 +5,7 @@ using DatabaseManager;
 using DatabaseManager.Models;
 using CustomMessageBox;
 using BeamManager;
-using BeamManager.Classes;
 using static ExtensionMethods.Parsing.StringToDouble;
-using BeamManager.ViewModel;
-using BeamManager.Classes.RoundingPrecision;
 using AboutBoxWood;
 
 namespace Beam

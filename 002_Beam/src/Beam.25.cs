@@ -4,22 +4,11 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Microsoft.Win32;
 using DatabaseManager;  //DLL
-using DatabaseUnitsNameSpace;   //Interface within Units
 using CustomMessageBox; //Interface within CommonUtilities
 using BeamManager;  //PageLayoutManagement.cs
-using Parameters;
-using ComboHelp;
 using AboutBoxWood;
 using ExtensionMethods;
-using DesignCalcsServices;
-using ArrayClasses;
-using BeamResult;
-using FunctionsImplementation;
 using CommonUtilities;
-using ConstantsNameSpace;
-using Configuration;
-using PageLayoutManagement;
-using SectionProperties;
 
 namespace Beam
 {

@@ -4,12 +4,9 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using Beam_Design.Classes;
 using BeamManager;
 using DatabaseManager;
-using Units;
 using CommonUtilities;
-using Print_Preview;
 using ExtensionMethods.Parsing;
 using System.Globalization;
 

@@ -10,22 +10,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 using WoodCalculations;
-using WoodCalculations.StructuralWoodDesign;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.CSA086;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.nds5;
-using WoodCalculations.WoodColumnDesign.WoodBuildingCodes.NDS;
-using Units;
-using BeamSnowLoad;
 
 using WoodCalculations.Calculations.UnitVariables;
-using DowelValues;
-using ResultLibrary.Containers;
-using ResultLibrary.Enumerations.Design;
-using CommonUtilities.Environment;
 using Number = System.Double;
-using ResultLibrary.Containers.Design.Stability;
-using ResultLibrary.Containers.Design;
 
 namespace Beam
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BeamManager.Manager;
 using BeamManager.Models;
 using DatabaseManager.Models;
 

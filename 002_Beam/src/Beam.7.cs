@@ -1,18 +1,11 @@
-using BeamManager.Enums;
-using BeamManager.Export;
 using BeamManager.Models;
-using BeamManagerLT;
-using CombinationsNamespace;
-using CommonUtilitiesLT;
 using DatabaseManager.Models;
 using ExtensionMethods;
-using RtfPipe;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DataTable = System.Data.DataTable;
-using UnitsMathLibraryCS;
 
 namespace Beam
 {

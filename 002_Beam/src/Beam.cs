@@ -1,13 +1,10 @@
 namespace Beam
 {   
-    using BeamDBTableAdapters;
     using CommonUtilities;
-    using DBTableAdapters;
     using ExtensionMethods;
     using System.Drawing.Printing;
     using System.Security.Principal;
     using System.Windows.Forms;
-    using Units;
 
     public partial class Beam : System.Windows.Forms.Form
     {

@@ -4,8 +4,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 
-using Tools;
-using Combinations.Properties;
 
 namespace Combinations
 {

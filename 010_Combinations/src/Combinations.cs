@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ClosedXML.Excel;
 using Combinations;
-using EOR;
 
 namespace Combinations
 {

@@ -1,4 +1,3 @@
-using BSE_Offline_App;
 using System;
 using System.Globalization;
 using System.IO;

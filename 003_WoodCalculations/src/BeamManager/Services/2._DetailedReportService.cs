@@ -4,13 +4,9 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
 
-using BeamManager.Calculations;
 using BeamManager.Models;
 using BeamManager.Services;
-using BeamManager.Forms;
 
-using BeamManagerUI;
-using DesignCalculations;
 using WoodCalculations;
 using WoodCalculations.Calculations;
 using WoodCalculations.WoodBeamDesign;

@@ -1,10 +1,7 @@
 using System;
 using Analysis;
-using CommonUtilities.Models;
-using CommonUtilities.Services;
 using BeamManager;
 using BeamManager.Models;
-using BeamManager.Utilities;
 
 namespace BeamManager.Services
 {

@@ -1,11 +1,6 @@
 using Analysis;
 using Combinations;
-using LSDIServices;
-using PinServices;
-using SLDServices;
-using SLSServices;
 using System;
-using UDLServices;
 
 namespace BeamManager.Services
 {

@@ -1,5 +1,4 @@
 using BeamManager.Models;
-using CommonUtilities.Computing;
 using System.Drawing;
 using System.Drawing.Printing;
 

@@ -1,14 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using BeamManager.Forms;
-using BeamManager.Helpers;
 using System.Linq;
 using System.Windows.Forms;
-using BeamManager.Helpers.CoordinateCalculations;
-using BeamManager.Helpers.CoordinateCalculations.PointCollections;
 using BeamManager.Models;
-using BeamManager.Models.Geometry;
 using Beam = BeamManager.Helpers.Beams.Beam;
 using System.Drawing.Drawing2D;
 using Point = BeamManager.Helpers.CoordinateCalculations.Point;

@@ -1,15 +1,12 @@
 using Combinations;
 using BeamManager.Models;
-using CommonUtilities.Helpers;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using Analysis.GraphicsMethods;
 using System.Reflection;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using BeamManager.Views;
 
 
 namespace BeamManager.Services

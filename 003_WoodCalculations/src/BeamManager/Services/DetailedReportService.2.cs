@@ -1,17 +1,12 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using DialogManagers;
 using BeamManager.Models;
-using BeamManager.DialogForms;
 using Analysis;
 using WoodCalculations.WoodBeamDesign;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
 using WoodCalculations.Calculations;
-using WoodCalculations.WoodBeamDesign.WoodOutputs;
-using WoodCalculations.WoodBeamDesign.WoodLrfdFactorsClasses;
-using WoodCalculations.WoodBeamDesign.WoodAsdFactorsClasses;
 using RW = WoodCalculations.Calculations.UnitVariables;
 using Combos = Combinations.Combinations;
 using System.Text;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using BeamManager.Models;
-using CommonUtilities.Services;
 
 namespace BeamManager.Services
 {

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using BeamManager.Models;
-using CommonUtilities.ViewModels;
 
 namespace BeamManager.Services
 {

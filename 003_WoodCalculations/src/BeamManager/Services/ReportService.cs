@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using BeamManager.Models;
-using BeamManager.WoodCalculations.STandBMvalues;
 
 namespace BeamManager.Services
 {

@@ -1,4 +1,3 @@
-using CommonUtilities.DataIO;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeAbstract;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodDocuments;
 using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 using WoodCalculations.WoodInputsOutputs.SectionTypes;
 using System.Windows.Forms;
-using WindowAppJune28.WoodCalculations.Loads.AnalysisTypes;
 using WoodCalculations.WoodInputsOutputs;
 using WoodCalculations.Calculations.UnitVariables;
-using WoodCalculations.FormInputs.Ch3Inputs;
-using WoodCalculations.FormInputs.Ch4Inputs;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
-using WoodCalculations.FormInputs.Ch2Inputs;
 using Combinations;
 
 namespace WoodCalculations.Calculations

@@ -1,4 +1,3 @@
-using Analysis.Main;
 using WoodCalculations.Calculations.UnitVariables;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using WoodCalculations.WoodInputsOutputs;

@@ -1,4 +1,3 @@
-using BeamManager.WoodCalculations.Models;
 
 namespace ColumnManager.Models
 {

@@ -1,4 +1,3 @@
-using BeamManager.WoodCalculations.Models;
 using CommonUtilities;
 
 namespace ColumnManager.Models

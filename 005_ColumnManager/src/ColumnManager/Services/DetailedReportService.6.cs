@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Text;
 using ColumnManager.Models;
-using Super2d3dGraphLibrary.CrossSection.Manager;
-using Super2d3dGraphLibrary.Graphs.Manager;
 
 namespace ColumnManager.Services
 {

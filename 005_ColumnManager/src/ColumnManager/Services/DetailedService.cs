@@ -1,14 +1,3 @@
-using Shared.BusinessLogic;
-using Shared.Extensions;
-using Shared.Infrastruction.Models;
-using CommonUtilities.Modals;
-using SolutionWithDependencies.Flexuralmb;
-using static SolutionWithDependencies.Flexuralmb.Flexuralmb;
-using SolutionWithDependencies.ImpactRatio;
-using SolutionWithDependencies.Initials;
-using SolutionWithDependencies.MaterialProperties;
-using SolutionWithDependencies.SectionProperties;
-using SolutionWithDependencies.Shear;
 
 namespace ColumnManager.Services
 {

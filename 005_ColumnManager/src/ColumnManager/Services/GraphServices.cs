@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using Super2d3dGraphLibrary;
 
 namespace ColumnManager.Services
 {

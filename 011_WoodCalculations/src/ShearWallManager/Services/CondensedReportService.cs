@@ -1,4 +1,3 @@
-using Combinations.Combinations.Factors.ASCE;
 using DatabaseManager.Models;
 using ShearWallManager.Models;
 using System;

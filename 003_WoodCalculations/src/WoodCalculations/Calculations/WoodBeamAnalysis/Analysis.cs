@@ -1,5 +1,4 @@
 using WoodCalculations.WoodBeamDesign;
-using WoodCalculations.TimberProperties.NDS;
 
 
 namespace WoodCalculations.Calculations.WoodBeamAnalysis

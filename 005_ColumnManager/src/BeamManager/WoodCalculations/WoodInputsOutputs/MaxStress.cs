@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using WoodCalculations.Calculations;
-using WoodCalculations.Calculations.Factors.Original_Factors;
 using WoodCalculations.Calculations.UnitVariables;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using WoodCalculations.WoodInputsOutputs;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ColumnManager.Models;
-using CommonUtilities.Converters;
 using Combinations;
-using CommonUtilities.Config;
-using WoodCalculations.CsvUtilities;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using WoodCalculations.Calculations.UnitVariables;
 

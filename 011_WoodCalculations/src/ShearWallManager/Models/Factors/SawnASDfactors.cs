@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WoodCalculations.Calculations.UnitVariables;
-using WoodCalculations.WoodBeamDesign.EnumeratorsAndDictionaries;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
-using WoodCalculations.WoodInputsOutputs.CalculationParameters;
 using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 
 namespace ShearWallManager.Models.Factors

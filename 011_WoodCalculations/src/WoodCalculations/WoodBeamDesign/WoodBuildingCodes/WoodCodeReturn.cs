@@ -1,4 +1,3 @@
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.IBC;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
 using WoodCalculations.Calculations.UnitVariables;
 

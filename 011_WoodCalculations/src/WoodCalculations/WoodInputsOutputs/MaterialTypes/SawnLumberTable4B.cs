@@ -1,7 +1,5 @@
 using ShearWallManager.Models;
 using System.Collections.Generic;
-using WoodCalculations.WoodBeamDesign.DesignValues;
-using DatabaseManager.WoodDataTables;
 using System;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using System.Linq;

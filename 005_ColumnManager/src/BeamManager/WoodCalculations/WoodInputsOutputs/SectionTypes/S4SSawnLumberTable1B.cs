@@ -1,14 +1,9 @@
 using System;
-using BeamManager.EnumerationsNameSpace;
 using BeamManager.Models;
 using WoodCalculations.Calculations.UnitVariables;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.AllNDSTables.Ch4.Subclass;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.AllNDSTables.Table4;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.AllNDSTables.Ch4.EnumerationHelper;
 using ColumnManager.Models;
 using WoodCalculations.WoodInputsOutputs.SectionTypes;
 using static WoodCalculations.WoodInputsOutputs.SectionTypes.RectangularSection;
-using WoodCalculations.Calculations.LRFD_ASD_Values;
 
 namespace BeamManager.WoodCalculations.WoodInputsOutputs.SectionTypes
 {

@@ -1,11 +1,8 @@
 using WoodCalculations.Calculations.UnitVariables;
-using WoodCalculations.DatabaseManager;
-using Tools.Curves;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using static Tools.Curves.CenterCalculations;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 
 namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using WoodCalculations.Calculations.SectionProperties;
 using WoodCalculations.Calculations.UnitVariables;
-using WoodCalculations.Calculations.UnitVariables.UnitsConv;
-using WoodCalculations.Combinations;
 using WoodCalculations.WoodInputsOutputs;
 using WoodCalculations.WoodInputsOutputs.SectionTypes;
 

@@ -1,11 +1,6 @@
-using CommonUtilities.UnitsOfMeasurement;
-using Material;
 using ShearWallManager;
-using Shapes;
 using System.Security.Policy;
-using WoodCalculations.WoodBeamDesign.WoodMaterial;
 using WoodCalculations.WoodInputsOutputs;
-using WoodInputsOutputs;
 
 namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 {
