@@ -1,5 +1,7 @@
 // The suite's launcher (EntryPage) is missing from the first commit. This holds only what the
 // licence dialog calls, and a start that shows the dialog.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace EntryPage
 {
     using EntryPage.Properties;
@@ -14,7 +16,8 @@ namespace EntryPage
         private static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new LicenseSelectForm());
+            // A dialog: only ShowDialog closes it when OK or Cancel sets its DialogResult.
+            new LicenseSelectForm().ShowDialog();
         }
 
         /// <summary>
