@@ -13,10 +13,10 @@ namespace DatabaseManager.DataManagers
 	public class DataManager
 	{
 		/// <summary>
-		/// The database file must sit next to the entry executable, because the path is resolved
-		/// once, at type initialisation.
+		/// The database file must sit next to the entry executable (next to this library where there
+		/// is none, as under a test host), because the path is resolved once, at type initialisation.
 		/// </summary>
-		private static readonly string _connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\WoodDB.mdb;" + @"Jet OLEDB:Database Password=<DATABASE_PASSWORD>;";
+		private static readonly string _connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;" + @"Data Source=" + Path.GetDirectoryName(Assembly.GetEntryAssembly()?.Location ?? new Uri(typeof(DataManager).Assembly.CodeBase).LocalPath) + "\\WoodDB.mdb;" + @"Jet OLEDB:Database Password=<DATABASE_PASSWORD>;";
 
 		/// <summary>
 		/// One connection is shared by every query. Fill opens it when closed and closes it again
