@@ -10,7 +10,7 @@ namespace DatabaseManager.Models
 		/// </summary>
 		public string Name { get; set; } = "ALASKA CEDAR";
 		public string SpeciesCommercialGrade { get; set; } = "Select Structural";
-		public string SizeClassification { get; set; } = "Select Structural";
+		public string SizeClassification { get; set; } = "2\" & wider";
 		public double Fb { get; set; } = 1150;
 		public double Ft { get; set; } = 625;
 		public double Fv { get; set; } = 165;
