@@ -281,14 +281,6 @@ namespace Combinations
         private System.Windows.Forms.Label label39;
 
 
-        /// <summary>
-        /// Controls exist only after InitializeComponent, so nothing may touch a field before this
-        /// call. Combinations_Load runs later, when the form is first shown.
-        /// </summary>
-        public Combinations()
-        {
-            InitializeComponent();
-        }
         #endregion
 
         /// <summary>
