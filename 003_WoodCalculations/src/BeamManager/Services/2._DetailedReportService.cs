@@ -12,6 +12,7 @@ using WoodCalculations.Calculations;
 using WoodCalculations.WoodBeamDesign;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
+using UnitVariables = WoodCalculations.Calculations.UnitVariables;
 
 namespace BeamManager.Services
 {

@@ -4,9 +4,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using BeamManager.Models;
-using Beam = BeamManager.Helpers.Beams.Beam;
 using System.Drawing.Drawing2D;
-using Point = BeamManager.Helpers.CoordinateCalculations.Point;
 
 namespace BeamManager.Services
 {

@@ -11,6 +11,9 @@ using System.Windows.Forms;
 
 namespace BeamManager.Services
 {
+    // BeamManager.WoodCalculations would hide the WoodCalculations names this file spells out.
+    using WoodCalculations = global::WoodCalculations;
+
     public partial class CondensedService
     {
         /// <summary>

@@ -5,7 +5,7 @@ using BeamManager.Models;
 
 namespace BeamManager.Services
 {
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         /// <summary>
         /// Prints the applied-loads page. Every row is drawn at a fixed local position, and the

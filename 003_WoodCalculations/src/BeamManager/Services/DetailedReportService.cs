@@ -4,7 +4,7 @@ using BeamManager.Models;
 
 namespace BeamManager.Services
 {
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         /// <summary>
         /// Draws page 1 of the detailed report: geometry, supports, section properties and

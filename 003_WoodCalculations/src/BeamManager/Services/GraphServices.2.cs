@@ -7,7 +7,7 @@ namespace BeamManager.Services {
     /// for disposing it. No state is kept between calls, so every call draws the diagram from
     /// scratch.
     /// </summary>
-    public class GraphServices {
+    public partial class GraphServices {
         /// <summary>
         /// Draws a beam with left and right cantilevers and three spans on a 430 x 75 canvas. The
         /// supports sit at x = 45, 158, 271 and 384. That gives a left cantilever of 40 px, three

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace BeamManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// This draws the uniform load bars, then up to three trapezoidal variable loads above them

@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 
 namespace BeamManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
 
         /// <summary>

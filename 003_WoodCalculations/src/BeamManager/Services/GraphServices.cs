@@ -10,7 +10,7 @@ namespace BeamManager.Services
     /// image and the caller owns it, including disposing it. No inputs are taken, so each method
     /// always draws the same picture.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws a 160x120 beam-and-slab cross-section with width marks above it and a depth mark

@@ -4,7 +4,6 @@ using System.Linq;
 using Combinations;
 using WoodCalculations.Calculations;
 using WoodCalculations.Calculations.UnitVariables;
-using UnitValue = WoodCalculations.Calculations.UnitVariables.UnitValue;
 using System.ComponentModel.Design;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;

@@ -22,7 +22,7 @@ namespace WoodCalculations.Calculations
             Dictionary<Ch3DesignItems, WoodCodeReturn> ch3Code = woodIOManager.woodOutputs.returnCh3(woodIOManager.woodOutputs.Ch3, spanNum, combo);
 
             //Adds an additional check on Bending Moment = |M+| > |M-|
-            if (woodIOManager.material.materialType == MaterialType.SawLumberType)
+            if (woodIOManager.material.materialType == MaterialType.SawnLumberType)
             {
                 // Sawn lumber takes its adjusted design values (F'b, F'v, Fc-perp) from the
                 // Chapter 4 results for the same span and combo.

@@ -65,6 +65,7 @@ namespace WoodCalculations.Calculations
             temp.Add(Ch4DesignItems.cr, cr);
             temp.Add(Ch4DesignItems.cT, new WoodCodeReturn("4.3.11", cT, "Buckling Stiffness factor"));
             temp.Add(Ch4DesignItems.cb, cb);
+            var context = new SawnLumberContext { temp = temp, ch4 = ch4, cd = cd, ct = ct, ciFbFtFcFv = ciFbFtFcFv, cr = cr, ciFcPer = ciFcPer, cb = cb, ciEEmin = ciEEmin, cT = cT };
 
             // The match is an exact, case-sensitive string comparison. "lrfd" would fall through
             // both branches and leave out every material-specific factor.
@@ -108,7 +109,7 @@ namespace WoodCalculations.Calculations
                     // F'b without cL before cL can be found. The false and null arguments mean
                     // there is no separate flat use factor for E. That separate factor applies
                     // only to table 4D.
-                    loadCombination(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, null, false, null);
+                    ComboLrfd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, null, false, null, ref context);
 
                     // These are starting values only. setTable333AllConditions takes them by ref
                     // and may replace them for this span and combination.
@@ -147,8 +148,8 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cL, cL);
                     temp.Add(Ch4DesignItems.fbE, fbE);
 
-                    // recall loadCombination as CL was calculated and needed to find f'bE
-                    loadCombination(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, (UnitLess)cL.unitVal, false, null);
+                    // recall ComboLrfd as CL was calculated and needed to find f'bE
+                    ComboLrfd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, (UnitLess)cL.unitVal, false, null, ref context);
                 }
                 else if (woodIOManager.material is SawnLumberTable4B)
                 {
@@ -176,7 +177,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.lambda, lambda);
 
                     // First pass without cL, for the same reason as in the table 4A branch.
-                    loadCombination(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, null, false, null);
+                    ComboLrfd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, null, false, null, ref context);
 
                     var ch3ConditionD = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
                     var ch3VaribleD = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
@@ -205,7 +206,7 @@ namespace WoodCalculations.Calculations
 
                     // Second pass, now with the beam stability factor, so the adjusted bending
                     // value includes cL.
-                    loadCombination(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, (UnitLess)cl3.unitVal, false, null);
+                    ComboLrfd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)lambda.unitVal, (UnitLess)cl3.unitVal, false, null, ref context);
                 }
                 else if(woodIOManager.material is SawnLumberTable4D)
                 {
@@ -239,7 +240,7 @@ namespace WoodCalculations.Calculations
 
                     // true together with cfuE makes the E/Emin flat use factor apply. The 4A and
                     // 4B branches pass false and null, so their E values carry no flat use factor.
-                    loadCombination(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, (UnitLess)lambda.unitVal, null, true, (UnitLess)cfuE.unitVal);
+                    ComboLrfd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, (UnitLess)lambda.unitVal, null, true, (UnitLess)cfuE.unitVal, ref context);
 
                     var ch3ConditionD = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
                     var ch3VaribleD = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
@@ -266,13 +267,13 @@ namespace WoodCalculations.Calculations
 
                     // Second pass with cL. It keeps the same flat use arguments as the first pass,
                     // so the two passes differ only in cL.
-                    loadCombination(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, (UnitLess)lambda.unitVal, (UnitLess)cl3.unitVal, true, (UnitLess)cfuE.unitVal);
+                    ComboLrfd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, (UnitLess)lambda.unitVal, (UnitLess)cl3.unitVal, true, (UnitLess)cfuE.unitVal, ref context);
                 }
             }
             else if (woodIOManager.loads.DesignMethod.Equals("ASD"))
             {
                 // In this branch the time effect factor is neither added to the results nor passed
-                // to loadCombinationASD.
+                // to ComboAsd.
                 var lambda = ch4.GetTimeEffectFactor_4_3_16(combo);
 
                 if (woodIOManager.material is SawnLumberTable4A)
@@ -300,7 +301,7 @@ namespace WoodCalculations.Calculations
 
                     // ASD first pass, with cL given as null. It takes no time effect argument,
                     // unlike the LRFD call.
-                    loadCombinationASD(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, null, false, null);
+                    ComboAsd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, null, false, null, ref context);
 
                     var ch3ConditionD = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
                     var ch3VaribleD = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
@@ -329,8 +330,8 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cL, cl3);
                     temp.Add(Ch4DesignItems.fbE, fbE);
 
-                    // recall loadCombination as CL was calculated and needed to find f'bE
-                    loadCombinationASD(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)cl3.unitVal, false, null);
+                    // recall ComboAsd as CL was calculated and needed to find f'bE
+                    ComboAsd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)cl3.unitVal, false, null, ref context);
                 }
                 else if (woodIOManager.material is SawnLumberTable4B)
                 {
@@ -355,7 +356,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cfuFb, cfu);
 
                     // ASD first pass for table 4B, without cL.
-                    loadCombinationASD(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, null, false, null);
+                    ComboAsd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, null, false, null, ref context);
 
                     var ch3ConditionD = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
                     var ch3VaribleD = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
@@ -381,7 +382,7 @@ namespace WoodCalculations.Calculations
 
 
                     // ASD second pass for table 4B, now with cL.
-                    loadCombinationASD(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)cl3.unitVal, false, null);
+                    ComboAsd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfu.unitVal, (UnitLess)cl3.unitVal, false, null, ref context);
                 }
                 else if (woodIOManager.material is SawnLumberTable4D)
                 {
@@ -412,7 +413,7 @@ namespace WoodCalculations.Calculations
 
                     // ASD first pass for table 4D. The E flat use factor is switched on with true
                     // and cfuE.
-                    loadCombinationASD(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, null, true, (UnitLess)cfuE.unitVal);
+                    ComboAsd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, null, true, (UnitLess)cfuE.unitVal, ref context);
 
                     var ch3ConditionD = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
                     var ch3VaribleD = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
@@ -437,7 +438,7 @@ namespace WoodCalculations.Calculations
 
                     // ASD second pass for table 4D, with cL and the same flat use arguments as the
                     // first pass.
-                    loadCombinationASD(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, (UnitLess)cl3.unitVal, true, (UnitLess)cfuE.unitVal);
+                    ComboAsd(dFb, dFv, dFcPerpen, dE, dEmin, (UnitLess)cmFb.unitVal, (UnitLess)cmFv.unitVal, (UnitLess)cmE.unitVal, (UnitLess)cf.unitVal, (UnitLess)cfuFb.unitVal, (UnitLess)cl3.unitVal, true, (UnitLess)cfuE.unitVal, ref context);
                 }
             }
 

@@ -16,7 +16,7 @@ namespace WoodCalculations.Calculations
         /// combination. Only a StructuralGluedLaminatedTimberTable5A material under design method
         /// "LRFD" or "ASD" fills the dictionary; any other material or method string returns it
         /// empty. The LRFD and ASD branches differ only in that LRFD stores the time effect factor
-        /// as lambda and passes it into set_ePrimeExmin.
+        /// as lambda and passes it into AddLrfdGlulamAdjustedValues.
         /// </summary>
         private Dictionary<Ch5DesignItems, WoodCodeReturn> ch5_codeItems(WoodIOManager woodIOManager, string combo, Ch5StructuralGluedLaminatedTimber ch5, int spanNum)
         {
@@ -37,6 +37,7 @@ namespace WoodCalculations.Calculations
             WoodCodeReturn cI = new WoodCodeReturn("5.3.9", new UnitLess(1), "Element is not tapered.");
             WoodCodeReturn cvr = new WoodCodeReturn("5.3.10", new UnitLess(1), "No special types of loading or sections are assumed.");
             WoodCodeReturn cb = ch5.BearingAreaFactor_5_3_12(woodIOManager.unitVariables.lengthUnitString, woodIOManager.geometry.SupportLength);
+            var context = new GlulamContext { temp = temp, ch5 = ch5, cd = cD, ct = ct, cI = cI, cc = cc, cvr = cvr, cb = cb };
             // The method name is compared as an exact, case-sensitive string.
             if (woodIOManager.loads.DesignMethod.Equals("LRFD"))
             {
@@ -89,7 +90,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch5DesignItems.lambda, ctef);
 
                     // gets done regardless of vol fact or beamstability factor
-                    set_ePrimeExmin(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, (UnitLess)ctef.unitVal, null, null, ref temp);
+                    AddLrfdGlulamAdjustedValues(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, (UnitLess)ctef.unitVal, null, null, ref context);
                     #region Table 3.3.3 Conditions
                     Ch3Table333BeamConditions tableCondition = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
                     Ch3Table333LuOverDepth table333LuOverDepth = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
@@ -122,7 +123,7 @@ namespace WoodCalculations.Calculations
                                                                           inchDepth,
                                                                           tableCondition,
                                                                           table333LuOverDepth);
-                    // Reads ePrimexMin and fPrimeBNoCLxPos from temp, so the first set_ePrimeExmin
+                    // Reads ePrimexMin and fPrimeBNoCLxPos from temp, so the first AddLrfdGlulamAdjustedValues
                     // call must have run and stored them; moving this above that call throws
                     // KeyNotFoundException.
                     WoodCodeReturn cL = ch3Desing.GetBeamStabilityFactor_3_3_3(le,
@@ -139,7 +140,7 @@ namespace WoodCalculations.Calculations
                     // string, including a different spelling, is treated as other species in the
                     // volume factor.
                     bool squareOrNot = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine");
-                    Ch5SpeciesTypes speciesType = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.OtherSpecies;
+                    Ch5SpeciesTypes speciesType = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.WesternSpecies;
                     // Same 1 inch floor as the unbraced length, so the volume factor never sees a
                     // zero or near-zero length.
                     Length volFactorL = woodIOManager.geometry.SpanLength[spanNum].inch > 1.0 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1.0, LengthUnit.inch);
@@ -153,14 +154,14 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch5DesignItems.fbE, FbE);
                     temp.Add(Ch5DesignItems.cv, CV);
                     // gets done when volfact and beamstabilityfactor calculated.
-                    set_ePrimeExmin(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, (UnitLess)ctef.unitVal, (UnitLess)CV.unitVal, (UnitLess)cL.unitVal, ref temp);
+                    AddLrfdGlulamAdjustedValues(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, (UnitLess)ctef.unitVal, (UnitLess)CV.unitVal, (UnitLess)cL.unitVal, ref context);
                     #endregion
                 }
             }
             else if (woodIOManager.loads.DesignMethod.Equals("ASD"))
             {
                 // ASD also computes the time effect factor, but it is neither stored nor passed
-                // into set_ePrimeExminAsd.
+                // into AddAsdGlulamAdjustedValues.
                 WoodCodeReturn ctef = ch5.GetTimeEffectFactor_5_3_16(combo);
                 if (woodIOManager.material is StructuralGluedLaminatedTimberTable5A)
                 {
@@ -208,7 +209,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch5DesignItems.cvr, cvr);
                     temp.Add(Ch5DesignItems.cb, cb);
                     // gets done regardless of vol fact or beamstability factor
-                    set_ePrimeExminAsd(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, null, null, ref temp);
+                    AddAsdGlulamAdjustedValues(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, null, null, ref context);
                     #region Table 3.3.3 Conditions
                     Ch3Table333BeamConditions tableCondition = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
                     Ch3Table333LuOverDepth table333LuOverDepth = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
@@ -233,7 +234,7 @@ namespace WoodCalculations.Calculations
                                                                           inchDepth,
                                                                           tableCondition,
                                                                           table333LuOverDepth);
-                    // Depends on the first set_ePrimeExminAsd call having stored ePrimexMin and
+                    // Depends on the first AddAsdGlulamAdjustedValues call having stored ePrimexMin and
                     // fPrimeBNoCLxPos in temp.
                     WoodCodeReturn cL = ch3Desing.GetBeamStabilityFactor_3_3_3(le,
                                                                               inchDepth,
@@ -246,7 +247,7 @@ namespace WoodCalculations.Calculations
                     WoodCodeReturn FbE = ch3Desing.GetFbe((ModulusOfElasticity)temp[Ch5DesignItems.ePrimexMin].unitVal,
                                                          (UnitLess)RB.unitVal);
                     bool squareOrNot = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine");
-                    Ch5SpeciesTypes speciesType = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.OtherSpecies;
+                    Ch5SpeciesTypes speciesType = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.WesternSpecies;
                     Length volFactorL = woodIOManager.geometry.SpanLength[spanNum].inch > 1.0 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1.0, LengthUnit.inch);
                     WoodCodeReturn CV = ch5.GetVolumeFactor_5_3_6(volFactorL,
                                                                  inchWidth,
@@ -258,7 +259,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch5DesignItems.fbE, FbE);
                     temp.Add(Ch5DesignItems.cv, CV);
                     // gets done when volfact and beamstabilityfactor calculated.
-                    set_ePrimeExminAsd(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, (UnitLess)CV.unitVal, (UnitLess)cL.unitVal, ref temp);
+                    AddAsdGlulamAdjustedValues(FbxPos, FbxNeg, FcYPerpenpudicularement, FbTopBottom, Fvx, FvyTopBottom, ExMin, ExTrue, ExApp, EyMin, EyTrue, EyApp, (UnitLess)CmFb.unitVal, (UnitLess)CmFv.unitVal, (UnitLess)CmE.unitVal, (UnitLess)Cfu.unitVal, (UnitLess)CV.unitVal, (UnitLess)cL.unitVal, ref context);
                     #endregion
 
                 }

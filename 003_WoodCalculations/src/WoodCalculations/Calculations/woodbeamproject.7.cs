@@ -466,7 +466,7 @@ namespace WoodCalculations.Calculations
                                    , [Optional, DefaultParameterValue(null)] UnitLess cL
                                    , [Optional, DefaultParameterValue(false)] bool is4D
                                    , [Optional, DefaultParameterValue(null)] UnitLess cfuE
-                                   , ref bf b)
+                                   , ref SawnLumberContext b)
         {
             // The load duration, temperature, incising and repetitive factors come from b, not
             // from the arguments. They must be set on b before this call.
@@ -510,7 +510,7 @@ namespace WoodCalculations.Calculations
                                     , [Optional, DefaultParameterValue(null)] UnitLess cL
                                     , [Optional, DefaultParameterValue(false)] bool is4D
                                     , [Optional, DefaultParameterValue(null)] UnitLess cfuE
-                                    , ref bf b)
+                                    , ref SawnLumberContext b)
         {
             // Unlike ASD, no load duration factor is passed for the strength values. Lambda takes
             // its place.

@@ -10,5 +10,12 @@ namespace WoodCalculations.Calculations.UnitVariables
 		{
 			this.val = val;
 		}
+
+		/// <summary>
+		/// A placeholder for a factor that does not apply (val stays 0), as the ASD rows of chapter 2 use.
+		/// </summary>
+		public UnitLess()
+		{
+		}
 	}
 }

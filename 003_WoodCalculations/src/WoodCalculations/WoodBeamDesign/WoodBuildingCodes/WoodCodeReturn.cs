@@ -20,7 +20,10 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes
 
 		public bool passed;
 
-		public UnitVariables unitVal;
+		/// <summary>
+		/// The quantity itself (UnitLess, Stress, Moment ...); callers read the members of its own type.
+		/// </summary>
+		public dynamic unitVal;
 
 		public string symbol;
 

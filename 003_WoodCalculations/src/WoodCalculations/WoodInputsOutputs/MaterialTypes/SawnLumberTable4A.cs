@@ -190,7 +190,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         {
             // Every value other than wet_service is treated as dry and gets 1.0 for every stress
             // item, even when cmItems is not one of the listed cases.
-            if (cmConditions == CmConditions.wet_service)
+            if (cmConditions == CmConditions.MoreThan19pMoistureContent)
             {
                 switch (cmItems)
                 {

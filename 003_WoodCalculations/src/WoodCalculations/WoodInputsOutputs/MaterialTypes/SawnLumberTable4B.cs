@@ -154,7 +154,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         {
             // The factor differs per design value, so the caller must ask once for each item it
             // adjusts.
-            if (cmConditions == CmConditions.MoistureContentGreaterThan19Percent)
+            if (cmConditions == CmConditions.MoreThan19pMoistureContent)
             {
                 switch (cmItems)
                 {

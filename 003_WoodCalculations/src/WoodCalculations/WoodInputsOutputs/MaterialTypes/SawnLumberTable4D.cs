@@ -135,7 +135,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             // for Select Structural, No. 1, No. 2 and No. 3 Grades, respectively, shall be multiplied by the size factors for 
             // 8, by 10, by 12, by 14, by 16 inch members shown in the following table: 
 
-            if (cfConditions != CfConditions4D.SizeCf || thickness.inch <= 12)
+            if (cfConditions != CfConditions4D.Fb || thickness.inch <= 12)
             {
                 return new WoodCodeReturn("4.3.6", new UnitLess(1), "Size factor");
             }
@@ -172,7 +172,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         {
             // Only the wet service case changes the values; every other condition gives 1 for all
             // items.
-            if (cmConditions == CmConditions.MoistureGreaterThan19)
+            if (cmConditions == CmConditions.MoreThan19pMoistureContent)
             {
                 switch (cmItems)
                 {

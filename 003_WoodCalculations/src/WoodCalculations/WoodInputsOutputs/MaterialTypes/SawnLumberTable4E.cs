@@ -1,4 +1,5 @@
 using WoodCalculations.Calculations.UnitVariables;
+using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
@@ -23,6 +24,31 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         public new ModulusOfElasticity Emin { get; }
 
         #endregion
+
+        /// <summary>
+        /// Wet service factors of the dimension lumber tables (the Table 4A adjustments); dry
+        /// service gives 1.0 for every item.
+        /// </summary>
+        public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
+        {
+            if (cmConditions != CmConditions.MoreThan19pMoistureContent)
+                return new WoodCodeReturn("4.3.3", new UnitLess(1.0), "Moisture content < 19%");
+            switch (cmItems)
+            {
+                case CmItems.Fb:
+                    return new WoodCodeReturn("4.3.3", new UnitLess(0.85), "Moisture content > 19%.");
+                case CmItems.Ft:
+                    return new WoodCodeReturn("4.3.3", new UnitLess(1.0), "Moisture content > 19%.");
+                case CmItems.Fv:
+                    return new WoodCodeReturn("4.3.3", new UnitLess(0.97), "Moisture content > 19%.");
+                case CmItems.Fcp:
+                    return new WoodCodeReturn("4.3.3", new UnitLess(0.67), "Moisture content > 19%.");
+                case CmItems.Fc:
+                    return new WoodCodeReturn("4.3.3", new UnitLess(0.8), "Moisture content > 19%.");
+                default:
+                    return new WoodCodeReturn("4.3.3", new UnitLess(0.9), "Moisture content > 19%.");
+            }
+        }
 
     }
 }

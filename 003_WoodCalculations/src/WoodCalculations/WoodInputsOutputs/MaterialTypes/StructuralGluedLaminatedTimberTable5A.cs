@@ -171,7 +171,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         /// </summary>
         public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
         {
-            if (cmConditions != CmConditions.MoistureContentLess16)
+            if (cmConditions != CmConditions.LessThan19pMoistureContent)
             {
                 switch (cmItems)
                 {

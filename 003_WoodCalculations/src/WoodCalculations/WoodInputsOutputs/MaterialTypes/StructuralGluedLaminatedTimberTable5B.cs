@@ -50,13 +50,22 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 		#region GetNDSSupplement(CalcType calcType, params object[] args)
 
 		/// <summary>
+		/// The volume factor needs the member's length and size, so Ch5 works it out
+		/// (GetVolumeFactor_5_3_6); the table itself gives 1, as Table 5A does.
+		/// </summary>
+		public override WoodCodeReturn GetCv()
+		{
+			return new WoodCodeReturn("", new UnitLess(1), "");
+		}
+
+		/// <summary>
 		/// Only a moisture content above 16% applies a table value; every other condition returns a
 		/// factor of 1 with no lookup.
 		/// </summary>
 		public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
 		{
 			var cmTable5B = GetCmTable5B();
-			if (cmConditions == CmConditions.MCgreaterThan16Percent)
+			if (cmConditions == CmConditions.MoreThan19pMoistureContent)
 			{
 				// An item missing from the table gives null through FirstOrDefault, so callers
 				// must handle a null result before reading unitVal.

@@ -10,5 +10,6 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         BiaxialBending = 2,
         bendingTensionExceptCl = 3,
         bendingTensionExceptCv = 4,
+        BiaxialFlatWiseBending = 5,
     }
 }

@@ -1,0 +1,16 @@
+using ColumnManager.Models;
+
+namespace WoodCalculations.WoodInputsOutputs.SectionTypes
+{
+    // The column model's constructor, moved here from RoundSection.cs so that the one
+    // RoundSection builds without ColumnManager (issue 8 brings this piece in).
+    public partial class RoundSection
+    {
+        /// <summary>
+        /// Only the base section fields are set; Diameter stays null.
+        /// </summary>
+        public RoundSection(ColumnModel _columnModel) : base(_columnModel)
+        { 
+        }
+    }
+}
