@@ -146,6 +146,7 @@ namespace BeamManager.Services
                                 ,1
                                 ,1
                                 ,1
+                                ,1
 
                             }
                     );
@@ -219,6 +220,7 @@ namespace BeamManager.Services
                                 , new byte[] {
                                 0 // Start
                                 ,1 // Line
+                                ,1
                                 ,1
                                 ,1
                                 ,1
@@ -351,6 +353,7 @@ namespace BeamManager.Services
                                 , new byte[] {
                                 0 // Start
                                 ,1 // Line
+                                ,1
                                 ,1
                                 ,1
                                 ,1

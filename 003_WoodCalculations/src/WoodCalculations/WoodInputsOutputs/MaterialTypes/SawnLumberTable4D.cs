@@ -140,9 +140,9 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
                 return new WoodCodeReturn("4.3.6", new UnitLess(1), "Size factor");
             }
 
-            // Example: 14 inches gives (12/14)^1.9, about 0.746, and the Min keeps the factor at
+            // Eq. 4.3-1, (12/d)^(1/9): 14 inches gives about 0.983, and the Min keeps the factor at
             // or below 1.
-            double cf = Math.Min(Math.Pow(12 / thickness.inch, 1.9), 1);
+            double cf = Math.Min(Math.Pow(12 / thickness.inch, 1.0 / 9.0), 1);
             return new WoodCodeReturn("4.3.6", new UnitLess(cf), "Size factor");
         }
 
