@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using BeamManager.Models;
+using BeamManager.Services;
+using Xunit;
+
+namespace Wood.Tests
+{
+    /// <summary>
+    /// The beam calculation (003) as the Beam form runs it: LoadCombinations, then Calcs(model,
+    /// segment), then the screen views and the printed reports, checked against hand values.
+    /// </summary>
+    public class BeamCalculationTests
+    {
+        static readonly string[] Segment = { null, "Span 1", "Span 2", "Span 3", "Span 4", "Span 5", "L Cant", "R Cant" };
+
+        // With self-weight off, Calcs still puts 0.0001 klf of dead load on the span.
+        const double PlaceholderSelfWeight = 0.0001;
+
+        // The Beam form's LoadCombinations (002 Beam.9.cs), in its order: the model's code and
+        // factors into the dialog, Populate, AssignValues, the labels and the active counts.
+        static void LoadCombinations(BeamModel model)
+        {
+            var dlg = model.Calculations.CombDlg;
+            dlg.CombinationsCode = model.CriteriaVariables.CombinationsCode;
+            dlg.SeismicProvisions = "n";
+            dlg.F1 = model.CombinationsVariables.F1;
+            dlg.ServiceFactors_UserDefined = model.CombinationsVariables.ServiceFactors_UserDefined;
+            dlg.FactoredFactors_UserDefined = model.CombinationsVariables.FactoredFactors_UserDefined;
+            dlg.Populate();
+            dlg.AssignValues();
+            for (int row = 0; row < 13; row++)
+                model.CombinationsVariables.ComboService[row + 1] = Label(dlg.ServiceFactors, row);
+            for (int row = 0; row < 12; row++)
+                model.CombinationsVariables.Combo[row + 1] = Label(dlg.FactoredFactors, row);
+            model.Calculations.NumberOfServiceCombs = 1;
+            for (int row = 1; row < 13; row++)
+                if (dlg.ServiceFactors[row, 0] != 0) model.Calculations.NumberOfServiceCombs += 1;
+            model.Calculations.NumberOfFactoredCombs = 1;
+            for (int row = 1; row < 12; row++)
+                if (dlg.FactoredFactors[row, 0] != 0) model.Calculations.NumberOfFactoredCombs += 1;
+            if (model.Loads.PreCombined == "y")
+                model.Calculations.NumberOfFactoredCombs = model.Calculations.NumberOfServiceCombs = 1;
+            model.Calculations.NumberOfCombs = model.Loads.DesignMethod == "LRFD"
+                ? model.Calculations.NumberOfFactoredCombs : model.Calculations.NumberOfServiceCombs;
+        }
+
+        // Beam.9.cs's label rule: D, L, Lr, S, W, E joined with "+", factor 1.0 shows the letter only.
+        static string Label(double[,] factors, int row)
+        {
+            string[] letters = { "D", "L", "Lr", "S", "W", "E" };
+            string label = "";
+            for (int c = 0; c < 6; c++)
+                if (factors[row, c] != 0)
+                    label += (c == 0 ? "" : "+") + (factors[row, c] == 1.0 ? "" : factors[row, c].ToString("0.0##")) + letters[c];
+            return label;
+        }
+
+        static BeamModel Calculate(BeamModel model)
+        {
+            LoadCombinations(model);
+            new CalculationsService().Calcs(model, Segment);
+            return model;
+        }
+
+        // One simple span with a dead and a live uniform load (psf on a 1 ft tributary width, so
+        // klf = psf / 1000), self-weight off.
+        static BeamModel SimpleSpan(double span, double deadPsf, double livePsf, string designMethod = "ASD")
+        {
+            var model = new BeamModel();
+            model.Loads.DesignMethod = designMethod;
+            model.Geometry.SpanLength[1] = span;
+            model.Materials.IncisedLumber = false;
+            model.Loads.PreCombined = "n";
+            model.Loads.SelfWeightCalc = "n";
+            model.Loads.Uniform[1, 1, 1] = deadPsf;
+            model.Loads.Uniform[1, 2, 1] = livePsf;
+            model.Loads.TribWidth[1, 1] = 1;
+            model.Loads.StartEnd[1, 1, 1] = 0;
+            model.Loads.StartEnd[1, 2, 1] = span;
+            return model;
+        }
+
+        // A Southern Pine No. 2 2x8 (NDS Supplement Tables 1B and 4B), as the form sets it from the tables.
+        static BeamModel Sawn2x8(BeamModel model)
+        {
+            model.Geometry.BeamType = "Sawn";
+            model.Geometry.SpeciesRegion = "Southern Pine";
+            model.Geometry.NominalSize = "2x8";
+            model.Geometry.BeamWidth = 1.5; model.Geometry.BeamHeight = 7.25;
+            model.Geometry.Area = 10.875; model.Geometry.Sx = 13.14; model.Geometry.Ix = 47.63;
+            model.Geometry.Sy = 2.719; model.Geometry.Iy = 2.039;
+            model.Materials.Species = "Southern Pine"; model.Materials.Grade = "No. 2";
+            model.Materials.Fb = 925; model.Materials.Ft = 500; model.Materials.Fv = 175;
+            model.Materials.FcPerpen = 565; model.Materials.FcParallel = 1350;
+            model.Materials.E = 1400; model.Materials.Emin = 510; model.Materials.SpGravity = 0.55;
+            return model;
+        }
+
+        static void Near(double expected, double actual, double relative = 1e-3)
+        {
+            Assert.InRange(actual, expected - Math.Abs(expected) * relative, expected + Math.Abs(expected) * relative);
+        }
+
+        [Fact]
+        public void SimpleSpanSawnBeamMatchesHandValues()
+        {
+            var model = Calculate(Sawn2x8(SimpleSpan(10, 20, 40)));
+            var output = model.OutputVariables;
+            double dead = 0.020 + PlaceholderSelfWeight, live = 0.040, w = dead + live, L = 10;
+
+            Assert.Equal("D+L", model.CombinationsVariables.ComboService[1]);
+            Near(w * L * L / 8, output.MMaxPos);
+            Near(w * L / 2, output.RMaxPos);
+            // Design shear is taken at d from the face of a 12 in support (NDS 3.4.3.1).
+            Near(w * (L / 2 - (6 + 7.25) / 12), output.VMaxPos);
+            // 5wL^4/384EI in inches: w in lb/in, L in in, E in psi.
+            double EI = 1400000 * 47.63, Lin = L * 12;
+            Near(5 * (live * 1000 / 12) * Math.Pow(Lin, 4) / (384 * EI), output.MaxDeflectionLive);
+            Near(5 * (dead * 1000 / 12) * Math.Pow(Lin, 4) / (384 * EI), output.MaxDeflectionDead);
+            // Bending governs: fb = M / Sx against F'b = Fb (CD, CM, Ct, CL, CF, Cfu, Ci, Cr all 1).
+            var stress = model.WoodDesignOutputs.maxStress;
+            double fb = w * L * L / 8 * 12000 / 13.14;
+            Near(fb / 925, stress.dcrMax);
+            Near(fb / 925, stress.dcr_ForMaxPosBending);
+            Assert.Equal("D+L", stress.comboForMaxPosBending);
+            Near(1.5 * output.VMaxPos * 1000 / 10.875 / 175, stress.dcr_ForMaxAbsShear);
+        }
+
+        [Fact]
+        public void LrfdRatioTakesTheFormatConversionResistanceAndTimeEffectFactors()
+        {
+            var model = Calculate(Sawn2x8(SimpleSpan(10, 20, 40, "LRFD")));
+            double wu = 1.2 * (0.020 + PlaceholderSelfWeight) + 1.6 * 0.040, L = 10;
+
+            Assert.Equal("1.2D+1.6L+0.5Lr", model.OutputVariables.Comb_MmaxPos);
+            Near(wu * L * L / 8, model.OutputVariables.MMaxPos);
+            // F'b = Fb KF phi lambda with KF 2.54, phi 0.85 and lambda 0.8 for 1.2D + 1.6L.
+            Near(wu * L * L / 8 * 12000 / 13.14 / (925 * 2.54 * 0.85 * 0.8), model.WoodDesignOutputs.maxStress.dcrMax);
+        }
+
+        [Fact]
+        public void WetServiceLowersSawnBendingStrength()
+        {
+            var model = Sawn2x8(SimpleSpan(10, 20, 40));
+            model.Materials.MoistureContent = 25;
+            Calculate(model);
+            double w = 0.060 + PlaceholderSelfWeight;
+
+            // CM for Fb is 0.85 above 19 % moisture (Table 4B adjustment factors).
+            Near(w * 100 / 8 * 12000 / 13.14 / (925 * 0.85), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
+        }
+
+        [Fact]
+        public void TimberSizeFactorIsTwelveOverDepthToTheNinth()
+        {
+            // A Douglas Fir-Larch No. 1 6x14 beam (Table 4D) over 16 ft.
+            var model = SimpleSpan(16, 100, 200);
+            model.Geometry.BeamType = "Sawn";
+            model.Geometry.SpeciesRegion = "Douglas Fir-Larch";
+            model.Geometry.NominalSize = "6x14";
+            model.Geometry.BeamWidth = 5.5; model.Geometry.BeamHeight = 13.5;
+            model.Geometry.Area = 74.25; model.Geometry.Sx = 167.1; model.Geometry.Ix = 1128;
+            model.Geometry.Sy = 68.06; model.Geometry.Iy = 187.2;
+            model.Materials.Species = "Douglas Fir-Larch"; model.Materials.Grade = "No. 1";
+            model.Materials.Fb = 1350; model.Materials.Ft = 675; model.Materials.Fv = 170;
+            model.Materials.FcPerpen = 625; model.Materials.FcParallel = 925;
+            model.Materials.E = 1600; model.Materials.Emin = 580; model.Materials.SpGravity = 0.5;
+            Calculate(model);
+            double w = 0.300 + PlaceholderSelfWeight, L = 16;
+
+            // CF = (12/d)^(1/9) (NDS Eq. 4.3-1) with the nominal 14 in depth.
+            Near(w * L * L / 8 * 12000 / 167.1 / (1350 * Math.Pow(12.0 / 14.0, 1.0 / 9.0)), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
+        }
+
+        [Fact]
+        public void GlulamBendingTakesTheVolumeFactor()
+        {
+            // A 5-1/8 x 12 24F-V4 DF/DF glulam (Table 5A) over 30 ft.
+            var model = SimpleSpan(30, 100, 200);
+            model.Geometry.BeamType = "Glulam";
+            model.Geometry.SpeciesRegion = "Western Species";
+            model.Geometry.NominalSize = "5.1x12.0";
+            model.Geometry.BeamWidth = 5.125; model.Geometry.BeamHeight = 12;
+            model.Geometry.Area = 61.5; model.Geometry.Sx = 123; model.Geometry.Ix = 738;
+            model.Geometry.Sy = 52.53; model.Geometry.Iy = 134.6;
+            model.Materials.CombinationSymbol = "24F-V4"; model.Materials.SpeciesOuterCore = "DF/DF";
+            model.Materials.FbxPos = 2400; model.Materials.FbxNeg = 1850;
+            model.Materials.FcxPerpenTension = 650; model.Materials.FcxPerpenCompression = 650; model.Materials.Fvx = 265;
+            model.Materials.ExTrue = 1800; model.Materials.ExApp = 1800; model.Materials.ExMin = 950;
+            model.Materials.Fby = 1450; model.Materials.FcyPerpen = 560; model.Materials.Fvy = 230;
+            model.Materials.EyTrue = 1600; model.Materials.EyApp = 1600; model.Materials.EyMin = 850;
+            model.Materials.Ft_5A = 1100; model.Materials.Fc = 1650; model.Materials.SpGravity = 0.5;
+            Calculate(model);
+            double w = 0.300 + PlaceholderSelfWeight, L = 30;
+
+            // CV = (21/L)^(1/10) (12/d)^(1/10) (5.125/b)^(1/10) for species other than Southern
+            // Pine; it is below the CL of 1 for a braced beam, so it sets F'b.
+            Near(w * L * L / 8 * 12000 / 123 / (2400 * Math.Pow(21 / L, 0.1)), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
+            Near(5 * (0.200 * 1000 / 12) * Math.Pow(L * 12, 4) / (384 * 1800000.0 * 738), model.OutputVariables.MaxDeflectionLive);
+        }
+
+        static bool Inked(Image image)
+        {
+            var bitmap = new Bitmap(image);
+            for (int x = 0; x < bitmap.Width; x += 2)
+                for (int y = 0; y < bitmap.Height; y += 2)
+                    if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb() && bitmap.GetPixel(x, y).A != 0)
+                        return true;
+            return false;
+        }
+
+        // The Beam form's UpdateOutput and Render build these images before they are drawn.
+        static void BuildGraphImages(BeamModel model)
+        {
+            var graphs = new GraphServices();
+            model.GraphImage.GraphImage6a = graphs.Graph6a();
+            model.GraphImage.GraphImage6b = graphs.Graph6b();
+            model.GraphImage.GraphImage6c = graphs.Graph6c();
+            model.OutputVariables.DeflectionCondensed = 0;
+            model.GraphImage.GraphImage16 = graphs.Graph16(model, 96);
+            model.GraphImage.GraphImage12 = graphs.Graph12(model, 96);
+            model.GraphImage.GraphImage13 = graphs.Graph13(model, 96);
+            model.GraphImage.GraphImage14 = graphs.Graph14(model, 96);
+        }
+
+        [Fact]
+        public void ScreenViewsDrawIntoBitmaps()
+        {
+            var model = Calculate(Sawn2x8(SimpleSpan(10, 20, 40)));
+            BuildGraphImages(model);
+            Assert.True(Inked(model.GraphImage.GraphImage12), "shear diagram");
+            Assert.True(Inked(model.GraphImage.GraphImage13), "moment diagram");
+            Assert.True(Inked(model.GraphImage.GraphImage14), "beam elevation");
+
+            using (var condensed = new Bitmap(600, 2000))
+            using (var g = Graphics.FromImage(condensed))
+            {
+                new CondensedService().Condensed(g, model, 0, 0, 96);
+                Assert.True(Inked(condensed));
+            }
+            using (var detailed = new Bitmap(600, 4800))
+            using (var g = Graphics.FromImage(detailed))
+            {
+                int endCoord = 540, deflectionPoints = 0, spaceCount = 0;
+                new DetailedService().Detailed(model, g, ref endCoord, ref deflectionPoints, ref spaceCount, 0, 0, 96, Segment);
+                Assert.True(Inked(detailed));
+                // The form sizes the panel as 4800 + 100 spaceCount for 3 or more deflection
+                // points; that must hold the six scaled report pages.
+                Assert.Equal(3, deflectionPoints);
+                Assert.True(4800 + 100 * spaceCount >= 6 * 1100 * 590 / 850);
+            }
+        }
+
+        // Mono's PrintDocument.Print wants an installed printer (PageSettings.PaperSize throws
+        // "No printers are installed"), so this raises BeginPrint, PrintPage (while HasMorePages)
+        // and EndPrint itself, as a preview controller does, onto Letter-size sheets.
+        class PreviewDocument : PrintDocument
+        {
+            public List<Bitmap> Preview()
+            {
+                var pages = new List<Bitmap>();
+                OnBeginPrint(new PrintEventArgs());
+                PrintPageEventArgs e;
+                do
+                {
+                    var sheet = new Bitmap(850, 1100);
+                    pages.Add(sheet);
+                    using (var g = Graphics.FromImage(sheet))
+                    {
+                        g.Clear(Color.White);
+                        e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                        OnPrintPage(e);
+                    }
+                } while (e.HasMorePages && pages.Count < 20);
+                OnEndPrint(new PrintEventArgs());
+                return pages;
+            }
+        }
+
+        static void Save(List<Bitmap> pages, string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "wood-beam-report");
+            Directory.CreateDirectory(folder);
+            for (int i = 0; i < pages.Count; i++)
+                pages[i].Save(Path.Combine(folder, name + (i + 1) + ".png"), ImageFormat.Png);
+        }
+
+        [Fact]
+        public void ReportsPrintThreeCondensedAndSixDetailedPages()
+        {
+            var model = Calculate(Sawn2x8(SimpleSpan(10, 20, 40)));
+            BuildGraphImages(model);
+            var sf = new StringFormat();
+            int page = 1, endCoord = 540;
+
+            // The Beam form's condensed print handlers (002 Beam.12.cs).
+            var condensedReport = new CondensedReportService();
+            var condensed = new PreviewDocument();
+            condensed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 3; };
+            condensed.PrintPage += (s, e) =>
+            {
+                sf.Alignment = StringAlignment.Far;
+                condensedReport.Header(e, model);
+                if (page == 3) condensedReport.Page3(e, model, ref page, sf);
+                else if (page == 2) condensedReport.Page2(e, model, ref page, sf);
+                else condensedReport.Page1(e, model, ref page, sf);
+            };
+            var condensedPages = condensed.Preview();
+            Save(condensedPages, "condensed");
+            Assert.Equal(3, condensedPages.Count);
+            Assert.All(condensedPages, p => Assert.True(Inked(p)));
+
+            // The Beam form's detailed print handlers (002 Beam.2.Designer.cs).
+            var detailedReport = new DetailedReportService();
+            var detailed = new PreviewDocument();
+            detailed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 6; };
+            detailed.PrintPage += (s, e) =>
+            {
+                sf.Alignment = StringAlignment.Far;
+                detailedReport.Header(e, model);
+                if (page == 1) detailedReport.Page10(e, model, ref endCoord, ref page, sf);
+                else if (page == 2) detailedReport.Page20(e, model, ref endCoord, ref page, sf);
+                else if (page == 3) detailedReport.Page30(e, model, ref endCoord, ref page, sf);
+                else if (page == 4) detailedReport.Page40(e, model, ref endCoord, ref page, sf, Segment);
+                else if (page == 5) detailedReport.Page45(e, model, ref endCoord, ref page, sf, Segment);
+                else detailedReport.Page50(e, model, ref endCoord, ref page, sf);
+            };
+            var detailedPages = detailed.Preview();
+            Save(detailedPages, "detailed");
+            Assert.Equal(6, detailedPages.Count);
+            Assert.All(detailedPages, p => Assert.True(Inked(p)));
+        }
+    }
+}
