@@ -5,8 +5,6 @@ using AboutBoxWood;
 using Beam;
 using System.Diagnostics.SymbolStore;
 using System.Linq;
-using _beamModel = BeamManager.Library.Engine.BeamModel;
-using _beamResult = BeamManager.Library.Engine.BeamResult;
 
 namespace Beam
 {

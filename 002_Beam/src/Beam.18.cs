@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BeamManager.Models;
 using CommonUtilities;
 using DatabaseManager;
-using Loads = BeamManager.Results.Loads;
 
 namespace Beam
 {

@@ -348,6 +348,10 @@ namespace Beam
             }
         }
 
+        // The calls below name the parsing extension method in plain form, which "using static"
+        // does not bring in; this hands them on to it.
+        private static double GetDoubleValue(string input) => input.GetDoubleValue();
+
         /// <summary>
         /// Copies one edited text box into the selected reference-table record that matches the
         /// current beam type and species. The record is chosen by the control's Name string, so

@@ -49,8 +49,8 @@ namespace Beam
                     // The sign chooses between the positive and negative capacity entries. Any
                     // sign other than "+" is treated as negative.
                     WoodCalculations.Calculations.UnitVariables.Moment tempUnitMoment = sign.Equals("+") ?
-                                                                    (WoodCalculations.Calculations.UnitVariables.Moment)tempCh3[Ch3DesignItems.MomentCapacityPos].unitVal :
-                                                                    (WoodCalculations.Calculations.UnitVariables.Moment)tempCh3[Ch3DesignItems.MomentCapacityNeg].unitVal;
+                                                                    (WoodCalculations.Calculations.UnitVariables.Moment)tempCh3[Ch3DesignItems.StrengthBendingMoment_MMaxPos].unitVal :
+                                                                    (WoodCalculations.Calculations.UnitVariables.Moment)tempCh3[Ch3DesignItems.StrengthBendingMoment_MMaxNeg].unitVal;
 
                     // The unit value stores one field per unit, so the field is looked up by the
                     // unit name chosen in the design outputs. If that name matches no field,
@@ -80,8 +80,8 @@ namespace Beam
                 {
 
                     WoodCalculations.Calculations.UnitVariables.Force tempUnitForce = sign.Equals("+") ?
-                                                                    (WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.ShearCapacityPos].unitVal :
-                                                                    (WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.ShearCapacityNeg].unitVal;
+                                                                    (WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal :
+                                                                    (WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthShearForce_VMaxNeg].unitVal;
 
                     System.Reflection.FieldInfo fi2 = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
                     capcShear = Convert.ToDouble(fi2.GetValue(tempUnitForce));
@@ -2017,7 +2017,7 @@ namespace Beam
 
                 if (tempCh3 != null)
                 {
-                    WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn tempVar = tempCh3[Ch3DesignItems.BearingFcp];
+                    WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn tempVar = tempCh3[Ch3DesignItems.StrengthBearing_Ru];
                     System.Reflection.FieldInfo fi2 = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
                     tensBearingVal = Convert.ToDouble(fi2.GetValue((WoodCalculations.Calculations.UnitVariables.Force)tempVar.unitVal));
                 }
