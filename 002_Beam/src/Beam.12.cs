@@ -618,8 +618,12 @@ namespace Beam
 			// finished.
 			loadEvent = "n";
 			Refreshing();
-			((ToolStrip)dlgPrintPreview.Controls[1]).Items.RemoveAt(0);
-			((ToolStrip)printPreviewDialog1.Controls[1]).Items.RemoveAt(0);
+			// The print button goes from both preview tool bars, so printing passes only through
+			// OnFilePrint. .NET's preview holds its buttons in a ToolStrip, Mono's in a ToolBar.
+			foreach (PrintPreviewDialog preview in new[] { dlgPrintPreview, printPreviewDialog1 })
+				foreach (Control bar in preview.Controls)
+					if (bar is ToolStrip) ((ToolStrip)bar).Items.RemoveAt(0);
+					else if (bar is ToolBar) ((ToolBar)bar).Buttons.RemoveAt(0);
 		}
 
 
