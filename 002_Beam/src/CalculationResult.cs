@@ -320,8 +320,8 @@ namespace Beam
         public string address { get; set; }
         public string city { get; set; }
         public string wideScreen { get; set; }
-        public string first { get; set; }
-        public string unitsGlobal { get; set; }
+        public string first { get; set; } = "y";
+        public string unitsGlobal { get; set; } = "us";
         public string version { get; set; }
 
 
