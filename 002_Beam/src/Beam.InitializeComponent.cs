@@ -1125,6 +1125,68 @@ namespace Beam
             this.tabGeneral.Controls.Add(this.label247);
             this.tabGeneral.Controls.Add(this.label250);
             this.tabGeneral.Controls.Add(this.label258);
+            this.tabGeneral.Controls.Add(this.label69);
+            this.tabGeneral.Controls.Add(this.label70);
+            this.tabGeneral.Controls.Add(this.label71);
+            this.tabGeneral.Controls.Add(this.label72);
+            this.tabGeneral.Controls.Add(this.label73);
+            this.tabGeneral.Controls.Add(this.label74);
+            this.tabGeneral.Controls.Add(this.label75);
+            this.tabGeneral.Controls.Add(this.label76);
+            this.tabGeneral.Controls.Add(this.label77);
+            this.tabGeneral.Controls.Add(this.label78);
+            this.tabGeneral.Controls.Add(this.label79);
+            this.tabGeneral.Controls.Add(this.label80);
+            this.tabGeneral.Controls.Add(this.label81);
+            this.tabGeneral.Controls.Add(this.label82);
+            this.tabGeneral.Controls.Add(this.label83);
+            this.tabGeneral.Controls.Add(this.label84);
+            this.tabGeneral.Controls.Add(this.label85);
+            this.tabGeneral.Controls.Add(this.label86);
+            this.tabGeneral.Controls.Add(this.label87);
+            this.tabGeneral.Controls.Add(this.label88);
+            this.tabGeneral.Controls.Add(this.label89);
+            this.tabGeneral.Controls.Add(this.label90);
+            this.tabGeneral.Controls.Add(this.label91);
+            this.tabGeneral.Controls.Add(this.label92);
+            this.tabGeneral.Controls.Add(this.label93);
+            this.tabGeneral.Controls.Add(this.label94);
+            this.tabGeneral.Controls.Add(this.label95);
+            this.tabGeneral.Controls.Add(this.label96);
+            this.tabGeneral.Controls.Add(this.label97);
+            this.tabGeneral.Controls.Add(this.label98);
+            this.tabGeneral.Controls.Add(this.label99);
+            this.tabGeneral.Controls.Add(this.label100);
+            this.tabGeneral.Controls.Add(this.label101);
+            this.tabGeneral.Controls.Add(this.label102);
+            this.tabGeneral.Controls.Add(this.label103);
+            this.tabGeneral.Controls.Add(this.label104);
+            this.tabGeneral.Controls.Add(this.label105);
+            this.tabGeneral.Controls.Add(this.label106);
+            this.tabGeneral.Controls.Add(this.label107);
+            this.tabGeneral.Controls.Add(this.label108);
+            this.tabGeneral.Controls.Add(this.label109);
+            this.tabGeneral.Controls.Add(this.label110);
+            this.tabGeneral.Controls.Add(this.label111);
+            this.tabGeneral.Controls.Add(this.label112);
+            this.tabGeneral.Controls.Add(this.label113);
+            this.tabGeneral.Controls.Add(this.label114);
+            this.tabGeneral.Controls.Add(this.label115);
+            this.tabGeneral.Controls.Add(this.label116);
+            this.tabGeneral.Controls.Add(this.label117);
+            this.tabGeneral.Controls.Add(this.label118);
+            this.tabGeneral.Controls.Add(this.label119);
+            this.tabGeneral.Controls.Add(this.label120);
+            this.tabGeneral.Controls.Add(this.label121);
+            this.tabGeneral.Controls.Add(this.label122);
+            this.tabGeneral.Controls.Add(this.label123);
+            this.tabGeneral.Controls.Add(this.label124);
+            this.tabGeneral.Controls.Add(this.label125);
+            this.tabGeneral.Controls.Add(this.label126);
+            this.tabGeneral.Controls.Add(this.label127);
+            this.tabGeneral.Controls.Add(this.label128);
+            this.tabGeneral.Controls.Add(this.label129);
+            this.tabGeneral.Controls.Add(this.label130);
             this.tabGeneral.Location = new System.Drawing.Point(4, 22);
             this.tabGeneral.Name = "tabGeneral";
             this.tabGeneral.Padding = new System.Windows.Forms.Padding(3);
@@ -1157,68 +1219,6 @@ namespace Beam
             // tabTemplate
             // 
             this.tabTemplate.Controls.Add(this.panel_AtAGlance);
-            this.tabTemplate.Controls.Add(this.label69);
-            this.tabTemplate.Controls.Add(this.label70);
-            this.tabTemplate.Controls.Add(this.label71);
-            this.tabTemplate.Controls.Add(this.label72);
-            this.tabTemplate.Controls.Add(this.label73);
-            this.tabTemplate.Controls.Add(this.label74);
-            this.tabTemplate.Controls.Add(this.label75);
-            this.tabTemplate.Controls.Add(this.label76);
-            this.tabTemplate.Controls.Add(this.label77);
-            this.tabTemplate.Controls.Add(this.label78);
-            this.tabTemplate.Controls.Add(this.label79);
-            this.tabTemplate.Controls.Add(this.label80);
-            this.tabTemplate.Controls.Add(this.label81);
-            this.tabTemplate.Controls.Add(this.label82);
-            this.tabTemplate.Controls.Add(this.label83);
-            this.tabTemplate.Controls.Add(this.label84);
-            this.tabTemplate.Controls.Add(this.label85);
-            this.tabTemplate.Controls.Add(this.label86);
-            this.tabTemplate.Controls.Add(this.label87);
-            this.tabTemplate.Controls.Add(this.label88);
-            this.tabTemplate.Controls.Add(this.label89);
-            this.tabTemplate.Controls.Add(this.label90);
-            this.tabTemplate.Controls.Add(this.label91);
-            this.tabTemplate.Controls.Add(this.label92);
-            this.tabTemplate.Controls.Add(this.label93);
-            this.tabTemplate.Controls.Add(this.label94);
-            this.tabTemplate.Controls.Add(this.label95);
-            this.tabTemplate.Controls.Add(this.label96);
-            this.tabTemplate.Controls.Add(this.label97);
-            this.tabTemplate.Controls.Add(this.label98);
-            this.tabTemplate.Controls.Add(this.label99);
-            this.tabTemplate.Controls.Add(this.label100);
-            this.tabTemplate.Controls.Add(this.label101);
-            this.tabTemplate.Controls.Add(this.label102);
-            this.tabTemplate.Controls.Add(this.label103);
-            this.tabTemplate.Controls.Add(this.label104);
-            this.tabTemplate.Controls.Add(this.label105);
-            this.tabTemplate.Controls.Add(this.label106);
-            this.tabTemplate.Controls.Add(this.label107);
-            this.tabTemplate.Controls.Add(this.label108);
-            this.tabTemplate.Controls.Add(this.label109);
-            this.tabTemplate.Controls.Add(this.label110);
-            this.tabTemplate.Controls.Add(this.label111);
-            this.tabTemplate.Controls.Add(this.label112);
-            this.tabTemplate.Controls.Add(this.label113);
-            this.tabTemplate.Controls.Add(this.label114);
-            this.tabTemplate.Controls.Add(this.label115);
-            this.tabTemplate.Controls.Add(this.label116);
-            this.tabTemplate.Controls.Add(this.label117);
-            this.tabTemplate.Controls.Add(this.label118);
-            this.tabTemplate.Controls.Add(this.label119);
-            this.tabTemplate.Controls.Add(this.label120);
-            this.tabTemplate.Controls.Add(this.label121);
-            this.tabTemplate.Controls.Add(this.label122);
-            this.tabTemplate.Controls.Add(this.label123);
-            this.tabTemplate.Controls.Add(this.label124);
-            this.tabTemplate.Controls.Add(this.label125);
-            this.tabTemplate.Controls.Add(this.label126);
-            this.tabTemplate.Controls.Add(this.label127);
-            this.tabTemplate.Controls.Add(this.label128);
-            this.tabTemplate.Controls.Add(this.label129);
-            this.tabTemplate.Controls.Add(this.label130);
             this.tabTemplate.Location = new System.Drawing.Point(4, 22);
             this.tabTemplate.Name = "tabTemplate";
             this.tabTemplate.Padding = new System.Windows.Forms.Padding(3);
@@ -1240,498 +1240,498 @@ namespace Beam
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(310, 8);
+            this.label69.Location = new System.Drawing.Point(356, 918);
             this.label69.Name = "label69";
-            this.label69.Size = new System.Drawing.Size(90, 20);
-            this.label69.TabIndex = 1;
+            this.label69.Size = new System.Drawing.Size(110, 20);
+            this.label69.TabIndex = 55;
             this.label69.Text = "label69";
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(406, 8);
+            this.label70.Location = new System.Drawing.Point(472, 918);
             this.label70.Name = "label70";
-            this.label70.Size = new System.Drawing.Size(90, 20);
-            this.label70.TabIndex = 2;
+            this.label70.Size = new System.Drawing.Size(110, 20);
+            this.label70.TabIndex = 56;
             this.label70.Text = "label70";
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(502, 8);
+            this.label71.Location = new System.Drawing.Point(8, 944);
             this.label71.Name = "label71";
-            this.label71.Size = new System.Drawing.Size(90, 20);
-            this.label71.TabIndex = 3;
+            this.label71.Size = new System.Drawing.Size(110, 20);
+            this.label71.TabIndex = 57;
             this.label71.Text = "label71";
             // 
             // label72
             // 
-            this.label72.Location = new System.Drawing.Point(598, 8);
+            this.label72.Location = new System.Drawing.Point(124, 944);
             this.label72.Name = "label72";
-            this.label72.Size = new System.Drawing.Size(90, 20);
-            this.label72.TabIndex = 4;
+            this.label72.Size = new System.Drawing.Size(110, 20);
+            this.label72.TabIndex = 58;
             this.label72.Text = "label72";
             // 
             // label73
             // 
-            this.label73.Location = new System.Drawing.Point(310, 34);
+            this.label73.Location = new System.Drawing.Point(240, 944);
             this.label73.Name = "label73";
-            this.label73.Size = new System.Drawing.Size(90, 20);
-            this.label73.TabIndex = 5;
+            this.label73.Size = new System.Drawing.Size(110, 20);
+            this.label73.TabIndex = 59;
             this.label73.Text = "label73";
             // 
             // label74
             // 
-            this.label74.Location = new System.Drawing.Point(406, 34);
+            this.label74.Location = new System.Drawing.Point(356, 944);
             this.label74.Name = "label74";
-            this.label74.Size = new System.Drawing.Size(90, 20);
-            this.label74.TabIndex = 6;
+            this.label74.Size = new System.Drawing.Size(110, 20);
+            this.label74.TabIndex = 60;
             this.label74.Text = "label74";
             // 
             // label75
             // 
-            this.label75.Location = new System.Drawing.Point(502, 34);
+            this.label75.Location = new System.Drawing.Point(472, 944);
             this.label75.Name = "label75";
-            this.label75.Size = new System.Drawing.Size(90, 20);
-            this.label75.TabIndex = 7;
+            this.label75.Size = new System.Drawing.Size(110, 20);
+            this.label75.TabIndex = 61;
             this.label75.Text = "label75";
             // 
             // label76
             // 
-            this.label76.Location = new System.Drawing.Point(598, 34);
+            this.label76.Location = new System.Drawing.Point(8, 970);
             this.label76.Name = "label76";
-            this.label76.Size = new System.Drawing.Size(90, 20);
-            this.label76.TabIndex = 8;
+            this.label76.Size = new System.Drawing.Size(110, 20);
+            this.label76.TabIndex = 62;
             this.label76.Text = "label76";
             // 
             // label77
             // 
-            this.label77.Location = new System.Drawing.Point(310, 60);
+            this.label77.Location = new System.Drawing.Point(124, 970);
             this.label77.Name = "label77";
-            this.label77.Size = new System.Drawing.Size(90, 20);
-            this.label77.TabIndex = 9;
+            this.label77.Size = new System.Drawing.Size(110, 20);
+            this.label77.TabIndex = 63;
             this.label77.Text = "label77";
             // 
             // label78
             // 
-            this.label78.Location = new System.Drawing.Point(406, 60);
+            this.label78.Location = new System.Drawing.Point(240, 970);
             this.label78.Name = "label78";
-            this.label78.Size = new System.Drawing.Size(90, 20);
-            this.label78.TabIndex = 10;
+            this.label78.Size = new System.Drawing.Size(110, 20);
+            this.label78.TabIndex = 64;
             this.label78.Text = "label78";
             // 
             // label79
             // 
-            this.label79.Location = new System.Drawing.Point(502, 60);
+            this.label79.Location = new System.Drawing.Point(356, 970);
             this.label79.Name = "label79";
-            this.label79.Size = new System.Drawing.Size(90, 20);
-            this.label79.TabIndex = 11;
+            this.label79.Size = new System.Drawing.Size(110, 20);
+            this.label79.TabIndex = 65;
             this.label79.Text = "label79";
             // 
             // label80
             // 
-            this.label80.Location = new System.Drawing.Point(598, 60);
+            this.label80.Location = new System.Drawing.Point(472, 970);
             this.label80.Name = "label80";
-            this.label80.Size = new System.Drawing.Size(90, 20);
-            this.label80.TabIndex = 12;
+            this.label80.Size = new System.Drawing.Size(110, 20);
+            this.label80.TabIndex = 66;
             this.label80.Text = "label80";
             // 
             // label81
             // 
-            this.label81.Location = new System.Drawing.Point(310, 86);
+            this.label81.Location = new System.Drawing.Point(8, 996);
             this.label81.Name = "label81";
-            this.label81.Size = new System.Drawing.Size(90, 20);
-            this.label81.TabIndex = 13;
+            this.label81.Size = new System.Drawing.Size(110, 20);
+            this.label81.TabIndex = 67;
             this.label81.Text = "label81";
             // 
             // label82
             // 
-            this.label82.Location = new System.Drawing.Point(406, 86);
+            this.label82.Location = new System.Drawing.Point(124, 996);
             this.label82.Name = "label82";
-            this.label82.Size = new System.Drawing.Size(90, 20);
-            this.label82.TabIndex = 14;
+            this.label82.Size = new System.Drawing.Size(110, 20);
+            this.label82.TabIndex = 68;
             this.label82.Text = "label82";
             // 
             // label83
             // 
-            this.label83.Location = new System.Drawing.Point(502, 86);
+            this.label83.Location = new System.Drawing.Point(240, 996);
             this.label83.Name = "label83";
-            this.label83.Size = new System.Drawing.Size(90, 20);
-            this.label83.TabIndex = 15;
+            this.label83.Size = new System.Drawing.Size(110, 20);
+            this.label83.TabIndex = 69;
             this.label83.Text = "label83";
             // 
             // label84
             // 
-            this.label84.Location = new System.Drawing.Point(598, 86);
+            this.label84.Location = new System.Drawing.Point(356, 996);
             this.label84.Name = "label84";
-            this.label84.Size = new System.Drawing.Size(90, 20);
-            this.label84.TabIndex = 16;
+            this.label84.Size = new System.Drawing.Size(110, 20);
+            this.label84.TabIndex = 70;
             this.label84.Text = "label84";
             // 
             // label85
             // 
-            this.label85.Location = new System.Drawing.Point(310, 112);
+            this.label85.Location = new System.Drawing.Point(472, 996);
             this.label85.Name = "label85";
-            this.label85.Size = new System.Drawing.Size(90, 20);
-            this.label85.TabIndex = 17;
+            this.label85.Size = new System.Drawing.Size(110, 20);
+            this.label85.TabIndex = 71;
             this.label85.Text = "label85";
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(406, 112);
+            this.label86.Location = new System.Drawing.Point(8, 1022);
             this.label86.Name = "label86";
-            this.label86.Size = new System.Drawing.Size(90, 20);
-            this.label86.TabIndex = 18;
+            this.label86.Size = new System.Drawing.Size(110, 20);
+            this.label86.TabIndex = 72;
             this.label86.Text = "label86";
             // 
             // label87
             // 
-            this.label87.Location = new System.Drawing.Point(502, 112);
+            this.label87.Location = new System.Drawing.Point(124, 1022);
             this.label87.Name = "label87";
-            this.label87.Size = new System.Drawing.Size(90, 20);
-            this.label87.TabIndex = 19;
+            this.label87.Size = new System.Drawing.Size(110, 20);
+            this.label87.TabIndex = 73;
             this.label87.Text = "label87";
             // 
             // label88
             // 
-            this.label88.Location = new System.Drawing.Point(598, 112);
+            this.label88.Location = new System.Drawing.Point(240, 1022);
             this.label88.Name = "label88";
-            this.label88.Size = new System.Drawing.Size(90, 20);
-            this.label88.TabIndex = 20;
+            this.label88.Size = new System.Drawing.Size(110, 20);
+            this.label88.TabIndex = 74;
             this.label88.Text = "label88";
             // 
             // label89
             // 
-            this.label89.Location = new System.Drawing.Point(310, 138);
+            this.label89.Location = new System.Drawing.Point(356, 1022);
             this.label89.Name = "label89";
-            this.label89.Size = new System.Drawing.Size(90, 20);
-            this.label89.TabIndex = 21;
+            this.label89.Size = new System.Drawing.Size(110, 20);
+            this.label89.TabIndex = 75;
             this.label89.Text = "label89";
             // 
             // label90
             // 
-            this.label90.Location = new System.Drawing.Point(406, 138);
+            this.label90.Location = new System.Drawing.Point(472, 1022);
             this.label90.Name = "label90";
-            this.label90.Size = new System.Drawing.Size(90, 20);
-            this.label90.TabIndex = 22;
+            this.label90.Size = new System.Drawing.Size(110, 20);
+            this.label90.TabIndex = 76;
             this.label90.Text = "label90";
             // 
             // label91
             // 
-            this.label91.Location = new System.Drawing.Point(502, 138);
+            this.label91.Location = new System.Drawing.Point(8, 1048);
             this.label91.Name = "label91";
-            this.label91.Size = new System.Drawing.Size(90, 20);
-            this.label91.TabIndex = 23;
+            this.label91.Size = new System.Drawing.Size(110, 20);
+            this.label91.TabIndex = 77;
             this.label91.Text = "label91";
             // 
             // label92
             // 
-            this.label92.Location = new System.Drawing.Point(598, 138);
+            this.label92.Location = new System.Drawing.Point(124, 1048);
             this.label92.Name = "label92";
-            this.label92.Size = new System.Drawing.Size(90, 20);
-            this.label92.TabIndex = 24;
+            this.label92.Size = new System.Drawing.Size(110, 20);
+            this.label92.TabIndex = 78;
             this.label92.Text = "label92";
             // 
             // label93
             // 
-            this.label93.Location = new System.Drawing.Point(310, 164);
+            this.label93.Location = new System.Drawing.Point(240, 1048);
             this.label93.Name = "label93";
-            this.label93.Size = new System.Drawing.Size(90, 20);
-            this.label93.TabIndex = 25;
+            this.label93.Size = new System.Drawing.Size(110, 20);
+            this.label93.TabIndex = 79;
             this.label93.Text = "label93";
             // 
             // label94
             // 
-            this.label94.Location = new System.Drawing.Point(406, 164);
+            this.label94.Location = new System.Drawing.Point(356, 1048);
             this.label94.Name = "label94";
-            this.label94.Size = new System.Drawing.Size(90, 20);
-            this.label94.TabIndex = 26;
+            this.label94.Size = new System.Drawing.Size(110, 20);
+            this.label94.TabIndex = 80;
             this.label94.Text = "label94";
             // 
             // label95
             // 
-            this.label95.Location = new System.Drawing.Point(502, 164);
+            this.label95.Location = new System.Drawing.Point(472, 1048);
             this.label95.Name = "label95";
-            this.label95.Size = new System.Drawing.Size(90, 20);
-            this.label95.TabIndex = 27;
+            this.label95.Size = new System.Drawing.Size(110, 20);
+            this.label95.TabIndex = 81;
             this.label95.Text = "label95";
             // 
             // label96
             // 
-            this.label96.Location = new System.Drawing.Point(598, 164);
+            this.label96.Location = new System.Drawing.Point(8, 1074);
             this.label96.Name = "label96";
-            this.label96.Size = new System.Drawing.Size(90, 20);
-            this.label96.TabIndex = 28;
+            this.label96.Size = new System.Drawing.Size(110, 20);
+            this.label96.TabIndex = 82;
             this.label96.Text = "label96";
             // 
             // label97
             // 
-            this.label97.Location = new System.Drawing.Point(310, 190);
+            this.label97.Location = new System.Drawing.Point(124, 1074);
             this.label97.Name = "label97";
-            this.label97.Size = new System.Drawing.Size(90, 20);
-            this.label97.TabIndex = 29;
+            this.label97.Size = new System.Drawing.Size(110, 20);
+            this.label97.TabIndex = 83;
             this.label97.Text = "label97";
             // 
             // label98
             // 
-            this.label98.Location = new System.Drawing.Point(406, 190);
+            this.label98.Location = new System.Drawing.Point(240, 1074);
             this.label98.Name = "label98";
-            this.label98.Size = new System.Drawing.Size(90, 20);
-            this.label98.TabIndex = 30;
+            this.label98.Size = new System.Drawing.Size(110, 20);
+            this.label98.TabIndex = 84;
             this.label98.Text = "label98";
             // 
             // label99
             // 
-            this.label99.Location = new System.Drawing.Point(502, 190);
+            this.label99.Location = new System.Drawing.Point(356, 1074);
             this.label99.Name = "label99";
-            this.label99.Size = new System.Drawing.Size(90, 20);
-            this.label99.TabIndex = 31;
+            this.label99.Size = new System.Drawing.Size(110, 20);
+            this.label99.TabIndex = 85;
             this.label99.Text = "label99";
             // 
             // label100
             // 
-            this.label100.Location = new System.Drawing.Point(598, 190);
+            this.label100.Location = new System.Drawing.Point(472, 1074);
             this.label100.Name = "label100";
-            this.label100.Size = new System.Drawing.Size(90, 20);
-            this.label100.TabIndex = 32;
+            this.label100.Size = new System.Drawing.Size(110, 20);
+            this.label100.TabIndex = 86;
             this.label100.Text = "label100";
             // 
             // label101
             // 
-            this.label101.Location = new System.Drawing.Point(310, 216);
+            this.label101.Location = new System.Drawing.Point(8, 1100);
             this.label101.Name = "label101";
-            this.label101.Size = new System.Drawing.Size(90, 20);
-            this.label101.TabIndex = 33;
+            this.label101.Size = new System.Drawing.Size(110, 20);
+            this.label101.TabIndex = 87;
             this.label101.Text = "label101";
             // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(406, 216);
+            this.label102.Location = new System.Drawing.Point(124, 1100);
             this.label102.Name = "label102";
-            this.label102.Size = new System.Drawing.Size(90, 20);
-            this.label102.TabIndex = 34;
+            this.label102.Size = new System.Drawing.Size(110, 20);
+            this.label102.TabIndex = 88;
             this.label102.Text = "label102";
             // 
             // label103
             // 
-            this.label103.Location = new System.Drawing.Point(502, 216);
+            this.label103.Location = new System.Drawing.Point(240, 1100);
             this.label103.Name = "label103";
-            this.label103.Size = new System.Drawing.Size(90, 20);
-            this.label103.TabIndex = 35;
+            this.label103.Size = new System.Drawing.Size(110, 20);
+            this.label103.TabIndex = 89;
             this.label103.Text = "label103";
             // 
             // label104
             // 
-            this.label104.Location = new System.Drawing.Point(598, 216);
+            this.label104.Location = new System.Drawing.Point(356, 1100);
             this.label104.Name = "label104";
-            this.label104.Size = new System.Drawing.Size(90, 20);
-            this.label104.TabIndex = 36;
+            this.label104.Size = new System.Drawing.Size(110, 20);
+            this.label104.TabIndex = 90;
             this.label104.Text = "label104";
             // 
             // label105
             // 
-            this.label105.Location = new System.Drawing.Point(310, 242);
+            this.label105.Location = new System.Drawing.Point(472, 1100);
             this.label105.Name = "label105";
-            this.label105.Size = new System.Drawing.Size(90, 20);
-            this.label105.TabIndex = 37;
+            this.label105.Size = new System.Drawing.Size(110, 20);
+            this.label105.TabIndex = 91;
             this.label105.Text = "label105";
             // 
             // label106
             // 
-            this.label106.Location = new System.Drawing.Point(406, 242);
+            this.label106.Location = new System.Drawing.Point(8, 1126);
             this.label106.Name = "label106";
-            this.label106.Size = new System.Drawing.Size(90, 20);
-            this.label106.TabIndex = 38;
+            this.label106.Size = new System.Drawing.Size(110, 20);
+            this.label106.TabIndex = 92;
             this.label106.Text = "label106";
             // 
             // label107
             // 
-            this.label107.Location = new System.Drawing.Point(502, 242);
+            this.label107.Location = new System.Drawing.Point(124, 1126);
             this.label107.Name = "label107";
-            this.label107.Size = new System.Drawing.Size(90, 20);
-            this.label107.TabIndex = 39;
+            this.label107.Size = new System.Drawing.Size(110, 20);
+            this.label107.TabIndex = 93;
             this.label107.Text = "label107";
             // 
             // label108
             // 
-            this.label108.Location = new System.Drawing.Point(598, 242);
+            this.label108.Location = new System.Drawing.Point(240, 1126);
             this.label108.Name = "label108";
-            this.label108.Size = new System.Drawing.Size(90, 20);
-            this.label108.TabIndex = 40;
+            this.label108.Size = new System.Drawing.Size(110, 20);
+            this.label108.TabIndex = 94;
             this.label108.Text = "label108";
             // 
             // label109
             // 
-            this.label109.Location = new System.Drawing.Point(310, 268);
+            this.label109.Location = new System.Drawing.Point(356, 1126);
             this.label109.Name = "label109";
-            this.label109.Size = new System.Drawing.Size(90, 20);
-            this.label109.TabIndex = 41;
+            this.label109.Size = new System.Drawing.Size(110, 20);
+            this.label109.TabIndex = 95;
             this.label109.Text = "label109";
             // 
             // label110
             // 
-            this.label110.Location = new System.Drawing.Point(406, 268);
+            this.label110.Location = new System.Drawing.Point(472, 1126);
             this.label110.Name = "label110";
-            this.label110.Size = new System.Drawing.Size(90, 20);
-            this.label110.TabIndex = 42;
+            this.label110.Size = new System.Drawing.Size(110, 20);
+            this.label110.TabIndex = 96;
             this.label110.Text = "label110";
             // 
             // label111
             // 
-            this.label111.Location = new System.Drawing.Point(502, 268);
+            this.label111.Location = new System.Drawing.Point(8, 1152);
             this.label111.Name = "label111";
-            this.label111.Size = new System.Drawing.Size(90, 20);
-            this.label111.TabIndex = 43;
+            this.label111.Size = new System.Drawing.Size(110, 20);
+            this.label111.TabIndex = 97;
             this.label111.Text = "label111";
             // 
             // label112
             // 
-            this.label112.Location = new System.Drawing.Point(598, 268);
+            this.label112.Location = new System.Drawing.Point(124, 1152);
             this.label112.Name = "label112";
-            this.label112.Size = new System.Drawing.Size(90, 20);
-            this.label112.TabIndex = 44;
+            this.label112.Size = new System.Drawing.Size(110, 20);
+            this.label112.TabIndex = 98;
             this.label112.Text = "label112";
             // 
             // label113
             // 
-            this.label113.Location = new System.Drawing.Point(310, 294);
+            this.label113.Location = new System.Drawing.Point(240, 1152);
             this.label113.Name = "label113";
-            this.label113.Size = new System.Drawing.Size(90, 20);
-            this.label113.TabIndex = 45;
+            this.label113.Size = new System.Drawing.Size(110, 20);
+            this.label113.TabIndex = 99;
             this.label113.Text = "label113";
             // 
             // label114
             // 
-            this.label114.Location = new System.Drawing.Point(406, 294);
+            this.label114.Location = new System.Drawing.Point(356, 1152);
             this.label114.Name = "label114";
-            this.label114.Size = new System.Drawing.Size(90, 20);
-            this.label114.TabIndex = 46;
+            this.label114.Size = new System.Drawing.Size(110, 20);
+            this.label114.TabIndex = 100;
             this.label114.Text = "label114";
             // 
             // label115
             // 
-            this.label115.Location = new System.Drawing.Point(502, 294);
+            this.label115.Location = new System.Drawing.Point(472, 1152);
             this.label115.Name = "label115";
-            this.label115.Size = new System.Drawing.Size(90, 20);
-            this.label115.TabIndex = 47;
+            this.label115.Size = new System.Drawing.Size(110, 20);
+            this.label115.TabIndex = 101;
             this.label115.Text = "label115";
             // 
             // label116
             // 
-            this.label116.Location = new System.Drawing.Point(598, 294);
+            this.label116.Location = new System.Drawing.Point(8, 1178);
             this.label116.Name = "label116";
-            this.label116.Size = new System.Drawing.Size(90, 20);
-            this.label116.TabIndex = 48;
+            this.label116.Size = new System.Drawing.Size(110, 20);
+            this.label116.TabIndex = 102;
             this.label116.Text = "label116";
             // 
             // label117
             // 
-            this.label117.Location = new System.Drawing.Point(310, 320);
+            this.label117.Location = new System.Drawing.Point(124, 1178);
             this.label117.Name = "label117";
-            this.label117.Size = new System.Drawing.Size(90, 20);
-            this.label117.TabIndex = 49;
+            this.label117.Size = new System.Drawing.Size(110, 20);
+            this.label117.TabIndex = 103;
             this.label117.Text = "label117";
             // 
             // label118
             // 
-            this.label118.Location = new System.Drawing.Point(406, 320);
+            this.label118.Location = new System.Drawing.Point(240, 1178);
             this.label118.Name = "label118";
-            this.label118.Size = new System.Drawing.Size(90, 20);
-            this.label118.TabIndex = 50;
+            this.label118.Size = new System.Drawing.Size(110, 20);
+            this.label118.TabIndex = 104;
             this.label118.Text = "label118";
             // 
             // label119
             // 
-            this.label119.Location = new System.Drawing.Point(502, 320);
+            this.label119.Location = new System.Drawing.Point(356, 1178);
             this.label119.Name = "label119";
-            this.label119.Size = new System.Drawing.Size(90, 20);
-            this.label119.TabIndex = 51;
+            this.label119.Size = new System.Drawing.Size(110, 20);
+            this.label119.TabIndex = 105;
             this.label119.Text = "label119";
             // 
             // label120
             // 
-            this.label120.Location = new System.Drawing.Point(598, 320);
+            this.label120.Location = new System.Drawing.Point(472, 1178);
             this.label120.Name = "label120";
-            this.label120.Size = new System.Drawing.Size(90, 20);
-            this.label120.TabIndex = 52;
+            this.label120.Size = new System.Drawing.Size(110, 20);
+            this.label120.TabIndex = 106;
             this.label120.Text = "label120";
             // 
             // label121
             // 
-            this.label121.Location = new System.Drawing.Point(310, 346);
+            this.label121.Location = new System.Drawing.Point(8, 1204);
             this.label121.Name = "label121";
-            this.label121.Size = new System.Drawing.Size(90, 20);
-            this.label121.TabIndex = 53;
+            this.label121.Size = new System.Drawing.Size(110, 20);
+            this.label121.TabIndex = 107;
             this.label121.Text = "label121";
             // 
             // label122
             // 
-            this.label122.Location = new System.Drawing.Point(406, 346);
+            this.label122.Location = new System.Drawing.Point(124, 1204);
             this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(90, 20);
-            this.label122.TabIndex = 54;
+            this.label122.Size = new System.Drawing.Size(110, 20);
+            this.label122.TabIndex = 108;
             this.label122.Text = "label122";
             // 
             // label123
             // 
-            this.label123.Location = new System.Drawing.Point(502, 346);
+            this.label123.Location = new System.Drawing.Point(240, 1204);
             this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(90, 20);
-            this.label123.TabIndex = 55;
+            this.label123.Size = new System.Drawing.Size(110, 20);
+            this.label123.TabIndex = 109;
             this.label123.Text = "label123";
             // 
             // label124
             // 
-            this.label124.Location = new System.Drawing.Point(598, 346);
+            this.label124.Location = new System.Drawing.Point(356, 1204);
             this.label124.Name = "label124";
-            this.label124.Size = new System.Drawing.Size(90, 20);
-            this.label124.TabIndex = 56;
+            this.label124.Size = new System.Drawing.Size(110, 20);
+            this.label124.TabIndex = 110;
             this.label124.Text = "label124";
             // 
             // label125
             // 
-            this.label125.Location = new System.Drawing.Point(310, 372);
+            this.label125.Location = new System.Drawing.Point(472, 1204);
             this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(90, 20);
-            this.label125.TabIndex = 57;
+            this.label125.Size = new System.Drawing.Size(110, 20);
+            this.label125.TabIndex = 111;
             this.label125.Text = "label125";
             // 
             // label126
             // 
-            this.label126.Location = new System.Drawing.Point(406, 372);
+            this.label126.Location = new System.Drawing.Point(8, 1230);
             this.label126.Name = "label126";
-            this.label126.Size = new System.Drawing.Size(90, 20);
-            this.label126.TabIndex = 58;
+            this.label126.Size = new System.Drawing.Size(110, 20);
+            this.label126.TabIndex = 112;
             this.label126.Text = "label126";
             // 
             // label127
             // 
-            this.label127.Location = new System.Drawing.Point(502, 372);
+            this.label127.Location = new System.Drawing.Point(124, 1230);
             this.label127.Name = "label127";
-            this.label127.Size = new System.Drawing.Size(90, 20);
-            this.label127.TabIndex = 59;
+            this.label127.Size = new System.Drawing.Size(110, 20);
+            this.label127.TabIndex = 113;
             this.label127.Text = "label127";
             // 
             // label128
             // 
-            this.label128.Location = new System.Drawing.Point(598, 372);
+            this.label128.Location = new System.Drawing.Point(240, 1230);
             this.label128.Name = "label128";
-            this.label128.Size = new System.Drawing.Size(90, 20);
-            this.label128.TabIndex = 60;
+            this.label128.Size = new System.Drawing.Size(110, 20);
+            this.label128.TabIndex = 114;
             this.label128.Text = "label128";
             // 
             // label129
             // 
-            this.label129.Location = new System.Drawing.Point(310, 398);
+            this.label129.Location = new System.Drawing.Point(356, 1230);
             this.label129.Name = "label129";
-            this.label129.Size = new System.Drawing.Size(90, 20);
-            this.label129.TabIndex = 61;
+            this.label129.Size = new System.Drawing.Size(110, 20);
+            this.label129.TabIndex = 115;
             this.label129.Text = "label129";
             // 
             // label130
             // 
-            this.label130.Location = new System.Drawing.Point(406, 398);
+            this.label130.Location = new System.Drawing.Point(472, 1230);
             this.label130.Name = "label130";
-            this.label130.Size = new System.Drawing.Size(90, 20);
-            this.label130.TabIndex = 62;
+            this.label130.Size = new System.Drawing.Size(110, 20);
+            this.label130.TabIndex = 116;
             this.label130.Text = "label130";
             // 
             // label168
@@ -1829,11 +1829,11 @@ namespace Beam
             // 
             // panel_AtAGlance
             // 
-            this.panel_AtAGlance.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel_AtAGlance.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_AtAGlance.BackColor = System.Drawing.Color.White;
             this.panel_AtAGlance.Location = new System.Drawing.Point(0, 0);
             this.panel_AtAGlance.Name = "panel_AtAGlance";
-            this.panel_AtAGlance.Size = new System.Drawing.Size(300, 821);
+            this.panel_AtAGlance.Size = new System.Drawing.Size(730, 821);
             this.panel_AtAGlance.TabIndex = 0;
             this.panel_AtAGlance.Paint += new System.Windows.Forms.PaintEventHandler(this.panel2_Paint);
             // 
