@@ -618,6 +618,10 @@ namespace Beam
 			// finished.
 			loadEvent = "n";
 			Refreshing();
+			// SaveUndo copies the redo file to the undo slot before writing the new state, so the
+			// state on opening is written to the redo file first.
+			filename = fileredo;
+			SaveFile();
 			// The print button goes from both preview tool bars, so printing passes only through
 			// OnFilePrint. .NET's preview holds its buttons in a ToolStrip, Mono's in a ToolBar.
 			foreach (PrintPreviewDialog preview in new[] { dlgPrintPreview, printPreviewDialog1 })
