@@ -101,8 +101,9 @@ namespace Beam
             // Create directory if it doesn't exist
             new FileInfo(filename).Directory?.Create();
             // The directory must already exist at this point, because FormulaToImageConverter is
-            // given a path inside it.
-            FormulaToImageConverter.FileName = filename;
+            // given a path inside it. The image is read back by GDI+, which takes the path as it is
+            // written, so the separators are the platform's.
+            FormulaToImageConverter.FileName = filename.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         public CalculationResult calcResult
