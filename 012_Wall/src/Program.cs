@@ -102,21 +102,21 @@ namespace Wall
             calcResult.SecondOrder = _bearingWallModel.Loads.SecondOrder;
             calcResult.PreCombined = _bearingWallModel.Loads.PreCombined;
             calcResult.BiaxialColumn = _bearingWallModel.Loads.BiaxialColumn;
-            calcResult.P_Dead = _bearingWallModel.Loads.P_Dead;
-            calcResult.W_Dead = _bearingWallModel.Loads.W_Dead;
-            calcResult.P_Live = _bearingWallModel.Loads.P_Live;
-            calcResult.W_Live = _bearingWallModel.Loads.W_Live;
-            calcResult.P_RoofLive = _bearingWallModel.Loads.P_RoofLive;
-            calcResult.W_RoofLive = _bearingWallModel.Loads.W_RoofLive;
-            calcResult.P_Snow = _bearingWallModel.Loads.P_Snow;
-            calcResult.W_Snow = _bearingWallModel.Loads.W_Snow;
+            calcResult.P_Dead = _bearingWallModel.Loads.P_Dead[0];
+            calcResult.W_Dead = _bearingWallModel.Loads.W_Dead[0];
+            calcResult.P_Live = _bearingWallModel.Loads.P_Live[0];
+            calcResult.W_Live = _bearingWallModel.Loads.W_Live[0];
+            calcResult.P_RoofLive = _bearingWallModel.Loads.P_RoofLive[0];
+            calcResult.W_RoofLive = _bearingWallModel.Loads.W_RoofLive[0];
+            calcResult.P_Snow = _bearingWallModel.Loads.P_Snow[0];
+            calcResult.W_Snow = _bearingWallModel.Loads.W_Snow[0];
             // The load arrays are cloned so that later edits to the model's arrays do not change
             // the stored result.
-            calcResult.P_Wind = _bearingWallModel.Loads.P_Wind.Clone() as double[];
-            calcResult.W_Wind = _bearingWallModel.Loads.W_Wind.Clone() as double[];
+            calcResult.P_Wind = _bearingWallModel.Loads.P_Wind.Clone() as double[,];
+            calcResult.W_Wind = _bearingWallModel.Loads.W_Wind.Clone() as double[,];
             calcResult.Pressure_Wind = _bearingWallModel.Loads.Pressure_Wind.Clone() as double[];
-            calcResult.P_Seismic = _bearingWallModel.Loads.P_Seismic.Clone() as double[];
-            calcResult.W_Seismic = _bearingWallModel.Loads.W_Seismic.Clone() as double[];
+            calcResult.P_Seismic = _bearingWallModel.Loads.P_Seismic.Clone() as double[,];
+            calcResult.W_Seismic = _bearingWallModel.Loads.W_Seismic.Clone() as double[,];
             calcResult.Pressure_Seismic = _bearingWallModel.Loads.Pressure_Seismic.Clone() as double[];
             calcResult.PSpacing = _bearingWallModel.Loads.PSpacing;
             calcResult.showNominal = _bearingWallModel.Graph.ShowNominal;
@@ -258,23 +258,23 @@ namespace Wall
             _bearingWallModel.Loads.SecondOrder = calcResult.SecondOrder;
             _bearingWallModel.Loads.PreCombined = calcResult.PreCombined;
             _bearingWallModel.Loads.BiaxialColumn = calcResult.BiaxialColumn;
-            _bearingWallModel.Loads.P_Dead = calcResult.P_Dead;
-            _bearingWallModel.Loads.W_Dead = calcResult.W_Dead;
-            _bearingWallModel.Loads.P_Live = calcResult.P_Live;
-            _bearingWallModel.Loads.W_Live = calcResult.W_Live;
-            _bearingWallModel.Loads.P_RoofLive = calcResult.P_RoofLive;
-            _bearingWallModel.Loads.W_RoofLive = calcResult.W_RoofLive;
-            _bearingWallModel.Loads.P_Snow = calcResult.P_Snow;
-            _bearingWallModel.Loads.W_Snow = calcResult.W_Snow;
+            _bearingWallModel.Loads.P_Dead[0] = calcResult.P_Dead;
+            _bearingWallModel.Loads.W_Dead[0] = calcResult.W_Dead;
+            _bearingWallModel.Loads.P_Live[0] = calcResult.P_Live;
+            _bearingWallModel.Loads.W_Live[0] = calcResult.W_Live;
+            _bearingWallModel.Loads.P_RoofLive[0] = calcResult.P_RoofLive;
+            _bearingWallModel.Loads.W_RoofLive[0] = calcResult.W_RoofLive;
+            _bearingWallModel.Loads.P_Snow[0] = calcResult.P_Snow;
+            _bearingWallModel.Loads.W_Snow[0] = calcResult.W_Snow;
             // Cloned so that the model and calcResult do not share the wind arrays.
-            _bearingWallModel.Loads.P_Wind = calcResult.P_Wind.Clone() as double[];
-            _bearingWallModel.Loads.W_Wind = calcResult.W_Wind.Clone() as double[];
+            _bearingWallModel.Loads.P_Wind = calcResult.P_Wind.Clone() as double[,];
+            _bearingWallModel.Loads.W_Wind = calcResult.W_Wind.Clone() as double[,];
             _bearingWallModel.Loads.Pressure_Wind = calcResult.Pressure_Wind.Clone() as double[];
             // Seismic arrays are copied into the model's existing arrays rather than replaced,
             // unlike the wind arrays above. The model arrays must already exist and be at least as
-            // long as the saved ones, or CopyTo throws.
-            calcResult.P_Seismic.CopyTo(_bearingWallModel.Loads.P_Seismic, 0);
-            calcResult.W_Seismic.CopyTo(_bearingWallModel.Loads.W_Seismic, 0);
+            // long as the saved ones, or Array.Copy throws.
+            Array.Copy(calcResult.P_Seismic, _bearingWallModel.Loads.P_Seismic, calcResult.P_Seismic.Length);
+            Array.Copy(calcResult.W_Seismic, _bearingWallModel.Loads.W_Seismic, calcResult.W_Seismic.Length);
             calcResult.Pressure_Seismic.CopyTo(_bearingWallModel.Loads.Pressure_Seismic, 0);
             _bearingWallModel.Loads.PSpacing = calcResult.PSpacing;
             // SelectedIndex is -1 when nothing is selected. SaveFile and OpenFile use it as an
@@ -346,21 +346,21 @@ namespace Wall
                 sWrite.WriteLine(_bearingWallModel.Geometry.Ky);
                 sWrite.WriteLine(_bearingWallModel.Loads.SecondOrder);
                 sWrite.WriteLine(_bearingWallModel.Loads.PreCombined);
-                sWrite.WriteLine(_bearingWallModel.Loads.P_Dead);
-                sWrite.WriteLine(_bearingWallModel.Loads.W_Dead);
-                sWrite.WriteLine(_bearingWallModel.Loads.P_Live);
-                sWrite.WriteLine(_bearingWallModel.Loads.W_Live);
-                sWrite.WriteLine(_bearingWallModel.Loads.P_RoofLive);
-                sWrite.WriteLine(_bearingWallModel.Loads.W_RoofLive);
-                sWrite.WriteLine(_bearingWallModel.Loads.P_Snow);
-                sWrite.WriteLine(_bearingWallModel.Loads.W_Snow);
+                sWrite.WriteLine(_bearingWallModel.Loads.P_Dead[0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.W_Dead[0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.P_Live[0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.W_Live[0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.P_RoofLive[0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.W_RoofLive[0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.P_Snow[0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.W_Snow[0]);
                 // Only the wind and seismic values at the currently selected step are saved, not
                 // the whole arrays.
-                sWrite.WriteLine(_bearingWallModel.Loads.P_Wind[comboBox_windSteps.SelectedIndex]);
-                sWrite.WriteLine(_bearingWallModel.Loads.W_Wind[comboBox_windSteps.SelectedIndex]);
+                sWrite.WriteLine(_bearingWallModel.Loads.P_Wind[comboBox_windSteps.SelectedIndex, 0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.W_Wind[comboBox_windSteps.SelectedIndex, 0]);
                 sWrite.WriteLine(_bearingWallModel.Loads.Pressure_Wind[comboBox_windSteps.SelectedIndex]);
-                sWrite.WriteLine(_bearingWallModel.Loads.P_Seismic[comboBox_seismicSteps.SelectedIndex]);
-                sWrite.WriteLine(_bearingWallModel.Loads.W_Seismic[comboBox_seismicSteps.SelectedIndex]);
+                sWrite.WriteLine(_bearingWallModel.Loads.P_Seismic[comboBox_seismicSteps.SelectedIndex, 0]);
+                sWrite.WriteLine(_bearingWallModel.Loads.W_Seismic[comboBox_seismicSteps.SelectedIndex, 0]);
                 sWrite.WriteLine(_bearingWallModel.Loads.Pressure_Seismic[comboBox_seismicSteps.SelectedIndex]);
                 sWrite.WriteLine(_bearingWallModel.UnitsVariables.Units);
                 sWrite.WriteLine(_bearingWallModel.GlobalVariables.Project);
@@ -396,21 +396,21 @@ namespace Wall
                 _bearingWallModel.Geometry.Ky = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
                 _bearingWallModel.Loads.SecondOrder = sRead.ReadLine();
                 _bearingWallModel.Loads.PreCombined = sRead.ReadLine();
-                _bearingWallModel.Loads.P_Dead = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.W_Dead = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.P_Live = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.W_Live = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.P_RoofLive = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.W_RoofLive = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.P_Snow = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.W_Snow = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.P_Dead[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.W_Dead[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.P_Live[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.W_Live[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.P_RoofLive[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.W_RoofLive[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.P_Snow[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.W_Snow[0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
                 // The value is written into the selected step only, so the other steps keep
                 // whatever the model already held.
-                _bearingWallModel.Loads.P_Wind[comboBox_windSteps.SelectedIndex] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.W_Wind[comboBox_windSteps.SelectedIndex] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.P_Wind[comboBox_windSteps.SelectedIndex, 0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.W_Wind[comboBox_windSteps.SelectedIndex, 0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
                 _bearingWallModel.Loads.Pressure_Wind[comboBox_windSteps.SelectedIndex] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.P_Seismic[comboBox_seismicSteps.SelectedIndex] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
-                _bearingWallModel.Loads.W_Seismic[comboBox_seismicSteps.SelectedIndex] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.P_Seismic[comboBox_seismicSteps.SelectedIndex, 0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
+                _bearingWallModel.Loads.W_Seismic[comboBox_seismicSteps.SelectedIndex, 0] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
                 _bearingWallModel.Loads.Pressure_Seismic[comboBox_seismicSteps.SelectedIndex] = double.Parse(sRead.ReadLine(), CultureInfo.CurrentCulture);
                 _bearingWallModel.UnitsVariables.Units = sRead.ReadLine();
                 _bearingWallModel.GlobalVariables.Project = sRead.ReadLine();

@@ -1,4 +1,3 @@
-using BearingWallManager.Models;
 using DatabaseManager.Models;
 using System;
 using System.Windows.Forms;
@@ -79,21 +78,21 @@ namespace Wall
 
             // Point loads use 4.448 N per lbf, so 4448 N becomes 1000 lbf. Line loads use 14.59
             // N/m per lbf/ft, so 1459 N/m becomes 100 lbf/ft.
-            _bearingWallModel.Loads.P_Dead /= 4.448;
-            _bearingWallModel.Loads.W_Dead /= 14.59;
-            _bearingWallModel.Loads.P_Live /= 4.448;
-            _bearingWallModel.Loads.W_Live /= 14.59;
-            _bearingWallModel.Loads.P_RoofLive /= 4.448;
-            _bearingWallModel.Loads.W_RoofLive /= 14.59;
-            _bearingWallModel.Loads.P_Snow /= 4.448;
-            _bearingWallModel.Loads.W_Snow /= 14.59;
+            _bearingWallModel.Loads.P_Dead[0] /= 4.448;
+            _bearingWallModel.Loads.W_Dead[0] /= 14.59;
+            _bearingWallModel.Loads.P_Live[0] /= 4.448;
+            _bearingWallModel.Loads.W_Live[0] /= 14.59;
+            _bearingWallModel.Loads.P_RoofLive[0] /= 4.448;
+            _bearingWallModel.Loads.W_RoofLive[0] /= 14.59;
+            _bearingWallModel.Loads.P_Snow[0] /= 4.448;
+            _bearingWallModel.Loads.W_Snow[0] /= 14.59;
             // Walks the 12 wind cases. The P_Wind, W_Wind and Pressure_Wind arrays must each hold
             // at least 12 entries, or this throws IndexOutOfRangeException partway through and
             // leaves the model half converted.
             for (int w = 0; w < 12; w++)
             {
-                _bearingWallModel.Loads.P_Wind[w] /= 4.448;
-                _bearingWallModel.Loads.W_Wind[w] /= 14.59;
+                _bearingWallModel.Loads.P_Wind[w, 0] /= 4.448;
+                _bearingWallModel.Loads.W_Wind[w, 0] /= 14.59;
                 // Area pressure uses 47.9 Pa per psf. For example, 958 Pa becomes 20 psf.
                 _bearingWallModel.Loads.Pressure_Wind[w] /= 47.9;
             }
@@ -101,8 +100,8 @@ namespace Wall
             // same reason as the wind loop.
             for (int e = 0; e < 6; e++)
             {
-                _bearingWallModel.Loads.P_Seismic[e] /= 4.448;
-                _bearingWallModel.Loads.W_Seismic[e] /= 14.59;
+                _bearingWallModel.Loads.P_Seismic[e, 0] /= 4.448;
+                _bearingWallModel.Loads.W_Seismic[e, 0] /= 14.59;
                 _bearingWallModel.Loads.Pressure_Seismic[e] /= 47.9;
             }
             // Load spacing is treated as centimetres, like stud spacing.
@@ -323,26 +322,26 @@ namespace Wall
             _bearingWallModel.Materials.Emin_Composite *= 9.81;
             // Every load, whether a point load, a line load or a pressure, is multiplied by the
             // same 0.102, which is about 1/9.81. For example, 981 becomes about 100.06.
-            _bearingWallModel.Loads.P_Dead *= 0.102;
-            _bearingWallModel.Loads.W_Dead *= 0.102;
-            _bearingWallModel.Loads.P_Live *= 0.102;
-            _bearingWallModel.Loads.W_Live *= 0.102;
-            _bearingWallModel.Loads.P_RoofLive *= 0.102;
-            _bearingWallModel.Loads.W_RoofLive *= 0.102;
-            _bearingWallModel.Loads.P_Snow *= 0.102;
-            _bearingWallModel.Loads.W_Snow *= 0.102;
+            _bearingWallModel.Loads.P_Dead[0] *= 0.102;
+            _bearingWallModel.Loads.W_Dead[0] *= 0.102;
+            _bearingWallModel.Loads.P_Live[0] *= 0.102;
+            _bearingWallModel.Loads.W_Live[0] *= 0.102;
+            _bearingWallModel.Loads.P_RoofLive[0] *= 0.102;
+            _bearingWallModel.Loads.W_RoofLive[0] *= 0.102;
+            _bearingWallModel.Loads.P_Snow[0] *= 0.102;
+            _bearingWallModel.Loads.W_Snow[0] *= 0.102;
             // Relies on the same array lengths as the US path: at least 12 wind entries and 6
             // seismic entries.
             for (int i = 0; i < 12; i++)
             {
-                _bearingWallModel.Loads.P_Wind[i] *= 0.102;
-                _bearingWallModel.Loads.W_Wind[i] *= 0.102;
+                _bearingWallModel.Loads.P_Wind[i, 0] *= 0.102;
+                _bearingWallModel.Loads.W_Wind[i, 0] *= 0.102;
                 _bearingWallModel.Loads.Pressure_Wind[i] *= 0.102;
             }
             for (int i = 0; i < 6; i++)
             {
-                _bearingWallModel.Loads.P_Seismic[i] *= 0.102;
-                _bearingWallModel.Loads.W_Seismic[i] *= 0.102;
+                _bearingWallModel.Loads.P_Seismic[i, 0] *= 0.102;
+                _bearingWallModel.Loads.W_Seismic[i, 0] *= 0.102;
                 _bearingWallModel.Loads.Pressure_Seismic[i] *= 0.102;
             }
             // The selected grade rows take the same split of factors as Materials: 0.00981 for

@@ -57,26 +57,26 @@ namespace Wall
             _bearingWallModel.Materials.Fc_Composite = _bearingWallModel.Materials.Fc_Composite * 6.895;
             _bearingWallModel.Materials.E_Composite = _bearingWallModel.Materials.E_Composite * 6.895;
             _bearingWallModel.Materials.Emin_Composite = _bearingWallModel.Materials.Emin_Composite * 6.895;
-            _bearingWallModel.Loads.P_Dead = _bearingWallModel.Loads.P_Dead * 4.448;
-            _bearingWallModel.Loads.W_Dead = _bearingWallModel.Loads.W_Dead * 14.59;
-            _bearingWallModel.Loads.P_Live = _bearingWallModel.Loads.P_Live * 4.448;
-            _bearingWallModel.Loads.W_Live = _bearingWallModel.Loads.W_Live * 14.59;
-            _bearingWallModel.Loads.P_RoofLive = _bearingWallModel.Loads.P_RoofLive * 4.448;
-            _bearingWallModel.Loads.W_RoofLive = _bearingWallModel.Loads.W_RoofLive * 14.59;
-            _bearingWallModel.Loads.P_Snow = _bearingWallModel.Loads.P_Snow * 4.448;
-            _bearingWallModel.Loads.W_Snow = _bearingWallModel.Loads.W_Snow * 14.59;
+            _bearingWallModel.Loads.P_Dead[0] = _bearingWallModel.Loads.P_Dead[0] * 4.448;
+            _bearingWallModel.Loads.W_Dead[0] = _bearingWallModel.Loads.W_Dead[0] * 14.59;
+            _bearingWallModel.Loads.P_Live[0] = _bearingWallModel.Loads.P_Live[0] * 4.448;
+            _bearingWallModel.Loads.W_Live[0] = _bearingWallModel.Loads.W_Live[0] * 14.59;
+            _bearingWallModel.Loads.P_RoofLive[0] = _bearingWallModel.Loads.P_RoofLive[0] * 4.448;
+            _bearingWallModel.Loads.W_RoofLive[0] = _bearingWallModel.Loads.W_RoofLive[0] * 14.59;
+            _bearingWallModel.Loads.P_Snow[0] = _bearingWallModel.Loads.P_Snow[0] * 4.448;
+            _bearingWallModel.Loads.W_Snow[0] = _bearingWallModel.Loads.W_Snow[0] * 14.59;
 
             for (int i = 0; i < 12; i++)
             {
-                _bearingWallModel.Loads.P_Wind[i] = _bearingWallModel.Loads.P_Wind[i] * 4.448;
-                _bearingWallModel.Loads.W_Wind[i] = _bearingWallModel.Loads.W_Wind[i] * 14.59;
+                _bearingWallModel.Loads.P_Wind[i, 0] = _bearingWallModel.Loads.P_Wind[i, 0] * 4.448;
+                _bearingWallModel.Loads.W_Wind[i, 0] = _bearingWallModel.Loads.W_Wind[i, 0] * 14.59;
                 _bearingWallModel.Loads.Pressure_Wind[i] = _bearingWallModel.Loads.Pressure_Wind[i] * 47.90;
             }
 
             for (int i = 0; i < 6; i++)
             {
-                _bearingWallModel.Loads.P_Seismic[i] = _bearingWallModel.Loads.P_Seismic[i] * 4.448;
-                _bearingWallModel.Loads.W_Seismic[i] = _bearingWallModel.Loads.W_Seismic[i] * 14.59;
+                _bearingWallModel.Loads.P_Seismic[i, 0] = _bearingWallModel.Loads.P_Seismic[i, 0] * 4.448;
+                _bearingWallModel.Loads.W_Seismic[i, 0] = _bearingWallModel.Loads.W_Seismic[i, 0] * 14.59;
                 _bearingWallModel.Loads.Pressure_Seismic[i] = _bearingWallModel.Loads.Pressure_Seismic[i] * 47.90;
             }
 
@@ -293,25 +293,25 @@ namespace Wall
             _bearingWallModel.Materials.Fc_Composite = _bearingWallModel.Materials.Fc_Composite * .0703;
             _bearingWallModel.Materials.E_Composite = _bearingWallModel.Materials.E_Composite * 70.307;
             _bearingWallModel.Materials.Emin_Composite = _bearingWallModel.Materials.Emin_Composite * 70.307;
-            _bearingWallModel.Loads.P_Dead = _bearingWallModel.Loads.P_Dead * .454;
-            _bearingWallModel.Loads.W_Dead = _bearingWallModel.Loads.W_Dead * 1.489;
-            _bearingWallModel.Loads.P_Live = _bearingWallModel.Loads.P_Live * .454;
-            _bearingWallModel.Loads.W_Live = _bearingWallModel.Loads.W_Live * 1.489;
-            _bearingWallModel.Loads.P_RoofLive = _bearingWallModel.Loads.P_RoofLive * .454;
-            _bearingWallModel.Loads.W_RoofLive = _bearingWallModel.Loads.W_RoofLive * 1.489;
-            _bearingWallModel.Loads.P_Snow = _bearingWallModel.Loads.P_Snow * .454;
-            _bearingWallModel.Loads.W_Snow = _bearingWallModel.Loads.W_Snow * 1.489;
+            _bearingWallModel.Loads.P_Dead[0] = _bearingWallModel.Loads.P_Dead[0] * .454;
+            _bearingWallModel.Loads.W_Dead[0] = _bearingWallModel.Loads.W_Dead[0] * 1.489;
+            _bearingWallModel.Loads.P_Live[0] = _bearingWallModel.Loads.P_Live[0] * .454;
+            _bearingWallModel.Loads.W_Live[0] = _bearingWallModel.Loads.W_Live[0] * 1.489;
+            _bearingWallModel.Loads.P_RoofLive[0] = _bearingWallModel.Loads.P_RoofLive[0] * .454;
+            _bearingWallModel.Loads.W_RoofLive[0] = _bearingWallModel.Loads.W_RoofLive[0] * 1.489;
+            _bearingWallModel.Loads.P_Snow[0] = _bearingWallModel.Loads.P_Snow[0] * .454;
+            _bearingWallModel.Loads.W_Snow[0] = _bearingWallModel.Loads.W_Snow[0] * 1.489;
 
             for (int i = 0; i < 12; i++)
             {
-                _bearingWallModel.Loads.P_Wind[i] = _bearingWallModel.Loads.P_Wind[i] * .454;
-                _bearingWallModel.Loads.W_Wind[i] = _bearingWallModel.Loads.W_Wind[i] * 1.489;
+                _bearingWallModel.Loads.P_Wind[i, 0] = _bearingWallModel.Loads.P_Wind[i, 0] * .454;
+                _bearingWallModel.Loads.W_Wind[i, 0] = _bearingWallModel.Loads.W_Wind[i, 0] * 1.489;
                 _bearingWallModel.Loads.Pressure_Wind[i] = _bearingWallModel.Loads.Pressure_Wind[i] * 4.887;
             }
             for (int i = 0; i < 6; i++)
             {
-                _bearingWallModel.Loads.P_Seismic[i] = _bearingWallModel.Loads.P_Seismic[i] * .454;
-                _bearingWallModel.Loads.W_Seismic[i] = _bearingWallModel.Loads.W_Seismic[i] * 1.489;
+                _bearingWallModel.Loads.P_Seismic[i, 0] = _bearingWallModel.Loads.P_Seismic[i, 0] * .454;
+                _bearingWallModel.Loads.W_Seismic[i, 0] = _bearingWallModel.Loads.W_Seismic[i, 0] * 1.489;
                 _bearingWallModel.Loads.Pressure_Seismic[i] = _bearingWallModel.Loads.Pressure_Seismic[i] * 4.887;
             }
 

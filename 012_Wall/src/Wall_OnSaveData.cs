@@ -55,23 +55,23 @@ namespace Wall {
             _bearingWallModel.Materials.Fc_Composite /= 0.0703;
             _bearingWallModel.Materials.E_Composite /= 70.307;
             _bearingWallModel.Materials.Emin_Composite /= 70.307;
-            _bearingWallModel.Loads.P_Dead /= 0.454;
-            _bearingWallModel.Loads.W_Dead /= 1.489;
-            _bearingWallModel.Loads.P_Live /= 0.454;
-            _bearingWallModel.Loads.W_Live /= 1.489;
-            _bearingWallModel.Loads.P_RoofLive /= 0.454;
-            _bearingWallModel.Loads.W_RoofLive /= 1.489;
-            _bearingWallModel.Loads.P_Snow /= 0.454;
-            _bearingWallModel.Loads.W_Snow /= 1.489;
+            _bearingWallModel.Loads.P_Dead[0] /= 0.454;
+            _bearingWallModel.Loads.W_Dead[0] /= 1.489;
+            _bearingWallModel.Loads.P_Live[0] /= 0.454;
+            _bearingWallModel.Loads.W_Live[0] /= 1.489;
+            _bearingWallModel.Loads.P_RoofLive[0] /= 0.454;
+            _bearingWallModel.Loads.W_RoofLive[0] /= 1.489;
+            _bearingWallModel.Loads.P_Snow[0] /= 0.454;
+            _bearingWallModel.Loads.W_Snow[0] /= 1.489;
             for (int i = 0; i < 12; ++i) {
-                _bearingWallModel.Loads.P_Wind[i] /= 0.454;
-                _bearingWallModel.Loads.W_Wind[i] /= 1.489;
+                _bearingWallModel.Loads.P_Wind[i, 0] /= 0.454;
+                _bearingWallModel.Loads.W_Wind[i, 0] /= 1.489;
                 _bearingWallModel.Loads.Pressure_Wind[i] /= 4.887;
             }
 
             for (int i = 0; i < 6; ++i) {
-                _bearingWallModel.Loads.P_Seismic[i] /= 0.454;
-                _bearingWallModel.Loads.W_Seismic[i] /= 1.489;
+                _bearingWallModel.Loads.P_Seismic[i, 0] /= 0.454;
+                _bearingWallModel.Loads.W_Seismic[i, 0] /= 1.489;
                 _bearingWallModel.Loads.Pressure_Seismic[i] /= 4.887;
             }
             _bearingWallModel.Loads.PSpacing /= 2.54;
@@ -279,23 +279,23 @@ namespace Wall {
             _bearingWallModel.Materials.Fc_Composite /= 0.009810000000000001;
             _bearingWallModel.Materials.E_Composite /= 9.81;
             _bearingWallModel.Materials.Emin_Composite /= 9.81;
-            _bearingWallModel.Loads.P_Dead /= 0.102;
-            _bearingWallModel.Loads.W_Dead /= 0.102;
-            _bearingWallModel.Loads.P_Live /= 0.102;
-            _bearingWallModel.Loads.W_Live /= 0.102;
-            _bearingWallModel.Loads.P_RoofLive /= 0.102;
-            _bearingWallModel.Loads.W_RoofLive /= 0.102;
-            _bearingWallModel.Loads.P_Snow /= 0.102;
-            _bearingWallModel.Loads.W_Snow /= 0.102;
+            _bearingWallModel.Loads.P_Dead[0] /= 0.102;
+            _bearingWallModel.Loads.W_Dead[0] /= 0.102;
+            _bearingWallModel.Loads.P_Live[0] /= 0.102;
+            _bearingWallModel.Loads.W_Live[0] /= 0.102;
+            _bearingWallModel.Loads.P_RoofLive[0] /= 0.102;
+            _bearingWallModel.Loads.W_RoofLive[0] /= 0.102;
+            _bearingWallModel.Loads.P_Snow[0] /= 0.102;
+            _bearingWallModel.Loads.W_Snow[0] /= 0.102;
             for (int i = 0; i < 12; ++i) {
-                _bearingWallModel.Loads.P_Wind[i] /= 0.102;
-                _bearingWallModel.Loads.W_Wind[i] /= 0.102;
+                _bearingWallModel.Loads.P_Wind[i, 0] /= 0.102;
+                _bearingWallModel.Loads.W_Wind[i, 0] /= 0.102;
                 _bearingWallModel.Loads.Pressure_Wind[i] /= 0.102;
             }
 
             for (int i = 0; i < 6; ++i) {
-                _bearingWallModel.Loads.P_Seismic[i] /= 0.102;
-                _bearingWallModel.Loads.W_Seismic[i] /= 0.102;
+                _bearingWallModel.Loads.P_Seismic[i, 0] /= 0.102;
+                _bearingWallModel.Loads.W_Seismic[i, 0] /= 0.102;
                 _bearingWallModel.Loads.Pressure_Seismic[i] /= 0.102;
             }
             _bearingWallModel.Loads.PSpacing /= 2.54;
