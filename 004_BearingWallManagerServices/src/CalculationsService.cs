@@ -4,8 +4,8 @@ using System.Linq;
 
 namespace BearingWallManager.Services
 {
-    using BearingWallManager.Models;
-    using BearingWallManager.Models.Factors;
+    using BearingWallModel = ShearWallManager.Models.ShearWallModel;
+    using ShearWallManager.Models.Factors;
     using System.Windows.Forms;
     using WoodCalculations.Calculations;
     using WoodCalculations.WoodInputsOutputs;
@@ -217,19 +217,19 @@ namespace BearingWallManager.Services
                     // letters built in LoadCombinations.
                     if (_model.Loads.DesignMethod == "ASD")
                     {
-                        _model.OutputVariables.Pu[i, j] = _model.Calculations.CombDlg.ServiceFactors[i - 1, 0]
-                            * _model.Loads.P_Dead + _model.Calculations.CombDlg.ServiceFactors[i - 1, 1] * _model.Loads.P_Live
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 2] * _model.Loads.P_RoofLive
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 3] * _model.Loads.P_Snow
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 4] * _model.Loads.P_Wind[j]
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 5] * _model.Loads.P_Seismic[j];
+                        _model.OutputVariables.Pu[i, j, 0] = _model.Calculations.CombDlg.ServiceFactors[i - 1, 0]
+                            * _model.Loads.P_Dead[0] + _model.Calculations.CombDlg.ServiceFactors[i - 1, 1] * _model.Loads.P_Live[0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 2] * _model.Loads.P_RoofLive[0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 3] * _model.Loads.P_Snow[0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 4] * _model.Loads.P_Wind[j, 0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 5] * _model.Loads.P_Seismic[j, 0];
 
                         _model.OutputVariables.WuVert[i, j] = _model.Calculations.CombDlg.ServiceFactors[i - 1, 0]
-                            * _model.Loads.W_Dead + _model.Calculations.CombDlg.ServiceFactors[i - 1, 1] * _model.Loads.W_Live
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 2] * _model.Loads.W_RoofLive
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 3] * _model.Loads.W_Snow
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 4] * _model.Loads.W_Wind[j]
-                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 5] * _model.Loads.W_Seismic[j];
+                            * _model.Loads.W_Dead[0] + _model.Calculations.CombDlg.ServiceFactors[i - 1, 1] * _model.Loads.W_Live[0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 2] * _model.Loads.W_RoofLive[0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 3] * _model.Loads.W_Snow[0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 4] * _model.Loads.W_Wind[j, 0]
+                            + _model.Calculations.CombDlg.ServiceFactors[i - 1, 5] * _model.Loads.W_Seismic[j, 0];
 
                         // Only wind and seismic produce lateral pressure, so only factor columns 4
                         // and 5 appear here.
@@ -239,21 +239,21 @@ namespace BearingWallManager.Services
                     }
                     else
                     {
-                        _model.OutputVariables.Pu[i, j] = _model.Calculations.CombDlg.FactoredFactors[i - 1, 0] * 
-                            _model.Loads.P_Dead + _model.Calculations.CombDlg.FactoredFactors[i - 1, 1] * 
-                            _model.Loads.P_Live + _model.Calculations.CombDlg.FactoredFactors[i - 1, 2] * 
-                            _model.Loads.P_RoofLive + _model.Calculations.CombDlg.FactoredFactors[i - 1, 3] *
-                            _model.Loads.P_Snow + _model.Calculations.CombDlg.FactoredFactors[i - 1, 4]
-                            * _model.Loads.P_Wind[j] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 5] *
-                            _model.Loads.P_Seismic[j];
+                        _model.OutputVariables.Pu[i, j, 0] = _model.Calculations.CombDlg.FactoredFactors[i - 1, 0] * 
+                            _model.Loads.P_Dead[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 1] * 
+                            _model.Loads.P_Live[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 2] * 
+                            _model.Loads.P_RoofLive[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 3] *
+                            _model.Loads.P_Snow[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 4]
+                            * _model.Loads.P_Wind[j, 0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 5] *
+                            _model.Loads.P_Seismic[j, 0];
 
                         _model.OutputVariables.WuVert[i, j] = _model.Calculations.CombDlg.FactoredFactors[i - 1, 0] * 
-                            _model.Loads.W_Dead + _model.Calculations.CombDlg.FactoredFactors[i - 1, 1] *
-                            _model.Loads.W_Live + _model.Calculations.CombDlg.FactoredFactors[i - 1, 2] *
-                            _model.Loads.W_RoofLive + _model.Calculations.CombDlg.FactoredFactors[i - 1, 3] *
-                            _model.Loads.W_Snow + _model.Calculations.CombDlg.FactoredFactors[i - 1, 4] * 
-                            _model.Loads.W_Wind[j] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 5] * 
-                            _model.Loads.W_Seismic[j];
+                            _model.Loads.W_Dead[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 1] *
+                            _model.Loads.W_Live[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 2] *
+                            _model.Loads.W_RoofLive[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 3] *
+                            _model.Loads.W_Snow[0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 4] * 
+                            _model.Loads.W_Wind[j, 0] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 5] * 
+                            _model.Loads.W_Seismic[j, 0];
 
                         _model.OutputVariables.WuHor[i, j] = _model.Calculations.CombDlg.FactoredFactors[i - 1, 4] 
                             * _model.Loads.Pressure_Wind[j] + _model.Calculations.CombDlg.FactoredFactors[i - 1, 5] * 
@@ -265,7 +265,7 @@ namespace BearingWallManager.Services
                     // Where PSpacing is at least StudSpacing, the multiplier is exactly 1.
                     // Example: spacing 16 and PSpacing 12 give 1+2/16*4 = 1.5. The line load is
                     // then taken over the stud's tributary width.
-                    _model.OutputVariables.Pu_Stud[i, j] = _model.OutputVariables.Pu[i, j] * (1 + 2 /
+                    _model.OutputVariables.Pu_Stud[i, j] = _model.OutputVariables.Pu[i, j, 0] * (1 + 2 /
                             _model.Geometry.StudSpacing * Math.Max(0, _model.Geometry.StudSpacing - _model.Loads.PSpacing))
                             + _model.OutputVariables.WuVert[i, j] * _model.Geometry.StudSpacing / _model.UnitsVariables.UnitDivider;
 

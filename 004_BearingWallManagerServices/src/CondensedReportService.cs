@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using Models = ShearWallManager.Models;
+using BearingWallModel = ShearWallManager.Models.ShearWallModel;
+using ReportService = ShearWallManager.Services.ReportService;
 
 namespace BearingWallManager.Services
 {
@@ -35,7 +38,7 @@ namespace BearingWallManager.Services
     /// with TranslateTransform and is cumulative until ResetTransform, so every row's y value
     /// depends on the shifts made before it.
     /// </summary>
-    public void Page1(PrintPageEventArgs e, Models.BearingWallModel _bearingWallModel,
+    public void Page1(PrintPageEventArgs e, BearingWallModel _bearingWallModel,
       ref int page, StringFormat sf, ref int McStep)
     {
       var format = new StringFormat();
@@ -355,21 +358,21 @@ namespace BearingWallManager.Services
       e.Graphics.DrawString("Vertical  P @ " + _bearingWallModel.Loads.PSpacing.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches + "  .......", Tahoma8table, Brushes.Black, 20, 280);
       e.Graphics.DrawString("Vertical Uniform  w  .........", Tahoma8table, Brushes.Black, 20, 300);
       e.Graphics.DrawString("Horizontal Pressure  .......", Tahoma8table, Brushes.Black, 20, 320);
-      e.Graphics.DrawString(_bearingWallModel.Loads.P_Dead.ToString("F1"), Tahoma8table, Brushes.Blue, 200, 280, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.W_Dead.ToString("F1"), Tahoma8table, Brushes.Blue, 200, 300, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.P_Live.ToString("F1"), Tahoma8table, Brushes.Blue, 257, 280, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.W_Live.ToString("F1"), Tahoma8table, Brushes.Blue, 257, 300, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.P_RoofLive.ToString("F1"), Tahoma8table, Brushes.Blue, 315, 280, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.W_RoofLive.ToString("F1"), Tahoma8table, Brushes.Blue, 315, 300, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.P_Snow.ToString("F1"), Tahoma8table, Brushes.Blue, 369, 280, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.W_Snow.ToString("F1"), Tahoma8table, Brushes.Blue, 369, 300, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.P_Dead[0].ToString("F1"), Tahoma8table, Brushes.Blue, 200, 280, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.W_Dead[0].ToString("F1"), Tahoma8table, Brushes.Blue, 200, 300, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.P_Live[0].ToString("F1"), Tahoma8table, Brushes.Blue, 257, 280, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.W_Live[0].ToString("F1"), Tahoma8table, Brushes.Blue, 257, 300, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.P_RoofLive[0].ToString("F1"), Tahoma8table, Brushes.Blue, 315, 280, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.W_RoofLive[0].ToString("F1"), Tahoma8table, Brushes.Blue, 315, 300, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.P_Snow[0].ToString("F1"), Tahoma8table, Brushes.Blue, 369, 280, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.W_Snow[0].ToString("F1"), Tahoma8table, Brushes.Blue, 369, 300, sf);
       // Wind and seismic values are arrays indexed by McStep. Dead, live, roof live and snow
       // values are single values. McStep must therefore be within the range of these arrays.
-      e.Graphics.DrawString(_bearingWallModel.Loads.P_Wind[McStep].ToString("F1"), Tahoma8table, Brushes.Blue, 423, 280, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.W_Wind[McStep].ToString("F1"), Tahoma8table, Brushes.Blue, 423, 300, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.P_Wind[McStep, 0].ToString("F1"), Tahoma8table, Brushes.Blue, 423, 280, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.W_Wind[McStep, 0].ToString("F1"), Tahoma8table, Brushes.Blue, 423, 300, sf);
       e.Graphics.DrawString(_bearingWallModel.Loads.Pressure_Wind[McStep].ToString("F1"), Tahoma8table, Brushes.Blue, 423, 320, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.P_Seismic[McStep].ToString("F1"), Tahoma8table, Brushes.Blue, 480, 280, sf);
-      e.Graphics.DrawString(_bearingWallModel.Loads.W_Seismic[McStep].ToString("F1"), Tahoma8table, Brushes.Blue, 480, 300, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.P_Seismic[McStep, 0].ToString("F1"), Tahoma8table, Brushes.Blue, 480, 280, sf);
+      e.Graphics.DrawString(_bearingWallModel.Loads.W_Seismic[McStep, 0].ToString("F1"), Tahoma8table, Brushes.Blue, 480, 300, sf);
       e.Graphics.DrawString(_bearingWallModel.Loads.Pressure_Seismic[McStep].ToString("F1"), Tahoma8table, Brushes.Blue, 480, 320, sf);
       e.Graphics.DrawString(_bearingWallModel.UnitsVariables.Lb, Tahoma8table, Brushes.Black, 505, 280);
       e.Graphics.DrawString(_bearingWallModel.UnitsVariables.Plf, Tahoma8table, Brushes.Black, 505, 300);
@@ -963,7 +966,7 @@ namespace BearingWallManager.Services
     /// Draws page 2: adjusted design values, bearing checks, design codes and the result graphs. It
     /// ends the print job by setting HasMorePages to false.
     /// </summary>
-    public void Page2(PrintPageEventArgs e, Models.BearingWallModel _bearingWallModel,
+    public void Page2(PrintPageEventArgs e, BearingWallModel _bearingWallModel,
       ref int page, StringFormat sf, ref int McStep)
     {
       //Fonts

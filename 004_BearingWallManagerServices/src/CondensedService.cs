@@ -4,6 +4,8 @@ using System.Drawing;
 
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
+using Models = ShearWallManager.Models;
+using BearingWallModel = ShearWallManager.Models.ShearWallModel;
 
 namespace BearingWallManager.Services
 {
@@ -50,7 +52,7 @@ namespace BearingWallManager.Services
     /// CombinedRatio_stepIndex. As a side effect, the selected load combination is written into all
     /// six factor objects on the model before the code chapters are re-evaluated.
     /// </summary>
-    public void Condensed(Models.BearingWallModel _bearingWallModel,
+    public void Condensed(BearingWallModel _bearingWallModel,
         Graphics detail, float autoScrollPositionX, float autoScrollPositionY,
         int currentDPI, ref int McStep)
     {
@@ -195,21 +197,21 @@ namespace BearingWallManager.Services
       // Only wind and seismic have a horizontal pressure value. The other load columns leave the
       // pressure row blank.
       detail.DrawString("Horizontal Pressure  .......", times8pt, Brushes.Black, 20, 320);
-      detail.DrawString(_bearingWallModel.Loads.P_Dead.ToString("F1"), times8pt, Brushes.Blue, 200, 280, far);
-      detail.DrawString(_bearingWallModel.Loads.W_Dead.ToString("F1"), times8pt, Brushes.Blue, 200, 300, far);
-      detail.DrawString(_bearingWallModel.Loads.P_Live.ToString("F1"), times8pt, Brushes.Blue, 257, 280, far);
-      detail.DrawString(_bearingWallModel.Loads.W_Live.ToString("F1"), times8pt, Brushes.Blue, 257, 300, far);
-      detail.DrawString(_bearingWallModel.Loads.P_RoofLive.ToString("F1"), times8pt, Brushes.Blue, 315, 280, far);
-      detail.DrawString(_bearingWallModel.Loads.W_RoofLive.ToString("F1"), times8pt, Brushes.Blue, 315, 300, far);
-      detail.DrawString(_bearingWallModel.Loads.P_Snow.ToString("F1"), times8pt, Brushes.Blue, 369, 280, far);
-      detail.DrawString(_bearingWallModel.Loads.W_Snow.ToString("F1"), times8pt, Brushes.Blue, 369, 300, far);
+      detail.DrawString(_bearingWallModel.Loads.P_Dead[0].ToString("F1"), times8pt, Brushes.Blue, 200, 280, far);
+      detail.DrawString(_bearingWallModel.Loads.W_Dead[0].ToString("F1"), times8pt, Brushes.Blue, 200, 300, far);
+      detail.DrawString(_bearingWallModel.Loads.P_Live[0].ToString("F1"), times8pt, Brushes.Blue, 257, 280, far);
+      detail.DrawString(_bearingWallModel.Loads.W_Live[0].ToString("F1"), times8pt, Brushes.Blue, 257, 300, far);
+      detail.DrawString(_bearingWallModel.Loads.P_RoofLive[0].ToString("F1"), times8pt, Brushes.Blue, 315, 280, far);
+      detail.DrawString(_bearingWallModel.Loads.W_RoofLive[0].ToString("F1"), times8pt, Brushes.Blue, 315, 300, far);
+      detail.DrawString(_bearingWallModel.Loads.P_Snow[0].ToString("F1"), times8pt, Brushes.Blue, 369, 280, far);
+      detail.DrawString(_bearingWallModel.Loads.W_Snow[0].ToString("F1"), times8pt, Brushes.Blue, 369, 300, far);
       // Wind and seismic values are per-step arrays indexed by McStep. An index outside their
       // length throws before anything further is drawn.
-      detail.DrawString(_bearingWallModel.Loads.P_Wind[McStep].ToString("F1"), times8pt, Brushes.Blue, 423, 280, far);
-      detail.DrawString(_bearingWallModel.Loads.W_Wind[McStep].ToString("F1"), times8pt, Brushes.Blue, 423, 300, far);
+      detail.DrawString(_bearingWallModel.Loads.P_Wind[McStep, 0].ToString("F1"), times8pt, Brushes.Blue, 423, 280, far);
+      detail.DrawString(_bearingWallModel.Loads.W_Wind[McStep, 0].ToString("F1"), times8pt, Brushes.Blue, 423, 300, far);
       detail.DrawString(_bearingWallModel.Loads.Pressure_Wind[McStep].ToString("F1"), times8pt, Brushes.Blue, 423, 320, far);
-      detail.DrawString(_bearingWallModel.Loads.P_Seismic[McStep].ToString("F1"), times8pt, Brushes.Blue, 480, 280, far);
-      detail.DrawString(_bearingWallModel.Loads.W_Seismic[McStep].ToString("F1"), times8pt, Brushes.Blue, 480, 300, far);
+      detail.DrawString(_bearingWallModel.Loads.P_Seismic[McStep, 0].ToString("F1"), times8pt, Brushes.Blue, 480, 280, far);
+      detail.DrawString(_bearingWallModel.Loads.W_Seismic[McStep, 0].ToString("F1"), times8pt, Brushes.Blue, 480, 300, far);
       detail.DrawString(_bearingWallModel.Loads.Pressure_Seismic[McStep].ToString("F1"), times8pt, Brushes.Blue, 480, 320, far);
       // The unit labels sit in a shared column at x 505, to the right of the last value column.
       // Right-aligned values ending at x 480 leave room for it.

@@ -5,12 +5,14 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
+using BearingWallModel = ShearWallManager.Models.ShearWallModel;
+using ReportService = ShearWallManager.Services.ReportService;
 
 namespace BearingWallManager.Services
 {
     public partial class DetailedReportService : ReportService
     {
-        public void Page40(PrintPageEventArgs e, Models.BearingWallModel _bearingWallModel, ref int endCoord, ref int page, StringFormat sf, ref int McStep)
+        public void Page40(PrintPageEventArgs e, BearingWallModel _bearingWallModel, ref int endCoord, ref int page, StringFormat sf, ref int McStep)
         {
             // The center alignment is used only for the section heading. Clause labels use the
             // caller's sf instead.

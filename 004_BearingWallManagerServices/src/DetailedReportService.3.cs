@@ -1,15 +1,13 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using BearingWallManager.Models;
+using ReportService = ShearWallManager.Services.ReportService;
+using BearingWallModel = ShearWallManager.Models.ShearWallModel;
 
 namespace BearingWallManager.Services
 {
     public partial class DetailedReportService : ReportService
     {
-        private double FcAsterisk;
-        private double FcPerpen;
-
         /// <summary>
         /// Prints the final report page: the governing combination, the stud bearing checks, the
         /// design codes, then the graphs and diagram. It sets HasMorePages to false, so printing

@@ -1,4 +1,4 @@
-using BearingWallManager.Models;
+using ReportService = ShearWallManager.Services.ReportService;
 
 namespace BearingWallManager.Services
 {

@@ -1,5 +1,3 @@
-using BearingWallManager.Models;
-
 namespace BearingWallManager.Services
 {
     public partial class DetailedService

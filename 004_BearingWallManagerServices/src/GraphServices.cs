@@ -1,4 +1,4 @@
-using BearingWallManager.Models;
+using BearingWallModel = ShearWallManager.Models.ShearWallModel;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
