@@ -1,5 +1,5 @@
 using ShearWallManager.Models.Factors;
-using ShearWallManager.WoodCalculations.WoodInputsOutputs;
+using BeamManager.WoodCalculations.WoodInputsOutputs;
 
 namespace ShearWallManager.Models
 {

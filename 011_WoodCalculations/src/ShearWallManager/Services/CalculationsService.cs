@@ -2,7 +2,7 @@ using ShearWallManager.Models;
 using ShearWallManager.Models.Factors;
 using System;
 using System.Linq;
-using WoodCalculations.Calculations;
+using ShearWallManager.WoodCalculations.Calculations;
 using WoodCalculations.WoodInputsOutputs;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
 

@@ -452,7 +452,7 @@ namespace ShearWallManager.Services
             // Only the chapter 4 result is kept. It gates the sawn-lumber branches: with a null or
             // empty result, sawn studs get no factor rows and the design value fields are not
             // refreshed.
-            Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> Result_Nds4 = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, iStep, sComb);
+            Dictionary<global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems, global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> Result_Nds4 = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, iStep, sComb);
             _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iStep, sComb);
 
             curGraph1.DrawString("ADJUSTMENT FACTORS", curBoldFont, Brushes.Green, 140, 20, tFormatCenter_L);

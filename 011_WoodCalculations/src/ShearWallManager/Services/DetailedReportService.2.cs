@@ -9,7 +9,7 @@ namespace ShearWallManager.Services
     /// Prints the detailed shear strength and story shear pages. Each page method draws one printed
     /// page and then sets the page counter so the next PrintPage call draws the following page.
     /// </summary>
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
  
 

@@ -10,7 +10,9 @@ using WoodCalculations.WoodInputsOutputs;
 using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 using WoodCalculations.WoodInputsOutputs.SectionTypes;
 
-namespace WoodCalculations.Calculations
+// The shear wall's stud design (one span, the stud), built under the shear-wall namespace beside
+// 003's WoodBeamProject, which designs beams from the beam analysis (issue 9).
+namespace ShearWallManager.WoodCalculations.Calculations
 {
     /// <summary>
     /// Runs the wood-design checks for one beam when it is constructed. Results go into the output
@@ -167,7 +169,7 @@ namespace WoodCalculations.Calculations
                 Force vx = new Force(((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.16
                 Force vy = new Force(((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.17
 
-                UnitVariables.UnitVariables UnitVariablesx = woodIOManager.unitVariables;
+                UnitVariables UnitVariablesx = woodIOManager.unitVariables;
                 // These suffixes only change the displayed formula text, not the computed Moment
                 // or Force. Imperial shows " / 12000" for bending and " / 1000" for shear; SI and
                 // MKS switch to powers of ten.
@@ -349,7 +351,7 @@ namespace WoodCalculations.Calculations
                     // Effective length is the brace spacing when BracingStatus is "Spacing",
                     // otherwise the span. Any span of 1 inch or less is raised to 1 inch so that
                     // the ratios below never see a zero length.
-                    Length le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
@@ -417,10 +419,10 @@ namespace WoodCalculations.Calculations
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-                    Length le_x = woodIOManager.geometry.SpanLength;
+                    Length le_x = woodIOManager.geometry.SpanLength[spanNum];
                     // The effective length rule is the same as in the 4A branch: brace spacing, or
                     // the span floored at 1 inch.
-                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
 
 
                     WoodCodeReturn Le = ch3Equations.BeamStabilityFactorLe_3_3_3_4(ch3Table333BeamConditions, table333LuOverDepth, le_x, d_x);
@@ -484,8 +486,8 @@ namespace WoodCalculations.Calculations
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-                    Length le_x = woodIOManager.geometry.SpanLength;
-                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le_x = woodIOManager.geometry.SpanLength[spanNum];
+                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
 
                     WoodCodeReturn Le = ch3Equations.BeamStabilityFactorLe_3_3_3_4(ch3Table333BeamConditions, table333LuOverDepth, le_x, d_x);
                     WoodCodeReturn rb_x = ch3Equations.SlendernessRatio_3_3_3_6(le_x, d_x, b_y, ch3Table333BeamConditions, table333LuOverDepth);
@@ -548,8 +550,8 @@ namespace WoodCalculations.Calculations
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-                    Length le_x = woodIOManager.geometry.SpanLength;
-                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le_x = woodIOManager.geometry.SpanLength[spanNum];
+                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
 
                     WoodCodeReturn Le = ch3Equations.BeamStabilityFactorLe_3_3_3_4(ch3Table333BeamConditions, table333LuOverDepth, le_x, d_x);
                     WoodCodeReturn rb_x = ch3Equations.SlendernessRatio_3_3_3_6(le_x, d_x, b_y, ch3Table333BeamConditions, table333LuOverDepth);
@@ -603,8 +605,8 @@ namespace WoodCalculations.Calculations
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-                    Length le_x = woodIOManager.geometry.SpanLength;
-                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le_x = woodIOManager.geometry.SpanLength[spanNum];
+                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
 
                     WoodCodeReturn Le = ch3Equations.BeamStabilityFactorLe_3_3_3_4(ch3Table333BeamConditions, table333LuOverDepth, le_x, d_x);
                     WoodCodeReturn rb_x = ch3Equations.SlendernessRatio_3_3_3_6(le_x, d_x, b_y, ch3Table333BeamConditions, table333LuOverDepth);
@@ -661,8 +663,8 @@ namespace WoodCalculations.Calculations
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-                    Length le_x = woodIOManager.geometry.SpanLength;
-                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le_x = woodIOManager.geometry.SpanLength[spanNum];
+                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
                     WoodCodeReturn Le = ch3Equations.BeamStabilityFactorLe_3_3_3_4(ch3Table333BeamConditions, table333LuOverDepth, le_x, d_x);
                     WoodCodeReturn rb_x = ch3Equations.SlendernessRatio_3_3_3_6(le_x, d_x, b_y, ch3Table333BeamConditions, table333LuOverDepth);
                     WoodCodeReturn cL_x = ch3Equations.GetBeamStabilityFactor_3_3_3(le_x, b_y, d_x, ch3cLConditions3332, ch3cLConditions3333, ch3Table333BeamConditions, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
@@ -773,17 +775,17 @@ namespace WoodCalculations.Calculations
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-                    Length le_x = woodIOManager.geometry.SpanLength;
-                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le_x = woodIOManager.geometry.SpanLength[spanNum];
+                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
 
                     WoodCodeReturn Le = ch3Equations.BeamStabilityFactorLe_3_3_3_4(ch3Table333BeamConditions, table333LuOverDepth, le_x, d_x);
                     WoodCodeReturn rb_x = ch3Equations.SlendernessRatio_3_3_3_6(le_x, d_x, b_y, ch3Table333BeamConditions, table333LuOverDepth);
                     // The species group must match "Southern Pine" exactly. Any other text uses
                     // the other-species volume factor.
-                    Ch5SpeciesTypes ch5SpeciesTypes = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.OtherSpecies;
+                    Ch5SpeciesTypes ch5SpeciesTypes = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.WesternSpecies;
                     // The volume factor always uses the span, floored at 1 inch, never the brace
                     // spacing used for Le.
-                    Length le = woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le = woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
                     WoodCodeReturn cv = ch5.GetVolumeFactor_5_3_6(le, d_x, b_y, ch5SpeciesTypes);
 
                     temp.Add(Ch5DesignItems.Le, Le);
@@ -832,13 +834,13 @@ namespace WoodCalculations.Calculations
                     Length b_y = rectangularSection.ColumnWidth;
                     Length d_x = rectangularSection.ColumnHeight;
                     Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-                    Length le_x = woodIOManager.geometry.SpanLength;
-                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Length le_x = woodIOManager.geometry.SpanLength[spanNum];
+                    le_x = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
 
                     WoodCodeReturn Le = ch3Equations.BeamStabilityFactorLe_3_3_3_4(ch3Table333BeamConditions, table333LuOverDepth, le_x, d_x);
                     WoodCodeReturn rb_x = ch3Equations.SlendernessRatio_3_3_3_6(le_x, d_x, b_y, ch3Table333BeamConditions, table333LuOverDepth);
-                    Ch5SpeciesTypes ch5SpeciesTypes = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.OtherSpecies;
-                    Length le = woodIOManager.geometry.SpanLength.inch > 1 ? woodIOManager.geometry.SpanLength : new Length(1, LengthUnit.inch);
+                    Ch5SpeciesTypes ch5SpeciesTypes = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.WesternSpecies;
+                    Length le = woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch);
                     WoodCodeReturn cv = ch5.GetVolumeFactor_5_3_6(le, d_x, b_y, ch5SpeciesTypes);
 
                     temp.Add(Ch5DesignItems.Le, Le);
@@ -932,7 +934,7 @@ namespace WoodCalculations.Calculations
         private Ch3Table333LuOverDepth setTable333LuOverDepth(WoodIOManager woodIOManager, int spanNum)
         {
             Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-            double ln = woodIOManager.geometry.SpanLength.inch;
+            double ln = woodIOManager.geometry.SpanLength[spanNum].inch;
             double d = ((RectangularSection)woodIOManager.section).ColumnHeight.inch;
             double value = ln / (d + 1e-9);
             if (value <= 7)
@@ -951,7 +953,7 @@ namespace WoodCalculations.Calculations
         private void setTable333AllConditions(WoodIOManager woodIOManager, int spanNum, string combo, ref Ch3Table333BeamConditions ch3Table333BeamConditions, ref Ch3Table333LuOverDepth ch3Table333LuOverDepth, ref Ch3cLConditions3332 ch3cLConditions3332, ref Ch3cLConditions3333 ch3cLConditions3333)
         {
             Ch3DesignProvisionsEquations ch3Equations = new Ch3DesignProvisionsEquations();
-            _ = woodIOManager.geometry.SpanLength;
+            _ = woodIOManager.geometry.SpanLength[spanNum];
             double b = ((RectangularSection)woodIOManager.section).ColumnWidth.inch;
             double d = ((RectangularSection)woodIOManager.section).ColumnHeight.inch;
             // Depth-to-width ratio. The tiny addend avoids division by zero. Example: 11.25 / 1.5

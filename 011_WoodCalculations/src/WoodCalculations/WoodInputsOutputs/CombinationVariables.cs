@@ -12,18 +12,5 @@ namespace WoodCalculations.WoodInputsOutputs
         internal double[,] factoredFactors_UserDefined { get; set; }
         public string[] Combo { get; set; }
         public string[] ComboService { get; set; }
-
-        /// <summary>
-        /// References are copied, not arrays, so the factor tables stay shared with the model.
-        /// </summary>
-        public CombinationVariables(ShearWallModel _shearWallModel)
-        {
-            CombinationsVariables combinationsVariables = _shearWallModel.CombinationsVariables;
-            F1 = combinationsVariables.F1;
-            serviceFactors_UserDefined = combinationsVariables.ServiceFactors_UserDefined;
-            factoredFactors_UserDefined = combinationsVariables.FactoredFactors_UserDefined;
-            Combo = combinationsVariables.Combo;
-            ComboService = combinationsVariables.ComboService;
-        }
     }
 }

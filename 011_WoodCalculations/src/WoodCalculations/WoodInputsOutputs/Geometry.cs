@@ -15,7 +15,6 @@ namespace WoodCalculations.WoodInputsOutputs
         public Length SpanLength { get; set; }
         public string BracingStatus { get; set; }
         public Length BracingSpacing { get; set; }
-        public string ColumnType { get; set; } = "Sawn";
 
         public string SizeUserDefined { get; set; } = "n";
         public string SpeciesRegion { get; set; } = "Southern Pine";
@@ -40,22 +39,6 @@ namespace WoodCalculations.WoodInputsOutputs
 
         public WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3cLConditions3332 ch3CLConditions3332 { get; set; }
         public WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3cLConditions3333 ch3CLConditions3333 { get; set; }
-
-        public Geometry(ShearWallModel _shearWallModel)
-        {
-            GeometryInputs geometry_Inputs = _shearWallModel.Geometry;
-
-
-            UnitVariables unitVariablesEngUnits = new UnitVariables(_shearWallModel, false);
-            UnitVariables unitVariablesSIUnits = new UnitVariables(_shearWallModel, true);
-
-            // Stud length from the model is taken as feet, whatever unit system the model uses.
-            SpanLength = new Length(_shearWallModel.Geometry.StudLength, LengthUnit.ft);
-            // Bracing is always continuous for studs here, so BracingSpacing is never set by this
-            // constructor.
-            BracingStatus = "Continuous";
-
-        }
 
 
     }

@@ -60,15 +60,5 @@ namespace WoodCalculations.WoodInputsOutputs
         /// Six load case labels in this order.
         /// </summary>
         private string[] loadCase = new string[] { "D", "L", "Lr", "S", "W", "E" };
-
-        public Loads(ShearWallModel _shearWallModel)
-        {
-
-            LoadsInputs loadsInputs = _shearWallModel.Loads;
-            // Any other value the inputs hold is ignored here; only the design method replaces its
-            // default.
-            DesignMethod = loadsInputs.DesignMethod;
-
-        }
     }
 }

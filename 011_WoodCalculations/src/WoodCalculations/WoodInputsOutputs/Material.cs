@@ -18,14 +18,6 @@ namespace WoodCalculations.WoodInputsOutputs
         public bool Repetitive { get; set; }
         public bool Flat { get; set; }
         public bool IncisedLumber { get; set; }
-        /// <summary>
-        /// Leaves every field at its default; SetMaterial fills them afterwards.
-        /// </summary>
-        public Material(ShearWallModel _shearWallModel)
-        {
-            
-
-        }
 
         /// <summary>
         /// Parameterless constructor so table subclasses can build without a model.

@@ -7,12 +7,5 @@ namespace WoodCalculations.WoodInputsOutputs
     /// </summary>
     public class OutputVariables
     {
-
-        /// <summary>
-        /// The model is accepted but not used.
-        /// </summary>
-        public OutputVariables(ShearWallModel _shearWallModel)
-        {
-        }
     }
 }

@@ -10,13 +10,6 @@ namespace WoodCalculations.WoodInputsOutputs
         public string SizeUserDefined { get; set; }
         public string SpeciesSize { get; set; }
         public WoodNotch WoodNotch { get; set; }
-        public Section(ShearWallModel _shearWallModel)
-        {
-            SizeUserDefined = _shearWallModel.Geometry.SizeUserDefined;
-            SpeciesSize = _shearWallModel.Geometry.SpeciesRegion;
-            // Every section starts as rectangular, including subclasses unless they overwrite it.
-            beamSectionType = BeamSectionType.Rectangular;
-        }
 
         public BeamSectionType beamSectionType { get; set; }
     }

@@ -7,7 +7,7 @@ namespace WoodCalculations.Calculations.UnitVariables
     /// Base for every unit quantity, and also the holder of the chosen unit set and its display
     /// strings for a beam or a section.
     /// </summary>
-    public class UnitVariables
+    public partial class UnitVariables
     {
         public Units units;
         public string unitname;

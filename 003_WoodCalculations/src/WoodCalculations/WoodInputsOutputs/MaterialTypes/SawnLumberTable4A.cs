@@ -7,7 +7,7 @@ using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
-    public class SawnLumberTable4A: SawnLumber
+    public partial class SawnLumberTable4A: SawnLumber
     {
         public UnitLess SpGravity;
         #region Constructor

@@ -9,7 +9,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
     /// <summary>
     /// Class for sawn lumber tables that do not have Grades - e.g. Table 4B
     /// </summary>
-    public class SawnLumberTable4B : SawnLumber
+    public partial class SawnLumberTable4B : SawnLumber
     {
         /// <summary>
         /// Specific gravity is taken from the model as a unitless value.

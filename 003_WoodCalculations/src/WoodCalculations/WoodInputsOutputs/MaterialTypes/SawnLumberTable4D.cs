@@ -10,7 +10,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
     /// <summary>
     /// 4.1.4 Visually Graded
     /// </summary>
-    public class SawnLumberTable4D : SawnLumber
+    public partial class SawnLumberTable4D : SawnLumber
     {
         /// <summary>
         /// Copied from the material's SpGravity as a plain unitless number with no unit conversion.

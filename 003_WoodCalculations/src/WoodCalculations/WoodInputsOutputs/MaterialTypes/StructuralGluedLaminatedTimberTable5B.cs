@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
-    public class StructuralGluedLaminatedTimberTable5B : StructuralGluedLaminatedTimber
+    public partial class StructuralGluedLaminatedTimberTable5B : StructuralGluedLaminatedTimber
     {
 		#region Properties
 
@@ -43,7 +43,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
 		public Stress FbyNegative;
 
-		public Density GSpecificGravity;
+		public UnitLess GSpecificGravity;
 
 		#endregion
 

@@ -28,10 +28,10 @@ namespace ShearWallManager.Models.Factors
         /// Reads a chapter 2 factor for span 1 and the current Combo from the shared design
         /// outputs, so Combo must be set before any Ct or Cd getter runs.
         /// </summary>
-        private double GetChapter2FactorValue(WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems ch2DesignItem) =>
+        private double GetChapter2FactorValue(global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems ch2DesignItem) =>
             _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, _spanNumber, Combo)[ch2DesignItem].unitVal.val;
 
-        public double GetCd() => GetChapter2FactorValue(WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.cD);
+        public double GetCd() => GetChapter2FactorValue(global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.cD);
 
         /// <summary>
         /// Wet service factors are fixed at 1 for every property, so moisture never reduces these
@@ -44,9 +44,9 @@ namespace ShearWallManager.Models.Factors
         public double GetCmForFv() => 1;
         public double GetCmForE_Emin() => 1;
 
-        public double GetCtForFb_Fv_Fc_FcPerp() => GetChapter2FactorValue(WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
+        public double GetCtForFb_Fv_Fc_FcPerp() => GetChapter2FactorValue(global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
 
-        public double GetCtForFt_E_Emin() => GetChapter2FactorValue(WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Ft_E_Emin);
+        public double GetCtForFt_E_Emin() => GetChapter2FactorValue(global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Ft_E_Emin);
 
         /// <summary>
         /// Volume factor for bending, relative to a 12-inch reference depth; for example a 16-inch

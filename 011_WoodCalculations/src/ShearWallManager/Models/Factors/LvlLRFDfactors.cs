@@ -25,7 +25,7 @@ namespace ShearWallManager.Models.Factors
             _shearWallModel = bearingWallModel;
         }
 
-        private double GetChapter2FactorValue(WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems ch2DesignItem) =>
+        private double GetChapter2FactorValue(global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems ch2DesignItem) =>
             _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, _spanNumber, Combo)[ch2DesignItem].unitVal.val;
 
         public double GetCmForFb() => 1;
@@ -35,9 +35,9 @@ namespace ShearWallManager.Models.Factors
         public double GetCmForFv() => 1;
         public double GetCmForE_Emin() => 1;
 
-        public double GetCtForFb_Fv_Fc_FcPerp() => GetChapter2FactorValue(WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
+        public double GetCtForFb_Fv_Fc_FcPerp() => GetChapter2FactorValue(global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
 
-        public double GetCtForFt_E_Emin() => GetChapter2FactorValue(WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Ft_E_Emin);
+        public double GetCtForFt_E_Emin() => GetChapter2FactorValue(global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch2DesignItems.ct_Ft_E_Emin);
 
         /// <summary>
         /// Matches the ASD bending volume factor; 16-inch LVL gives about 0.960, and the 3.5-inch
