@@ -155,17 +155,12 @@ namespace Wood.Tests
             Assert.True(Inked(new GraphServices().Graph_Geometry()), "geometry help");
         }
 
-        // The detailed view prints DetailedReportService's pages through the print events.
         [Fact]
-        public void ScreenViewsDrawTheCondensedAndDetailedCalculations()
+        public void CondensedScreenViewDrawsTheCalculation()
         {
             var model = WithGraphs(Calculate(Wall()));
             int endCoord = 540;
             Assert.True(Inked(new CondensedService().Condensed(model, 96, ref endCoord, Sheathing)));
-            var detailed = new DetailedService().Detailed(model, ref endCoord, Sheathing);
-            // The detailed report's nine pages (1 and 3 to 10), each 1100 high scaled to 600 / 850.
-            Assert.Equal((int)(9 * 1100 * 600f / 850f), detailed.Height);
-            Assert.True(Inked(detailed));
         }
 
         // Mono's PrintDocument.Print wants an installed printer, so the print events are raised
@@ -208,6 +203,32 @@ namespace Wood.Tests
             });
             Assert.Equal(6, condensedPages.Count);
             Assert.All(condensedPages, p => Assert.True(Inked(p)));
+        }
+
+        [Fact]
+        public void DetailedReportPrintsNinePages()
+        {
+            var model = WithGraphs(Calculate(Wall()));
+            var sf = new StringFormat { Alignment = StringAlignment.Far };
+            int page = 1, mcStep = 0, endCoord = 540;
+            model.OutputVariables.TotalPages = 10;
+            var detailed = new DetailedReportService();
+            var detailedPages = Preview(e =>
+            {
+                detailed.Header(e, model);
+                if (page == 2) page = 3; // the report's own page numbers run 1, 3 to 10
+                if (page == 1) detailed.Page10(e, model, ref endCoord, ref page, sf, ref mcStep, Sheathing);
+                else if (page == 3) detailed.Page30(e, model, ref endCoord, ref page, sf, ref mcStep);
+                else if (page == 4) detailed.Page40(e, model, ref endCoord, ref page, sf, ref mcStep);
+                else if (page == 5) detailed.Page50(e, model, ref endCoord, ref page, sf, ref mcStep);
+                else if (page == 6) detailed.Page60(e, model, ref endCoord, ref page, sf, ref mcStep);
+                else if (page == 7) detailed.Page70(e, model, ref endCoord, ref page, sf, ref mcStep);
+                else if (page == 8) detailed.Page80(e, model, ref endCoord, ref page, sf, ref mcStep);
+                else if (page == 9) detailed.Page90(e, model, ref endCoord, ref page, sf, ref mcStep);
+                else detailed.Page100(e, model, ref endCoord, ref page, sf, ref mcStep);
+            });
+            Assert.Equal(9, detailedPages.Count);
+            Assert.All(detailedPages, p => Assert.True(Inked(p)));
         }
     }
 }

@@ -67,7 +67,6 @@ namespace ShearWallExample
 
             int endCoord = 540;
             new CondensedService().Condensed(model, 96, ref endCoord, sheathing).Save(Path.Combine(folder, "condensed.png"), ImageFormat.Png);
-            new DetailedService().Detailed(model, ref endCoord, sheathing).Save(Path.Combine(folder, "detailed.png"), ImageFormat.Png);
 
             var sf = new StringFormat { Alignment = StringAlignment.Far };
             int page = 1, mcStep = 0;
