@@ -7,7 +7,7 @@ namespace BearingWallManager.Services
     using BearingWallModel = ShearWallManager.Models.ShearWallModel;
     using ShearWallManager.Models.Factors;
     using System.Windows.Forms;
-    using WoodCalculations.Calculations;
+    using ShearWallManager.WoodCalculations.Calculations;
     using WoodCalculations.WoodInputsOutputs;
 
     /// <summary>

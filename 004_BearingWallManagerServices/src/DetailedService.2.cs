@@ -13,8 +13,8 @@ namespace BearingWallManager.Services
         /// Shows the detailed calculation on screen: the pages of the detailed report that exist
         /// (page 4, combined stresses, and page 5, bearing, codes and graphs), each drawn as the
         /// printer gets it (a Letter sheet, 850 by 1100) and shown one under the other from the
-        /// scroll position, scaled to the 590 wide panel. The graphs page 5 prints are made
-        /// first. endCoord is handed on to the pages, which draw their right column there.
+        /// scroll position, scaled to the 590 wide panel. The graphs page 5 prints and the design
+        /// values both pages print are made first. endCoord is handed on to the pages, which draw their right column there.
         /// </summary>
         public void Detailed(BearingWallModel _bearingWallModel, Graphics detail, ref int endCoord, float autoScrollPositionX, float autoScrollPositionY, int currentDPI, ref int McStep)
         {
@@ -29,6 +29,7 @@ namespace BearingWallManager.Services
             float scale = 590f / 850f;
             int page = 4;
             _bearingWallModel.OutputVariables.TotalPages = 5;
+            _detailedReportService.DesignValues(_bearingWallModel);
             detail.Clear(Color.White);
             for (int sheetIndex = 0; sheetIndex < 2; sheetIndex++)
             {

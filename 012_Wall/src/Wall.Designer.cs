@@ -218,6 +218,8 @@ namespace Wall
             // 
             // comboBox_windSteps
             // 
+            this.comboBox_windSteps.Items.AddRange(new object[] {
+            "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12"});
             this.comboBox_windSteps.Location = new System.Drawing.Point(80, 56);
             this.comboBox_windSteps.Name = "comboBox_windSteps";
             this.comboBox_windSteps.Size = new System.Drawing.Size(60, 21);
@@ -232,6 +234,8 @@ namespace Wall
             // 
             // comboBox_seismicSteps
             // 
+            this.comboBox_seismicSteps.Items.AddRange(new object[] {
+            "1", "2", "3", "4", "5", "6"});
             this.comboBox_seismicSteps.Location = new System.Drawing.Point(240, 56);
             this.comboBox_seismicSteps.Name = "comboBox_seismicSteps";
             this.comboBox_seismicSteps.Size = new System.Drawing.Size(60, 21);

@@ -1,4 +1,5 @@
 using BearingWallManager.Services;
+using CommonUtilities;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -8,7 +9,7 @@ namespace Wall
 {
     public partial class Wall : Form
     {
-        private static string direcCommon = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+        private static string direcCommon = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ALNORIO Structural Software", "ALNORIO Wood3");
 
         // Model and services
         private readonly BearingWallModel _bearingWallModel = new BearingWallModel();
@@ -37,9 +38,9 @@ namespace Wall
 
         private CalculationResult calcResult = new CalculationResult();
         private Default initial = new Default();
-        private string fileInitial = $"{direcCommon}\\ALNORIO Structural Software\\ALNORIO Wood3\\bw_default.def";
-        private string fileredo = $"{direcCommon}\\ALNORIO Structural Software\\ALNORIO Wood3\\bw_fileredo.dat";
-        private string fileundo = $"{direcCommon}\\ALNORIO Structural Software\\ALNORIO Wood3\\bw_fileundo.dat";
+        private string fileInitial = Path.Combine(direcCommon, "bw_default.def");
+        private string fileredo = Path.Combine(direcCommon, "bw_fileredo.dat");
+        private string fileundo = Path.Combine(direcCommon, "bw_fileundo.dat");
         private string filename;
         private int currentDPI = 96;
         private int McStep;
@@ -53,6 +54,9 @@ namespace Wall
                 currentDPI = (int)graphics.DpiX;
             }
             new FileInfo(fileredo).Directory?.Create();
+            // The detailed pages draw their formulas as images through this file (GDI+ reads it, so
+            // the path is built with the system's separator).
+            FormulaToImageConverter.FileName = Path.Combine(direcCommon, "formula.png");
 
             // A new calculation takes the saved defaults (wood code and combinations code).
             ReadInput();
@@ -82,17 +86,6 @@ namespace Wall
         private void UpdateInput(bool closing)
         {
             SetFormTitle();
-            if (comboBox_windSteps.Items.Count == 0)
-            {
-                for (int w = 1; w <= 12; w++)
-                {
-                    comboBox_windSteps.Items.Add(w.ToString());
-                }
-                for (int e = 1; e <= 6; e++)
-                {
-                    comboBox_seismicSteps.Items.Add(e.ToString());
-                }
-            }
             comboBox_windSteps.SelectedIndex = Math.Max(0, comboBox_windSteps.SelectedIndex);
             comboBox_seismicSteps.SelectedIndex = Math.Max(0, comboBox_seismicSteps.SelectedIndex);
 

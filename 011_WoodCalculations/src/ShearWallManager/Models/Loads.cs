@@ -31,6 +31,10 @@ namespace ShearWallManager.Models
         /// Defaults to 48.0.
         /// </summary>
         public double P_Spacing { get; set; } = 48.0;
+        /// <summary>
+        /// The bearing wall's name for P_Spacing (issue 10): one value under both names.
+        /// </summary>
+        public double PSpacing { get => P_Spacing; set => P_Spacing = value; }
 
         //Shear
         public double[,] V_Wind { get; set; } = new double[12, 5];       //SHEAR WALL DESIGN; 
