@@ -5,7 +5,7 @@ namespace WoodCalculations.WoodInputsOutputs
     /// <summary>
     /// Copies combination settings out of the model.
     /// </summary>
-    public class CombinationVariables
+    public partial class CombinationVariables
     {
         internal string F1 { get; set; }
         internal double[,] serviceFactors_UserDefined { get; set; }

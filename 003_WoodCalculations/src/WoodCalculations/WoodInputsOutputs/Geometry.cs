@@ -6,7 +6,7 @@ using WoodCalculations.Calculations.UnitVariables;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // We need to access these variables from (at the time of this writing 8/13/2019) LateralStabilityFactorNesting (Line 2130)
-    public class Geometry
+    public partial class Geometry
     {
 
         // ---------------------------------------------------

@@ -7,7 +7,7 @@ using WoodCalculations.Calculations.UnitVariables;
 
 namespace WoodCalculations.WoodInputsOutputs
 {
-    public class Loads
+    public partial class Loads
     {
         //////////////////  Loads ///////////////////
         //Parameters Defined in file 'Loads.cs'

@@ -5,7 +5,7 @@ namespace WoodCalculations.WoodInputsOutputs
     /// <summary>
     /// Material options for the beam design.
     /// </summary>
-    public class Material
+    public partial class Material
     {
         // Building the list of available materials
         //Parameters Defined in 'WoodDesignModeConsole.Material' - Class Variables and Lists

@@ -5,7 +5,7 @@ using UnitVariables = WoodCalculations.Calculations.UnitVariables;
 
 namespace WoodCalculations.WoodInputsOutputs
 {
-    public class OutputVariables
+    public partial class OutputVariables
     {
         //Outputs
 

@@ -1,6 +1,6 @@
 namespace WoodCalculations.WoodInputsOutputs
 {
-    public class Section
+    public partial class Section
     {
         public string SizeUserDefined { get; set; }
         public string SpeciesSize { get; set; }

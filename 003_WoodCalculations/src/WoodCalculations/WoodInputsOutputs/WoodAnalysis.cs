@@ -9,7 +9,7 @@ namespace WoodCalculations.WoodInputsOutputs
     /// Holds analysis arrays for the calculation files. The constructor leaves every property
     /// unset, so FEM, Vi and List stay null until something outside this class assigns them.
     /// </summary>
-    public class WoodAnalysis
+    public partial class WoodAnalysis
     {
 
         // The models were originally implemented with primitive types (double, string, etc..)

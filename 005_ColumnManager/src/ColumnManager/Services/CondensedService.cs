@@ -841,6 +841,15 @@ namespace ColumnManager.Services
             // each factor branch leaves in place.
             detail.TranslateTransform(0, 60);
 
+            // Fc* for the bearing check, as the adjusted-values block further down works it out.
+            bool asd = _columnModel.Loads.DesignMethod == "ASD";
+            if (_columnModel.Geometry.ColumnType == "Sawn" && ndsReturn != null && ndsReturn.Count > 0)
+                FcAsterisk = asd ? _columnModel.SawnASDfactors.GetFcAsterisk() : _columnModel.SawnLRFDfactors.GetFcAsterisk();
+            else if (_columnModel.Geometry.ColumnType == "Glulam")
+                FcAsterisk = asd ? _columnModel.GlulamASDfactors.GetFcAsterisk() : _columnModel.GlulamLRFDfactors.GetFcAsterisk();
+            else if (_columnModel.Geometry.ColumnType == "Composite")
+                FcAsterisk = asd ? _columnModel.LvlASDfactors.GetFcAsterisk() : _columnModel.LvlLRFDfactors.GetFcAsterisk();
+
             detail.DrawString("BEARING STRESSES", BoldFont, Brushes.Green, (float)140, 20, CC);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(260, 37));
@@ -853,8 +862,7 @@ namespace ColumnManager.Services
                 _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"),
                 NormalFont, Brushes.Black, column, 20, FF);
             detail.DrawString(_columnModel.UnitsVariables.Psi, NormalFont, Brushes.Black, column2, 20);
-            // Bearing is compared against FcAsterisk as the field holds it at this point. The
-            // adjusted-values section further down reassigns that field.
+            // Bearing is compared against Fc* of the controlling combination.
             if (_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex,
                 _columnModel.OutputVariables.CombinedRatio_stepIndex] > FcAsterisk)
                 detail.DrawString("NG", NormalFont, Brushes.Red, 270, 20);

@@ -14,7 +14,7 @@ namespace ColumnManager.Services
     /// Draws the detailed pages of the wood column design report. Each page method takes the print
     /// event and draws onto its Graphics.
     /// </summary>
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         /// <summary>
         /// Draws the adjustment factors page for the governing load combination, then the footer.

@@ -8,8 +8,6 @@ namespace ColumnManager.Services
 {
     public partial class DetailedReportService : ReportService
     {
-        private double FcAsterisk;
-
         /// <summary>
         /// Prints the final page of the detailed report: bearing check, design codes, graphs and
         /// footer. It sets HasMorePages to false, so it must be the last page handler called;

@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using Super2d3dGraphLibrary;
 
 namespace ColumnManager.Services
 {

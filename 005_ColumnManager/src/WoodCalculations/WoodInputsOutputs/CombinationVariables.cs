@@ -8,14 +8,8 @@ namespace WoodCalculations.WoodInputsOutputs
     /// Copies the combination settings from the column model; the arrays are shared with it, not
     /// copied.
     /// </summary>
-    public class CombinationVariables
+    public partial class CombinationVariables
     {
-        internal string F1 { get; set; }
-        internal double[,] serviceFactors_UserDefined { get; set; }
-        internal double[,] factoredFactors_UserDefined { get; set; }
-        public string[] Combo { get; set; }
-        public string[] ComboService { get; set; }
-
         /// <summary>
         /// The model's CombinationsVariables must not be null, or the first property read throws.
         /// </summary>

@@ -4,7 +4,7 @@ using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
 
 namespace WoodCalculations.WoodInputsOutputs
 {
-    public class Geometry
+    public partial class Geometry
     {
         //column//
         public string ColumnType { get; set; } = "Sawn";//Check cd and other factor calculations
@@ -15,12 +15,10 @@ namespace WoodCalculations.WoodInputsOutputs
         /// </summary>
         public string SizeUserDefined { get; set; } = "n"; // y or n, if it's y it wont have species or nominal size
         #endregion
-        public string SpeciesRegion { get; set; } = "Southern Pine";
         public string NominalSize { get; set; } = "2x4"; //Depth = 2*.75=1.5
         public double ColumnWidth { get; set; }
         public double ColumnHeight { get; set; }
         public double ColumnLength { get; set; }//of total beam assembly
-        public Length SpanLength { get; set; }//of total beam assembly
         /// <summary>
         /// Effective length factors; 1 means the member is treated as pinned at both ends.
         /// </summary>
@@ -36,14 +34,10 @@ namespace WoodCalculations.WoodInputsOutputs
         public double Sx { get; set; } = 30.66;
         public double Iy { get; set; } = 25.90;
         public double Sy { get; set; } = 14.80;
-        public string BracingStatus { get; set; }
-        public Length BracingSpacing { get; set; }
-        public Ch3cLConditions3332 ch3CLConditions3332 { get; set; }
-        public Ch3cLConditions3333 ch3CLConditions3333 { get; set; }
 
         /// <summary>
-        /// Only SpanLength and BracingStatus are set from the model; other members keep their
-        /// defaults.
+        /// Only the span, the bracing, the column type and the species region are set from the
+        /// model; other members keep their defaults.
         /// </summary>
         public Geometry(ColumnManager.Models.ColumnModel _columnModel)
         {
@@ -54,7 +48,12 @@ namespace WoodCalculations.WoodInputsOutputs
             UnitVariables unitVariablesBearing = new UnitVariables(_columnModel, true);
 
             //column//
-            SpanLength = new Length(_columnModel.Geometry.ColumnLength, LengthUnit.ft);
+            // The column is span 1 of the built WoodBeamProject, with no supports along it, so its
+            // bending span is the column length; the engine reads the type as BeamType.
+            SpanLength = new[] { null, new Length(_columnModel.Geometry.ColumnLength, LengthUnit.ft) };
+            SupportLength = new Length(0, LengthUnit.inch);
+            BeamType = geometry.ColumnType;
+            SpeciesRegion = geometry.SpeciesRegion;
             BracingStatus = geometry.BracingStatus;
         }
     }

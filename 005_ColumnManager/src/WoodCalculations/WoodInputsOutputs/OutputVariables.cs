@@ -5,7 +5,7 @@ namespace WoodCalculations.WoodInputsOutputs
     /// <summary>
     /// Built from the model but currently holds no values.
     /// </summary>
-    public class OutputVariables
+    public partial class OutputVariables
     {
         public OutputVariables(ColumnModel _columnModel)
         {

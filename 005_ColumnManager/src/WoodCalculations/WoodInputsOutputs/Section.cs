@@ -2,13 +2,8 @@ using ColumnManager.Models;
 
 namespace WoodCalculations.WoodInputsOutputs
 {
-    public class Section
+    public partial class Section
     {
-        public string SizeUserDefined { get; set; }
-        public string SpeciesSize { get; set; }
-        public WoodNotch WoodNotch { get; set; }
-        public BeamSectionType beamSectionType { get; set; }
-
         /// <summary>
         /// SpeciesSize is filled from the species region, not from a size field.
         /// </summary>

@@ -6,12 +6,8 @@ namespace WoodCalculations.WoodInputsOutputs
     /// <summary>
     /// FEM, Vi and List stay null after construction.
     /// </summary>
-    public class WoodAnalysis
+    public partial class WoodAnalysis
     {
-        public double[,,] FEM { get; set; }
-        public double[,,] Vi { get; set; }
-        public ArrayList List { get; set; }
-
         public WoodAnalysis(ColumnModel _columnModel)
         {
         }

@@ -66,6 +66,60 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         }
 
         /// <summary>
+        /// The column model's Table 4A values, read as for the beam model.
+        /// </summary>
+        public SawnLumberTable4A(ColumnManager.Models.ColumnModel _columnModel)
+        {
+            species = _columnModel.Materials.Species;
+            sawnLumberType = SawnLumberType.SawnLumberTable4A;
+            CommercialGrade = _columnModel.Materials.Grade;
+            ValuesUserDefined = _columnModel.Materials.ValuesUserDefined;
+            PressureTreated = _columnModel.Materials.PressureTreated;
+            Temperature = _columnModel.Materials.Temperature;
+            // MoistureContent and SpGravity are wrapped as unitless, so they carry no unit
+            // conversion.
+            MoistureContent = new UnitLess(_columnModel.Materials.MoistureContent);
+            Repetitive = _columnModel.Materials.Repetitive;
+            Flat = _columnModel.Materials.Flat;
+            // Every design value below takes its units from this one UnitVariables object, so they
+            // all end up in the same unit system. If a value is given its own units, it can no
+            // longer be combined directly with the others.
+            UnitVariables selectedUnits = new UnitVariables(_columnModel, false);
+            Fb = new Stress(_columnModel.Materials.Fb, selectedUnits.stressUnit);
+            // The unit and its display string are set again after construction, so the string
+            // matches the selected units whatever the Stress constructor stores by default.
+            Fb.stressUnitString = selectedUnits.stressUnitString;
+            Fb.stressUnit = selectedUnits.stressUnit;
+            Ft = new Stress(_columnModel.Materials.Ft, selectedUnits.stressUnit);
+            Ft.stressUnitString = selectedUnits.stressUnitString;
+            Ft.stressUnit = selectedUnits.stressUnit;
+            Fv = new Stress(_columnModel.Materials.Fv, selectedUnits.stressUnit);
+            Fv.stressUnitString = selectedUnits.stressUnitString;
+            Fv.stressUnit = selectedUnits.stressUnit;
+            FcPerpen = new Stress(_columnModel.Materials.FcPerpen, selectedUnits.stressUnit);
+            FcPerpen.stressUnitString = selectedUnits.stressUnitString;
+            FcPerpen.stressUnit = selectedUnits.stressUnit;
+            FcParallel = new Stress(_columnModel.Materials.FcParallel, selectedUnits.stressUnit);
+            FcParallel.stressUnitString = selectedUnits.stressUnitString;
+            FcParallel.stressUnit = selectedUnits.stressUnit;
+            E = new ModulusOfElasticity(_columnModel.Materials.E, selectedUnits.modulusOfElasticityUnit);
+            E.modulusOfElasticityUnitString = selectedUnits.modulusOfElasticityUnitString;
+            E.modulusOfElasticityUnit = selectedUnits.modulusOfElasticityUnit;
+            //at the moment here are no units for modulusOfElasticity time psi or ksi all at inches.
+            //for that reason use stress unit string for the moment.
+            E.stressUnit = selectedUnits.stressUnit;
+            E.stressUnitString = selectedUnits.stressUnitString;
+            Emin = new ModulusOfElasticity(_columnModel.Materials.Emin, selectedUnits.modulusOfElasticityUnit);
+            Emin.modulusOfElasticityUnitString = selectedUnits.modulusOfElasticityUnitString;
+            Emin.modulusOfElasticityUnit = selectedUnits.modulusOfElasticityUnit;
+            // Emin is given the same stress unit settings as E, so the two are formatted the same
+            // way.
+            Emin.stressUnit = selectedUnits.stressUnit;
+            Emin.stressUnitString = selectedUnits.stressUnitString;
+            SpGravity = new UnitLess(_columnModel.Materials.SpGravity);
+        }
+
+        /// <summary>
         /// This constructor sets nothing, so every property stays null and sawnLumberType is left
         /// at its default. Callers must fill in the properties before using any of them.
         /// </summary>

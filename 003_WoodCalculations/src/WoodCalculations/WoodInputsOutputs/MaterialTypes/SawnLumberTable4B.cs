@@ -63,6 +63,55 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         }
 
         /// <summary>
+        /// The column model's Table 4B values, read as for the beam model.
+        /// </summary>
+        public SawnLumberTable4B(ColumnManager.Models.ColumnModel _columnModel) : base()
+        {
+            species = _columnModel.Materials.Species;
+            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+            CommercialGrade = _columnModel.Materials.Grade;
+            ValuesUserDefined = _columnModel.Materials.ValuesUserDefined;
+            PressureTreated = _columnModel.Materials.PressureTreated;
+            Temperature = _columnModel.Materials.Temperature;
+            // Moisture content is stored as a plain number. Wet service is chosen by the caller
+            // through CmConditions, not read from this value here.
+            MoistureContent = new UnitLess(_columnModel.Materials.MoistureContent);
+            Repetitive = _columnModel.Materials.Repetitive;
+            Flat = _columnModel.Materials.Flat;
+            // Stress and modulus inputs are read in the model's chosen units. Each value then has
+            // its unit and unit string set to match, so later conversions and printouts agree.
+            var inputUnits = new UnitVariables(_columnModel, false);
+            Fb = new Stress(_columnModel.Materials.Fb, inputUnits.stressUnit);
+            Fb.stressUnitString = inputUnits.stressUnitString;
+            Fb.stressUnit = inputUnits.stressUnit;
+            Ft = new Stress(_columnModel.Materials.Ft, inputUnits.stressUnit);
+            Ft.stressUnitString = inputUnits.stressUnitString;
+            Ft.stressUnit = inputUnits.stressUnit;
+            Fv = new Stress(_columnModel.Materials.Fv, inputUnits.stressUnit);
+            Fv.stressUnitString = inputUnits.stressUnitString;
+            Fv.stressUnit = inputUnits.stressUnit;
+            FcPerpen = new Stress(_columnModel.Materials.FcPerpen, inputUnits.stressUnit);
+            FcPerpen.stressUnitString = inputUnits.stressUnitString;
+            FcPerpen.stressUnit = inputUnits.stressUnit;
+            FcParallel = new Stress(_columnModel.Materials.FcParallel, inputUnits.stressUnit);
+            FcParallel.stressUnitString = inputUnits.stressUnitString;
+            FcParallel.stressUnit = inputUnits.stressUnit;
+            // The modulus values carry a stress unit as well as their own unit.
+            E = new ModulusOfElasticity(_columnModel.Materials.E, inputUnits.modulusOfElasticityUnit);
+            E.modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString;
+            E.modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit;
+            E.stressUnit = inputUnits.stressUnit;
+            E.stressUnitString = inputUnits.stressUnitString;
+            Emin = new ModulusOfElasticity(_columnModel.Materials.Emin, inputUnits.modulusOfElasticityUnit);
+            Emin.modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString;
+            Emin.modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit;
+            Emin.stressUnit = inputUnits.stressUnit;
+            Emin.stressUnitString = inputUnits.stressUnitString;
+            SpGravity = new UnitLess(_columnModel.Materials.SpGravity);
+            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+        }
+
+        /// <summary>
         /// Leaves every property declared in this class unset (null) until the caller assigns it.
         /// </summary>
         public SawnLumberTable4B() : base()

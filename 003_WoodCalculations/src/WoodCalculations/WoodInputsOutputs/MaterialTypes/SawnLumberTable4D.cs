@@ -91,6 +91,73 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         }
 
         /// <summary>
+        /// Constructor for ColumnModel
+        /// </summary>
+        /// <param name="_columnModel"></param>
+        public SawnLumberTable4D(ColumnManager.Models.ColumnModel _columnModel)
+        {
+            species = _columnModel.Materials.Species;
+            sawnLumberType = SawnLumberType.SawnLumberTable4D;
+            CommercialGrade = _columnModel.Materials.Grade;
+
+            var mat = _columnModel.Materials;
+            ValuesUserDefined = mat.ValuesUserDefined;
+            PressureTreated = mat.PressureTreated;
+            Temperature = mat.Temperature;
+            MoistureContent = new UnitLess(mat.MoistureContent);
+            Repetitive = mat.Repetitive;
+            Flat = mat.Flat;
+
+            UnitVariables uv = new UnitVariables(_columnModel, false);
+
+            // Every stress takes its value from the column model in the model's stress unit, and the
+            // unit and unit string are set again so later output shows the same unit.
+            Fb = new Stress(mat.Fb, uv.stressUnit)
+            {
+                stressUnitString = uv.stressUnitString,
+                stressUnit = uv.stressUnit
+            };
+            Ft = new Stress(mat.Ft, uv.stressUnit)
+            {
+                stressUnitString = uv.stressUnitString,
+                stressUnit = uv.stressUnit
+            };
+            Fv = new Stress(mat.Fv, uv.stressUnit)
+            {
+                stressUnitString = uv.stressUnitString,
+                stressUnit = uv.stressUnit
+            };
+            FcPerpen = new Stress(mat.FcPerpen, uv.stressUnit)
+            {
+                stressUnitString = uv.stressUnitString,
+                stressUnit = uv.stressUnit
+            };
+            FcParallel = new Stress(mat.FcParallel, uv.stressUnit)
+            {
+                stressUnitString = uv.stressUnitString,
+                stressUnit = uv.stressUnit
+            };
+            // E and Emin carry the stress unit as well as the modulus unit, so both sets of unit
+            // fields are filled.
+            E = new ModulusOfElasticity(mat.E, uv.modulusOfElasticityUnit)
+            {
+                modulusOfElasticityUnitString = uv.modulusOfElasticityUnitString,
+                modulusOfElasticityUnit = uv.modulusOfElasticityUnit,
+                stressUnit = uv.stressUnit,
+                stressUnitString = uv.stressUnitString,
+            };
+            Emin = new ModulusOfElasticity(mat.Emin, uv.modulusOfElasticityUnit)
+            {
+                modulusOfElasticityUnitString = uv.modulusOfElasticityUnitString,
+                modulusOfElasticityUnit = uv.modulusOfElasticityUnit,
+                stressUnit = uv.stressUnit,
+                stressUnitString = uv.stressUnitString,
+            };
+
+            SpGravity = new UnitLess(mat.SpGravity);
+        }
+
+        /// <summary>
         /// Leaves every stress, modulus and unit field null, so callers must fill them before
         /// calling the factor methods that read them.
         /// </summary>

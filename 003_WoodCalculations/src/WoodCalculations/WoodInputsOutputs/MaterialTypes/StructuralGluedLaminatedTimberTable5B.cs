@@ -47,6 +47,49 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
 		#endregion
 
+		/// <summary>
+		/// The column model's Table 5B values (its _5B, lamination and axial modulus inputs) in
+		/// the model's units, with the conditions of use the Ch. 2 factors read.
+		/// </summary>
+		public StructuralGluedLaminatedTimberTable5B(ColumnManager.Models.ColumnModel _columnModel)
+		{
+			var mat = _columnModel.Materials;
+			materialType = MaterialType.StructuralGluedLaminatedTimberType;
+			structuralGluedLaminatedTimberType = StructuralGluedLaminatedTimberType.StructuralGluedLaminatedTimberTable5B;
+			TableNumber = "Table 5B";
+			CombinationSymbol = mat.CombinationSymbol_5B;
+			Species = mat.Species_5B;
+			CommercialGrade = mat.Grade_5B;
+			ValuesUserDefined = mat.ValuesUserDefined;
+			PressureTreated = mat.PressureTreated;
+			Temperature = mat.Temperature;
+			MoistureContent = new UnitLess(mat.MoistureContent);
+			Repetitive = mat.Repetitive;
+			Flat = mat.Flat;
+
+			UnitVariables uv = new UnitVariables(_columnModel, false);
+			Stress stress(double value) => new Stress(value, uv.stressUnit) { stressUnitString = uv.stressUnitString, stressUnit = uv.stressUnit };
+			ModulusOfElasticity modulus(double value) => new ModulusOfElasticity(value, uv.modulusOfElasticityUnit)
+			{
+				modulusOfElasticityUnitString = uv.modulusOfElasticityUnitString,
+				modulusOfElasticityUnit = uv.modulusOfElasticityUnit,
+				stressUnit = uv.stressUnit,
+				stressUnitString = uv.stressUnitString,
+			};
+			FbxTwoLamsTo15InchDeep = stress(mat.Fbx_5B);
+			FbyFourOrMoreLams = stress(mat.Fby4Lam);
+			FbyThreeLams = stress(mat.Fby3Lam);
+			FbyTwoLams = stress(mat.Fby2Lam);
+			FtTwoOrMoreLams = stress(mat.Ft_5B);
+			Fvx = stress(mat.Fvx_5B);
+			Fvy = stress(mat.Fvy_5B);
+			FcxPerpToGrain = stress(mat.FcPerpen_5B);
+			FcFourOrMoreLams = stress(mat.Fc4Lam);
+			FcTwoOrThreeLams = stress(mat.Fc2Lam);
+			EAxial = modulus(mat.Eaxial);
+			EAxialMin = modulus(mat.EaxialMin);
+		}
+
 		#region GetNDSSupplement(CalcType calcType, params object[] args)
 
 		/// <summary>

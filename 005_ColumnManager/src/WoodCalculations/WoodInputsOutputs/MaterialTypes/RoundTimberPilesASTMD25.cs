@@ -3,7 +3,7 @@ using WoodCalculations.Calculations.UnitVariables;
 
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
-    public partial class RoundTimberPilesASTMD25 : RoundTimberPiles
+    public abstract partial class RoundTimberPilesASTMD25 : RoundTimberPiles
     {
     }
 }

@@ -3,7 +3,7 @@ using WoodCalculations.Calculations.UnitVariables;
 
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
-    public partial class RoundTimberPilesASTMD3200 : RoundTimberPiles
+    public abstract partial class RoundTimberPilesASTMD3200 : RoundTimberPiles
     {
     }
 }

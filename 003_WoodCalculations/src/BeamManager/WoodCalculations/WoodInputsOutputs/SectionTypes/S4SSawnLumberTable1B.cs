@@ -5,7 +5,7 @@ using WoodCalculations.WoodInputsOutputs.SectionTypes;
 
 namespace BeamManager.WoodCalculations.WoodInputsOutputs.SectionTypes
 {
-    public class S4SSawnLumberTable1B : RectangularSection
+    public partial class S4SSawnLumberTable1B : RectangularSection
     {
         public Area A { get; set; }
         public MomentOfInertia Ixx { get; set; }

@@ -10,17 +10,8 @@ namespace BeamManager.WoodCalculations.WoodInputsOutputs.SectionTypes
     /// <summary>
     /// Rectangular section properties taken from the column's height (depth about x) and width.
     /// </summary>
-    public class S4SSawnLumberTable1B : RectangularSection
+    public partial class S4SSawnLumberTable1B : RectangularSection
     {
-        #region Sizes (2x4, 2x6, 2x8)
-        public Area A { get; set; }
-        public MomentOfInertia Ixx { get; set; }
-        public SectionModulus Sxx { get; set; }
-        public MomentOfInertia Iyy { get; set; }
-        public SectionModulus Syy { get; set; }
-        public ForcePerLength SelfWeightPerLength { get; set; }
-
-        #endregion
         public S4SSawnLumberTable1B(ColumnModel _columnModel) : base(_columnModel)
         {
             // Properties are computed only when SizeUserDefined is anything but "n", so with the
