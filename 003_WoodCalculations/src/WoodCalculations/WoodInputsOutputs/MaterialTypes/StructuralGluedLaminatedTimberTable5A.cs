@@ -7,7 +7,7 @@ using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
-    public class StructuralGluedLaminatedTimberTable5A : StructuralGluedLaminatedTimber
+    public partial class StructuralGluedLaminatedTimberTable5A : StructuralGluedLaminatedTimber
     {
         #region Variables
         /// <summary>

@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using ColumnManager.Models;
+using ColumnManager.Services;
+using Super2d3dGraphLibrary;
+using Xunit;
+
+namespace Wood.Tests
+{
+    /// <summary>
+    /// The column calculation (005) as its example runs it: LoadCombinations, then Calcs, then the
+    /// screen view, the graphs and the printed reports, checked against hand values (NDS 3.7.1 and
+    /// 3.9.2).
+    /// </summary>
+    public class ColumnTests
+    {
+        // A pinned Douglas Fir-Larch No. 1 4x4 (Table 4A), 10 ft, 1 kip dead and 2 kip live.
+        static ColumnModel Sawn4x4(double windPlf = 0)
+        {
+            var model = new ColumnModel();
+            model.Geometry.ColumnType = "Sawn";
+            model.Geometry.SpeciesRegion = "Western Species";
+            model.Geometry.NominalSize = "4x4";
+            model.Geometry.ColumnWidth = model.Geometry.ColumnHeight = 3.5;
+            model.Geometry.ColumnLength = 10;
+            model.Geometry.Area = 12.25; model.Geometry.Ix = model.Geometry.Iy = 12.51; model.Geometry.Sx = model.Geometry.Sy = 7.146;
+            var m = model.Materials;
+            m.Species = "Douglas Fir-Larch"; m.Grade = "No. 1"; m.IncisedLumber = false; m.Flat = false;
+            m.Fb = 1000; m.Ft = 675; m.Fv = 180; m.FcPerpen = 625; m.FcParallel = 1500; m.E = 1700; m.Emin = 620;
+            model.Loads.PreCombined = "n";
+            model.Loads.P_Dead = 1000;
+            model.Loads.P_Live = 2000;
+            for (int step = 0; step < 12; step++)
+                model.Loads.Wy_WindImport[step] = windPlf;
+            model.UnitsVariables.Psi = "psi"; model.UnitsVariables.Inches = "in"; model.UnitsVariables.Feet = "ft";
+            return model;
+        }
+
+        static ColumnModel Calculate(ColumnModel model)
+        {
+            var calculations = new CalculationsService();
+            calculations.LoadCombinations(model);
+            calculations.Calcs(model);
+            return model;
+        }
+
+        // NDS Eq. 3.7-1.
+        static double Cp(double FcE, double FcStar, double c)
+        {
+            double a = (1 + FcE / FcStar) / (2 * c);
+            return a - Math.Sqrt(a * a - FcE / FcStar / c);
+        }
+
+        static double GoverningRatio(ColumnModel model)
+        {
+            var o = model.OutputVariables;
+            int i = o.CombinedRatio_combIndex, j = o.CombinedRatio_stepIndex;
+            return Math.Max(Math.Max(Math.Max(o.CombinedRatio_3_9_1[i, j], o.CombinedRatio_3_9_2[i, j]), Math.Max(o.CombinedRatio_3_9_3[i, j], o.CombinedRatio_3_9_4[i, j])),
+                Math.Max(Math.Max(o.CombinedRatio_3_9_4a[i, j], o.CombinedRatio_3_9_4b[i, j]), o.CombinedRatio_3_9_4c[i, j]));
+        }
+
+        static void Near(double expected, double actual, double relative = 1e-3)
+        {
+            Assert.InRange(actual, expected - Math.Abs(expected) * relative, expected + Math.Abs(expected) * relative);
+        }
+
+        [Fact]
+        public void SawnColumnAxialLoadMatchesHandValues()
+        {
+            var model = Calculate(Sawn4x4());
+            var o = model.OutputVariables;
+            int comb = o.CombinedRatio_combIndex;
+
+            Assert.Equal("D+L", model.CombinationsVariables.ComboService[comb]);
+            double fc = 3000 / 12.25;
+            Near(fc, o.fc[comb, o.CombinedRatio_stepIndex]);
+            // le/d = 120 / 3.5; FcE = 0.822 E'min / (le/d)^2; Fc* = Fc CD CF with CD 1.0 and CF 1.15
+            // (Table 4A, 4 in wide); c = 0.8 for sawn lumber.
+            Near(120 / 3.5, o.SlendernessRatio);
+            model.SawnASDfactors.Combo = "D+L";
+            double FcE = 0.822 * 620000 / Math.Pow(120 / 3.5, 2), FcStar = 1500 * 1.15;
+            Near(Cp(FcE, FcStar, 0.8), model.SawnASDfactors.GetCp());
+            Near(FcStar * Cp(FcE, FcStar, 0.8), o.CompressionStrength[comb]);
+            // Axial load only: fc / FcE (the 3.9-3 limit) governs over (fc / F'c)^2.
+            Near(fc / FcE, GoverningRatio(model));
+        }
+
+        [Fact]
+        public void GlulamColumnTakesTable5BValuesAndTheGlulamColumnCurve()
+        {
+            var model = new ColumnModel();
+            model.Geometry.ColumnType = "Glulam";
+            model.Geometry.SpeciesRegion = "Southern Pine";
+            model.Geometry.NominalSize = "5x5.5";
+            model.Geometry.ColumnWidth = 5; model.Geometry.ColumnHeight = 5.5; model.Geometry.ColumnLength = 10;
+            model.Geometry.Laminations = "4 or more";
+            model.Geometry.Area = 27.5; model.Geometry.Ix = 69.32; model.Geometry.Sx = 25.21; model.Geometry.Iy = 57.29; model.Geometry.Sy = 22.92;
+            model.Materials.Flat = false;
+            model.Loads.PreCombined = "n";
+            model.Loads.P_Dead = 4000;
+            model.Loads.P_Live = 8000;
+            Calculate(model);
+            var o = model.OutputVariables;
+            int comb = o.CombinedRatio_combIndex;
+
+            double fc = 12000 / 27.5;
+            Near(fc, o.fc[comb, o.CombinedRatio_stepIndex]);
+            // The weak axis governs: le/d = 120 / 5; Emin = 740 ksi and Fc = 1900 psi (4 or more
+            // laminations); c = 0.9 for glulam.
+            double FcE = 0.822 * 740000 / Math.Pow(120 / 5.0, 2), FcStar = 1900;
+            Near(FcStar * Cp(FcE, FcStar, 0.9), o.CompressionStrength[comb]);
+            Near(fc / FcE, GoverningRatio(model));
+        }
+
+        [Fact]
+        public void WindOnTheColumnAddsBendingToTheInteraction()
+        {
+            var model = Calculate(Sawn4x4(windPlf: 150));
+            var o = model.OutputVariables;
+            int comb = o.CombinedRatio_combIndex, step = o.CombinedRatio_stepIndex;
+
+            Assert.Equal("D+0.75L+0.75Lr+0.45W", model.CombinationsVariables.ComboService[comb]);
+            double fc = 2500 / 12.25, fbx = 0.45 * 150 * 100 / 8 * 12 / 7.146;
+            Near(fc, o.fc[comb, step]);
+            Near(fbx, o.fbx[comb, step]);
+            // NDS Eq. 3.9-3 with CD = 1.6: F'c = Fc CD CF Cp, F'bx = Fb CD CF (CF 1.5 for Fb).
+            double FcE = 0.822 * 620000 / Math.Pow(120 / 3.5, 2), FcStar = 1500 * 1.6 * 1.15;
+            double FcPrime = FcStar * Cp(FcE, FcStar, 0.8), FbPrime = 1000 * 1.6 * 1.5;
+            Near(FbPrime, o.BendingStrength_X[comb]);
+            Near(Math.Pow(fc / FcPrime, 2) + fbx / (FbPrime * (1 - fc / FcE)), GoverningRatio(model));
+        }
+
+        [Fact]
+        public void TrialVersionHoldsTheColumnToNineFeetWithItsMessage()
+        {
+            var model = Sawn4x4();
+            model.GlobalVariables.Demo = "y";
+            model.Geometry.Kx = 2;
+            string caption = null;
+            // The message box is modal: a timer on this thread closes it.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Text == "Trial Limitations") { caption = form.Text; timer.Stop(); form.Close(); break; }
+            };
+            timer.Start();
+            Calculate(model);
+            timer.Stop();
+
+            Assert.Equal("Trial Limitations", caption);
+            Assert.Equal(9.0, model.Geometry.ColumnLength);
+            Assert.Equal(1.0, model.Geometry.Kx);
+            Near(108 / 3.5, model.OutputVariables.SlendernessRatio);
+        }
+
+        static bool Inked(Image image)
+        {
+            var bitmap = new Bitmap(image);
+            for (int x = 0; x < bitmap.Width; x += 2)
+                for (int y = 0; y < bitmap.Height; y += 2)
+                    if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb() && bitmap.GetPixel(x, y).A != 0)
+                        return true;
+            return false;
+        }
+
+        static void BuildGraphImages(ColumnModel model)
+        {
+            var graphs = new GraphServices();
+            model.GraphImage.GraphImage2 = graphs.Graph2(model, 96);
+            model.GraphImage.GraphImage3 = graphs.Graph3(model, 96);
+            model.GraphImage.GraphImage3a = graphs.Graph3a(model, 96, new Super2d3dGraph());
+            model.GraphImage.GraphImage4 = graphs.Graph4(model, 96);
+        }
+
+        [Fact]
+        public void GraphsDrawTheInteractionDiagramsAndTheSection()
+        {
+            var model = Calculate(Sawn4x4(windPlf: 150));
+            BuildGraphImages(model);
+            Assert.True(Inked(model.GraphImage.GraphImage2), "tension interaction");
+            Assert.True(Inked(model.GraphImage.GraphImage3), "compression interaction");
+            Assert.True(Inked(model.GraphImage.GraphImage3a), "biaxial interaction");
+            Assert.True(Inked(model.GraphImage.GraphImage4), "section");
+        }
+
+        [Fact]
+        public void CondensedViewChecksBearingAgainstFcStarOnItsFirstPaint()
+        {
+            var model = Calculate(Sawn4x4());
+            using (var screen = new Bitmap(600, 1400))
+            using (var g = Graphics.FromImage(screen))
+            {
+                int step = 0;
+                new CondensedService().Condensed(model, g, 0, 0, 96, ref step);
+                Assert.True(Inked(screen));
+                // fc = 245 psi is below Fc* = 1725 psi: the bearing line is marked OK in green,
+                // not NG in red (x 265-300 beside the bearing block, y 600-800).
+                bool red = false, green = false;
+                for (int x = 265; x < 300; x++)
+                    for (int y = 600; y < 800; y++)
+                    {
+                        var c = screen.GetPixel(x, y);
+                        red |= c.R > 150 && c.G < 80 && c.B < 80;
+                        green |= c.G > 100 && c.R < 80 && c.B < 80;
+                    }
+                Assert.True(green && !red);
+            }
+        }
+
+        // Mono's PrintDocument.Print wants an installed printer, so the print events are raised
+        // here, as a preview controller does, onto Letter-size sheets.
+        class PreviewDocument : PrintDocument
+        {
+            public List<Bitmap> Preview()
+            {
+                var pages = new List<Bitmap>();
+                OnBeginPrint(new PrintEventArgs());
+                PrintPageEventArgs e;
+                do
+                {
+                    var sheet = new Bitmap(850, 1100);
+                    pages.Add(sheet);
+                    var g = Graphics.FromImage(sheet);
+                    g.Clear(Color.White);
+                    e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                    OnPrintPage(e);
+                } while (e.HasMorePages && pages.Count < 20);
+                OnEndPrint(new PrintEventArgs());
+                return pages;
+            }
+        }
+
+        [Fact]
+        public void ReportsPrintTwoCondensedAndFiveDetailedPages()
+        {
+            var model = Calculate(Sawn4x4(windPlf: 150));
+            BuildGraphImages(model);
+            CommonUtilities.FormulaToImageConverter.FileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wood-column-formula.png");
+            var sf = new StringFormat { Alignment = StringAlignment.Far };
+            int page = 1, endCoord = 540, step = model.OutputVariables.CombinedRatio_stepIndex;
+
+            var condensedReport = new CondensedReportService();
+            var condensed = new PreviewDocument();
+            condensed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 2; };
+            condensed.PrintPage += (s, e) =>
+            {
+                condensedReport.Header(e, model);
+                if (page == 1) condensedReport.Page1(e, model, ref page, sf, ref step);
+                else condensedReport.Page2(e, model, ref page, sf, ref step);
+            };
+            var condensedPages = condensed.Preview();
+            Assert.Equal(2, condensedPages.Count);
+            Assert.All(condensedPages, p => Assert.True(Inked(p)));
+
+            var detailedReport = new DetailedReportService();
+            var detailed = new PreviewDocument();
+            detailed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 5; };
+            detailed.PrintPage += (s, e) =>
+            {
+                detailedReport.Header(e, model);
+                if (page == 1) detailedReport.Page10(e, model, ref endCoord, ref page, sf, ref step);
+                else if (page == 2) detailedReport.Page20(e, model, ref endCoord, ref page, sf, ref step);
+                else if (page == 3) detailedReport.Page30(e, model, ref endCoord, ref page, sf, ref step);
+                else if (page == 4) detailedReport.Page40(e, model, ref endCoord, ref page, sf, ref step);
+                else detailedReport.Page50(e, model, ref endCoord, ref page, sf, ref step);
+            };
+            var detailedPages = detailed.Preview();
+            Assert.Equal(5, detailedPages.Count);
+            Assert.All(detailedPages, p => Assert.True(Inked(p)));
+        }
+    }
+}
