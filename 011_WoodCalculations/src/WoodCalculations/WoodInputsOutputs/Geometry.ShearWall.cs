@@ -4,12 +4,10 @@ using GeometryInputs = ShearWallManager.Models.Geometry;
 
 namespace WoodCalculations.WoodInputsOutputs
 {
-    // The shear wall model's constructor and the ColumnType the stud design reads, moved here from
-    // Geometry.cs so that they join the one Geometry (issue 9).
+    // The shear wall model's constructor, moved here from Geometry.cs so that it joins the one
+    // Geometry (issue 9); the ColumnType the stud design reads is the column piece's (005).
     public partial class Geometry
     {
-        public string ColumnType { get; set; } = "Sawn";
-
         public Geometry(ShearWallModel _shearWallModel)
         {
             GeometryInputs geometry_Inputs = _shearWallModel.Geometry;
