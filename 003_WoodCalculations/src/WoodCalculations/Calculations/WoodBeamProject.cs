@@ -28,8 +28,6 @@ namespace WoodCalculations.Calculations
 
             if (woodBuildingCode is NDS2018Code code)
             {
-                // A column's inputs hold no beam analysis results: only its member's code items.
-                if (woodIOManager.outputVariables.Mu_MaxPos.Count == 0) { CreateColumnCodeItemsPerNDS2018(woodIOManager, code); return; }
                 CreateWoodBeamCodeItemsPerNDS2018(woodIOManager, code);
             }
             else

@@ -3,7 +3,7 @@ using ColumnManager.Models.Factors;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using WoodCalculations.Calculations;
+using ShearWallManager.WoodCalculations.Calculations;
 using WoodCalculations.WoodInputsOutputs;
 
 namespace ColumnManager.Services

@@ -48,11 +48,10 @@ namespace WoodCalculations.WoodInputsOutputs
             UnitVariables unitVariablesBearing = new UnitVariables(_columnModel, true);
 
             //column//
-            // The column is span 1 of the built WoodBeamProject, with no supports along it, so its
-            // bending span is the column length; the engine reads the type as BeamType.
+            // The column is span 1, the one span the member design runs (slot 0 unused, as for
+            // beams); the design reads the column type and the species region.
             SpanLength = new[] { null, new Length(_columnModel.Geometry.ColumnLength, LengthUnit.ft) };
-            SupportLength = new Length(0, LengthUnit.inch);
-            BeamType = geometry.ColumnType;
+            ColumnType = geometry.ColumnType;
             SpeciesRegion = geometry.SpeciesRegion;
             BracingStatus = geometry.BracingStatus;
         }

@@ -30,11 +30,6 @@ namespace WoodCalculations.WoodInputsOutputs.SectionTypes
             string[] sizes = _columnModel.Geometry.NominalSize.Split('x');
             ColumnWidthNominal = new Length(Convert.ToDouble(sizes[0]), LengthUnit.inch);
             ColumnHeightNominal = new Length(Convert.ToDouble(sizes[1]), LengthUnit.inch);
-            // The built WoodBeamProject reads the member's sizes under the beam's names.
-            BeamWidth = ColumnWidth;
-            BeamHeight = ColumnHeight;
-            BeamWidthNominal = ColumnWidthNominal;
-            BeamHeightNominal = ColumnHeightNominal;
 
             // Area and the moments are taken as given; they are not checked against the width and
             // height.
