@@ -175,6 +175,10 @@ namespace Wood.Tests
                 Field<TabControl>(beam, "tabControl_BeamType").SelectedIndex = 1;
                 Assert.Equal("Glulam", model.Geometry.BeamType);
                 Assert.True(model.WoodDesignOutputs.maxStress.dcrMax < sawnRatio);
+
+                Field<TabControl>(beam, "tabControl_BeamType").SelectedIndex = 0;
+                Assert.Equal("Sawn", model.Geometry.BeamType);
+                Assert.Equal(sawnRatio, model.WoodDesignOutputs.maxStress.dcrMax, 6);
             }
         }
 

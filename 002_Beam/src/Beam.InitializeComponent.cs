@@ -1823,7 +1823,6 @@ namespace Beam
             this.panel_Condensed.Size = new System.Drawing.Size(730, 821);
             this.panel_Condensed.TabIndex = 0;
             this.panel_Condensed.MouseEnter += new System.EventHandler(this.panel1_MouseEnter);
-            this.panel_Condensed.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
             this.panel_Condensed.Scroll += new System.Windows.Forms.ScrollEventHandler(this.panel1_Scroll);
             this.panel_Condensed.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Condensed_Paint);
             // 
@@ -7314,7 +7313,7 @@ namespace Beam
             this.button_w1Delete.Location = new System.Drawing.Point(543, 79);
             this.button_w1Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_w1Delete.Name = "button_w1Delete";
-            this.button_w1Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_w1Delete.Size = new System.Drawing.Size(30, 21);
             this.button_w1Delete.TabIndex = 2;
             this.button_w1Delete.Text = "X";
             this.button_w1Delete.UseVisualStyleBackColor = true;
@@ -7325,7 +7324,7 @@ namespace Beam
             this.button_w2Delete.Location = new System.Drawing.Point(543, 102);
             this.button_w2Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_w2Delete.Name = "button_w2Delete";
-            this.button_w2Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_w2Delete.Size = new System.Drawing.Size(30, 21);
             this.button_w2Delete.TabIndex = 3;
             this.button_w2Delete.Text = "X";
             this.button_w2Delete.UseVisualStyleBackColor = true;
@@ -7336,7 +7335,7 @@ namespace Beam
             this.button_w3Delete.Location = new System.Drawing.Point(543, 125);
             this.button_w3Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_w3Delete.Name = "button_w3Delete";
-            this.button_w3Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_w3Delete.Size = new System.Drawing.Size(30, 21);
             this.button_w3Delete.TabIndex = 4;
             this.button_w3Delete.Text = "X";
             this.button_w3Delete.UseVisualStyleBackColor = true;
@@ -7347,7 +7346,7 @@ namespace Beam
             this.button_w4Delete.Location = new System.Drawing.Point(543, 148);
             this.button_w4Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_w4Delete.Name = "button_w4Delete";
-            this.button_w4Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_w4Delete.Size = new System.Drawing.Size(30, 21);
             this.button_w4Delete.TabIndex = 5;
             this.button_w4Delete.Text = "X";
             this.button_w4Delete.UseVisualStyleBackColor = true;
@@ -7358,7 +7357,7 @@ namespace Beam
             this.button_w5Delete.Location = new System.Drawing.Point(543, 171);
             this.button_w5Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_w5Delete.Name = "button_w5Delete";
-            this.button_w5Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_w5Delete.Size = new System.Drawing.Size(30, 21);
             this.button_w5Delete.TabIndex = 6;
             this.button_w5Delete.Text = "X";
             this.button_w5Delete.UseVisualStyleBackColor = true;
@@ -7369,7 +7368,7 @@ namespace Beam
             this.button_w6Delete.Location = new System.Drawing.Point(543, 194);
             this.button_w6Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_w6Delete.Name = "button_w6Delete";
-            this.button_w6Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_w6Delete.Size = new System.Drawing.Size(30, 21);
             this.button_w6Delete.TabIndex = 7;
             this.button_w6Delete.Text = "X";
             this.button_w6Delete.UseVisualStyleBackColor = true;
@@ -7380,7 +7379,7 @@ namespace Beam
             this.button_s3Delete.Location = new System.Drawing.Point(543, 171);
             this.button_s3Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_s3Delete.Name = "button_s3Delete";
-            this.button_s3Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_s3Delete.Size = new System.Drawing.Size(30, 21);
             this.button_s3Delete.TabIndex = 4;
             this.button_s3Delete.Text = "X";
             this.button_s3Delete.UseVisualStyleBackColor = true;
@@ -7391,7 +7390,7 @@ namespace Beam
             this.button_s2Delete.Location = new System.Drawing.Point(543, 125);
             this.button_s2Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_s2Delete.Name = "button_s2Delete";
-            this.button_s2Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_s2Delete.Size = new System.Drawing.Size(30, 21);
             this.button_s2Delete.TabIndex = 3;
             this.button_s2Delete.Text = "X";
             this.button_s2Delete.UseVisualStyleBackColor = true;
@@ -7402,7 +7401,7 @@ namespace Beam
             this.button_s1Delete.Location = new System.Drawing.Point(543, 79);
             this.button_s1Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_s1Delete.Name = "button_s1Delete";
-            this.button_s1Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_s1Delete.Size = new System.Drawing.Size(30, 21);
             this.button_s1Delete.TabIndex = 2;
             this.button_s1Delete.Text = "X";
             this.button_s1Delete.UseVisualStyleBackColor = true;
@@ -7413,7 +7412,7 @@ namespace Beam
             this.button_P5Delete.Location = new System.Drawing.Point(489, 171);
             this.button_P5Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_P5Delete.Name = "button_P5Delete";
-            this.button_P5Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_P5Delete.Size = new System.Drawing.Size(30, 21);
             this.button_P5Delete.TabIndex = 6;
             this.button_P5Delete.Text = "X";
             this.button_P5Delete.UseVisualStyleBackColor = true;
@@ -7424,7 +7423,7 @@ namespace Beam
             this.button_P6Delete.Location = new System.Drawing.Point(489, 194);
             this.button_P6Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_P6Delete.Name = "button_P6Delete";
-            this.button_P6Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_P6Delete.Size = new System.Drawing.Size(30, 21);
             this.button_P6Delete.TabIndex = 7;
             this.button_P6Delete.Text = "X";
             this.button_P6Delete.UseVisualStyleBackColor = true;
@@ -7435,7 +7434,7 @@ namespace Beam
             this.button_P4Delete.Location = new System.Drawing.Point(489, 148);
             this.button_P4Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_P4Delete.Name = "button_P4Delete";
-            this.button_P4Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_P4Delete.Size = new System.Drawing.Size(30, 21);
             this.button_P4Delete.TabIndex = 5;
             this.button_P4Delete.Text = "X";
             this.button_P4Delete.UseVisualStyleBackColor = true;
@@ -7446,7 +7445,7 @@ namespace Beam
             this.button_P2Delete.Location = new System.Drawing.Point(489, 102);
             this.button_P2Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_P2Delete.Name = "button_P2Delete";
-            this.button_P2Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_P2Delete.Size = new System.Drawing.Size(30, 21);
             this.button_P2Delete.TabIndex = 3;
             this.button_P2Delete.Text = "X";
             this.button_P2Delete.UseVisualStyleBackColor = true;
@@ -7457,7 +7456,7 @@ namespace Beam
             this.button_P3Delete.Location = new System.Drawing.Point(489, 125);
             this.button_P3Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_P3Delete.Name = "button_P3Delete";
-            this.button_P3Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_P3Delete.Size = new System.Drawing.Size(30, 21);
             this.button_P3Delete.TabIndex = 4;
             this.button_P3Delete.Text = "X";
             this.button_P3Delete.UseVisualStyleBackColor = true;
@@ -7468,7 +7467,7 @@ namespace Beam
             this.button_P1Delete.Location = new System.Drawing.Point(489, 79);
             this.button_P1Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_P1Delete.Name = "button_P1Delete";
-            this.button_P1Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_P1Delete.Size = new System.Drawing.Size(30, 21);
             this.button_P1Delete.TabIndex = 2;
             this.button_P1Delete.Text = "X";
             this.button_P1Delete.UseVisualStyleBackColor = true;
@@ -7479,7 +7478,7 @@ namespace Beam
             this.button_M5Delete.Location = new System.Drawing.Point(467, 171);
             this.button_M5Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_M5Delete.Name = "button_M5Delete";
-            this.button_M5Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_M5Delete.Size = new System.Drawing.Size(30, 21);
             this.button_M5Delete.TabIndex = 6;
             this.button_M5Delete.Text = "X";
             this.button_M5Delete.UseVisualStyleBackColor = true;
@@ -7490,7 +7489,7 @@ namespace Beam
             this.button_M6Delete.Location = new System.Drawing.Point(467, 194);
             this.button_M6Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_M6Delete.Name = "button_M6Delete";
-            this.button_M6Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_M6Delete.Size = new System.Drawing.Size(30, 21);
             this.button_M6Delete.TabIndex = 7;
             this.button_M6Delete.Text = "X";
             this.button_M6Delete.UseVisualStyleBackColor = true;
@@ -7501,7 +7500,7 @@ namespace Beam
             this.button_M4Delete.Location = new System.Drawing.Point(467, 148);
             this.button_M4Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_M4Delete.Name = "button_M4Delete";
-            this.button_M4Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_M4Delete.Size = new System.Drawing.Size(30, 21);
             this.button_M4Delete.TabIndex = 5;
             this.button_M4Delete.Text = "X";
             this.button_M4Delete.UseVisualStyleBackColor = true;
@@ -7512,7 +7511,7 @@ namespace Beam
             this.button_M2Delete.Location = new System.Drawing.Point(467, 102);
             this.button_M2Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_M2Delete.Name = "button_M2Delete";
-            this.button_M2Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_M2Delete.Size = new System.Drawing.Size(30, 21);
             this.button_M2Delete.TabIndex = 3;
             this.button_M2Delete.Text = "X";
             this.button_M2Delete.UseVisualStyleBackColor = true;
@@ -7523,7 +7522,7 @@ namespace Beam
             this.button_M3Delete.Location = new System.Drawing.Point(467, 125);
             this.button_M3Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_M3Delete.Name = "button_M3Delete";
-            this.button_M3Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_M3Delete.Size = new System.Drawing.Size(30, 21);
             this.button_M3Delete.TabIndex = 4;
             this.button_M3Delete.Text = "X";
             this.button_M3Delete.UseVisualStyleBackColor = true;
@@ -7534,7 +7533,7 @@ namespace Beam
             this.button_M1Delete.Location = new System.Drawing.Point(467, 79);
             this.button_M1Delete.Padding = new System.Windows.Forms.Padding(0);
             this.button_M1Delete.Name = "button_M1Delete";
-            this.button_M1Delete.Size = new System.Drawing.Size(24, 21);
+            this.button_M1Delete.Size = new System.Drawing.Size(30, 21);
             this.button_M1Delete.TabIndex = 2;
             this.button_M1Delete.Text = "X";
             this.button_M1Delete.UseVisualStyleBackColor = true;
@@ -8559,7 +8558,6 @@ namespace Beam
             this.tabControl_BeamType.SelectedIndex = 0;
             this.tabControl_BeamType.Size = new System.Drawing.Size(300, 24);
             this.tabControl_BeamType.TabIndex = 0;
-            this.tabControl_BeamType.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControl5_Selected);
             this.tabControl_BeamType.SelectedIndexChanged += new System.EventHandler(this.tabControl_BeamType_SelectedIndexChanged);
             // 
             // tab_Sawn
