@@ -86,7 +86,16 @@ namespace Wood.Tests
             Set(beam, "fileInitial", Path.Combine(dir, "bm_default.def"));
             Set(beam, "fileundo", Path.Combine(dir, "fileundo.dat"));
             Set(beam, "fileredo", Path.Combine(dir, "fileredo.dat"));
-            WithDialogs(beam.Show, box => { messages?.Add(MessageText(box)); box.Close(); });
+            try
+            {
+                WithDialogs(beam.Show, box => { messages?.Add(MessageText(box)); box.Close(); });
+            }
+            catch
+            {
+                // A form that failed to load is not left open for the tests after this one.
+                beam.Dispose();
+                throw;
+            }
             return beam;
         }
 
