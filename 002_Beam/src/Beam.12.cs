@@ -618,8 +618,16 @@ namespace Beam
 			// finished.
 			loadEvent = "n";
 			Refreshing();
-			((ToolStrip)dlgPrintPreview.Controls[1]).Items.RemoveAt(0);
-			((ToolStrip)printPreviewDialog1.Controls[1]).Items.RemoveAt(0);
+			// SaveUndo copies the redo file to the undo slot before writing the new state, so the
+			// state on opening is written to the redo file first.
+			filename = fileredo;
+			SaveFile();
+			// The print button goes from both preview tool bars, so printing passes only through
+			// OnFilePrint. .NET's preview holds its buttons in a ToolStrip, Mono's in a ToolBar.
+			foreach (PrintPreviewDialog preview in new[] { dlgPrintPreview, printPreviewDialog1 })
+				foreach (Control bar in preview.Controls)
+					if (bar is ToolStrip) ((ToolStrip)bar).Items.RemoveAt(0);
+					else if (bar is ToolBar) ((ToolBar)bar).Buttons.RemoveAt(0);
 		}
 
 
