@@ -27,6 +27,15 @@ namespace BeamManager.Services
             int page = 1;
             _beamModel.OutputVariables.TotalPages = 6;
             detail.Clear(Color.White);
+            // Page 6 shows the shear, moment and deflection diagrams; on the form's first Load
+            // they are drawn here, as Render has not made them yet.
+            if (_beamModel.GraphImage.GraphImage14 == null)
+            {
+                GraphServices graphServices = new GraphServices();
+                _beamModel.GraphImage.GraphImage12 = graphServices.Graph12(_beamModel, currentDPI);
+                _beamModel.GraphImage.GraphImage13 = graphServices.Graph13(_beamModel, currentDPI);
+                _beamModel.GraphImage.GraphImage14 = graphServices.Graph14(_beamModel, currentDPI);
+            }
             for (int sheetIndex = 0; sheetIndex < 6; sheetIndex++)
             {
                 using (Bitmap sheet = new Bitmap(850, 1100))
