@@ -396,7 +396,7 @@ namespace Wood.Tests
                 Assert.Contains("bm_default.def", messages[0]);
                 Model(first).CriteriaVariables.CombinationsCode = "ASCE 7-05";
                 Model(first).CriteriaVariables.Allow_LDelta_A = 480;
-                Call(first, "SaveInitial");
+                Field<ToolStripMenuItem>(first, "saveDefaultsToolStripMenuItem").PerformClick();
             }
             messages.Clear();
             using (var next = NewBeam(dir, null, messages))

@@ -94,6 +94,7 @@ namespace Beam
             this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.unitsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveDefaultsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.contentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.indexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -10006,7 +10007,8 @@ namespace Beam
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                         this.unitsToolStripMenuItem,
-                        this.combinationsToolStripMenuItem});
+                        this.combinationsToolStripMenuItem,
+                        this.saveDefaultsToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.toolsToolStripMenuItem.Text = "&Tools";
@@ -10024,6 +10026,13 @@ namespace Beam
             this.combinationsToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
             this.combinationsToolStripMenuItem.Text = "&Load Combinations...";
             this.combinationsToolStripMenuItem.Click += new System.EventHandler(this.combinationsToolStripMenuItem_Click);
+            // 
+            // saveDefaultsToolStripMenuItem
+            // 
+            this.saveDefaultsToolStripMenuItem.Name = "saveDefaultsToolStripMenuItem";
+            this.saveDefaultsToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.saveDefaultsToolStripMenuItem.Text = "&Save as Default";
+            this.saveDefaultsToolStripMenuItem.Click += new System.EventHandler(this.saveDefaultsToolStripMenuItem_Click);
             // 
             // reportToolStripMenuItem
             // 
@@ -10472,6 +10481,14 @@ namespace Beam
             this.tabControl1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        // The defaults that SaveInitial writes: nothing else in the form reaches it.
+        private System.Windows.Forms.ToolStripMenuItem saveDefaultsToolStripMenuItem;
+
+        private void saveDefaultsToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            SaveInitial();
         }
     }
 }
