@@ -27,28 +27,11 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         #endregion
 
         /// <summary>
-        /// Wet service factors of the dimension lumber tables (the Table 4A adjustments); dry
-        /// service gives 1.0 for every item.
+        /// Wet service factors of the dimension lumber tables: the Table 4A adjustments.
         /// </summary>
         public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
         {
-            if (cmConditions != CmConditions.MoreThan19pMoistureContent)
-                return new WoodCodeReturn("4.3.3", new UnitLess(1.0), "Moisture content < 19%");
-            switch (cmItems)
-            {
-                case CmItems.Fb:
-                    return new WoodCodeReturn("4.3.3", new UnitLess(0.85), "Moisture content > 19%.");
-                case CmItems.Ft:
-                    return new WoodCodeReturn("4.3.3", new UnitLess(1.0), "Moisture content > 19%.");
-                case CmItems.Fv:
-                    return new WoodCodeReturn("4.3.3", new UnitLess(0.97), "Moisture content > 19%.");
-                case CmItems.Fcp:
-                    return new WoodCodeReturn("4.3.3", new UnitLess(0.67), "Moisture content > 19%.");
-                case CmItems.Fc:
-                    return new WoodCodeReturn("4.3.3", new UnitLess(0.8), "Moisture content > 19%.");
-                default:
-                    return new WoodCodeReturn("4.3.3", new UnitLess(0.9), "Moisture content > 19%.");
-            }
+            return new SawnLumberTable4A().GetCm(cmConditions, cmItems);
         }
 
     }

@@ -59,37 +59,17 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 		}
 
 		/// <summary>
-		/// Wet service factors of the glulam tables: a wet condition takes the listed factor for
-		/// the item, dry service gives 1.
+		/// The wet service and flat use factors are those of the other glulam tables, as Table 5C
+		/// gives them.
 		/// </summary>
 		public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
 		{
-			if (cmConditions != CmConditions.MoreThan19pMoistureContent)
-				return new WoodCodeReturn("5.3.3", new UnitLess(1), "Moisture content < 16%");
-			switch (cmItems)
-			{
-				case CmItems.Fb:
-				case CmItems.Ft:
-					return new WoodCodeReturn("5.3.3", new UnitLess(0.8), "Moisture content > 16%.");
-				case CmItems.Fv:
-					return new WoodCodeReturn("5.3.3", new UnitLess(0.875), "Moisture content > 16%.");
-				case CmItems.Fcp:
-					return new WoodCodeReturn("5.3.3", new UnitLess(0.53), "Moisture content > 16%.");
-				case CmItems.Fc:
-					return new WoodCodeReturn("5.3.3", new UnitLess(0.73), "Moisture content > 16%.");
-				default:
-					return new WoodCodeReturn("5.3.3", new UnitLess(0.833), "Moisture content > 16%.");
-			}
+			return new StructuralGluedLaminatedTimberTable5C().GetCm(cmConditions, cmItems);
 		}
 
-		/// <summary>
-		/// Flat use factor (12 / b)^(1/9) with b in inches, as for Table 5A; 1 when not flat.
-		/// </summary>
 		public override WoodCodeReturn GetCfu(Length b, bool flat)
 		{
-			if (flat)
-				return new WoodCodeReturn("5.3.7", new UnitLess(System.Math.Pow(12 / b.inch, 1.0 / 9.0)));
-			return new WoodCodeReturn("5.3.7", new UnitLess(1), "No flat use");
+			return new StructuralGluedLaminatedTimberTable5C().GetCfu(b, flat);
 		}
 	}
 }
