@@ -7,6 +7,7 @@ using System.IO;
 using BeamManager.Models;
 using BeamManager.Services;
 using Xunit;
+using static Wood.Tests.Helpers;
 
 namespace Wood.Tests
 {
@@ -99,11 +100,6 @@ namespace Wood.Tests
             model.Materials.FcPerpen = 565; model.Materials.FcParallel = 1350;
             model.Materials.E = 1400; model.Materials.Emin = 510; model.Materials.SpGravity = 0.55;
             return model;
-        }
-
-        static void Near(double expected, double actual, double relative = 1e-3)
-        {
-            Assert.InRange(actual, expected - Math.Abs(expected) * relative, expected + Math.Abs(expected) * relative);
         }
 
         [Fact]
@@ -204,16 +200,6 @@ namespace Wood.Tests
             Near(5 * (0.200 * 1000 / 12) * Math.Pow(L * 12, 4) / (384 * 1800000.0 * 738), model.OutputVariables.MaxDeflectionLive);
         }
 
-        static bool Inked(Image image)
-        {
-            var bitmap = new Bitmap(image);
-            for (int x = 0; x < bitmap.Width; x += 2)
-                for (int y = 0; y < bitmap.Height; y += 2)
-                    if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb() && bitmap.GetPixel(x, y).A != 0)
-                        return true;
-            return false;
-        }
-
         // The Beam form's UpdateOutput and Render build these images before they are drawn.
         static void BuildGraphImages(BeamModel model)
         {
@@ -256,32 +242,6 @@ namespace Wood.Tests
             }
         }
 
-        // Mono's PrintDocument.Print wants an installed printer (PageSettings.PaperSize throws
-        // "No printers are installed"), so this raises BeginPrint, PrintPage (while HasMorePages)
-        // and EndPrint itself, as a preview controller does, onto Letter-size sheets.
-        class PreviewDocument : PrintDocument
-        {
-            public List<Bitmap> Preview()
-            {
-                var pages = new List<Bitmap>();
-                OnBeginPrint(new PrintEventArgs());
-                PrintPageEventArgs e;
-                do
-                {
-                    var sheet = new Bitmap(850, 1100);
-                    pages.Add(sheet);
-                    using (var g = Graphics.FromImage(sheet))
-                    {
-                        g.Clear(Color.White);
-                        e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
-                        OnPrintPage(e);
-                    }
-                } while (e.HasMorePages && pages.Count < 20);
-                OnEndPrint(new PrintEventArgs());
-                return pages;
-            }
-        }
-
         static void Save(List<Bitmap> pages, string name)
         {
             string folder = Path.Combine(Path.GetTempPath(), "wood-beam-report");
@@ -300,7 +260,7 @@ namespace Wood.Tests
 
             // The Beam form's condensed print handlers (002 Beam.12.cs).
             var condensedReport = new CondensedReportService();
-            var condensed = new PreviewDocument();
+            var condensed = new PrintDocument();
             condensed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 3; };
             condensed.PrintPage += (s, e) =>
             {
@@ -310,14 +270,14 @@ namespace Wood.Tests
                 else if (page == 2) condensedReport.Page2(e, model, ref page, sf);
                 else condensedReport.Page1(e, model, ref page, sf);
             };
-            var condensedPages = condensed.Preview();
+            var condensedPages = Pages(condensed);
             Save(condensedPages, "condensed");
             Assert.Equal(3, condensedPages.Count);
             Assert.All(condensedPages, p => Assert.True(Inked(p)));
 
             // The Beam form's detailed print handlers (002 Beam.2.Designer.cs).
             var detailedReport = new DetailedReportService();
-            var detailed = new PreviewDocument();
+            var detailed = new PrintDocument();
             detailed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 6; };
             detailed.PrintPage += (s, e) =>
             {
@@ -330,7 +290,7 @@ namespace Wood.Tests
                 else if (page == 5) detailedReport.Page45(e, model, ref endCoord, ref page, sf, Segment);
                 else detailedReport.Page50(e, model, ref endCoord, ref page, sf);
             };
-            var detailedPages = detailed.Preview();
+            var detailedPages = Pages(detailed);
             Save(detailedPages, "detailed");
             Assert.Equal(6, detailedPages.Count);
             Assert.All(detailedPages, p => Assert.True(Inked(p)));

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BeamManager.Models;
 using Xunit;
+using static Wood.Tests.Helpers;
 
 namespace Wood.Tests
 {
@@ -147,11 +148,6 @@ namespace Wood.Tests
             Type(beam, "textBox_P1Dead", "1");
             Type(beam, "textBox_P1Live", "2");
             return beam;
-        }
-
-        static void Near(double expected, double actual, double relative = 1e-3)
-        {
-            Assert.InRange(actual, expected - Math.Abs(expected) * relative, expected + Math.Abs(expected) * relative);
         }
 
         // D+L at midspan: 0.5 klf over 10 ft and 3 kip at 5 ft (Calcs keeps 0.0001 klf of dead load
@@ -330,34 +326,6 @@ namespace Wood.Tests
             }
         }
 
-        // Prints a document's pages onto bitmaps, raising its events as PrintDocument.Print does.
-        static List<Bitmap> Pages(PrintDocument document)
-        {
-            var pages = new List<Bitmap>();
-            typeof(PrintDocument).GetMethod("OnBeginPrint", Members).Invoke(document, new object[] { new PrintEventArgs() });
-            PrintPageEventArgs e;
-            do
-            {
-                var page = new Bitmap(850, 1100);
-                using (Graphics g = Graphics.FromImage(page))
-                {
-                    g.Clear(Color.White);
-                    e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), document.DefaultPageSettings);
-                    typeof(PrintDocument).GetMethod("OnPrintPage", Members).Invoke(document, new object[] { e });
-                }
-                pages.Add(page);
-            } while (e.HasMorePages && pages.Count < 10);
-            return pages;
-        }
-
-        static bool HasInk(Bitmap page)
-        {
-            for (int y = 0; y < page.Height; y += 7)
-                for (int x = 0; x < page.Width; x += 7)
-                    if (page.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) return true;
-            return false;
-        }
-
         [Fact]
         public void TheCondensedAndDetailedReportsPrintTheirPagesAndPrintingStaysBehindTheLicence()
         {
@@ -367,8 +335,8 @@ namespace Wood.Tests
                 List<Bitmap> detailed = Pages(Field<PrintDocument>(beam, "printDocument1"));
                 Assert.Equal(6, detailed.Count);
                 Assert.Equal(3, condensed.Count);
-                Assert.All(condensed, p => Assert.True(HasInk(p)));
-                Assert.All(detailed, p => Assert.True(HasInk(p)));
+                Assert.All(condensed, p => Assert.True(Inked(p)));
+                Assert.All(detailed, p => Assert.True(Inked(p)));
                 Assert.Same(Field<PrintDocument>(beam, "printDocument"), Field<PrintPreviewDialog>(beam, "dlgPrintPreview").Document);
                 Assert.Same(Field<PrintDocument>(beam, "printDocument1"), Field<PrintPreviewDialog>(beam, "printPreviewDialog1").Document);
 

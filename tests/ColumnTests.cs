@@ -7,6 +7,7 @@ using ColumnManager.Models;
 using ColumnManager.Services;
 using Super2d3dGraphLibrary;
 using Xunit;
+using static Wood.Tests.Helpers;
 
 namespace Wood.Tests
 {
@@ -60,11 +61,6 @@ namespace Wood.Tests
             int i = o.CombinedRatio_combIndex, j = o.CombinedRatio_stepIndex;
             return Math.Max(Math.Max(Math.Max(o.CombinedRatio_3_9_1[i, j], o.CombinedRatio_3_9_2[i, j]), Math.Max(o.CombinedRatio_3_9_3[i, j], o.CombinedRatio_3_9_4[i, j])),
                 Math.Max(Math.Max(o.CombinedRatio_3_9_4a[i, j], o.CombinedRatio_3_9_4b[i, j]), o.CombinedRatio_3_9_4c[i, j]));
-        }
-
-        static void Near(double expected, double actual, double relative = 1e-3)
-        {
-            Assert.InRange(actual, expected - Math.Abs(expected) * relative, expected + Math.Abs(expected) * relative);
         }
 
         [Fact]
@@ -157,16 +153,6 @@ namespace Wood.Tests
             Near(108 / 3.5, model.OutputVariables.SlendernessRatio);
         }
 
-        static bool Inked(Image image)
-        {
-            var bitmap = new Bitmap(image);
-            for (int x = 0; x < bitmap.Width; x += 2)
-                for (int y = 0; y < bitmap.Height; y += 2)
-                    if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb() && bitmap.GetPixel(x, y).A != 0)
-                        return true;
-            return false;
-        }
-
         static void BuildGraphImages(ColumnModel model)
         {
             var graphs = new GraphServices();
@@ -211,29 +197,6 @@ namespace Wood.Tests
             }
         }
 
-        // Mono's PrintDocument.Print wants an installed printer, so the print events are raised
-        // here, as a preview controller does, onto Letter-size sheets.
-        class PreviewDocument : PrintDocument
-        {
-            public List<Bitmap> Preview()
-            {
-                var pages = new List<Bitmap>();
-                OnBeginPrint(new PrintEventArgs());
-                PrintPageEventArgs e;
-                do
-                {
-                    var sheet = new Bitmap(850, 1100);
-                    pages.Add(sheet);
-                    var g = Graphics.FromImage(sheet);
-                    g.Clear(Color.White);
-                    e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
-                    OnPrintPage(e);
-                } while (e.HasMorePages && pages.Count < 20);
-                OnEndPrint(new PrintEventArgs());
-                return pages;
-            }
-        }
-
         [Fact]
         public void ReportsPrintTwoCondensedAndFiveDetailedPages()
         {
@@ -244,7 +207,7 @@ namespace Wood.Tests
             int page = 1, endCoord = 540, step = model.OutputVariables.CombinedRatio_stepIndex;
 
             var condensedReport = new CondensedReportService();
-            var condensed = new PreviewDocument();
+            var condensed = new PrintDocument();
             condensed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 2; };
             condensed.PrintPage += (s, e) =>
             {
@@ -252,12 +215,12 @@ namespace Wood.Tests
                 if (page == 1) condensedReport.Page1(e, model, ref page, sf, ref step);
                 else condensedReport.Page2(e, model, ref page, sf, ref step);
             };
-            var condensedPages = condensed.Preview();
+            var condensedPages = Pages(condensed);
             Assert.Equal(2, condensedPages.Count);
             Assert.All(condensedPages, p => Assert.True(Inked(p)));
 
             var detailedReport = new DetailedReportService();
-            var detailed = new PreviewDocument();
+            var detailed = new PrintDocument();
             detailed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 5; };
             detailed.PrintPage += (s, e) =>
             {
@@ -268,7 +231,7 @@ namespace Wood.Tests
                 else if (page == 4) detailedReport.Page40(e, model, ref endCoord, ref page, sf, ref step);
                 else detailedReport.Page50(e, model, ref endCoord, ref page, sf, ref step);
             };
-            var detailedPages = detailed.Preview();
+            var detailedPages = Pages(detailed);
             Assert.Equal(5, detailedPages.Count);
             Assert.All(detailedPages, p => Assert.True(Inked(p)));
         }

@@ -6,6 +6,7 @@ using DatabaseManager.Models;
 using ShearWallManager.Models;
 using ShearWallManager.Services;
 using Xunit;
+using static Wood.Tests.Helpers;
 
 namespace Wood.Tests
 {
@@ -47,11 +48,6 @@ namespace Wood.Tests
             service.LoadCombinations(model);
             service.Calcs(model);
             return model;
-        }
-
-        static void Near(double expected, double actual, double relative = 1e-3)
-        {
-            Assert.InRange(actual, expected - Math.Abs(expected) * relative, expected + Math.Abs(expected) * relative);
         }
 
         // Wall self-weight (psf): the 1.5 x 7.25 stud at 62.4 G pcf (moisture 0) over 16", times
@@ -123,16 +119,6 @@ namespace Wood.Tests
             Near(1800 * 310 * 0.625 * 4 / (310 * 6 + 310 * 0.625 * 4), chords[1].WindShearInSegment[model.OutputVariables.ShearCapacityIndex]);
         }
 
-        static bool Inked(Image image)
-        {
-            var bitmap = new Bitmap(image);
-            for (int x = 0; x < bitmap.Width; x += 2)
-                for (int y = 0; y < bitmap.Height; y += 2)
-                    if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb() && bitmap.GetPixel(x, y).A != 0)
-                        return true;
-            return false;
-        }
-
         // The graphs the screen views and reports draw, built as the example does.
         static ShearWallModel WithGraphs(ShearWallModel model)
         {
@@ -163,26 +149,6 @@ namespace Wood.Tests
             Assert.True(Inked(new CondensedService().Condensed(model, 96, ref endCoord, Sheathing)));
         }
 
-        // Mono's PrintDocument.Print wants an installed printer, so the print events are raised
-        // onto Letter-size bitmaps, as a print preview does.
-        static List<Bitmap> Preview(Action<PrintPageEventArgs> printPage)
-        {
-            var pages = new List<Bitmap>();
-            PrintPageEventArgs e;
-            do
-            {
-                var sheet = new Bitmap(850, 1100);
-                pages.Add(sheet);
-                using (var g = Graphics.FromImage(sheet))
-                {
-                    g.Clear(Color.White);
-                    e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
-                    printPage(e);
-                }
-            } while (e.HasMorePages && pages.Count < 20);
-            return pages;
-        }
-
         [Fact]
         public void CondensedReportPrintsSixPages()
         {
@@ -191,7 +157,7 @@ namespace Wood.Tests
             int page = 1, mcStep = 0;
             model.OutputVariables.TotalPages = 6;
             var condensed = new CondensedReportService();
-            var condensedPages = Preview(e =>
+            var condensedPages = Pages((s, e) =>
             {
                 condensed.Header(e, model);
                 if (page == 1) condensed.Page1(e, model, ref page, sf, ref mcStep, Sheathing);
@@ -213,7 +179,7 @@ namespace Wood.Tests
             int page = 1, mcStep = 0, endCoord = 540;
             model.OutputVariables.TotalPages = 10;
             var detailed = new DetailedReportService();
-            var detailedPages = Preview(e =>
+            var detailedPages = Pages((s, e) =>
             {
                 detailed.Header(e, model);
                 if (page == 2) page = 3; // the report's own page numbers run 1, 3 to 10

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
+using Xunit;
+
+namespace Wood.Tests
+{
+    // What several test classes share: a relative comparison, an ink check and a print run.
+    static class Helpers
+    {
+        public static void Near(double expected, double actual, double relative = 1e-3)
+        {
+            Assert.InRange(actual, expected - Math.Abs(expected) * relative, expected + Math.Abs(expected) * relative);
+        }
+
+        public static bool Inked(Image image)
+        {
+            var bitmap = new Bitmap(image);
+            for (int x = 0; x < bitmap.Width; x += 2)
+                for (int y = 0; y < bitmap.Height; y += 2)
+                    if (bitmap.GetPixel(x, y).ToArgb() != Color.White.ToArgb() && bitmap.GetPixel(x, y).A != 0)
+                        return true;
+            return false;
+        }
+
+        // Mono's PrintDocument.Print wants an installed printer ("No printers are installed"), so
+        // the document's BeginPrint, PrintPage (while HasMorePages) and EndPrint are raised here,
+        // as a preview controller does, onto Letter-size sheets.
+        public static List<Bitmap> Pages(PrintDocument document)
+        {
+            const BindingFlags members = BindingFlags.NonPublic | BindingFlags.Instance;
+            var pages = new List<Bitmap>();
+            typeof(PrintDocument).GetMethod("OnBeginPrint", members).Invoke(document, new object[] { new PrintEventArgs() });
+            PrintPageEventArgs e;
+            do
+            {
+                var sheet = new Bitmap(850, 1100);
+                pages.Add(sheet);
+                using (var g = Graphics.FromImage(sheet))
+                {
+                    g.Clear(Color.White);
+                    e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), document.DefaultPageSettings);
+                    typeof(PrintDocument).GetMethod("OnPrintPage", members).Invoke(document, new object[] { e });
+                }
+            } while (e.HasMorePages && pages.Count < 20);
+            typeof(PrintDocument).GetMethod("OnEndPrint", members).Invoke(document, new object[] { new PrintEventArgs() });
+            return pages;
+        }
+
+        public static List<Bitmap> Pages(PrintPageEventHandler printPage)
+        {
+            var document = new PrintDocument();
+            document.PrintPage += printPage;
+            return Pages(document);
+        }
+    }
+}
