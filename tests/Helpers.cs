@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Wood.Tests
@@ -47,6 +48,27 @@ namespace Wood.Tests
             } while (e.HasMorePages && pages.Count < 20);
             typeof(PrintDocument).GetMethod("OnEndPrint", members).Invoke(document, new object[] { new PrintEventArgs() });
             return pages;
+        }
+
+        // Runs act while a timer hands each modal window it opens (a message, a dialog) to handle,
+        // which answers or closes it.
+        public static void WithDialogs(Action act, Action<Form> handle)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal && f.Visible)
+                    {
+                        timer.Stop();
+                        handle(f);
+                        timer.Start();
+                        break;
+                    }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Dispose(); }
         }
 
         public static List<Bitmap> Pages(PrintPageEventHandler printPage)

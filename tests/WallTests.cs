@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BearingWallManager.Services;
 using ShearWallManager.Models;
 using Xunit;
 
@@ -33,16 +36,23 @@ namespace Wood.Tests
             return (ShearWallModel)Get(wall, "_bearingWallModel");
         }
 
-        // A sawn 2x6 stud (the 16 in spacing is the calculation's own: the file has no line for
-        // it), 10 ft long, braced on its weak axis, with dead, live and snow axial loads and a
-        // 20 psf wind pressure at step 1, in the line order SaveFile writes.
+        // A sawn 2x4 stud (1.5 x 3.5 in; the form starts with a 2x6, and the 16 in spacing is the
+        // calculation's own: the file has no line for it), 8 ft long, braced on its weak axis,
+        // with dead, live and roof live axial loads and a 20 psf wind pressure at step 1, in the
+        // line order SaveFile writes.
         static readonly string[] WallFile =
         {
-            "Sawn", "1.5", "5.5", "10", "1", "0", "n", "n",
-            "1000", "100", "800", "80", "0", "0", "600", "60",
+            "Sawn", "1.5", "3.5", "8", "1", "0", "n", "n",
+            "300", "0", "600", "0", "400", "0", "0", "0",
             "0", "0", "20", "0", "0", "0",
             "us", "Project", "Engineer", "Stud wall"
         };
+
+        // The largest axial stress of the combinations at wind step 1.
+        static double MaxFc(ShearWallModel model)
+        {
+            return Enumerable.Range(1, model.Calculations.NumberOfCombs).Max(i => model.OutputVariables.fc[i, 0]);
+        }
 
         static string TempFile(string[] lines)
         {
@@ -69,24 +79,39 @@ namespace Wood.Tests
         }
 
         [Fact]
-        public void OpeningAWallFileRunsTheCalculationAndDrawsBothViews()
+        public void OpeningAWallFileRunsTheCalculationOnItsStudAndDrawsBothViews()
         {
             using (var wall = NewWall())
             {
                 wall.Show();
                 Open(wall, WallFile);
                 ShearWallModel model = Model(wall);
-                Assert.Equal(10, model.Geometry.StudLength);
+                Assert.Equal(8, model.Geometry.StudLength);
                 Assert.Equal(20, model.Loads.Pressure_Wind[0]);
-                // Slenderness from the file's length: 1 × 10 ft × 12 / 5.5 in.
-                Assert.Equal(120 / 5.5, model.OutputVariables.SlendernessRatio_X, 6);
-                // D+L on one stud: 1000 + 800 lb, and the 100 + 80 plf over 16 in.
-                int dl = Array.IndexOf(model.CombinationsVariables.ComboService, "D+L");
-                Assert.Equal(1800, model.OutputVariables.Pu[dl, 0, 0], 6);
-                Assert.Equal(1800 + 180 * 16 / 12.0, model.OutputVariables.Pu_Stud[dl, 0], 6);
-                Assert.Equal((1800 + 180 * 16 / 12.0) / 8.25, model.OutputVariables.fc[dl, 0], 6);
+                // Slenderness from the file's length: 1 × 8 ft × 12 / 3.5 in.
+                Assert.Equal(96 / 3.5, model.OutputVariables.SlendernessRatio_X, 6);
+                // The 2x4's own section, not the 2x6 the form started with.
+                Assert.Equal(1.5 * 3.5, model.Geometry.Area, 6);
+                Assert.Equal(1.5 * 3.5 * 3.5 / 6, model.Geometry.Sx, 6);
+                // D + 0.75 (L + Lr) governs: 300 + 0.75 × 1000 = 1050 lb over 5.25 in².
+                Assert.Equal(200, MaxFc(model), 6);
                 // The detailed view drew page 5, with the graphs it prints.
                 Assert.NotNull(model.GraphImage.GraphImage2);
+            }
+        }
+
+        [Fact]
+        public void TheTrialHoldsALongerWallTo9FeetWithItsMessage()
+        {
+            using (var wall = NewWall())
+            {
+                string[] longWall = (string[])WallFile.Clone();
+                longWall[3] = "12";
+                var messages = new List<string>();
+                Helpers.WithDialogs(() => Open(wall, longWall), box => { messages.Add(box.Text); box.Close(); });
+                Assert.Equal(new[] { "Trial Limitations" }, messages);
+                Assert.Equal(9, Model(wall).Geometry.StudLength);
+                Assert.Equal(108 / 3.5, Model(wall).OutputVariables.SlendernessRatio_X, 6);
             }
         }
 
@@ -115,32 +140,42 @@ namespace Wood.Tests
                 Assert.Equal(length, Model(wall).Geometry.StudLength);
                 Assert.Equal(0, Model(wall).Loads.P_Dead[0]);
                 Call(wall, "Redo");
-                Assert.Equal(10, Model(wall).Geometry.StudLength);
-                Assert.Equal(1000, Model(wall).Loads.P_Dead[0]);
+                Assert.Equal(8, Model(wall).Geometry.StudLength);
+                Assert.Equal(300, Model(wall).Loads.P_Dead[0]);
             }
         }
 
         [Fact]
-        public void UnitMenusConvertUsToSiToMetricAndBack()
+        public void UnitMenusConvertUsToSiToMetricAndBackWithTheStudsSection()
         {
             using (var wall = NewWall())
             {
                 Open(wall, WallFile);
                 ShearWallModel model = Model(wall);
+                double fc = MaxFc(model), fbx = model.OutputVariables.fbx[1, 0];
                 Action<string> pick = item => Call(wall, "unitsToolStripMenuItem_Click", Get(wall, item), EventArgs.Empty);
                 pick("siToolStripMenuItem");
                 Assert.Equal("si", model.UnitsVariables.Units);
-                Assert.Equal(3.048, model.Geometry.StudLength, 6);
-                Assert.Equal(4448, model.Loads.P_Dead[0], 6);
+                Assert.Equal(8 * 0.3048, model.Geometry.StudLength, 6);
+                Assert.Equal(300 * 4.448, model.Loads.P_Dead[0], 6);
                 Assert.Equal(20 * 47.9, model.Loads.Pressure_Wind[0], 6);
+                // The section follows the stud's width and height in cm, so the stresses in kPa
+                // are the US ones × 6.895.
+                Assert.Equal(1.5 * 3.5 * 2.54 * 2.54, model.Geometry.Area, 6);
+                Helpers.Near(fc * 6.895, MaxFc(model));
+                Helpers.Near(fbx * 6.895, model.OutputVariables.fbx[1, 0]);
+                double fcSI = MaxFc(model);
                 pick("meToolStripMenuItem");
                 Assert.Equal("me", model.UnitsVariables.Units);
-                Assert.Equal(4448 * 0.102, model.Loads.P_Dead[0], 6);
+                Assert.Equal(300 * 4.448 * 0.102, model.Loads.P_Dead[0], 6);
+                // kgf over the same cm², where SI had N × 10 (kPa).
+                Helpers.Near(fcSI / 10 * 0.102, MaxFc(model));
                 pick("usToolStripMenuItem");
                 Assert.Equal("us", model.UnitsVariables.Units);
                 // Back where it started, but for the rounding of the factors (4.448 × 0.102 / 0.454).
-                Assert.Equal(10, model.Geometry.StudLength, 6);
-                Assert.InRange(model.Loads.P_Dead[0], 999, 1000);
+                Assert.Equal(8, model.Geometry.StudLength, 6);
+                Assert.InRange(model.Loads.P_Dead[0], 299, 300);
+                Helpers.Near(fc, MaxFc(model), 2e-3);
             }
         }
 
@@ -187,6 +222,33 @@ namespace Wood.Tests
             {
                 if (kept == null) File.Delete(fileInitial);
                 else File.WriteAllBytes(fileInitial, kept);
+            }
+        }
+
+        [Fact]
+        public void TheCondensedViewChecksBearingAgainstFcStarOnItsFirstPaint()
+        {
+            using (var wall = NewWall())
+            {
+                Open(wall, WallFile);
+                using (var screen = new Bitmap(600, 1400))
+                using (var g = Graphics.FromImage(screen))
+                {
+                    g.Clear(Color.White);
+                    int step = 0;
+                    new CondensedService().Condensed(Model(wall), g, 0, 0, 96, ref step);
+                    // fc = 200 psi is below Fc* and the plate's F'c⊥: both bearing lines are
+                    // marked OK in green, not NG in red (x 255-300 beside the bearing block).
+                    bool red = false, green = false;
+                    for (int x = 255; x < 300; x++)
+                        for (int y = 675; y < 780; y++)
+                        {
+                            var c = screen.GetPixel(x, y);
+                            red |= c.R > 150 && c.G < 80 && c.B < 80;
+                            green |= c.G > 100 && c.R < 80 && c.B < 80;
+                        }
+                    Assert.True(green && !red);
+                }
             }
         }
     }

@@ -712,6 +712,25 @@ namespace BearingWallManager.Services
       //BEARING STRESSES
 
       detail.TranslateTransform(0, 60);
+
+      // Fc* and the plate's F'c⊥ for the bearing checks, as the adjusted-values block further
+      // down works them out.
+      bool asd = _bearingWallModel.Loads.DesignMethod == "ASD";
+      if (_bearingWallModel.Geometry.StudType == "Sawn" && ch4ShearReturn != null && ch4ShearReturn.Count > 0)
+      {
+        FcAsterisk = asd ? _bearingWallModel.SawnASDfactors.GetFcAsterisk() : _bearingWallModel.SawnLRFDfactors.GetFcAsterisk();
+        FcPerpen = asd ? _bearingWallModel.SawnASDfactors.GetFcPerpen() : _bearingWallModel.SawnLRFDfactors.GetFcPerpen();
+      }
+      else if (_bearingWallModel.Geometry.StudType == "Glulam")
+      {
+        FcAsterisk = asd ? _bearingWallModel.GlulamASDfactors.GetFcAsterisk() : _bearingWallModel.GlulamLRFDfactors.GetFcAsterisk();
+        FcPerpen = asd ? _bearingWallModel.GlulamASDfactors.GetFPrimeCPerpen() : _bearingWallModel.GlulamLRFDfactors.GetFPrimeCPerpen();
+      }
+      else if (_bearingWallModel.Geometry.StudType == "Composite")
+      {
+        FcAsterisk = asd ? _bearingWallModel.LvlASDfactors.GetFcAsterisk() : _bearingWallModel.LvlLRFDfactors.GetFcAsterisk();
+        FcPerpen = asd ? _bearingWallModel.LvlASDfactors.GetFPrimeCPerpenY() : _bearingWallModel.LvlLRFDfactors.GetFPrimeCPerpenY();
+      }
       detail.DrawString("BEARING STRESSES", _times8pt, Brushes.Green, 140, 20, center);
       detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
       detail.DrawLine(Pens.Black, new Point(20, 37), new Point(260, 37));
@@ -723,8 +742,7 @@ namespace BearingWallManager.Services
           _bearingWallModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), times8pt, Brushes.Black, 230, 20, far);
       detail.DrawString(_bearingWallModel.UnitsVariables.Psi, times8pt, Brushes.Black, 240, 20);
       // The bearing check compares fc with FcAsterisk, and the plate check further down uses
-      // FcPerpen. Both are drawn from the instance fields as they stand at this point in the
-      // method.
+      // FcPerpen, both of the controlling combination.
       if (_bearingWallModel.OutputVariables.fc[_bearingWallModel.OutputVariables.CombinedRatio_combIndex,
           _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > FcAsterisk)
       {

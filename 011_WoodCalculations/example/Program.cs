@@ -45,6 +45,9 @@ namespace ShearWallExample
             model.Loads.W_Dead[0] = 300; model.Loads.W_Live[0] = 400;
             model.Loads.V_Wind[0, 0] = 3000;
             model.Loads.SeismicProvisions = "n";
+            model.GlobalVariables.Demo = "y";
+            // Blank placeholder for the trial watermark the report footer draws.
+            model.GlobalVariables.Watermark = new Bitmap(200, 100);
             model.GlobalVariables.Project = "Shear wall example"; model.GlobalVariables.Engineer = "Example";
 
             var calculations = new CalculationsService();

@@ -156,7 +156,10 @@ namespace Wall
         public string IncludeCompanyName { get; set; }
         public string CompanyName { get; set; }
         public string Key { get; set; }
-        public string Demo { get; set; }
+        /// <summary>
+        /// "y" runs the trial version (its limits and watermark); nothing sets "n" without a licence.
+        /// </summary>
+        public string Demo { get; set; } = "y";
         public string Address { get; set; }
         public string City { get; set; }
         public string WideScreen { get; set; }

@@ -420,6 +420,7 @@ namespace Wall
                 sRead.Close();
                 // Recalculate before refreshing the inputs and outputs, so the form shows results
                 // for the values just read.
+                AssignValues();
                 _calculationsService.Calcs(_bearingWallModel);
                 UpdateInput(closing: false);
                 UpdateOutput();

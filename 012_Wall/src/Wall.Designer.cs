@@ -218,6 +218,7 @@ namespace Wall
             // 
             // comboBox_windSteps
             // 
+            this.comboBox_windSteps.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_windSteps.Items.AddRange(new object[] {
             "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12"});
             this.comboBox_windSteps.Location = new System.Drawing.Point(80, 56);
@@ -234,6 +235,7 @@ namespace Wall
             // 
             // comboBox_seismicSteps
             // 
+            this.comboBox_seismicSteps.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_seismicSteps.Items.AddRange(new object[] {
             "1", "2", "3", "4", "5", "6"});
             this.comboBox_seismicSteps.Location = new System.Drawing.Point(240, 56);

@@ -53,6 +53,7 @@ namespace Wall
             {
                 currentDPI = (int)graphics.DpiX;
             }
+            _bearingWallModel.GlobalVariables.Watermark = (System.Drawing.Image)Properties.Resources.Trial_version;
             new FileInfo(fileredo).Directory?.Create();
             // The detailed pages draw their formulas as images through this file (GDI+ reads it, so
             // the path is built with the system's separator).
@@ -69,6 +70,7 @@ namespace Wall
                 _bearingWallModel.GlobalVariables.First = "n";
             }
             _calculationsService.LoadCombinations(_bearingWallModel);
+            AssignValues();
             _calculationsService.Calcs(_bearingWallModel);
             UpdateInput(false);
 
@@ -125,6 +127,20 @@ namespace Wall
                 _bearingWallModel.UnitsVariables.Psi = "Kg/cm²";
                 _bearingWallModel.UnitsVariables.Ksi = "Kg/cm²";
             }
+        }
+
+        /// <summary>
+        /// The stud's section properties from its width b and height d (the wall file holds
+        /// these), as Beam's AssignValues gives a size by its width and height: Area = b·d,
+        /// Sx = b·d²/6, Sy = d·b²/6, Ix = b·d³/12 and Iy = d·b³/12.
+        /// </summary>
+        private void AssignValues()
+        {
+            _bearingWallModel.Geometry.Area = _bearingWallModel.Geometry.StudWidth * _bearingWallModel.Geometry.StudHeight;
+            _bearingWallModel.Geometry.Sx = _bearingWallModel.Geometry.StudWidth * Math.Pow(_bearingWallModel.Geometry.StudHeight, 2.0) / 6;
+            _bearingWallModel.Geometry.Sy = _bearingWallModel.Geometry.StudHeight * Math.Pow(_bearingWallModel.Geometry.StudWidth, 2.0) / 6;
+            _bearingWallModel.Geometry.Ix = _bearingWallModel.Geometry.StudWidth * Math.Pow(_bearingWallModel.Geometry.StudHeight, 3.0) / 12;
+            _bearingWallModel.Geometry.Iy = _bearingWallModel.Geometry.StudHeight * Math.Pow(_bearingWallModel.Geometry.StudWidth, 3.0) / 12;
         }
 
         /// <summary>
@@ -221,6 +237,7 @@ namespace Wall
             }
             // Units changes only after the conversion, which is chosen from the old value.
             _bearingWallModel.UnitsVariables.Units = selectedUnits;
+            AssignValues();
             _calculationsService.Calcs(_bearingWallModel);
             UpdateInput(false);
             UpdateOutput();
@@ -241,7 +258,8 @@ namespace Wall
                 _bearingWallModel.CombinationsVariables.ServiceFactors_UserDefined = _bearingWallModel.Calculations.CombDlg.ServiceFactors_UserDefined;
                 _bearingWallModel.CombinationsVariables.FactoredFactors_UserDefined = _bearingWallModel.Calculations.CombDlg.FactoredFactors_UserDefined;
                 _calculationsService.LoadCombinations(_bearingWallModel);
-                _calculationsService.Calcs(_bearingWallModel);
+                AssignValues();
+            _calculationsService.Calcs(_bearingWallModel);
                 UpdateInput(false);
                 UpdateOutput();
             }
