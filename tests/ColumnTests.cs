@@ -130,6 +130,21 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void WindCaseChecksFb1OverFbEAsTheReportsPrintIt()
+        {
+            // The example's wind column at the trial's 9 ft: fb1 = fbx = 1147.7 psi against
+            // FbE = 1.2 E'min / RB² = 13103.9 psi, RB² = le d / b² with le = 1.84 lu (NDS 3.3.3):
+            // the Eq. 3.9-3 condition fb1 / FbE = 0.09 < 1.0.
+            var model = Sawn4x4(windPlf: 150);
+            model.Geometry.ColumnLength = 9;
+            var o = Calculate(model).OutputVariables;
+            int comb = o.CombinedRatio_combIndex, step = o.CombinedRatio_stepIndex;
+            double fbx = 0.45 * 150 * 81 / 8 * 12 / 7.146, FbE = 1.2 * 620000 / (1.84 * 108 * 3.5 / (3.5 * 3.5));
+            Near(fbx, o.fbx[comb, step]);
+            Near(fbx / FbE, o.CombinedRatio_3_9_4c[comb, step]);
+        }
+
+        [Fact]
         public void TrialVersionHoldsTheColumnToNineFeetWithItsMessage()
         {
             var model = Sawn4x4();

@@ -561,14 +561,14 @@ namespace ColumnManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             var index = Array.IndexOf(_columnModel.CombinationsVariables.ComboService, Combo);
-            var fc = _columnModel.OutputVariables.fc[index, step];
+            var fbx = _columnModel.OutputVariables.fbx[index, step];
             var fbe = GetFbE();
 
             if (_columnModel.UnitsVariables.Units == "si")
                 fbe = fbe / 10.0;
 
-            // This ratio divides fc, not fbx, by FbE.
-            return fc / fbe;
+            // NDS Eq. 3.9-3 condition: fb1 (fbx) / FbE < 1.0.
+            return fbx / fbe;
         }
     }
 }

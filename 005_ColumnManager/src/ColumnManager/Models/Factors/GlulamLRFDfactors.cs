@@ -603,12 +603,12 @@ namespace ColumnManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             var j = Array.IndexOf(_columnModel.CombinationsVariables.Combo, Combo);
-            var fcTemp = _columnModel.OutputVariables.fc[j, step];
+            var fbxTemp = _columnModel.OutputVariables.fbx[j, step];
 
             var fbeTemp = GetFbE();
 
 
-            return fcTemp / fbeTemp;
+            return fbxTemp / fbeTemp;
         }
         #endregion
     }

@@ -652,14 +652,14 @@ namespace ColumnManager.Models.Factors
       public double Get3_9_FbE(int step) // fc > 0
       {
          var comboIndex = Array.IndexOf(_columnModel.CombinationsVariables.Combo, Combo);
-         var fc = _columnModel.OutputVariables.fc[comboIndex, step];
+         var fbx = _columnModel.OutputVariables.fbx[comboIndex, step];
          var fbEx = GetFbE();
          if (_columnModel.UnitsVariables.Units == "si")
          {
             fbEx = fbEx / 10.0;
          }
 
-         return (fc / fbEx);
+         return (fbx / fbEx);
       }
    }
 }

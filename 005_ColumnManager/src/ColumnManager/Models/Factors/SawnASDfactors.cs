@@ -613,11 +613,11 @@ namespace ColumnManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             var comboIndex = Array.IndexOf(_columnModel.CombinationsVariables.ComboService, Combo);
-            var fc = _columnModel.OutputVariables.fc[comboIndex, step];
+            var fbx = _columnModel.OutputVariables.fbx[comboIndex, step];
             var FbyE = GetFbE();
-            // Ratio of fc to FbE for the current combination and step. With FbE infinite it
-            // returns 0.
-            return fc / FbyE;
+            // Ratio of fb1 (fbx) to FbE for the current combination and step, the NDS Eq. 3.9-3
+            // condition fb1 / FbE < 1.0. With FbE infinite it returns 0.
+            return fbx / FbyE;
         }
 
         #endregion Final Results

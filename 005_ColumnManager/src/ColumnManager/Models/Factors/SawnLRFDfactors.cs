@@ -673,10 +673,10 @@ namespace ColumnManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             var comboIndex = Array.IndexOf(_columnModel.CombinationsVariables.Combo, Combo);
-            var compression = _columnModel.OutputVariables.fc[comboIndex, step];
-            // Divides the compression stress by FbE, which is the bending critical stress.
+            var bending = _columnModel.OutputVariables.fbx[comboIndex, step];
+            // Divides the bending stress fb1 (fbx) by FbE, which is the bending critical stress.
             var fce = GetFbE();
-            return compression / fce;
+            return bending / fce;
         }
     }
 }

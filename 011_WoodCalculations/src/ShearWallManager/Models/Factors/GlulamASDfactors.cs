@@ -576,13 +576,13 @@ namespace ShearWallManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             int comboCountIndex = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
-            double fc = _shearWallModel.OutputVariables.fc[comboCountIndex, step];
+            double fbx = _shearWallModel.OutputVariables.fbx[comboCountIndex, step];
             double fbe = GetFbE();
             if (_shearWallModel.UnitsVariables.Units == "si")
             {
                 fbe /= 10;
             }
-            double result = fc / fbe;
+            double result = fbx / fbe;
             return result;
         }
         #endregion

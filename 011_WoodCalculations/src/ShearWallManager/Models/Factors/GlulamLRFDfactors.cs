@@ -685,11 +685,11 @@ namespace ShearWallManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             int comboIndex = Array.IndexOf(_shearWallModel.CombinationsVariables.Combo, Combo);
-            double fc = _shearWallModel.OutputVariables.fc[comboIndex, step];
+            double fbx = _shearWallModel.OutputVariables.fbx[comboIndex, step];
 
             var FbE = GetFbE();
-            // This divides fc, not fbx, by FbE.
-            return fc / FbE;
+            // This divides fb1 (fbx) by FbE: NDS Eq. 3.9-3's condition fb1 / FbE < 1.0.
+            return fbx / FbE;
         }
     }
 }

@@ -478,18 +478,18 @@ namespace ShearWallManager.Models.Factors
         }
 
         /// <summary>
-        /// Divides the axial stress fc, not the bending stress, by FbE.
+        /// Divides the bending stress fb1 (fbx) by FbE: NDS Eq. 3.9-3's condition fb1 / FbE < 1.0.
         /// </summary>
         public double Get3_9_FbE(int step)
         {
             int comboNumber = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
-            var fc = _shearWallModel.OutputVariables.fc[comboNumber, step];
+            var fbx = _shearWallModel.OutputVariables.fbx[comboNumber, step];
             var fbE = GetFbE();
             if (_shearWallModel.UnitsVariables.Units == "si")
             {
                 fbE /= 10d;
             }
-            return (fc / fbE);
+            return (fbx / fbE);
         }
     }
 }

@@ -546,18 +546,18 @@ namespace ShearWallManager.Models.Factors
         }
 
         /// <summary>
-        /// Divides the axial stress fc by FbE, as the ASD version does.
+        /// Divides the bending stress fb1 (fbx) by FbE, as the ASD version does.
         /// </summary>
         public double Get3_9_FbE(int step)
         {
             int comboNumber = Array.IndexOf(_shearWallModel.CombinationsVariables.Combo, Combo);
-            var fc = _shearWallModel.OutputVariables.fc[comboNumber, step];
+            var fbx = _shearWallModel.OutputVariables.fbx[comboNumber, step];
             var fbE = GetFbE();
             if (_shearWallModel.UnitsVariables.Units == "si")
             {
                 fbE /= 10d;
             }
-            return (fc / fbE);
+            return (fbx / fbE);
         }
     }
 }

@@ -388,9 +388,9 @@ namespace ShearWallManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             var indexCombo = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
-            var fc = _shearWallModel.OutputVariables.fc[indexCombo, step];
+            var fbx = _shearWallModel.OutputVariables.fbx[indexCombo, step];
             var fbE = GetFbE();
-            return fc / fbE;
+            return fbx / fbE;
         }
     }
 }

@@ -439,10 +439,10 @@ namespace ShearWallManager.Models.Factors
         public double Get3_9_FbE(int step)
         {
             int indx = Array.IndexOf(_shearWallModel.CombinationsVariables.Combo, Combo);
-            double fc = _shearWallModel.OutputVariables.fc[indx, step];
+            double fbx = _shearWallModel.OutputVariables.fbx[indx, step];
             double fbE = GetFbE();
-            // Divides the compression stress fc by fbE, the bending buckling value.
-            return fc / fbE;
+            // Divides the bending stress fb1 (fbx) by fbE, the bending buckling value.
+            return fbx / fbE;
         }
     }
 }
