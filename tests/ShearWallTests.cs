@@ -93,6 +93,20 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void SiWallSelfWeightAdds143Point7Pa()
+        {
+            // The wall in SI: 2.4 m high, 3.8 x 18.4 cm studs at 40.6 cm, 9810 G N/m³; the fixed
+            // addition is 143.7 Pa (3 psf).
+            var model = Wall(storyHeight: 2.4);
+            model.UnitsVariables.Units = "si";
+            model.Geometry.SegmentWidth[0] = 1.8; model.Geometry.SegmentWidth[1] = 1.2;
+            model.Geometry.OpeningWidth[0] = 0.9; model.Geometry.OpeningHeight[0] = 2.0;
+            model.Geometry.StudWidth = 3.8; model.Geometry.StudHeight = 18.4; model.Geometry.StudSpacing = 40.6;
+            Calculate(model);
+            Near(3.8 * 18.4 / 10000 * 9810 * 0.55 / 40.6 * 100 * 1.7 + 143.7, model.OutputVariables.WallSelfweight);
+        }
+
+        [Fact]
         public void LrfdTakesFactoredWindAndResistance()
         {
             var model = Calculate(Wall("LRFD"));

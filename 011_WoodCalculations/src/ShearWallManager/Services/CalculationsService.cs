@@ -715,7 +715,7 @@ namespace ShearWallManager.Services
             {
                 _shearWallModel.OutputVariables.WallSelfweight += 3;
             }
-            else if (_shearWallModel.UnitsVariables.Units == "us")
+            else if (_shearWallModel.UnitsVariables.Units == "si")
             {
                 _shearWallModel.OutputVariables.WallSelfweight += 143.7;
             }
