@@ -242,8 +242,8 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         /// <returns></returns>
         public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
         {
-            // Every value other than wet_service is treated as dry and gets 1.0 for every stress
-            // item, even when cmItems is not one of the listed cases.
+            // Every value other than MoreThan19pMoistureContent is treated as dry and gets 1.0 for
+            // every stress item, even when cmItems is not one of the listed cases.
             if (cmConditions == CmConditions.MoreThan19pMoistureContent)
             {
                 switch (cmItems)

@@ -196,7 +196,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
 
         /// <summary>
-        /// Wet service factor. Only MoistureContentGreaterThan19Percent changes the value. Every
+        /// Wet service factor. Only MoreThan19pMoistureContent changes the value. Every
         /// other condition returns 1.0 for all items.
         /// </summary>
         public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)

@@ -165,9 +165,9 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         }
 
         /// <summary>
-        /// Wet-service factor. Any condition other than MoistureContentLess16 counts as wet, and
-        /// the wet value depends on which property is being adjusted. Dry service always returns 1,
-        /// whatever cmItems is.
+        /// Wet-service factor. Any condition other than LessThan19pMoistureContent counts as wet,
+        /// and the wet value depends on which property is being adjusted. Dry service always
+        /// returns 1, whatever cmItems is.
         /// </summary>
         public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
         {
