@@ -154,8 +154,8 @@ namespace Wood.Tests
         [Fact]
         public void TimberSizeFactorIsTwelveOverDepthToTheNinth()
         {
-            // A Douglas Fir-Larch No. 1 6x14 beam (Table 4D) over 16 ft.
-            var model = SimpleSpan(16, 100, 200);
+            // A Douglas Fir-Larch No. 1 6x14 beam (Table 4D) over 12 ft.
+            var model = SimpleSpan(12, 100, 200);
             model.Geometry.BeamType = "Sawn";
             model.Geometry.SpeciesRegion = "Douglas Fir-Larch";
             model.Geometry.NominalSize = "6x14";
@@ -167,7 +167,7 @@ namespace Wood.Tests
             model.Materials.FcPerpen = 625; model.Materials.FcParallel = 925;
             model.Materials.E = 1600; model.Materials.Emin = 580; model.Materials.SpGravity = 0.5;
             Calculate(model);
-            double w = 0.300 + PlaceholderSelfWeight, L = 16;
+            double w = 0.300 + PlaceholderSelfWeight, L = 12;
 
             // CF = (12/d)^(1/9) (NDS Eq. 4.3-1) with the nominal 14 in depth.
             Near(w * L * L / 8 * 12000 / 167.1 / (1350 * Math.Pow(12.0 / 14.0, 1.0 / 9.0)), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
@@ -176,14 +176,14 @@ namespace Wood.Tests
         [Fact]
         public void GlulamBendingTakesTheVolumeFactor()
         {
-            // A 5-1/8 x 12 24F-V4 DF/DF glulam (Table 5A) over 30 ft.
-            var model = SimpleSpan(30, 100, 200);
+            // A 5-1/8 x 24 24F-V4 DF/DF glulam (Table 5A) over 12 ft.
+            var model = SimpleSpan(12, 100, 200);
             model.Geometry.BeamType = "Glulam";
             model.Geometry.SpeciesRegion = "Western Species";
-            model.Geometry.NominalSize = "5.1x12.0";
-            model.Geometry.BeamWidth = 5.125; model.Geometry.BeamHeight = 12;
-            model.Geometry.Area = 61.5; model.Geometry.Sx = 123; model.Geometry.Ix = 738;
-            model.Geometry.Sy = 52.53; model.Geometry.Iy = 134.6;
+            model.Geometry.NominalSize = "5.1x24.0";
+            model.Geometry.BeamWidth = 5.125; model.Geometry.BeamHeight = 24;
+            model.Geometry.Area = 123; model.Geometry.Sx = 492; model.Geometry.Ix = 5904;
+            model.Geometry.Sy = 105.1; model.Geometry.Iy = 269.2;
             model.Materials.CombinationSymbol = "24F-V4"; model.Materials.SpeciesOuterCore = "DF/DF";
             model.Materials.FbxPos = 2400; model.Materials.FbxNeg = 1850;
             model.Materials.FcxPerpenTension = 650; model.Materials.FcxPerpenCompression = 650; model.Materials.Fvx = 265;
@@ -192,12 +192,12 @@ namespace Wood.Tests
             model.Materials.EyTrue = 1600; model.Materials.EyApp = 1600; model.Materials.EyMin = 850;
             model.Materials.Ft_5A = 1100; model.Materials.Fc = 1650; model.Materials.SpGravity = 0.5;
             Calculate(model);
-            double w = 0.300 + PlaceholderSelfWeight, L = 30;
+            double w = 0.300 + PlaceholderSelfWeight, L = 12;
 
             // CV = (21/L)^(1/10) (12/d)^(1/10) (5.125/b)^(1/10) for species other than Southern
             // Pine; it is below the CL of 1 for a braced beam, so it sets F'b.
-            Near(w * L * L / 8 * 12000 / 123 / (2400 * Math.Pow(21 / L, 0.1)), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
-            Near(5 * (0.200 * 1000 / 12) * Math.Pow(L * 12, 4) / (384 * 1800000.0 * 738), model.OutputVariables.MaxDeflectionLive);
+            Near(w * L * L / 8 * 12000 / 492 / (2400 * Math.Pow(21 / L * 12 / 24, 0.1)), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
+            Near(5 * (0.200 * 1000 / 12) * Math.Pow(L * 12, 4) / (384 * 1800000.0 * 5904), model.OutputVariables.MaxDeflectionLive);
         }
 
         // The Beam form's UpdateOutput and Render build these images before they are drawn.

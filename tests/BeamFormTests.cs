@@ -376,6 +376,20 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void ANewCalculationIsTheTrialVersionAndComputesA15FtSpanAs12Ft()
+        {
+            using (var beam = LoadedBeam())
+            {
+                var messages = new List<string>();
+                WithDialogs(() => Type(beam, "textBox_Span1", "15"), box => { messages.Add(MessageText(box)); box.Close(); });
+                Assert.Contains("Span length cannot be greater than 12.0 ft in the trial version", messages);
+                Assert.Equal(12, Model(beam).Geometry.SpanLength[1]);
+                // D+L at the point load, 5 ft into the 12 ft span: w1 stays on 0 to 10 ft.
+                Near((0.5001 * 10 * 7 + 3 * 7) / 12 * 5 - 0.5001 * 5 * 5 / 2, Model(beam).OutputVariables.MMaxPos);
+            }
+        }
+
+        [Fact]
         public void TheAboutBoxShowsTheVersionCompanyAndLicence()
         {
             using (var beam = NewBeam())

@@ -316,7 +316,7 @@ namespace Beam
         public string includeCompanyName { get; set; }
         public string companyName { get; set; }
         public string key { get; set; }
-        public string demo { get; set; }
+        public string demo { get; set; } = "y";
         public string address { get; set; }
         public string city { get; set; }
         public string wideScreen { get; set; }
