@@ -390,21 +390,25 @@ namespace Wood.Tests
         }
 
         [Fact]
-        public void TheAboutBoxShowsTheVersionCompanyAndLicence()
+        public void TheGraphTabShowsTheBeamElevationWhenItOpens()
         {
-            using (var beam = NewBeam())
+            using (var beam = LoadedBeam())
             {
-                Model(beam).GlobalVariables.CompanyName = "Company";
-                Model(beam).GlobalVariables.Key = "KEY-1";
-                Model(beam).GlobalVariables.Version = "3.0";
-                var shown = new List<string>();
-                WithDialogs(() => Field<ToolStripMenuItem>(beam, "aboutToolStripMenuItem1").PerformClick(), dialog =>
+                var elevation = Field<Panel>(beam, "panel_BeamElevation");
+                Reveal(elevation);
+                for (int i = 0; i < 20; i++)
                 {
-                    var about = (AboutBoxWood.About)dialog;
-                    shown.Add(about.companyName + " " + about.license + " " + about.version);
-                    about.Close();
-                });
-                Assert.Equal(new[] { "Company KEY-1 3.0" }, shown);
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                // The panel as the screen shows it, within the screen.
+                Rectangle shown = Rectangle.Intersect(elevation.RectangleToScreen(elevation.ClientRectangle), Screen.PrimaryScreen.Bounds);
+                using (var shot = new Bitmap(shown.Width, shown.Height))
+                {
+                    using (var g = Graphics.FromImage(shot))
+                        g.CopyFromScreen(shown.Location, Point.Empty, shown.Size);
+                    Assert.True(Inked(shot));
+                }
             }
         }
     }

@@ -3558,6 +3558,7 @@ namespace Beam
             this.panel_BeamElevation.Name = "panel_BeamElevation";
             this.panel_BeamElevation.Size = new System.Drawing.Size(700, 190);
             this.panel_BeamElevation.TabIndex = 6;
+            this.panel_BeamElevation.Paint += new System.Windows.Forms.PaintEventHandler(this.panel13_Paint);
             // 
             // label_CombinationInGraph
             // 
