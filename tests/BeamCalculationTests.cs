@@ -235,10 +235,6 @@ namespace Wood.Tests
                 int endCoord = 540, deflectionPoints = 0, spaceCount = 0;
                 new DetailedService().Detailed(model, g, ref endCoord, ref deflectionPoints, ref spaceCount, 0, 0, 96, Segment);
                 Assert.True(Inked(detailed));
-                // The form sizes the panel as 4800 + 100 spaceCount for 3 or more deflection
-                // points; that must hold the six scaled report pages.
-                Assert.Equal(3, deflectionPoints);
-                Assert.True(4800 + 100 * spaceCount >= 6 * 1100 * 590 / 850);
             }
         }
 

@@ -44,14 +44,14 @@ namespace Wood.Tests
         }
 
         // Runs act while a timer hands each modal window it opens (a message, a dialog) to handle,
-        // which answers or closes it.
-        static void WithDialogs(Action act, Action<Form> handle)
+        // which answers or closes it; the last opened first (a message over a dialog).
+        internal static void WithDialogs(Action act, Action<Form> handle)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal && f.Visible)
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i] is Form f && f.Modal && f.Visible)
                     {
                         timer.Stop();
                         handle(f);
@@ -65,7 +65,7 @@ namespace Wood.Tests
         }
 
         // The text of a message box (Mono's MessageBoxForm keeps it in msgbox_text).
-        static string MessageText(Form box)
+        internal static string MessageText(Form box)
         {
             FieldInfo text = box.GetType().GetField("msgbox_text", Members);
             return text != null ? (string)text.GetValue(box) : box.Text;

@@ -1,45 +1,41 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using FloatingLicenseApp_CS;
 using Xunit;
+using static Wood.Tests.BeamFormTests;
 
 namespace Wood.Tests
 {
     public class LicenseTests
     {
         [Fact]
-        public void LocalLicenseProviderRefusesEveryKey()
+        public void OkWithLocalInstallsNoLicenceAndTheDialogStaysOpen()
         {
-            // Program.InstallLocalLicense asks a LocalLicenseProvider for the licence in the
-            // licence file; the key goes through its AuthenticateKey to the licensing stand-in.
-            var provider = new LocalLicenseProvider();
-
-            Assert.Null(provider.AuthenticateKey("ABCDE-FGHIJ-KLMNO-PQRST"));
-            Assert.Null(provider.GetLicense());
-        }
-
-        [Fact]
-        public void DialogOpensWithTheStoredLocalChoiceAndServer()
-        {
-            var settings = EntryPage.Properties.Settings.Default;
-            settings.UseFloatingLicense = false;
-            settings.LicenseServerAddress = "licence-host";
-            settings.LicenseServerPort = 4321;
-            try
+            using (var form = new LicenseSelectForm())
             {
-                using (var form = new LicenseSelectForm())
+                var seen = new List<string>();
+                DialogResult result = DialogResult.None;
+                // OK is clicked after the handler returns, so the refusal it raises is answered too.
+                WithDialogs(() => result = form.ShowDialog(), dialog =>
                 {
-                    var serverBox = form.Controls["licenseServerBox"];
-
-                    Assert.True(((RadioButton)form.Controls["localLicenseButton"]).Checked);
-                    Assert.False(((RadioButton)form.Controls["floatingLicenseButton"]).Checked);
-                    Assert.False(serverBox.Enabled);
-                    Assert.Equal("licence-host", serverBox.Controls["serverAddressText"].Text);
-                    Assert.Equal(4321, ((NumericUpDown)serverBox.Controls["serverPortUpDown"]).Value);
-                }
-            }
-            finally
-            {
-                settings.Reload();
+                    if (dialog != form)
+                    {
+                        seen.Add(MessageText(dialog));
+                        dialog.Close();
+                    }
+                    else if (seen.Count == 0)
+                    {
+                        ((RadioButton)form.Controls["localLicenseButton"]).Checked = true;
+                        form.BeginInvoke((MethodInvoker)((Button)form.Controls["okButton"]).PerformClick);
+                    }
+                    else
+                    {
+                        seen.Add("still open");
+                        ((Button)form.Controls["cancelButton"]).PerformClick();
+                    }
+                });
+                Assert.Equal(new[] { "No valid local license was found, so no license was installed.", "still open" }, seen);
+                Assert.Equal(DialogResult.Cancel, result);
             }
         }
     }
