@@ -44,14 +44,14 @@ namespace Wood.Tests
         }
 
         // Runs act while a timer hands each modal window it opens (a message, a dialog) to handle,
-        // which answers or closes it.
-        static void WithDialogs(Action act, Action<Form> handle)
+        // which answers or closes it; the last opened first (a message over a dialog).
+        internal static void WithDialogs(Action act, Action<Form> handle)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal && f.Visible)
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i] is Form f && f.Modal && f.Visible)
                     {
                         timer.Stop();
                         handle(f);
@@ -65,7 +65,7 @@ namespace Wood.Tests
         }
 
         // The text of a message box (Mono's MessageBoxForm keeps it in msgbox_text).
-        static string MessageText(Form box)
+        internal static string MessageText(Form box)
         {
             FieldInfo text = box.GetType().GetField("msgbox_text", Members);
             return text != null ? (string)text.GetValue(box) : box.Text;
@@ -376,21 +376,39 @@ namespace Wood.Tests
         }
 
         [Fact]
-        public void TheAboutBoxShowsTheVersionCompanyAndLicence()
+        public void ANewCalculationIsTheTrialVersionAndComputesA15FtSpanAs12Ft()
         {
-            using (var beam = NewBeam())
+            using (var beam = LoadedBeam())
             {
-                Model(beam).GlobalVariables.CompanyName = "Company";
-                Model(beam).GlobalVariables.Key = "KEY-1";
-                Model(beam).GlobalVariables.Version = "3.0";
-                var shown = new List<string>();
-                WithDialogs(() => Field<ToolStripMenuItem>(beam, "aboutToolStripMenuItem1").PerformClick(), dialog =>
+                var messages = new List<string>();
+                WithDialogs(() => Type(beam, "textBox_Span1", "15"), box => { messages.Add(MessageText(box)); box.Close(); });
+                Assert.Contains("Span length cannot be greater than 12.0 ft in the trial version", messages);
+                Assert.Equal(12, Model(beam).Geometry.SpanLength[1]);
+                // D+L at the point load, 5 ft into the 12 ft span: w1 stays on 0 to 10 ft.
+                Near((0.5001 * 10 * 7 + 3 * 7) / 12 * 5 - 0.5001 * 5 * 5 / 2, Model(beam).OutputVariables.MMaxPos);
+            }
+        }
+
+        [Fact]
+        public void TheGraphTabShowsTheBeamElevationWhenItOpens()
+        {
+            using (var beam = LoadedBeam())
+            {
+                var elevation = Field<Panel>(beam, "panel_BeamElevation");
+                Reveal(elevation);
+                for (int i = 0; i < 20; i++)
                 {
-                    var about = (AboutBoxWood.About)dialog;
-                    shown.Add(about.companyName + " " + about.license + " " + about.version);
-                    about.Close();
-                });
-                Assert.Equal(new[] { "Company KEY-1 3.0" }, shown);
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                // The panel as the screen shows it, within the screen.
+                Rectangle shown = Rectangle.Intersect(elevation.RectangleToScreen(elevation.ClientRectangle), Screen.PrimaryScreen.Bounds);
+                using (var shot = new Bitmap(shown.Width, shown.Height))
+                {
+                    using (var g = Graphics.FromImage(shot))
+                        g.CopyFromScreen(shown.Location, Point.Empty, shown.Size);
+                    Assert.True(Inked(shot));
+                }
             }
         }
     }
