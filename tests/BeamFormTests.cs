@@ -43,34 +43,6 @@ namespace Wood.Tests
             typeof(Control).GetMethod(onEvent, Members).Invoke(control, new object[] { e });
         }
 
-        // Runs act while a timer hands each modal window it opens (a message, a dialog) to handle,
-        // which answers or closes it; the last opened first (a message over a dialog).
-        internal static void WithDialogs(Action act, Action<Form> handle)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                    if (Application.OpenForms[i] is Form f && f.Modal && f.Visible)
-                    {
-                        timer.Stop();
-                        handle(f);
-                        timer.Start();
-                        break;
-                    }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Dispose(); }
-        }
-
-        // The text of a message box (Mono's MessageBoxForm keeps it in msgbox_text).
-        internal static string MessageText(Form box)
-        {
-            FieldInfo text = box.GetType().GetField("msgbox_text", Members);
-            return text != null ? (string)text.GetValue(box) : box.Text;
-        }
-
         static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "BeamFormTests", Guid.NewGuid().ToString("N"));

@@ -8,7 +8,8 @@ using Xunit;
 
 namespace Wood.Tests
 {
-    // What several test classes share: a relative comparison, an ink check and a print run.
+    // What several test classes share: a relative comparison, an ink check, a print run and the
+    // answering of modal windows.
     static class Helpers
     {
         public static void Near(double expected, double actual, double relative = 1e-3)
@@ -51,14 +52,14 @@ namespace Wood.Tests
         }
 
         // Runs act while a timer hands each modal window it opens (a message, a dialog) to handle,
-        // which answers or closes it.
+        // which answers or closes it; the last opened first (a message over a dialog).
         public static void WithDialogs(Action act, Action<Form> handle)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal && f.Visible)
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i] is Form f && f.Modal && f.Visible)
                     {
                         timer.Stop();
                         handle(f);
@@ -69,6 +70,13 @@ namespace Wood.Tests
             timer.Start();
             try { act(); }
             finally { timer.Dispose(); }
+        }
+
+        // The text of a message box (Mono's MessageBoxForm keeps it in msgbox_text).
+        public static string MessageText(Form box)
+        {
+            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text != null ? (string)text.GetValue(box) : box.Text;
         }
 
         public static List<Bitmap> Pages(PrintPageEventHandler printPage)

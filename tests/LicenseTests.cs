@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using FloatingLicenseApp_CS;
 using Xunit;
-using static Wood.Tests.BeamFormTests;
+using static Wood.Tests.Helpers;
 
 namespace Wood.Tests
 {

@@ -108,8 +108,8 @@ namespace Wood.Tests
                 string[] longWall = (string[])WallFile.Clone();
                 longWall[3] = "12";
                 var messages = new List<string>();
-                Helpers.WithDialogs(() => Open(wall, longWall), box => { messages.Add(box.Text); box.Close(); });
-                Assert.Equal(new[] { "Trial Limitations" }, messages);
+                Helpers.WithDialogs(() => Open(wall, longWall), box => { messages.Add(Helpers.MessageText(box)); box.Close(); });
+                Assert.Equal(new[] { "Column length cannot be greater than 9.0 ft in the trial version" }, messages);
                 Assert.Equal(9, Model(wall).Geometry.StudLength);
                 Assert.Equal(108 / 3.5, Model(wall).OutputVariables.SlendernessRatio_X, 6);
             }
