@@ -200,15 +200,7 @@ namespace Wood.Tests
                 Assert.True(Inked(screen));
                 // fc = 245 psi is below Fc* = 1725 psi: the bearing line is marked OK in green,
                 // not NG in red (x 265-300 beside the bearing block, y 600-800).
-                bool red = false, green = false;
-                for (int x = 265; x < 300; x++)
-                    for (int y = 600; y < 800; y++)
-                    {
-                        var c = screen.GetPixel(x, y);
-                        red |= c.R > 150 && c.G < 80 && c.B < 80;
-                        green |= c.G > 100 && c.R < 80 && c.B < 80;
-                    }
-                Assert.True(green && !red);
+                Assert.True(MarkedOkNotNg(screen, Rectangle.FromLTRB(265, 600, 300, 800)));
             }
         }
 

@@ -27,6 +27,20 @@ namespace Wood.Tests
             return false;
         }
 
+        // Whether a check drawn in the area is marked OK in green and nowhere NG in red.
+        public static bool MarkedOkNotNg(Bitmap screen, Rectangle area)
+        {
+            bool red = false, green = false;
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                {
+                    var c = screen.GetPixel(x, y);
+                    red |= c.R > 150 && c.G < 80 && c.B < 80;
+                    green |= c.G > 100 && c.R < 80 && c.B < 80;
+                }
+            return green && !red;
+        }
+
         // Mono's PrintDocument.Print wants an installed printer ("No printers are installed"), so
         // the document's BeginPrint, PrintPage (while HasMorePages) and EndPrint are raised here,
         // as a preview controller does, onto Letter-size sheets.

@@ -239,15 +239,7 @@ namespace Wood.Tests
                     new CondensedService().Condensed(Model(wall), g, 0, 0, 96, ref step);
                     // fc = 200 psi is below Fc* and the plate's F'c⊥: both bearing lines are
                     // marked OK in green, not NG in red (x 255-300 beside the bearing block).
-                    bool red = false, green = false;
-                    for (int x = 255; x < 300; x++)
-                        for (int y = 675; y < 780; y++)
-                        {
-                            var c = screen.GetPixel(x, y);
-                            red |= c.R > 150 && c.G < 80 && c.B < 80;
-                            green |= c.G > 100 && c.R < 80 && c.B < 80;
-                        }
-                    Assert.True(green && !red);
+                    Assert.True(Helpers.MarkedOkNotNg(screen, Rectangle.FromLTRB(255, 675, 300, 780)));
                 }
             }
         }
