@@ -56,10 +56,10 @@ namespace Analysis
             {
                 V = Rtop - P;
             }
-            M = Rtop * x - P * Math.Max(0, x - a);
-            // Superposition from the top end: initial slope, top reaction and, only past the load
+            M = Mtop + Rtop * x - P * Math.Max(0, x - a);
+            // Superposition from the top end: initial slope, top moment, top reaction and, only past the load
             // point, the load term; Max(0, x - a) keeps that term at zero above the load.
-            Deflect = SlopeTop * x + Rtop * Math.Pow(x, 3) / (6 * E * I) - P / (6 * E * I) * Math.Pow((Math.Max(0, x - a)), 3);
+            Deflect = SlopeTop * x + Mtop * Math.Pow(x, 2) / (2 * E * I) + Rtop * Math.Pow(x, 3) / (6 * E * I) - P / (6 * E * I) * Math.Pow((Math.Max(0, x - a)), 3);
 
         }
 
@@ -149,7 +149,7 @@ namespace Analysis
             // length is w1 + (w2 - w1) * s / b, which is why b must never be zero here.
             V = Rtop - w1 * Math.Max(0, x - a) - (w2 - w1) / (2 * b) * Math.Pow(Math.Max(0, x - a), 2);
             M = Mtop + Rtop * x - w1 / 2 * Math.Pow(Math.Max(0, x - a), 2) - (w2 - w1) / (6 * b) * Math.Pow(Math.Max(0, x - a), 3);
-            Deflect = SlopeTop * x + Rtop * Math.Pow(x, 3) / (6 * E * I) - w1 / (24 * E * I) * Math.Pow(Math.Max(0, x - a), 4) - (w2 - w1) / (120 * E * I * b) * Math.Pow(Math.Max(0, x - a), 5);
+            Deflect = SlopeTop * x + Mtop * Math.Pow(x, 2) / (2 * E * I) + Rtop * Math.Pow(x, 3) / (6 * E * I) - w1 / (24 * E * I) * Math.Pow(Math.Max(0, x - a), 4) - (w2 - w1) / (120 * E * I * b) * Math.Pow(Math.Max(0, x - a), 5);
         }
 
         public void PinnedFixed(double x, double w1, double w2, double a, double b)
@@ -231,7 +231,7 @@ namespace Analysis
 
             // Past the load point the couple adds Mo * s^2 / (2EI) with s = x - a, the double
             // integral of a step moment.
-            Deflect = SlopeTop * x + Rtop * Math.Pow(x, 3) / (6 * E * I) + Mo / (2 * E * I) * Math.Pow(Math.Max(0, x - a), 2); // m
+            Deflect = SlopeTop * x + Mtop * Math.Pow(x, 2) / (2 * E * I) + Rtop * Math.Pow(x, 3) / (6 * E * I) + Mo / (2 * E * I) * Math.Pow(Math.Max(0, x - a), 2); // m
         }
 
         public void PinnedFixedM(double x, double Mo, double a, double b)
