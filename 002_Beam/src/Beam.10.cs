@@ -81,7 +81,8 @@ namespace Beam
                 // The binder must be set before Deserialize, because it limits which types the
                 // file can instantiate.
                 formatter.Binder = new InitialBinder();
-                FileStream stream = new FileStream(fileInitial, FileMode.Open, FileAccess.Read);
+                using (FileStream stream = new FileStream(fileInitial, FileMode.Open, FileAccess.Read))
+                {
                 // "as" yields null when the file holds another accepted type, and the field reads
                 // below then throw a NullReferenceException. That exception is not caught by
                 // either handler here.
@@ -122,10 +123,10 @@ namespace Beam
                     this._beamModel.CriteriaVariables.CombinationsCode = def.combinationsCode;
                 }
 
-                // The stream is closed only on success. When an exception is caught, the handle
-                // stays open until the FileStream is finalized, and a later SaveInitial with
-                // FileMode.Create may find the file still in use.
+                // The using block closes the stream on success and when an exception is thrown,
+                // so a later SaveInitial with FileMode.Create does not find the file in use.
                 stream.Close();
+                }
             }
             catch (SerializationException s)
             {
