@@ -242,7 +242,7 @@ namespace Beam
             // unit, so outside SI they are scaled by 1000 here; this runs after the arrays are
             // filled and before any calculation reads them. Example: a stored uniform load of 0.4
             // becomes 400.
-            if (calcResult.distributed_PSF == null && _beamModel.UnitsVariables.Units != "si")
+            if (calcResult.distributed_PSF == null && calcResult.Units != "si")
             {
                 for (var i = 0; i < 7; ++i)
                 {
@@ -372,8 +372,8 @@ namespace Beam
             _beamModel.GlobalVariables.WideScreen = calcResult.wideScreen;
             _beamModel.GlobalVariables.First = calcResult.first;
             _beamModel.GlobalVariables.UnitsGlobal = calcResult.unitsGlobal;
-            // Units is assigned last, but the scaling step above has already read
-            // UnitsVariables.Units, so that step uses whatever value was there before this load.
+            // Units is assigned last; the scaling step above reads the units from calcResult
+            // directly, so it uses the value being loaded.
             _beamModel.UnitsVariables.Units = calcResult.Units;
             _beamModel.GlobalVariables.Version = calcResult.version;
         }
@@ -388,8 +388,8 @@ namespace Beam
             StreamWriter m_streamWriter = new StreamWriter(fs);
             try
             {
-                m_streamWriter.WriteLine(_beamModel.Geometry.BeamHeight);
-                m_streamWriter.WriteLine(_beamModel.Geometry.BeamWidth);
+                m_streamWriter.WriteLine(_beamModel.Geometry.BeamHeight.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                m_streamWriter.WriteLine(_beamModel.Geometry.BeamWidth.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 m_streamWriter.WriteLine(_beamModel.General.Project);
                 m_streamWriter.WriteLine(_beamModel.General.Engineer);
                 m_streamWriter.WriteLine(_beamModel.General.Description);
@@ -407,8 +407,8 @@ namespace Beam
             StreamReader m_streamReader = new StreamReader(fs);
             try
             {
-                // Invariant culture is used to parse the numbers. A value written in a
-                // comma-decimal culture would not round-trip.
+                // Invariant culture is used to parse the numbers, matching the culture SaveFile
+                // writes them in.
                 _beamModel.Geometry.BeamHeight = double.Parse(m_streamReader.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
                 _beamModel.Geometry.BeamWidth = double.Parse(m_streamReader.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
                 _beamModel.General.Project = m_streamReader.ReadLine();
