@@ -581,21 +581,20 @@ namespace Beam
                                                                      _beamModel.OutputVariables._Mu_SupportUse[2, 3]),
                                                                      _beamModel.OutputVariables._Mu_SupportUse[2, 4]),
                                                                      _beamModel.OutputVariables._Mu_SupportUse[2, 5])).ToString("F1"), font, Brushes.Black, 264, 40, right);
-                    // In this positive branch, the capacity comes from PhiM × Mn_P0[3,1] instead
-                    // of tempMn, and is shown with no decimals.
-                    g.DrawString((_beamModel.OutputVariables.PhiM * _beamModel.OutputVariables.Mn_P0[3, 1]).ToString("F0"), font, Brushes.Black, 264, 62, right);
+                    // In this positive branch, the capacity comes from tempMn, as in the other columns.
+                    g.DrawString(tempMn.ToString("F1"), font, Brushes.Black, 264, 62, right);
                     g.DrawString((Math.Abs(Math.Max(Math.Max(Math.Max(Math.Max(_beamModel.OutputVariables._Mu_SupportUse[2, 1],
                                                                                           _beamModel.OutputVariables._Mu_SupportUse[2, 2]),
                                                                                           _beamModel.OutputVariables._Mu_SupportUse[2, 3]),
                                                                                           _beamModel.OutputVariables._Mu_SupportUse[2, 4]),
                                                                                           _beamModel.OutputVariables._Mu_SupportUse[2, 5])
-                                            / (_beamModel.OutputVariables.PhiM * _beamModel.OutputVariables.Mn_P0[3, 1]))).ToString("F2"), font, Brushes.Black, 264, 84, right);
+                                            / tempMn)).ToString("F2"), font, Brushes.Black, 264, 84, right);
                     if (Math.Abs(Math.Max(Math.Max(Math.Max(Math.Max(_beamModel.OutputVariables._Mu_SupportUse[2, 1],
                                                                                   _beamModel.OutputVariables._Mu_SupportUse[2, 2]),
                                                                                   _beamModel.OutputVariables._Mu_SupportUse[2, 3]),
                                                                                   _beamModel.OutputVariables._Mu_SupportUse[2, 4]),
                                                                                   _beamModel.OutputVariables._Mu_SupportUse[2, 5])
-                                            / (_beamModel.OutputVariables.PhiM * _beamModel.OutputVariables.Mn_P0[3, 1])) <= 1)
+                                            / tempMn) <= 1)
                     {
                         g.DrawString("ü", fontWingding, Brushes.Green, 260, 102, right);
                     }
