@@ -23,42 +23,42 @@ namespace Beam
 
             //Properties → Materials 
 
-            _beamModel.Materials.Fb *= 0.00981;
-            // Strengths and moduli use two factors that differ by exactly 1000 (0.00981 against
-            // 9.81). E and Emin therefore stay in a unit 1000 times larger than the strengths. For
-            // example, Fb = 20 becomes 0.1962, while E = 10000 becomes 98100.
-            _beamModel.Materials.Ft *= 0.00981;
-            _beamModel.Materials.Fv *= 0.00981;
-            _beamModel.Materials.FcPerpen *= 0.00981;
-            _beamModel.Materials.FcParallel *= 0.00981;
-            _beamModel.Materials.E *= 9.81;
-            _beamModel.Materials.Emin *= 9.81;
-            _beamModel.Materials.FbxPos *= 0.00981;
-            _beamModel.Materials.FbxNeg *= 0.00981;
-            _beamModel.Materials.FcxPerpenTension *= 0.00981;
-            _beamModel.Materials.FcxPerpenCompression *= 0.00981;
-            _beamModel.Materials.Fvx *= 0.00981;
-            _beamModel.Materials.ExTrue *= 9.81;
-            _beamModel.Materials.ExApp *= 9.81;
-            _beamModel.Materials.ExMin *= 9.81;
-            _beamModel.Materials.Fby *= 0.00981;
-            _beamModel.Materials.FcyPerpen *= 0.00981;
-            _beamModel.Materials.Fvy *= 0.00981;
-            _beamModel.Materials.EyTrue *= 9.81;
-            _beamModel.Materials.EyApp *= 9.81;
-            _beamModel.Materials.EyMin *= 9.81;
-            _beamModel.Materials.Ft_5A *= 0.00981;
-            _beamModel.Materials.Fc *= 0.00981;
-            _beamModel.Materials.Fbx_Composite *= 0.00981;
-            _beamModel.Materials.Fvx_Composite *= 0.00981;
-            _beamModel.Materials.FcxPerpen_Composite *= 0.00981;
-            _beamModel.Materials.Fby_Composite *= 0.00981;
-            _beamModel.Materials.Fvy_Composite *= 0.00981;
-            _beamModel.Materials.FcyPerpen_Composite *= 0.00981;
-            _beamModel.Materials.Ft_Composite *= 0.00981;
-            _beamModel.Materials.Fc_Composite *= 0.00981;
-            _beamModel.Materials.E_Composite *= 9.81;
-            _beamModel.Materials.Emin_Composite *= 9.81;
+            _beamModel.Materials.Fb /= 98.1;
+            // Strengths go from KPa and moduli from MPa to Kg/cm², the pressure loads' factor
+            // 1/0.00981 over 10000 and over 10. For example, Fb = 6378 becomes about 65, while
+            // E = 9653 becomes about 98400.
+            _beamModel.Materials.Ft /= 98.1;
+            _beamModel.Materials.Fv /= 98.1;
+            _beamModel.Materials.FcPerpen /= 98.1;
+            _beamModel.Materials.FcParallel /= 98.1;
+            _beamModel.Materials.E /= 0.0981;
+            _beamModel.Materials.Emin /= 0.0981;
+            _beamModel.Materials.FbxPos /= 98.1;
+            _beamModel.Materials.FbxNeg /= 98.1;
+            _beamModel.Materials.FcxPerpenTension /= 98.1;
+            _beamModel.Materials.FcxPerpenCompression /= 98.1;
+            _beamModel.Materials.Fvx /= 98.1;
+            _beamModel.Materials.ExTrue /= 0.0981;
+            _beamModel.Materials.ExApp /= 0.0981;
+            _beamModel.Materials.ExMin /= 0.0981;
+            _beamModel.Materials.Fby /= 98.1;
+            _beamModel.Materials.FcyPerpen /= 98.1;
+            _beamModel.Materials.Fvy /= 98.1;
+            _beamModel.Materials.EyTrue /= 0.0981;
+            _beamModel.Materials.EyApp /= 0.0981;
+            _beamModel.Materials.EyMin /= 0.0981;
+            _beamModel.Materials.Ft_5A /= 98.1;
+            _beamModel.Materials.Fc /= 98.1;
+            _beamModel.Materials.Fbx_Composite /= 98.1;
+            _beamModel.Materials.Fvx_Composite /= 98.1;
+            _beamModel.Materials.FcxPerpen_Composite /= 98.1;
+            _beamModel.Materials.Fby_Composite /= 98.1;
+            _beamModel.Materials.Fvy_Composite /= 98.1;
+            _beamModel.Materials.FcyPerpen_Composite /= 98.1;
+            _beamModel.Materials.Ft_Composite /= 98.1;
+            _beamModel.Materials.Fc_Composite /= 98.1;
+            _beamModel.Materials.E_Composite /= 0.0981;
+            _beamModel.Materials.Emin_Composite /= 0.0981;
 
             //Properties → Loads  
 
@@ -69,7 +69,7 @@ namespace Beam
                 for (int j = 1; j <= 7; j++)
                 {
                     for (int i = 1; i <= 6; i++) {
-                        // 101.9367991845056 is 1/0.00981. It is the inverse of the strength
+                        // 101.9367991845056 is 1/0.00981. It is 10000 times the strength
                         // factor, so a load of 1 becomes about 101.94.
                         _beamModel.Loads.Uniform[k, i, j] *= 101.9367991845056;
                         _beamModel.Loads.Variable[k, 1, i, j] *= 101.9367991845056;
