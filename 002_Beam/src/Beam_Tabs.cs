@@ -792,8 +792,8 @@ namespace Beam
             }
             else // ASD or LRFD
             {
-                // In pre-combined mode, only the start load box is emptied here.
-                textBox_s1StartLoad_Precombined.Text = "";
+                // In pre-combined mode, the start and end load boxes are emptied here.
+                textBox_s1StartLoad_Precombined.Text = textBox_s1EndLoad_Precombined.Text = "";
                 textBox_s1TribWidth_Precombined.Text = "1.00";
                 textBox_s1Start_Precombined.Text = textBox_s1End_Precombined.Text = "0.00";
                 checkBox_s1Full_Precombined.Checked = false;
