@@ -247,7 +247,7 @@ namespace BeamManager.Models.Factors
         public double GetFPrimeBy()
         {
             var cvFb = GetCvForFb();
-            var cLx = GetCLx();
+            var cLx = 1.0; // weak-axis bending has no lateral-torsional buckling, so CL = 1.0
             var adjustFactor = cvFb * cLx;
             if (cvFb <= 1)
                 adjustFactor = Math.Min(cvFb, cLx);
