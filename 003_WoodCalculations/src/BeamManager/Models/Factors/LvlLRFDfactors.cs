@@ -286,7 +286,7 @@ namespace BeamManager.Models.Factors
         public double GetFPrimeBy()
         {
             var cvFb = GetCvForFb();
-            var cLx = GetCLx();
+            var cLx = 1.0; // beam stability factor does not apply to flatwise bending
             var kFactorFb = GetKfForFb();
             var phiFactorFb = GetPhiForFb();
             var adjustFactor = cvFb * cLx;
