@@ -416,7 +416,7 @@ namespace BeamManager.Services
                 // Retreive dataa
                 critComb = _beamModel.OutputVariables.Comb_VmaxPos;
                 e.Graphics.DrawString("Positive Shear", fontUnderline, Brushes.DarkGreen, 20, 20);
-                double Vpos = _beamModel.OutputVariables.Vu_MaxPos[_beamModel.OutputVariables.J_MmaxPos, _beamModel.OutputVariables.K_MmaxPos];
+                double Vpos = _beamModel.OutputVariables.Vu_MaxPos[_beamModel.OutputVariables.J_VmaxPos, _beamModel.OutputVariables.K_VmaxPos];
                 e.Graphics.DrawString("Max. positive shear  Vu = " + Vpos.ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 20, 40);
                 if (_beamModel.Loads.PreCombined == "n")
                 {
@@ -439,27 +439,27 @@ namespace BeamManager.Services
                     {
                         // This is SI display text with a divisor of 10000. The strength value
                         // comes from StrengthShearForce.
-                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                     else
                     {
-                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                 }
                 else
                 {
                     if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                     else
                     {
-                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxPos].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                 }
 
                 // This uses the same strict comparison: shear equal to the strength is OK.
-                if (Vpos > _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxPos])
+                if (Vpos > _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxPos])
                 {
                     e.Graphics.DrawString("NG", fontRegular, Brushes.Red, 460, 60);
                 }
@@ -527,7 +527,7 @@ namespace BeamManager.Services
             {
                 // Retreive dataa
                 critComb = _beamModel.OutputVariables.Comb_VmaxNeg;
-                double Vneg = _beamModel.OutputVariables.Vu_MaxNeg[_beamModel.OutputVariables.J_MmaxNeg, _beamModel.OutputVariables.K_MmaxNeg];
+                double Vneg = _beamModel.OutputVariables.Vu_MaxNeg[_beamModel.OutputVariables.J_VmaxNeg, _beamModel.OutputVariables.K_VmaxNeg];
                 e.Graphics.DrawString("Negative Shear", fontUnderline, Brushes.DarkGreen, 20, 20);
                 e.Graphics.DrawString("Max. negative shear  Vu = " + Vneg.ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 20, 40);
                 if (_beamModel.Loads.PreCombined == "n")
@@ -546,26 +546,26 @@ namespace BeamManager.Services
                 {
                     if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                     else
                     {
-                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlASDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                 }
                 else
                 {
                     if (_beamModel.UnitsVariables.Units == "si")
                     {
-                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 10000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                     else
                     {
-                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
+                        e.Graphics.DrawString(_beamModel.LvlLRFDfactors.GetFPrimeVx().ToString("F1") + " * " + _beamModel.Geometry.Area.ToString("F1") + " / 1.5 / 1000 = " + _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxNeg].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, fontRegular, Brushes.Black, 250, 60);
                     }
                 }
 
-                if (Vneg > _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_MmaxNeg])
+                if (Vneg > _beamModel.OutputVariables.StrengthShearForce[_beamModel.OutputVariables.J_VmaxNeg])
                 {
                     e.Graphics.DrawString("NG", fontRegular, Brushes.Red, 460, 60);
                 }
