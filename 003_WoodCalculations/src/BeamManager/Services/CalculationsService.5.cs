@@ -90,6 +90,7 @@ namespace BeamManager.Services
                     for (k = 0; k < 64; k++)
                         _beamModel.OutputVariables._Mu[k, j, i] = _beamModel.OutputVariables._Vu[k, j, i] = 0;
                     _beamModel.OutputVariables._Mu_Support[i, j] = 0;
+                    _beamModel.OutputVariables.Mu_MaxNegLeft[j, i] = _beamModel.OutputVariables.Mu_MaxNegRight[j, i] = 0;
                 }
             }
 
@@ -171,10 +172,6 @@ namespace BeamManager.Services
                         if (_beamModel.OutputVariables.Mu_MaxPos[j, i] < _beamModel.OutputVariables._Mu[k, j, i])
                         {
                             _beamModel.OutputVariables.Mu_MaxPos[j, i] = _beamModel.OutputVariables._Mu[k, j, i];
-                        }
-                        if (_beamModel.OutputVariables.MmaxPosService[j, i] < _beamModel.OutputVariables._Ms[k, j, i])
-                        {
-                            _beamModel.OutputVariables.MmaxPosService[j, i] = _beamModel.OutputVariables._Ms[k, j, i];
                         }
 
                         if (_beamModel.OutputVariables.Mu_MaxPosAllSpans[j] < _beamModel.OutputVariables._Mu[k, j, i])
@@ -359,6 +356,17 @@ namespace BeamManager.Services
                             _beamModel.OutputVariables._Ms[k, j, i] = _beamModel.OutputVariables.M[k, 1, i];
                         }
                     }
+                }
+            }
+
+            // Positive service moment maxima use the service moments built just above.
+            for (i = 1; i < 8; i++)
+            {
+                for (j = 1; j < 13; j++)
+                {
+                    for (k = 0; k < 58; k++)
+                        if (_beamModel.OutputVariables.MmaxPosService[j, i] < _beamModel.OutputVariables._Ms[k, j, i])
+                            _beamModel.OutputVariables.MmaxPosService[j, i] = _beamModel.OutputVariables._Ms[k, j, i];
                 }
             }
         }
