@@ -557,6 +557,10 @@ namespace BeamManager.Services
                 tmpCcantilevr_B = System.Math.Max(_beamModel.OutputVariables.Deflection[2, 6], _beamModel.OutputVariables.Deflection[2, 7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_B; //Conservatively use the max for DL+LL
                 tmpCcantilevr_C = System.Math.Max(_beamModel.OutputVariables.Deflection[8, 6], _beamModel.OutputVariables.Deflection[8, 7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_C; //Conservatively use the max for DL+LL+0.7 LL+W/S
                 tmpCcantilevr_D = System.Math.Max(_beamModel.OutputVariables.Deflection[8, 6], _beamModel.OutputVariables.Deflection[8, 7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_D;
+
+                tmpCcantilevrL_A = _beamModel.OutputVariables.Deflection[7, 6] / _beamModel.CriteriaVariables.AllowCantilever_delta_A;
+                tmpCcantilevrL_B = _beamModel.OutputVariables.Deflection[2, 6] / _beamModel.CriteriaVariables.AllowCantilever_delta_B;
+                tmpCcantilevrR_C = _beamModel.OutputVariables.Deflection[8, 7] / _beamModel.CriteriaVariables.AllowCantilever_delta_C;
             }
             else //New approach applies here
             {
