@@ -2077,7 +2077,7 @@ namespace BeamManager.Services
                         }
                         if (_beamModel.Geometry.NumberOfSupports == 2)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2088,7 +2088,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 3)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2099,7 +2099,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 4)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2110,7 +2110,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 5)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2121,7 +2121,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 6)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2209,7 +2209,7 @@ namespace BeamManager.Services
                         }
                         if (_beamModel.Geometry.NumberOfSupports == 2)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2220,7 +2220,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 3)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2231,7 +2231,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 4)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2242,7 +2242,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 5)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
@@ -2253,7 +2253,7 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 6)
                         {
-                            int j = 6;
+                            int j = 7;
                             var returnCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, j, comb);
                             var unitVal = (WoodCalculations.Calculations.UnitVariables.Force)returnCh3[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal;
                             var field = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
