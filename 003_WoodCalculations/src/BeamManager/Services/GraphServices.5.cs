@@ -336,7 +336,7 @@ namespace BeamManager.Services
                 if (_beamModel.OutputVariables.SegmentInDiagramsIndex == 6)
                     graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[1, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Right - 10, _rectangle.Bottom + 9, sf);
                 else if (_beamModel.OutputVariables.SegmentInDiagramsIndex == 7)
-                    graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[6, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left + 10, _rectangle.Bottom + 9, sf);
+                    graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.Geometry.NumberOfSupports, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left + 10, _rectangle.Bottom + 9, sf);
                 else
                 {
                     // An interior span carries reactions at both ends, from rows SpanTest and
