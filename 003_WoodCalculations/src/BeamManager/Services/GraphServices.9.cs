@@ -163,10 +163,10 @@ namespace BeamManager.Services
             }
             if (moment4 != 0)
             {
-                // The shift for this slot is the difference between two stored positions, scaled
-                // by factor. It is undone by the same amount below, so the transform still returns
-                // to where it was before this block.
-                surface.TranslateTransform(Convert.ToInt32((DistMoment[4, _beamModel.OutputVariables.SpanTest] - DistMoment[3, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+                // The shift for this slot is its stored position, scaled by factor. It is undone
+                // by the same amount below, so the transform still returns to where it was before
+                // this block.
+                surface.TranslateTransform(Convert.ToInt32(DistMoment[4, _beamModel.OutputVariables.SpanTest] * factor), 0);
                 surface.DrawString(moment4.ToString("F1") + " " + _beamModel.UnitsVariables.K_ft, font1, Brushes.Black, beam.Left - 15, beam.Top - 35);
                 surface.DrawArc(pen2, rect1, -90, 180);
                 surface.TranslateTransform(115, 57);
@@ -174,11 +174,11 @@ namespace BeamManager.Services
                 surface.DrawPath(pen2, path1);
                 surface.RotateTransform(-90);
                 surface.TranslateTransform(-115, -57);
-                surface.TranslateTransform(Convert.ToInt32(-(DistMoment[4, _beamModel.OutputVariables.SpanTest] - DistMoment[3, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+                surface.TranslateTransform(Convert.ToInt32(-DistMoment[4, _beamModel.OutputVariables.SpanTest] * factor), 0);
             }
             if (moment5 != 0)
             {
-                surface.TranslateTransform(Convert.ToInt32((DistMoment[5, _beamModel.OutputVariables.SpanTest] - DistMoment[4, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+                surface.TranslateTransform(Convert.ToInt32(DistMoment[5, _beamModel.OutputVariables.SpanTest] * factor), 0);
                 surface.DrawString(moment5.ToString("F1") + " " + _beamModel.UnitsVariables.K_ft, font1, Brushes.Black, beam.Left - 15, beam.Top - 35);
                 surface.DrawArc(pen2, rect1, -90, 180);
                 surface.TranslateTransform(115, 57);
@@ -186,11 +186,11 @@ namespace BeamManager.Services
                 surface.DrawPath(pen2, path1);
                 surface.RotateTransform(-90);
                 surface.TranslateTransform(-115, -57);
-                surface.TranslateTransform(Convert.ToInt32(-(DistMoment[5, _beamModel.OutputVariables.SpanTest] - DistMoment[4, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+                surface.TranslateTransform(Convert.ToInt32(-DistMoment[5, _beamModel.OutputVariables.SpanTest] * factor), 0);
             }
             if (moment6 != 0)
             {
-                surface.TranslateTransform(Convert.ToInt32((DistMoment[6, _beamModel.OutputVariables.SpanTest] - DistMoment[5, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+                surface.TranslateTransform(Convert.ToInt32(DistMoment[6, _beamModel.OutputVariables.SpanTest] * factor), 0);
                 surface.DrawString(moment6.ToString("F1") + " " + _beamModel.UnitsVariables.K_ft, font1, Brushes.Black, beam.Left - 15, beam.Top - 35);
                 surface.DrawArc(pen2, rect1, -90, 180);
                 surface.TranslateTransform(115, 57);
@@ -198,7 +198,7 @@ namespace BeamManager.Services
                 surface.DrawPath(pen2, path1);
                 surface.RotateTransform(-90);
                 surface.TranslateTransform(-115, -57);
-                surface.TranslateTransform(Convert.ToInt32(-(DistMoment[6, _beamModel.OutputVariables.SpanTest] - DistMoment[5, _beamModel.OutputVariables.SpanTest]) * factor), 0);
+                surface.TranslateTransform(Convert.ToInt32(-DistMoment[6, _beamModel.OutputVariables.SpanTest] * factor), 0);
             }
         }
 
