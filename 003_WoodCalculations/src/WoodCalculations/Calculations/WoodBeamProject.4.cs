@@ -91,10 +91,10 @@ namespace WoodCalculations.Calculations
             ch3_DesignItems.Add(Ch3DesignItems.MaximumShearForce_VMaxPos, new WoodCodeReturn("", woodIOManager.outputVariables.Vu_MaxPos[combo][spanNum], "Max shear force, span " + spanNum));
             ch3_DesignItems.Add(Ch3DesignItems.MaximumShearForce_VMaxNeg, new WoodCodeReturn("", woodIOManager.outputVariables.Vu_MaxNeg[combo][spanNum], "Max negative shear force, span " + spanNum));
 
-            // Math.Max takes the larger signed value, not the larger magnitude, so a negative
-            // moment only wins when both are negative. Example: +3 and -5 kip-ft give 3.
-            double Mu = Math.Max(woodIOManager.outputVariables.Mu_MaxPos[combo][spanNum].kip_ft, woodIOManager.outputVariables.Mu_MaxNeg[combo][spanNum].kip_ft);
-            double Vu = Math.Max(woodIOManager.outputVariables.Vu_MaxPos[combo][spanNum].kip, woodIOManager.outputVariables.Vu_MaxNeg[combo][spanNum].kip);
+            // The larger magnitude of the positive and negative values is taken. Example: +3 and
+            // -5 kip-ft give 5.
+            double Mu = Math.Max(Math.Abs(woodIOManager.outputVariables.Mu_MaxPos[combo][spanNum].kip_ft), Math.Abs(woodIOManager.outputVariables.Mu_MaxNeg[combo][spanNum].kip_ft));
+            double Vu = Math.Max(Math.Abs(woodIOManager.outputVariables.Vu_MaxPos[combo][spanNum].kip), Math.Abs(woodIOManager.outputVariables.Vu_MaxNeg[combo][spanNum].kip));
 
             ch3_DesignItems.Add(Ch3DesignItems.MaximumAbsMoment, new WoodCodeReturn("", new Moment(Mu,MomentUnit.kip_ft), "Max positive bending moment, span " + spanNum));
             ch3_DesignItems.Add(Ch3DesignItems.MaximumAbsShear, new WoodCodeReturn("", new Force(Vu, ForceUnit.kip), "Max shear force, span " + spanNum));
