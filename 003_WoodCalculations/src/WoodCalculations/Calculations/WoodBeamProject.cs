@@ -486,9 +486,9 @@ namespace WoodCalculations.Calculations
             double all4 = 0;
             double all5 = 0;
 
-            // Only spans 1 to 5 are scanned here, although deflections were stored for spans 1 to
-            // 7.
-            for (int i = 1; i < 6; i++)
+            // All spans 1 to 7 are scanned here, matching the spans whose deflections were
+            // stored.
+            for (int i = 1; i < 8; i++)
             {
                 Dictionary<Ch3DesignItems, WoodCodeReturn> d =
                     woodIOManager.woodOutputs.maxDeflection.maxSpanDeflection[i];
