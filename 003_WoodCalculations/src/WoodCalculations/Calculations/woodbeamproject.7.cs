@@ -171,7 +171,7 @@ namespace WoodCalculations.Calculations
                                         woodIOManager.geometry.BracingSpacing.inch > lC / 7.1)
                                     {
                                         ch3Table333BeamConditions = Ch3Table333BeamConditions
-                                            .SingleSpanBeam_FiveEqualConcentratedLoadAtOneSixthAndCorrespondingIntermediateLateralSupport;
+                                            .SingleSpanBeam_SixEqualConcentratedLoadAtOneSeventhAndCorrespondingIntermediateLateralSupport;
                                         break;
                                     }
 
