@@ -98,13 +98,13 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 return new WoodCodeReturn("3.3.1", ratio.val <= 1, ratio, "", equationRight.ToString(), "OK");
             }
 
-            // This is the failing branch. The passed flag is built as ratio > 1, so it is true
+            // This is the failing branch. The passed flag is built as ratio <= 1, so it is false
             // whenever this branch runs, and the "NG" note carries the failure.
             equationRight.Append(actual.kip_ft.ToString("F2"));
             equationRight.Append(" kip.ft > ");
             equationRight.Append(adjustedBendingDesignValue.kip_ft.ToString("F2"));
             equationRight.Append(" kip.ft ");
-            return new WoodCodeReturn("3.3.1", ratio.val > 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
+            return new WoodCodeReturn("3.3.1", ratio.val <= 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationRight.Append(" kip > ");
             equationRight.Append(adjustedBendingDesignValue.kip.ToString("F2"));
             equationRight.Append(" kip ");
-            return new WoodCodeReturn("3.4.1", ratio.val > 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
+            return new WoodCodeReturn("3.4.1", ratio.val <= 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationRight.Append(" kip > ");
             equationRight.Append(adjustedBendingDesignValue.kip.ToString("F2"));
             equationRight.Append(" kip ");
-            return new WoodCodeReturn("3.10.1", ratio.val > 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
+            return new WoodCodeReturn("3.10.1", ratio.val <= 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
         }
 
         /// <summary>
@@ -1203,18 +1203,16 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationLeft.Clear();
             equationRight.Clear();
 
-            equationLeft.Append("1.63 * lu + 3 * depth = ");
-            equationRight.Append(" 1.63 * ");
+            equationLeft.Append("1.84 * lu = ");
+            equationRight.Append(" 1.84 * ");
             equationRight.Append(lofSpan.ToString("F2"));
-            equationRight.Append(" + 3 * ");
-            equationRight.Append(leafdepth.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((1.63 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append((1.84 * lofSpan).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((1.63 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
 
             // The list always holds three bands for each beam condition, so any valid enum pair
             // matches exactly one row.
@@ -1885,7 +1883,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationRight.Append(" inch > ");
             equationRight.Append(adjustedBendingDesignValue.inch.ToString("F2"));
             equationRight.Append(" inch");
-            return new WoodCodeReturn("IBC Table 1604.3", ratio.val > 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
+            return new WoodCodeReturn("IBC Table 1604.3", ratio.val <= 1, ratio, equationLeft.ToString(), equationRight.ToString(), "NG");
         }
 
         /// <summary>
@@ -2222,7 +2220,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             double result1 = value1 + value2;
 
             // 3.9.1 Eq. 3.9.1-4
-            double result2 = fb.psi - (ft.psi / fDoubleStarB.psi);
+            double result2 = (fb.psi - ft.psi) / fDoubleStarB.psi;
 
             List<WoodCodeReturn> results = new List<WoodCodeReturn>();
 
@@ -2336,7 +2334,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 // The Euler-type column value uses 0.822 E'min and the effective length and
                 // dimension given. le1/d1 gives fcE1 and le2/d2 gives fcE2. A zero length or
                 // dimension divides by zero.
-                Stress fCE = new Stress((0.822 * ePrimeMin.psi) / (le.inch * m.inch), StressUnit.psi);
+                Stress fCE = new Stress((0.822 * ePrimeMin.psi) / ((le.inch / m.inch) * (le.inch / m.inch)), StressUnit.psi);
                 equationLeft.Append("FcE = 0.822 * E'min / (le / d )^2= ");
 
                 equationRight.Append(" 0.822 * ");
@@ -2429,7 +2427,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationRight.Append(temp3.ToString("F2"));
 
             // 3.9.2, Eq. 3.9-3
-            double result1 = rationFc + ((fb1.psi / fPrimeB1.psi) / tempC1) + ((fb2.psi / fPrimeB2.psi) / tempC2);
+            double result1 = rationFc + ((fb1.psi / fPrimeB1.psi) / tempC1) + ((fb2.psi / fPrimeB2.psi) / temp3);
             equationRight.Append(rationFc.ToString("F2"));
             equationRight.Append(" + ");
             equationRight.Append(fb1.psi.ToString("F2"));
@@ -2442,7 +2440,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationRight.Append(" / ");
             equationRight.Append(fPrimeB2.psi.ToString("F2"));
             equationRight.Append(" / ");
-            equationRight.Append(tempC2.ToString("F2"));
+            equationRight.Append(temp3.ToString("F2"));
             equationRight.Append(" = ");
             equationRight.Append(result1.ToString("F2"));
 
