@@ -77,15 +77,12 @@ namespace WoodCalculations.WoodInputsOutputs
                         //Concentrated 
                         if (_beamModel.Loads.Concentrated[i, j, k] != 0)
                         {
-                            // The location comes from Dist[j, k], which has no i index.
-                            // Concentrated loads that share j and k but differ in i all get the
-                            // same location. For example, loads at [1,2,3] and [4,2,3] are both
-                            // placed at Dist[2,3].
+                            // The location comes from Dist[i, k], indexed by load number and pattern.
                             Concentrated.Add((new Force(_beamModel.Loads.Concentrated[i, j, k],
                                 unitVariablesTemp.forceUnit),
                                                loadCase[j-1],
                                                k,
-                                               new Length(_beamModel.Loads.Dist[j, k], unitVariablesTemp.lengthUnit)));
+                                               new Length(_beamModel.Loads.Dist[i, k], unitVariablesTemp.lengthUnit)));
 
                         }
 
