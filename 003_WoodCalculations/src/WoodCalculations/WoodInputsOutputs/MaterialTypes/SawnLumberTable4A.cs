@@ -35,8 +35,8 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             // matches the selected units whatever the Stress constructor stores by default.
             Fb.stressUnitString = selectedUnits.stressUnitString;
             Fb.stressUnit = selectedUnits.stressUnit;
-            // Ft is built from Materials.Fb.
-            Ft = new Stress(_beamModel.Materials.Fb, selectedUnits.stressUnit);
+            // Ft is built from Materials.Ft.
+            Ft = new Stress(_beamModel.Materials.Ft, selectedUnits.stressUnit);
             Ft.stressUnitString = selectedUnits.stressUnitString;
             Ft.stressUnit = selectedUnits.stressUnit;
             Fv = new Stress(_beamModel.Materials.Fv, selectedUnits.stressUnit);
