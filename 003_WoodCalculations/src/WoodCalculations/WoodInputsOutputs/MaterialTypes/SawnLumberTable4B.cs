@@ -35,7 +35,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             Fb = new Stress(_beamModel.Materials.Fb, inputUnits.stressUnit);
             Fb.stressUnitString = inputUnits.stressUnitString;
             Fb.stressUnit = inputUnits.stressUnit;
-            Ft = new Stress(_beamModel.Materials.Fb, inputUnits.stressUnit);
+            Ft = new Stress(_beamModel.Materials.Ft, inputUnits.stressUnit);
             Ft.stressUnitString = inputUnits.stressUnitString;
             Ft.stressUnit = inputUnits.stressUnit;
             Fv = new Stress(_beamModel.Materials.Fv, inputUnits.stressUnit);
@@ -143,11 +143,11 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         /// </summary>
         public WoodCodeReturn GetCf(CfConditions4B cfConditions, Length thickness)
         {
-            var cfText = "Cf = (12 / d)^1.9 ";
+            var cfText = "Cf = (12 / d)^(1/9) ";
             // Computed before the switch but used only by the Others case. It is capped at 1.0, so
-            // depths of 12 in or less give 1.0. For d = 24 in: (12/24)^1.9 = 0.5^1.9 ≈ 0.268. A
+            // depths of 12 in or less give 1.0. For d = 24 in: (12/24)^(1/9) = 0.5^(1/9) ≈ 0.926. A
             // zero thickness makes 12/0 infinite, which the cap turns into 1.0.
-            var cf = System.Math.Min(System.Math.Pow(12.0 / thickness.inch, 1.9), 1.0);
+            var cf = System.Math.Min(System.Math.Pow(12.0 / thickness.inch, 1.0 / 9.0), 1.0);
             switch (cfConditions)
             {
                 case CfConditions4B.MixedSouthernPine:
