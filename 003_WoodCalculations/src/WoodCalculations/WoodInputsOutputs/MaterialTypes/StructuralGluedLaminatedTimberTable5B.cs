@@ -159,22 +159,22 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 		}
 
 		/// <summary>
-		/// Pairs with close widths share a factor: 10.75 and 10.5 inch give 1.1, 8.75 and 8.5 give
-		/// 1.4, 5.125 and 5 give 1.1, and 3.125 and 3 give 1.16.
+		/// Pairs with close widths share a factor: 10.75 and 10.5 inch give 1.01, 8.75 and 8.5 give
+		/// 1.04, 5.125 and 5 give 1.1, and 3.125 and 3 give 1.16.
 		/// </summary>
 		private List<(Length b, WoodCodeReturn returnVal)> GetCfuTable5B()
 		{
 			var cfuTable5 = new List<(Length b, WoodCodeReturn returnVal)>();
 			cfuTable5.Add((b: new Length(10.75, LengthUnit.inch),
-				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))));
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.01))));
 			cfuTable5.Add((b: new Length(10.5, LengthUnit.inch), returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
-				new UnitLess(1.1))));
+				new UnitLess(1.01))));
 			cfuTable5.Add((b: new Length(8.75, LengthUnit.inch),
-				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.4))));
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.04))));
 			cfuTable5.Add((b: new Length(8.5, LengthUnit.inch), returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
-				new UnitLess(1.4))));
+				new UnitLess(1.04))));
 			cfuTable5.Add((b: new Length(6.75, LengthUnit.inch),
-				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.7))));
+				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.07))));
 			cfuTable5.Add((b: new Length(5.125, LengthUnit.inch),
 				returnVal: new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))));
 			cfuTable5.Add((b: new Length(5, LengthUnit.inch), returnVal: new WoodCodeReturn("NDS Supplement, Table 5B",
