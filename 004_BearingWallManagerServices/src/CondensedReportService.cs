@@ -1469,11 +1469,11 @@ namespace BearingWallManager.Services
         e.Graphics.DrawString("Bearing strength  Fc*  ...................", Tahoma8table, Brushes.Black, 20, 20);
         if (_bearingWallModel.Loads.DesignMethod == "ASD")
         {
-          e.Graphics.DrawString(_bearingWallModel.LvlASDfactors.GetFPrimeC().ToString("F1"), Tahoma8table, Brushes.Black, 260, 20, sf);
+          e.Graphics.DrawString(_bearingWallModel.LvlASDfactors.GetFcAsterisk().ToString("F1"), Tahoma8table, Brushes.Black, 260, 20, sf);
         }
         else
         {
-          e.Graphics.DrawString(_bearingWallModel.LvlLRFDfactors.GetFPrimeC().ToString("F1"), Tahoma8table, Brushes.Black, 260, 20, sf);
+          e.Graphics.DrawString(_bearingWallModel.LvlLRFDfactors.GetFcAsterisk().ToString("F1"), Tahoma8table, Brushes.Black, 260, 20, sf);
         }
         e.Graphics.DrawString(_bearingWallModel.UnitsVariables.Psi, Tahoma8table, Brushes.Black, 270, 20);
 
