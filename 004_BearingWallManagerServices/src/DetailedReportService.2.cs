@@ -247,7 +247,7 @@ namespace BearingWallManager.Services
             Fstr.Append(" }) \\right]} + \\frac{");
             Fstr.Append(_bearingWallModel.OutputVariables.fby[_bearingWallModel.OutputVariables.CombinedRatio_combIndex, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"));
             Fstr.Append(" } {");
-            Fstr.Append(FbxPrime.ToString("F1"));
+            Fstr.Append(FbyPrime.ToString("F1"));
             Fstr.Append(" \\left[1 - (\\frac{");
             Fstr.Append(_bearingWallModel.OutputVariables.fc[_bearingWallModel.OutputVariables.CombinedRatio_combIndex, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"));
             Fstr.Append(" } {");
@@ -318,10 +318,14 @@ namespace BearingWallManager.Services
             if (_bearingWallModel.Geometry.StudType == "Glulam")
             {
                 eFormulaImage = CommonUtilities.FormulaToImageConverter.GetImageFromFormula(returnCh5[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch5DesignItems.rB].equationLeft, 28d);
+                e.Graphics.DrawImage(eFormulaImage, 120, 40, (int)(eFormulaImage.Width * 0.45), (int)(eFormulaImage.Height * 0.45));
+                e.Graphics.DrawString(RBx.ToString("F2"), fontHelv8, Brushes.Black, 225f, 43f);
             }
             else if (_bearingWallModel.Geometry.StudType == "Sawn")
             {
                 eFormulaImage = CommonUtilities.FormulaToImageConverter.GetImageFromFormula(returnCh4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.rB].equationLeft, 28d);
+                e.Graphics.DrawImage(eFormulaImage, 120, 40, (int)(eFormulaImage.Width * 0.45), (int)(eFormulaImage.Height * 0.45));
+                e.Graphics.DrawString(RBx.ToString("F2"), fontHelv8, Brushes.Black, 225f, 43f);
             }
             else if (_bearingWallModel.Geometry.StudType == "Composite")
             {
