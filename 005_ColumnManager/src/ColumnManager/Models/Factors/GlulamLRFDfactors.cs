@@ -347,12 +347,11 @@ namespace ColumnManager.Models.Factors
             var ksim = 2.54;
             var phiz = 0.85;
             double Fb;
-            // This method compares against "2 Lam" and "3 Lam". Those strings differ from the ones
-            // in GetFPrimeBy, so the same Laminations value can pick different Fby values in the
-            // two methods.
-            if (_columnModel.Geometry.Laminations == "2 Lam")
+            // Matches "2 Lams" and "3 Lams", the same strings as GetFPrimeBy, so the same
+            // Laminations value picks the same Fby value in the two methods.
+            if (_columnModel.Geometry.Laminations == "2 Lams")
                 Fb = _columnModel.Materials.Fby2Lam;
-            else if (_columnModel.Geometry.Laminations == "3 Lam")
+            else if (_columnModel.Geometry.Laminations == "3 Lams")
                 Fb = _columnModel.Materials.Fby3Lam;
             else
                 Fb = _columnModel.Materials.Fby4Lam;
