@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WoodCalculations.Calculations.UnitVariables;
 using WoodCalculations.WoodInputsOutputs.MaterialTypes;
@@ -145,7 +146,7 @@ namespace ColumnManager.Models.Factors
             {
                 if (type == SizeFactorCf.Fb && doubleWidthAfterDot > 12) // width greater than 12''
                 {
-                    var cfFb = Math.Pow(12.0 / Math.Max(12, doubleWidthAfterDot), 0);
+                    var cfFb = Math.Pow(12.0 / Math.Max(12, doubleWidthAfterDot), (1.0 / 9.0));
                     return cfFb;
                 }
 
@@ -158,7 +159,7 @@ namespace ColumnManager.Models.Factors
                     case "Western Species":
                         if (type == SizeFactorCf.Fb || type == SizeFactorCf.Ft) // fb and ft
                             return GetChapter4FactorValue(Ch4DesignItems.cf);
-                        return GetCfForFc(doubleWidthAfterDot);
+                        return GetCfForFc(double.Parse(sizeArr[1], CultureInfo.InvariantCulture));
 
                     case "Southern Pine":
                         // Southern Pine uses (12/d)^(1/9), so widths of 12 in or less give 1. For
@@ -180,17 +181,21 @@ namespace ColumnManager.Models.Factors
 
             var cfGrade = getCfGrade();
 
-            // The row must match grade and width exactly. When no row matches, FirstOrDefault
+            // The row is the smallest tabulated width at or above the member width for that grade.
+            // When no row matches, FirstOrDefault
             // returns 0, and the size factor then zeroes every strength it multiplies.
-            return cfTable.Where(x => x.Item1 == cfGrade && x.Item2 == height).Select(x => x.Item3).FirstOrDefault();
+            return cfTable.Where(x => x.Item1 == cfGrade && x.Item2 >= height).OrderBy(x => x.Item2).Select(x => x.Item3).FirstOrDefault();
         }
 
         private CfGrades getCfGrade()
         {
             var materialGrade = _columnModel.Materials.Grade;
 
-            // Any grade whose name contains none of the three keywords is treated as the
-            // structural group. That is why this test comes first.
+            if (materialGrade.Contains("Stud"))
+                return CfGrades.Stud;
+
+            // Any other grade whose name contains none of the three keywords is treated as the
+            // structural group. That is why this test comes before the remaining ones.
             if (!materialGrade.Contains("Construction") && !materialGrade.Contains("Standard") && !materialGrade.Contains("Utility"))
                 return CfGrades.SelectStructural_No1AndBtr_No1AndNo2_No3;
 
