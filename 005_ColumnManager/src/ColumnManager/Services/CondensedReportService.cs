@@ -433,11 +433,11 @@ namespace ColumnManager.Services
                     e.Graphics.DrawString(_columnModel.Loads.P_SeismicImport[McStep].ToString("F1"), font, Brushes.Blue, 480, 280, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wy_SeismicImport[McStep].ToString("F1"), font, Brushes.Blue, 480, 300, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wx_SeismicImport[McStep].ToString("F1"), font, Brushes.Blue, 480, 320, sf);
-                    // The non-biaxial table labels its units as kip and k/ft, whereas the biaxial
-                    // table below uses Lb and Plf.
-                    e.Graphics.DrawString(_columnModel.UnitsVariables.Kip, font, Brushes.Black, 505, 280);
-                    e.Graphics.DrawString(_columnModel.UnitsVariables.K_ft, font, Brushes.Black, 505, 300);
-                    e.Graphics.DrawString(_columnModel.UnitsVariables.K_ft, font, Brushes.Black, 505, 320);
+                    // The non-biaxial table labels its units as Lb and Plf, the same as the biaxial
+                    // table below.
+                    e.Graphics.DrawString(_columnModel.UnitsVariables.Lb, font, Brushes.Black, 505, 280);
+                    e.Graphics.DrawString(_columnModel.UnitsVariables.Plf, font, Brushes.Black, 505, 300);
+                    e.Graphics.DrawString(_columnModel.UnitsVariables.Plf, font, Brushes.Black, 505, 320);
                 }
                 else
                 { 
@@ -1606,16 +1606,16 @@ namespace ColumnManager.Services
                 e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, 270, 20);
                 e.Graphics.TranslateTransform(0, 20);
 
-                // For composite lumber the bearing row prints F'c from the factor set, while the
-                // bearing stress check uses the FcAsterisk field.
+                // For composite lumber the bearing row prints Fc* from the factor set, the same
+                // value the bearing stress check uses through the FcAsterisk field.
                 e.Graphics.DrawString("Bearing strength  Fc*  .....................", font, Brushes.Black, 20, 20);
                 if (_columnModel.Loads.DesignMethod == "ASD")
                 {
-                    e.Graphics.DrawString(_columnModel.LvlASDfactors.GetFPrimeC().ToString("F1"), font, Brushes.Black, 260, 20, sf);
+                    e.Graphics.DrawString(_columnModel.LvlASDfactors.GetFcAsterisk().ToString("F1"), font, Brushes.Black, 260, 20, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString(_columnModel.LvlLRFDfactors.GetFPrimeC().ToString("F1"), font, Brushes.Black, 260, 20, sf);
+                    e.Graphics.DrawString(_columnModel.LvlLRFDfactors.GetFcAsterisk().ToString("F1"), font, Brushes.Black, 260, 20, sf);
                 }
                 e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, 270, 20);
                 e.Graphics.TranslateTransform(0, 20);
