@@ -184,11 +184,11 @@ namespace ColumnManager.Services
                     e.Graphics.DrawString(_columnModel.Loads.P_SeismicImport[McStep].ToString("F1"), regularFont, Brushes.Blue, 480, 280, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wy_SeismicImport[McStep].ToString("F1"), regularFont, Brushes.Blue, 480, 300, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wx_SeismicImport[McStep].ToString("F1"), regularFont, Brushes.Blue, 480, 320, sf);
-                    // The uniaxial table is labelled in kip and kip-ft, while the pre-combined and
-                    // biaxial tables use lb and plf for the same P and w rows.
-                    e.Graphics.DrawString(_columnModel.UnitsVariables.Kip, regularFont, Brushes.Black, 505, 280);
-                    e.Graphics.DrawString(_columnModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 505, 300);
-                    e.Graphics.DrawString(_columnModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 505, 320);
+                    // The uniaxial table is labelled in lb and plf, like the pre-combined and
+                    // biaxial tables for the same P and w rows.
+                    e.Graphics.DrawString(_columnModel.UnitsVariables.Lb, regularFont, Brushes.Black, 505, 280);
+                    e.Graphics.DrawString(_columnModel.UnitsVariables.Plf, regularFont, Brushes.Black, 505, 300);
+                    e.Graphics.DrawString(_columnModel.UnitsVariables.Plf, regularFont, Brushes.Black, 505, 320);
                 }
                 else
                 {
