@@ -18,16 +18,16 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
 
         /// <summary>
-        /// These get-only properties have no setter or initializer here, so they stay at their
-        /// default values.
+        /// These properties have protected setters so each derived table can supply its
+        /// values.
         /// </summary>
-        public string Species { get; }
-        public Stress Ft { get; }
-        public Stress Fv { get; }
-        public Stress FcPerpToGrain { get; }
-        public Stress Fc { get; }
-        public ModulusOfElasticity E { get; }
-        public ModulusOfElasticity Emin { get; }
+        public string Species { get; protected set; }
+        public Stress Ft { get; protected set; }
+        public Stress Fv { get; protected set; }
+        public Stress FcPerpToGrain { get; protected set; }
+        public Stress Fc { get; protected set; }
+        public ModulusOfElasticity E { get; protected set; }
+        public ModulusOfElasticity Emin { get; protected set; }
 
         #endregion Public Properties
 
