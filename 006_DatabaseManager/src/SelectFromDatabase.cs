@@ -59,6 +59,8 @@ namespace DatabaseManager
         {
             // Cells[0] must be the ID column, so every query has to keep ID or Id first. The grid
             // is single-select with full-row selection, so index 0 is the one picked row.
+            if (dataGridView.SelectedRows.Count == 0)
+                return;
             SelectedRecordId = Convert.ToInt32(dataGridView.SelectedRows[0].Cells[0].Value);
             DialogResult = DialogResult.OK;
             Close();
@@ -597,8 +599,9 @@ WHERE Unit = '{EscapeSqlLiteral(_unit.ToUpper())}'");
                         rowTable4_3A[0].Selected = true;
                     }
                     break;
-                // Table5AStressClass has no case here. With a current row supplied, that type
-                // reaches this throw.
+                // Table5AStressClass has no key match here, so no row is preselected for it.
+                case "Table5AStressClass":
+                    break;
                 default:
                     throw new Exception("Not a Valid Table");
             }
