@@ -447,20 +447,16 @@ namespace Combinations
                 // 10D ASD
                 if (SeismicProvisions == "n")
                     serviceFactors[9, 0] = textBox_10D.Text == "" ? 0 : double.Parse(textBox_10D.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
-                else if (CombinationsCode == "ASCE 7-05")
-                    serviceFactors[9, 0] = 1.0 + 0.105 * Sds;
                 else
-                    serviceFactors[9, 0] = 0;
+                    serviceFactors[9, 0] = 1.0 + 0.105 * Sds;
                 serviceFactors[9, 1] = textBox_10L.Text == "" ? 0 : double.Parse(textBox_10L.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
                 serviceFactors[9, 2] = textBox_10LR.Text == "" ? 0 : double.Parse(textBox_10LR.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
                 serviceFactors[9, 3] = textBox_10S.Text == "" ? 0 : double.Parse(textBox_10S.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
                 serviceFactors[9, 4] = textBox_10W.Text == "" ? 0 : double.Parse(textBox_10W.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
                 if (SeismicProvisions == "n")
                     serviceFactors[9, 5] = textBox_10E.Text == "" ? 0 : double.Parse(textBox_10E.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
-                else if (CombinationsCode == "ASCE 7-05")
-                    serviceFactors[9, 5] = 0.525 * OmegaZero * Rho;
                 else
-                    serviceFactors[9, 5] = 0;
+                    serviceFactors[9, 5] = 0.525 * OmegaZero * Rho;
 
                 // 11D ASD
                 if (SeismicProvisions == "n")
