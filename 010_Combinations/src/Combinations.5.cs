@@ -30,7 +30,7 @@ namespace Combinations
                 {
                     // The row is the box number minus one and the column comes from the letter
                     // suffix, e.g. textBox_12W writes [11, 4].
-                    serviceFactors_UserDefined[11, 4] = double.Parse(textBox_12W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[11, 4] = double.Parse(textBox_12W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -74,12 +74,13 @@ namespace Combinations
                     else
                     {
                         // The current culture decides which mark is the decimal point, and
-                        // NumberStyles.Number also accepts that culture's group separator, sign
-                        // and surrounding spaces. For example, under a culture with '.' as the
+                        // NumberStyles.Number without thousands accepts that culture's sign and
+                        // surrounding spaces but not its group separator, so the other mark is
+                        // rejected. For example, under a culture with '.' as the
                         // decimal mark, "1.25" stores 1.25. If Parse throws, the assignment never
                         // happens, so the stored factor keeps its previous value and UpdateInput
                         // is skipped.
-                        serviceFactors_UserDefined[12, 4] = double.Parse(textBox_13W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[12, 4] = double.Parse(textBox_13W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -110,7 +111,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[12, 4] = double.Parse(textBox_13W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[12, 4] = double.Parse(textBox_13W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -146,7 +147,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[0, 5] = double.Parse(textBox_1E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[0, 5] = double.Parse(textBox_1E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -174,7 +175,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[0, 5] = double.Parse(textBox_1E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[0, 5] = double.Parse(textBox_1E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -208,7 +209,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[1, 5] = double.Parse(textBox_2E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[1, 5] = double.Parse(textBox_2E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -235,7 +236,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[1, 5] = double.Parse(textBox_2E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[1, 5] = double.Parse(textBox_2E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -269,7 +270,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[2, 5] = double.Parse(textBox_3E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[2, 5] = double.Parse(textBox_3E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -296,7 +297,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[2, 5] = double.Parse(textBox_3E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[2, 5] = double.Parse(textBox_3E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -330,7 +331,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[3, 5] = double.Parse(textBox_4E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[3, 5] = double.Parse(textBox_4E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -357,7 +358,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[3, 5] = double.Parse(textBox_4E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[3, 5] = double.Parse(textBox_4E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -391,7 +392,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[4, 5] = double.Parse(textBox_5E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[4, 5] = double.Parse(textBox_5E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -418,7 +419,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[4, 5] = double.Parse(textBox_5E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[4, 5] = double.Parse(textBox_5E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -452,7 +453,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[5, 5] = double.Parse(textBox_6E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[5, 5] = double.Parse(textBox_6E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -479,7 +480,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[5, 5] = double.Parse(textBox_6E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[5, 5] = double.Parse(textBox_6E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -513,7 +514,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[6, 5] = double.Parse(textBox_7E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[6, 5] = double.Parse(textBox_7E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -540,7 +541,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[6, 5] = double.Parse(textBox_7E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[6, 5] = double.Parse(textBox_7E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -575,7 +576,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[7, 5] = double.Parse(textBox_8E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[7, 5] = double.Parse(textBox_8E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -602,7 +603,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[7, 5] = double.Parse(textBox_8E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[7, 5] = double.Parse(textBox_8E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -636,7 +637,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[8, 5] = double.Parse(textBox_9E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[8, 5] = double.Parse(textBox_9E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                     UpdateInput();
@@ -664,7 +665,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[8, 5] = double.Parse(textBox_9E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[8, 5] = double.Parse(textBox_9E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -698,7 +699,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[9, 5] = double.Parse(textBox_10E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[9, 5] = double.Parse(textBox_10E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                     UpdateInput();
@@ -726,7 +727,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[9, 5] = double.Parse(textBox_10E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[9, 5] = double.Parse(textBox_10E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -760,7 +761,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[10, 5] = double.Parse(textBox_11E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[10, 5] = double.Parse(textBox_11E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                     UpdateInput();
@@ -788,7 +789,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[10, 5] = double.Parse(textBox_11E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[10, 5] = double.Parse(textBox_11E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -822,7 +823,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[11, 5] = double.Parse(textBox_12E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[11, 5] = double.Parse(textBox_12E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                     UpdateInput();
@@ -850,7 +851,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[11, 5] = double.Parse(textBox_12E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[11, 5] = double.Parse(textBox_12E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -885,7 +886,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[12, 5] = double.Parse(textBox_13E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[12, 5] = double.Parse(textBox_13E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -912,7 +913,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[12, 5] = double.Parse(textBox_13E.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[12, 5] = double.Parse(textBox_13E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -953,7 +954,7 @@ namespace Combinations
                     {
                         // The same culture rules apply as for the service factors; if Parse fails,
                         // [0, 0] keeps its previous value.
-                        factoredFactors_UserDefined[0, 0] = double.Parse(textBox_1D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        factoredFactors_UserDefined[0, 0] = double.Parse(textBox_1D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -983,7 +984,7 @@ namespace Combinations
                 }
                 else
                 {
-                    factoredFactors_UserDefined[0, 0] = double.Parse(textBox_1D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    factoredFactors_UserDefined[0, 0] = double.Parse(textBox_1D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1020,7 +1021,7 @@ namespace Combinations
                     }
                     else
                     {
-                        factoredFactors_UserDefined[1, 0] = double.Parse(textBox_2D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        factoredFactors_UserDefined[1, 0] = double.Parse(textBox_2D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1047,7 +1048,7 @@ namespace Combinations
                 }
                 else
                 {
-                    factoredFactors_UserDefined[1, 0] = double.Parse(textBox_2D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    factoredFactors_UserDefined[1, 0] = double.Parse(textBox_2D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1082,7 +1083,7 @@ namespace Combinations
                     }
                     else
                     {
-                        factoredFactors_UserDefined[2, 0] = double.Parse(textBox_3D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        factoredFactors_UserDefined[2, 0] = double.Parse(textBox_3D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1109,7 +1110,7 @@ namespace Combinations
                 }
                 else
                 {
-                    factoredFactors_UserDefined[2, 0] = double.Parse(textBox_3D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    factoredFactors_UserDefined[2, 0] = double.Parse(textBox_3D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1144,7 +1145,7 @@ namespace Combinations
                     }
                     else
                     {
-                        factoredFactors_UserDefined[3, 0] = double.Parse(textBox_4D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        factoredFactors_UserDefined[3, 0] = double.Parse(textBox_4D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1171,7 +1172,7 @@ namespace Combinations
                 }
                 else
                 {
-                    factoredFactors_UserDefined[3, 0] = double.Parse(textBox_4D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    factoredFactors_UserDefined[3, 0] = double.Parse(textBox_4D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1206,7 +1207,7 @@ namespace Combinations
                     }
                     else
                     {
-                        factoredFactors_UserDefined[4, 0] = double.Parse(textBox_5D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        factoredFactors_UserDefined[4, 0] = double.Parse(textBox_5D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1233,7 +1234,7 @@ namespace Combinations
                 }
                 else
                 {
-                    factoredFactors_UserDefined[4, 0] = double.Parse(textBox_5D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    factoredFactors_UserDefined[4, 0] = double.Parse(textBox_5D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1268,7 +1269,7 @@ namespace Combinations
                     }
                     else
                     {
-                        factoredFactors_UserDefined[5, 0] = double.Parse(textBox_6D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        factoredFactors_UserDefined[5, 0] = double.Parse(textBox_6D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1295,7 +1296,7 @@ namespace Combinations
                 }
                 else
                 {
-                    factoredFactors_UserDefined[5, 0] = double.Parse(textBox_6D_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    factoredFactors_UserDefined[5, 0] = double.Parse(textBox_6D_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 // Runs only after a successful store, so the recalculation always sees the value
                 // just committed.
