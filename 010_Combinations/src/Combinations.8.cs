@@ -36,12 +36,12 @@ namespace Combinations
           { factoredFactors_UserDefined[9, 3] = 0; }
           else
           {
-            // NumberStyles.Number allows leading and trailing white space, a leading sign, a
-            // decimal point and group separators, read with the user's culture. For example,
-            // "1,234.5" becomes 1234.5 under en-US, and "1,5" becomes 1.5 under a culture that
-            // uses a comma decimal mark. Text with two decimal marks, such as "1.2.3" under en-US,
-            // throws FormatException.
-            factoredFactors_UserDefined[9, 3] = double.Parse(textBox_10S_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            // NumberStyles.Number without AllowThousands allows leading and trailing white space,
+            // a leading sign and a decimal point, read with the user's culture, but no group
+            // separator. For example, "1,5" becomes 1.5 under a culture that uses a comma decimal
+            // mark, while under en-US "1,5" and "1.2.3" throw FormatException, so the other mark
+            // is never read as a group separator.
+            factoredFactors_UserDefined[9, 3] = double.Parse(textBox_10S_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -81,7 +81,7 @@ namespace Combinations
               {
                 // Writes the same cell, [9, 3], as the Enter path. Pressing Enter and then leaving
                 // the box therefore parses twice and recalculates twice with the same value.
-                factoredFactors_UserDefined[9, 3] = double.Parse(textBox_10S_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                factoredFactors_UserDefined[9, 3] = double.Parse(textBox_10S_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
               }
 
@@ -122,7 +122,7 @@ namespace Combinations
           {
             // Parsed with the current culture, so the same text can give different values on
             // machines with different regional settings.
-            factoredFactors_UserDefined[10, 3] = double.Parse(textBox_11S_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[10, 3] = double.Parse(textBox_11S_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -153,7 +153,7 @@ namespace Combinations
         { factoredFactors_UserDefined[10, 3] = 0; }
         else
         {
-          factoredFactors_UserDefined[10, 3] = double.Parse(textBox_11S_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[10, 3] = double.Parse(textBox_11S_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -190,7 +190,7 @@ namespace Combinations
           {
             // A leading minus sign is accepted by NumberStyles.Number, but the key filter blocks
             // typing one. A negative value can arrive only by pasting and is then read on Leave.
-            factoredFactors_UserDefined[11, 3] = double.Parse(textBox_12S_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[11, 3] = double.Parse(textBox_12S_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -220,7 +220,7 @@ namespace Combinations
         { factoredFactors_UserDefined[11, 3] = 0; }
         else
         {
-          factoredFactors_UserDefined[11, 3] = double.Parse(textBox_12S_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[11, 3] = double.Parse(textBox_12S_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -259,7 +259,7 @@ namespace Combinations
           {
             // Writes [0, 4]. The Leave handler for this box writes the same cell, so the two
             // handlers must stay in step if the mapping changes.
-            factoredFactors_UserDefined[0, 4] = double.Parse(textBox_1W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[0, 4] = double.Parse(textBox_1W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -291,7 +291,7 @@ namespace Combinations
         { factoredFactors_UserDefined[0, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[0, 4] = double.Parse(textBox_1W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[0, 4] = double.Parse(textBox_1W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -328,7 +328,7 @@ namespace Combinations
           }
           else
           {
-            factoredFactors_UserDefined[1, 4] = double.Parse(textBox_2W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[1, 4] = double.Parse(textBox_2W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -358,7 +358,7 @@ namespace Combinations
         { factoredFactors_UserDefined[1, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[1, 4] = double.Parse(textBox_2W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[1, 4] = double.Parse(textBox_2W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -392,7 +392,7 @@ namespace Combinations
           { factoredFactors_UserDefined[2, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[2, 4] = double.Parse(textBox_3W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[2, 4] = double.Parse(textBox_3W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -422,7 +422,7 @@ namespace Combinations
         { factoredFactors_UserDefined[2, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[2, 4] = double.Parse(textBox_3W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[2, 4] = double.Parse(textBox_3W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -456,7 +456,7 @@ namespace Combinations
           { factoredFactors_UserDefined[3, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[3, 4] = double.Parse(textBox_4W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[3, 4] = double.Parse(textBox_4W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -486,7 +486,7 @@ namespace Combinations
         { factoredFactors_UserDefined[3, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[3, 4] = double.Parse(textBox_4W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[3, 4] = double.Parse(textBox_4W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -520,7 +520,7 @@ namespace Combinations
           { factoredFactors_UserDefined[4, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[4, 4] = double.Parse(textBox_5W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[4, 4] = double.Parse(textBox_5W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -550,7 +550,7 @@ namespace Combinations
         { factoredFactors_UserDefined[4, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[4, 4] = double.Parse(textBox_5W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[4, 4] = double.Parse(textBox_5W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -584,7 +584,7 @@ namespace Combinations
           { factoredFactors_UserDefined[5, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[5, 4] = double.Parse(textBox_6W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[5, 4] = double.Parse(textBox_6W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -614,7 +614,7 @@ namespace Combinations
         { factoredFactors_UserDefined[5, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[5, 4] = double.Parse(textBox_6W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[5, 4] = double.Parse(textBox_6W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -648,7 +648,7 @@ namespace Combinations
           { factoredFactors_UserDefined[6, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[6, 4] = double.Parse(textBox_7W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[6, 4] = double.Parse(textBox_7W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -678,7 +678,7 @@ namespace Combinations
         { factoredFactors_UserDefined[6, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[6, 4] = double.Parse(textBox_7W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[6, 4] = double.Parse(textBox_7W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -712,7 +712,7 @@ namespace Combinations
           { factoredFactors_UserDefined[7, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[7, 4] = double.Parse(textBox_8W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[7, 4] = double.Parse(textBox_8W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -742,7 +742,7 @@ namespace Combinations
         { factoredFactors_UserDefined[7, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[7, 4] = double.Parse(textBox_8W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[7, 4] = double.Parse(textBox_8W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -776,7 +776,7 @@ namespace Combinations
           { factoredFactors_UserDefined[8, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[8, 4] = double.Parse(textBox_9W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[8, 4] = double.Parse(textBox_9W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -806,7 +806,7 @@ namespace Combinations
         { factoredFactors_UserDefined[8, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[8, 4] = double.Parse(textBox_9W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[8, 4] = double.Parse(textBox_9W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -840,7 +840,7 @@ namespace Combinations
           { factoredFactors_UserDefined[9, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[9, 4] = double.Parse(textBox_10W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[9, 4] = double.Parse(textBox_10W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -870,7 +870,7 @@ namespace Combinations
         { factoredFactors_UserDefined[9, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[9, 4] = double.Parse(textBox_10W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[9, 4] = double.Parse(textBox_10W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -904,7 +904,7 @@ namespace Combinations
           { factoredFactors_UserDefined[10, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[10, 4] = double.Parse(textBox_11W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[10, 4] = double.Parse(textBox_11W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -934,7 +934,7 @@ namespace Combinations
         { factoredFactors_UserDefined[10, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[10, 4] = double.Parse(textBox_11W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[10, 4] = double.Parse(textBox_11W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -968,7 +968,7 @@ namespace Combinations
           { factoredFactors_UserDefined[11, 4] = 0; }
           else
           {
-            factoredFactors_UserDefined[11, 4] = double.Parse(textBox_12W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[11, 4] = double.Parse(textBox_12W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -998,7 +998,7 @@ namespace Combinations
         { factoredFactors_UserDefined[11, 4] = 0; }
         else
         {
-          factoredFactors_UserDefined[11, 4] = double.Parse(textBox_12W_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[11, 4] = double.Parse(textBox_12W_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -1032,7 +1032,7 @@ namespace Combinations
           else
           {
             // Writes [0, 5]. The matching Leave handler writes the same cell.
-            factoredFactors_UserDefined[0, 5] = double.Parse(textBox_1E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[0, 5] = double.Parse(textBox_1E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -1062,7 +1062,7 @@ namespace Combinations
         { factoredFactors_UserDefined[0, 5] = 0; }
         else
         {
-          factoredFactors_UserDefined[0, 5] = double.Parse(textBox_1E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[0, 5] = double.Parse(textBox_1E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -1095,7 +1095,7 @@ namespace Combinations
           { factoredFactors_UserDefined[1, 5] = 0; }
           else
           {
-            factoredFactors_UserDefined[1, 5] = double.Parse(textBox_2E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[1, 5] = double.Parse(textBox_2E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -1125,7 +1125,7 @@ namespace Combinations
         { factoredFactors_UserDefined[1, 5] = 0; }
         else
         {
-          factoredFactors_UserDefined[1, 5] = double.Parse(textBox_2E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[1, 5] = double.Parse(textBox_2E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -1158,7 +1158,7 @@ namespace Combinations
           { factoredFactors_UserDefined[2, 5] = 0; }
           else
           {
-            factoredFactors_UserDefined[2, 5] = double.Parse(textBox_3E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[2, 5] = double.Parse(textBox_3E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -1188,7 +1188,7 @@ namespace Combinations
         { factoredFactors_UserDefined[2, 5] = 0; }
         else
         {
-          factoredFactors_UserDefined[2, 5] = double.Parse(textBox_3E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[2, 5] = double.Parse(textBox_3E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -1221,7 +1221,7 @@ namespace Combinations
           { factoredFactors_UserDefined[3, 5] = 0; }
           else
           {
-            factoredFactors_UserDefined[3, 5] = double.Parse(textBox_4E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[3, 5] = double.Parse(textBox_4E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -1251,7 +1251,7 @@ namespace Combinations
         { factoredFactors_UserDefined[3, 5] = 0; }
         else
         {
-          factoredFactors_UserDefined[3, 5] = double.Parse(textBox_4E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[3, 5] = double.Parse(textBox_4E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
@@ -1283,7 +1283,7 @@ namespace Combinations
           { factoredFactors_UserDefined[4, 5] = 0; }
           else
           {
-            factoredFactors_UserDefined[4, 5] = double.Parse(textBox_5E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[4, 5] = double.Parse(textBox_5E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           }
 
@@ -1314,7 +1314,7 @@ namespace Combinations
         { factoredFactors_UserDefined[4, 5] = 0; }
         else
         {
-          factoredFactors_UserDefined[4, 5] = double.Parse(textBox_5E_Factored.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[4, 5] = double.Parse(textBox_5E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         }
 
