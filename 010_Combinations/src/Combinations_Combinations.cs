@@ -208,6 +208,7 @@ namespace Combinations {
       private void RetrieveComb() {
          try {
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new CombBinder();
             FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             Default combinationSet = bf.Deserialize(fs) as Default;
             serviceFactors_UserDefined = combinationSet.serviceFactors_UserDefined;
@@ -220,6 +221,17 @@ namespace Combinations {
          }
          catch (IOException ex) {
             MessageBox.Show(ex.Message, "Open File", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+         }
+      }
+
+      private sealed class CombBinder : System.Runtime.Serialization.SerializationBinder {
+         public override Type BindToType(string assemblyName, string typeName) {
+            Type t = Type.GetType(typeName + ", " + assemblyName, false);
+            Type el = t;
+            while (el != null && el.IsArray) el = el.GetElementType();
+            if (el != null && (el.Assembly == typeof(Default).Assembly || el.IsPrimitive || el == typeof(string) || el == typeof(decimal) || el == typeof(DateTime)))
+               return t;
+            throw new System.Runtime.Serialization.SerializationException("Unexpected type in file: " + typeName);
          }
       }
 
