@@ -313,13 +313,13 @@ namespace ShearWallManager.Models.Factors
         {
 
             double FbPrime;
-            // Matches "2 Lam" and "3 Lam", which are not the strings matched in GetFPrimeBy, so
-            // the same Laminations text can pick different Fby values in the two methods.
-            if (_shearWallModel.Geometry.Laminations == "2 Lam")
+            // Matches "2 Lams" and "3 Lams", the same strings matched in GetFPrimeBy, so
+            // the same Laminations text picks the same Fby value in the two methods.
+            if (_shearWallModel.Geometry.Laminations == "2 Lams")
             {
                 FbPrime = _shearWallModel.Materials.Fby2Lam;
             }
-            else if (_shearWallModel.Geometry.Laminations == "3 Lam")
+            else if (_shearWallModel.Geometry.Laminations == "3 Lams")
             {
                 FbPrime = _shearWallModel.Materials.Fby3Lam;
             }
@@ -509,21 +509,23 @@ namespace ShearWallManager.Models.Factors
             double fce2 = GetFcE2();
             double fc = _shearWallModel.OutputVariables.fc[comboCountIndex, step];
             double fcp = GetFPrimeC();
+            double fbe = GetFbE();
             //si units
             if (_shearWallModel.UnitsVariables.Units == "si")
             {
                 fbxp /= 10;
                 fbyp /= 10;
                 fcp /= 10;
+                fbe /= 10;
             }
-            // Squared axial term plus bending terms amplified by 1/(1 - fc/FcE); example: fc/FcE1
-            // = 0.5 doubles the x bending term.
+            // Squared axial term plus bending terms amplified by 1/(1 - fc/FcE), the y term also
+            // less (fbx/FbE)^2; example: fc/FcE1 = 0.5 doubles the x bending term.
             double firstTerm = Math.Pow((fc / fcp), 2);
 
             // fc reaching FcE makes the denominator zero or negative and the ratio infinite or
             // meaningless.
             double denominator1 = 1 - (fc / fce1);
-            double denominator2 = 1 - (fc / fce2);
+            double denominator2 = 1 - (fc / fce2) - Math.Pow((fbx / fbe), 2);
             double result = firstTerm + (fbx / fbxp / denominator1) + (fby / fbyp / denominator2);
             return result;
 
