@@ -486,6 +486,7 @@ namespace ShearWallManager.Models.Factors
             var fPrimeBy = GetFPrimeBy();
             var fcE1 = GetFcE1();
             var fcE2 = GetFcE2();
+            var fbE = GetFbE();
             var fc = _shearWallModel.OutputVariables.fc[comboNumber, step];
             var fPrimeC = GetFPrimeC();
             if (_shearWallModel.UnitsVariables.Units == "si")
@@ -493,10 +494,13 @@ namespace ShearWallManager.Models.Factors
                 fPrimeBx /= 10d;
                 fPrimeBy /= 10d;
                 fPrimeC /= 10d;
+                fcE1 /= 10d;
+                fcE2 /= 10d;
+                fbE /= 10d;
             }
             var quotient1 = Math.Pow(fc / fPrimeC, 2);
             var denominator1 = 1 - fc / fcE1;
-            var denominator2 = 1 - fc / fcE2;
+            var denominator2 = 1 - fc / fcE2 - Math.Pow(fbX / fbE, 2);
 
             return (quotient1 + fbX / fPrimeBx / denominator1 + fbY / fPrimeBy / denominator2);
         }
