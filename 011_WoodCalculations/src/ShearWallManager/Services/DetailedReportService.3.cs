@@ -351,7 +351,7 @@ namespace ShearWallManager.Services
 
                         _shearWallModel.OutputVariables.ChordAnalysis[0].Segments[i].WindOverturningMoment[_shearWallModel.OutputVariables.CompressionChordIndex].ToString("F1") + " / (" +
                         _shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].SegmentWidth.ToString("F2") + " - " +
-                        (6.0 / _shearWallModel.UnitsVariables.UnitDivider).ToString("F2") + ") = " +
+                        (6.0 * _shearWallModel.UnitsVariables.InchDivider / _shearWallModel.UnitsVariables.UnitDivider).ToString("F2") + ") = " +
                         _shearWallModel.OutputVariables.ChordAnalysis[0].Segments[i].CompressionInChord_W[_shearWallModel.OutputVariables.CompressionChordIndex].ToString("F1") +
                         "  " + _shearWallModel.UnitsVariables.Lb,
 
@@ -378,7 +378,7 @@ namespace ShearWallManager.Services
 
                         _shearWallModel.OutputVariables.ChordAnalysis[0].Segments[i].SeismicOverturningMoment[_shearWallModel.OutputVariables.CompressionChordIndex].ToString("F1") + " / (" +
                         _shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].SegmentWidth.ToString("F2") + " - " +
-                        (6.0 / _shearWallModel.UnitsVariables.UnitDivider).ToString("F2") + ") = " +
+                        (6.0 * _shearWallModel.UnitsVariables.InchDivider / _shearWallModel.UnitsVariables.UnitDivider).ToString("F2") + ") = " +
                         _shearWallModel.OutputVariables.ChordAnalysis[0].Segments[i].CompressionInChord_E[_shearWallModel.OutputVariables.CompressionChordIndex].ToString("F1") +
                         "  " + _shearWallModel.UnitsVariables.Lb,
 
