@@ -164,10 +164,10 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 // 21,390 lb·in.
                 Moment mxPos = new Moment(((Stress)fbx.unitVal).psi * sectionModulusx.in3, MomentUnit.lb_in); //4.14
                 Moment mxNeg = new Moment(((Stress)fbx.unitVal).psi * sectionModulusx.in3, MomentUnit.lb_in); //4.15
-                // Shear strength here is F'v times the full gross area, with no 2/3 factor.
-                // Example: 180 psi × 16.88 in² ≈ 3,038 lb. The x and y values are identical.
-                Force vx = new Force(((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.16
-                Force vy = new Force(((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.17
+                // Shear strength here is 2/3 times F'v times the gross area of the rectangular
+                // section. Example: 2/3 × 180 psi × 16.88 in² ≈ 2,026 lb. The x and y values are identical.
+                Force vx = new Force(2.0 / 3.0 * ((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.16
+                Force vy = new Force(2.0 / 3.0 * ((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.17
 
                 UnitVariables UnitVariablesx = woodIOManager.unitVariables;
                 // These suffixes only change the displayed formula text, not the computed Moment
@@ -202,8 +202,8 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 // once per (span, combination) Ch3 dictionary.
                 ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthBendingMoment_MMaxPos, new WoodCodeReturn("", mxPos, "F'b * Sx = ", $"{valx.ToString("F0")} * {valz.ToString("F2")}{volumeFactorUnit}", "Positive bending strength"));
                 ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthBendingMoment_MMaxNeg, new WoodCodeReturn("", mxNeg, "F'b * Sx = ", $"{valx.ToString("F0")} * {valz.ToString("F2")}{volumeFactorUnit}", "Negative bending strength"));
-                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vx, "Fv' * Av = ", $"{valy.ToString("F0")} * {valqq.ToString("F2")}{perpendicularToTheGrainBearingFactorUnit}", "Positive shear strength"));
-                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vy, "Fv' * Av = ", $"{valy.ToString("F0")} * {valqq.ToString("F2")}{perpendicularToTheGrainBearingFactorUnit}", "Negative shear strength"));
+                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vx, "Fv' * Av / 1.5 = ", $"{valy.ToString("F0")} * {valqq.ToString("F2")} / 1.5{perpendicularToTheGrainBearingFactorUnit}", "Positive shear strength"));
+                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vy, "Fv' * Av / 1.5 = ", $"{valy.ToString("F0")} * {valqq.ToString("F2")} / 1.5{perpendicularToTheGrainBearingFactorUnit}", "Negative shear strength"));
                 if (spanNum < 8)
                 {
                     // A flat member takes the section height as the buckling dimension, otherwise
@@ -691,9 +691,9 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 if (!temp.ContainsKey(Ch4DesignItems.fPrimeBNoCL)) temp.Add(Ch4DesignItems.fPrimeBNoCL, ch4.GetASDFprimeBNoCLTable4_3_1(fb, (UnitLess)cd.unitVal, cmFb, (UnitLess)ct.unitVal, cfFb, (UnitLess)ciFbFtFcFv.unitVal, (UnitLess)cr.unitVal));
                 if (!temp.ContainsKey(Ch4DesignItems.fPrimeB) && cL != null) temp.Add(Ch4DesignItems.fPrimeB, ch4.GetASDFprimeBTable4_3_1(fb, (UnitLess)cd.unitVal, cmFb, (UnitLess)ct.unitVal, cL, cfFb, cfu, (UnitLess)ciFbFtFcFv.unitVal, (UnitLess)cr.unitVal));
                 if (!temp.ContainsKey(Ch4DesignItems.fPrimeV)) temp.Add(Ch4DesignItems.fPrimeV, ch4.GetASDfPrimeVTable4_3_1(fv, (UnitLess)cd.unitVal, cmFv, (UnitLess)ct.unitVal, (UnitLess)ciFbFtFcFv.unitVal));
-                // F'c⊥ is adjusted with the wet-service factor passed for Fv, not a separate Fc⊥
-                // factor.
-                if (!temp.ContainsKey(Ch4DesignItems.fcPerpen)) temp.Add(Ch4DesignItems.fcPerpen, ch4.GetASDfPrimeCperpendicularTable4_3_1(fcPerpen, cmFv, (UnitLess)ct.unitVal, (UnitLess)ciFcPer.unitVal, (UnitLess)cb.unitVal));
+                // F'c⊥ is adjusted with the Fc⊥ wet-service factor stored in temp before this
+                // helper runs.
+                if (!temp.ContainsKey(Ch4DesignItems.fcPerpen)) temp.Add(Ch4DesignItems.fcPerpen, ch4.GetASDfPrimeCperpendicularTable4_3_1(fcPerpen, (UnitLess)temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)ct.unitVal, (UnitLess)ciFcPer.unitVal, (UnitLess)cb.unitVal));
                 if (!temp.ContainsKey(Ch4DesignItems.ePrime)) temp.Add(Ch4DesignItems.ePrime, ch4.GetASDePrimeTable4_3_1(e, cmE, (UnitLess)ct.unitVal, (UnitLess)ciEEmin.unitVal, is4D, cfuE));
                 if (!temp.ContainsKey(Ch4DesignItems.ePrimeMin)) temp.Add(Ch4DesignItems.ePrimeMin, ch4.GetASDePrimeminTable4_3_1(eMin, cmE, (UnitLess)ct.unitVal, (UnitLess)ciEEmin.unitVal, cT, is4D, cfuE));
             }
@@ -1006,10 +1006,15 @@ namespace ShearWallManager.WoodCalculations.Calculations
 
             ch3Table333LuOverDepth = setTable333LuOverDepth(woodIOManager, spanNum);
             // With no recognized loads, or with both point and uniform loads, the beam uses the
-            // "other conditions" case. With only one kind, the caller's value is left as it was.
+            // "other conditions" case. With only uniform loads, the uniform-load case is used;
+            // with only point loads, the caller's value is left as it was.
             if ((!concentratedLoadsExist && !uniformLoadsExist) || (concentratedLoadsExist && uniformLoadsExist))
             {
                 ch3Table333BeamConditions = Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions;
+            }
+            else if (uniformLoadsExist)
+            {
+                ch3Table333BeamConditions = setTable333BeamConditions(woodIOManager, spanNum);
             }
         }
         /// <summary>
