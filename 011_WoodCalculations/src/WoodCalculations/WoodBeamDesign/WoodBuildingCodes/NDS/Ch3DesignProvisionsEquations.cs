@@ -72,8 +72,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             StringBuilder lsb = new StringBuilder();
             StringBuilder rsb = new StringBuilder();
             lsb.Append("Mu = ");
-            // The passed flag is true on both branches, because the NG branch passes ans.val > 1.
-            // Callers must read "OK"/"NG" or the ratio to tell a pass from a fail.
+            // The passed flag matches the "OK"/"NG" text: true on the OK branch, false on NG.
             if (ans.val <= 1.0d)
             {
                 rsb.Append("Mu = ");
@@ -90,7 +89,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 rsb.Append(" kip.ft > ");
                 rsb.Append(adjustedBendingDesignValue.kip_ft.ToString("F2"));
                 rsb.Append(" kip.ft ");
-                return new WoodCodeReturn("3.3.1", ans.val > 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
+                return new WoodCodeReturn("3.3.1", ans.val <= 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
             }
         }
         /// <summary>
@@ -122,7 +121,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 rsb.Append(" kip > ");
                 rsb.Append(adjustedBendingDesignValue.kip.ToString("F2"));
                 rsb.Append(" kip ");
-                return new WoodCodeReturn("3.4.1", ans.val > 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
+                return new WoodCodeReturn("3.4.1", ans.val <= 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
             }
         }
         /// <summary>
@@ -153,7 +152,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 rsb.Append(" kip > ");
                 rsb.Append(adjustedBendingDesignValue.kip.ToString("F2"));
                 rsb.Append(" kip ");
-                return new WoodCodeReturn("3.10.1", ans.val > 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
+                return new WoodCodeReturn("3.10.1", ans.val <= 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
             }
         }
         /// <summary>
@@ -222,9 +221,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         /// <param name="depth">The depth</param>
         public WoodCodeReturn GetFlexuralDesignEquations_3_3_2_1b(Moment m, Length breath, Length depth)
         {
-            // This uses kip-in but labels the result psi, while the display shows lb-in. Example:
-            // 12 kip-in, b = 2, d = 6 gives 12 * 6 / 72 = 1 as stored.
-            Stress ans = new Stress(m.kip_in * 6.0d / (breath.inch * depth.inch * depth.inch), StressUnit.psi);
+            // This uses lb-in and labels the result psi, as the display shows. Example:
+            // 12000 lb-in, b = 2, d = 6 gives 12000 * 6 / 72 = 1000 psi as stored.
+            Stress ans = new Stress(m.lb_in * 6.0d / (breath.inch * depth.inch * depth.inch), StressUnit.psi);
             StringBuilder lsb = new StringBuilder();
             StringBuilder rsb = new StringBuilder();
             lsb.Append("fb = 6M/bd^2 = ");
@@ -1205,9 +1204,11 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                     return GetAdjustedDesignShear_3_4_3_2a(fPrimeV, woodIOManager.section.WoodNotch.Dn, rectangularSection.ColumnHeight, rectangularSection.ColumnWidth);
                 case Ch3432NotchedBendingMembers.CircularCrossSection:
                     RoundSection roundSection = (RoundSection)woodIOManager.section;
-                    // An is the full circle area from the diameter, pi D^2 / 4. Example: D = 10 in
-                    // gives 78.54 in2.
-                    Area an = new Area(Math.PI * roundSection.Diameter.inch * roundSection.Diameter.inch / 4.0, AreaUnit.in2);
+                    // An is the circular segment area left at the notch, of depth dn. Example: D = 10 in
+                    // with dn = 10 in gives 78.54 in2.
+                    double notchRadius = roundSection.Diameter.inch / 2.0;
+                    double notchDepth = woodIOManager.section.WoodNotch.Dn.inch;
+                    Area an = new Area(notchRadius * notchRadius * Math.Acos((notchRadius - notchDepth) / notchRadius) - (notchRadius - notchDepth) * Math.Sqrt(2.0 * notchRadius * notchDepth - notchDepth * notchDepth), AreaUnit.in2);
                     return GetAdjustedDesignShear_3_4_3_2b(fPrimeV, an, woodIOManager.section.WoodNotch.Dn, roundSection.Diameter);
                 case Ch3432NotchedBendingMembers.NotRectangularNorCircular:
                     return new WoodCodeReturn();
@@ -1477,7 +1478,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 rsb.Append(" inch > ");
                 rsb.Append(adjustedBendingDesignValue.inch.ToString("F2"));
                 rsb.Append(" inch");
-                return new WoodCodeReturn("IBC Table 1604.3", ans.val > 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
+                return new WoodCodeReturn("IBC Table 1604.3", ans.val <= 1.0d, ans, lsb.ToString(), rsb.ToString(), "NG");
             }
         }
         #endregion
@@ -1955,9 +1956,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationRight.Append(temp3.ToString("F2"));
 
 
-            // The bending terms are amplified by 1 / (1 - fc / FcE). If fc reaches FcE, that
+            // The bending terms are amplified by 1 / (1 - fc / FcE1) and 1 / temp3. If fc reaches FcE, that
             // divisor hits zero or turns negative and the sum is no longer meaningful.
-            double rationFc_Fc_Fb_Fd_3_9_3 = rationFc_Fc3_9_3 + fb1.psi / fPrimeB1.psi / tempC1 + fb2.psi / fPrimeB2.psi / tempC2;
+            double rationFc_Fc_Fb_Fd_3_9_3 = rationFc_Fc3_9_3 + fb1.psi / fPrimeB1.psi / tempC1 + fb2.psi / fPrimeB2.psi / temp3;
             equationRight.Append(rationFc_Fc3_9_3.ToString("F2"));
             equationRight.Append(" + ");
             equationRight.Append(fb1.psi.ToString("F2"));
@@ -1970,7 +1971,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             equationRight.Append(" / ");
             equationRight.Append(fPrimeB2.psi.ToString("F2"));
             equationRight.Append(" / ");
-            equationRight.Append(tempC2.ToString("F2"));
+            equationRight.Append(temp3.ToString("F2"));
             equationRight.Append(" = ");
             equationRight.Append(rationFc_Fc_Fb_Fd_3_9_3.ToString("F2"));
 
