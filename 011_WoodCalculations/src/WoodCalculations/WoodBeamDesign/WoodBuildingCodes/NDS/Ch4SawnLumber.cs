@@ -641,13 +641,13 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         public WoodCodeReturn GetLRFDfPrimeCPerpenTable4_3_1(Stress fcper, UnitLess cm, UnitLess ct, UnitLess ci, UnitLess cb, UnitLess lambda)
         {
             // 1.67 and 0.9 must stay equal to the FPrimeCPerp LRFD row in GetTable_4_3_1. lambda
-            // multiplies the value even though the eq string omits it.
+            // is not applied to this value.
             double kF = 1.67;
             double phi = 0.9;//compression prependicular
             //EQ: 8.3-15
             string eq = "F'c⊥ = Fc⊥ * Cm * Ct * Ci * Cb * kf * φ ";
 
-            Stress ans = new Stress(fcper.psi * cm.val * ct.val * ci.val * cb.val * kF * phi * lambda.val, StressUnit.psi);
+            Stress ans = new Stress(fcper.psi * cm.val * ct.val * ci.val * cb.val * kF * phi, StressUnit.psi);
             ans.stressUnitString = fcper.stressUnitString;
             ans.stressUnit = fcper.stressUnit;
 
@@ -658,9 +658,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            // This line prints fcper.psi and ans.psi directly, so the report shows psi figures
-            // even when the unit string names another unit.
-            sbResult.Append(" = " + fcper.psi.ToString("F1"));
+            sbResult.Append(" = " + fbDouble.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -673,9 +671,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             sbResult.Append(kF.ToString("F2"));
             sbResult.Append(" * ");
             sbResult.Append(phi.ToString("F2"));
-            sbResult.Append(" * ");
+            sbResult.Append(" = ");
 
-            sbResult.Append(ans.psi.ToString("F1") + " " + ans.stressUnitString);
+            sbResult.Append(result.ToString("F1") + " " + ans.stressUnitString);
 
             //(string sectionNumber, UnitVariables value, string equation, string result, string description = "")
             return new WoodCodeReturn("Table 4.3.1", ans, sbEQ.ToString(), sbResult.ToString(), " Adjusted compression prependicular stress");
@@ -1375,7 +1373,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 le = new Length(96, LengthUnit.inch);
             }
 
-            // An enum value not listed here leaves kM at 0, and that makes cT 0 with no error
+            // An enum value not listed here leaves kM at 0, and that makes cT 1 with no error
             // raised.
             switch (ch4KM)
             {
@@ -1403,17 +1401,18 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                     break;
             }
 
-            // cT = kM * le / (kT * Emin) with le capped at 96 in above. Example: kM 1200, le 96,
-            // kT 0.59, Emin 580000 psi gives 115200 / 342200 = 0.34. An Emin of zero divides by
+            // cT = 1 + kM * le / (kT * Emin) with le capped at 96 in above. Example: kM 1200, le 96,
+            // kT 0.59, Emin 580000 psi gives 1 + 115200 / 342200 = 1.34. An Emin of zero divides by
             // zero and gives infinity, not an exception, because the math is done in double.
-            UnitLess cT = new UnitLess(kM * le.inch / (kT * Emin.psi));
+            UnitLess cT = new UnitLess(1 + kM * le.inch / (kT * Emin.psi));
 
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
 
             // The printed formula names E, but the value substituted into it is Emin in psi.
-            sbEQ.Append("cT = kM * Le / (kT * E) = ");
+            sbEQ.Append("cT = 1 + kM * Le / (kT * E) = ");
 
+            sbResult.Append("1 + ");
             sbResult.Append(kM.ToString("F2"));
             sbResult.Append(" * ");
             sbResult.Append(le.inch.ToString("F2"));
