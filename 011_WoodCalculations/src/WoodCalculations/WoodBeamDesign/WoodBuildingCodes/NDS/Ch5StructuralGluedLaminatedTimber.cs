@@ -75,9 +75,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         //see code
         public Table233InServiceMoistureCondition ServiceCondition_5_1_4(WoodIOManager woodIOManager)
         {
-            // The comparison is strictly greater than 19, so a moisture content of exactly 19 is
-            // classed as dry.
-            if (woodIOManager.material.MoistureContent.val > 19)
+            // The comparison is greater than or equal to 16, so a moisture content of exactly 16 is
+            // classed as wet.
+            if (woodIOManager.material.MoistureContent.val >= 16)
                 return Table233InServiceMoistureCondition.Wet;
             else
                 return Table233InServiceMoistureCondition.Dry;
@@ -171,9 +171,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             UnitLess Cvr, Stress Fvx)
         {
             var Table528 = GetTable528(ch5Table528SpeciesTypes, ch5RadialTensionType, Cvr, Fvx);
-            // The row is chosen by load type alone and the first match wins. Row order in
-            // GetTable528 therefore decides which result comes back.
-            return Table528.Where(x => x.Item2 == ch5RadialTensionType && x.Item2 == ch5RadialTensionType).Select(x => x.Item3).FirstOrDefault();
+            // The row is chosen by species and load type, and a row for all loading conditions
+            // matches any load type of its species. The first match wins.
+            return Table528.Where(x => x.Item1 == ch5Table528SpeciesTypes && (x.Item2 == ch5RadialTensionType || x.Item2 == Ch5RadialTensionType.AllLoadinConditions)).Select(x => x.Item3).FirstOrDefault();
         }
 
         /// <summary>
@@ -984,7 +984,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         public WoodCodeReturn GetASDePrimeminTable5_3_1(ModulusOfElasticity emin,
           UnitLess cm, UnitLess ct, string sign_Dir = "")
         {
-            Stress Eminprime = new Stress(emin.psi * cm.val * ct.val, StressUnit.psi);
+            ModulusOfElasticity Eminprime = new ModulusOfElasticity(emin.psi * cm.val * ct.val, ModulusOfElasticityUnit.psi);
             Eminprime.modulusOfElasticityUnitString = emin.modulusOfElasticityUnitString;
             Eminprime.modulusOfElasticityUnit = emin.modulusOfElasticityUnit;
             var fieldInfo = typeof(ModulusOfElasticity).GetField(Eminprime.modulusOfElasticityUnitString);
@@ -1137,22 +1137,22 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         /// </summary>
         public WoodCodeReturn FlatUseFactor_5_3_7(Length dy)
         {
-            // dy above 12 in throws. Exactly 12 in passes and gives (12/12)^1.9 = 1.
+            // dy above 12 in throws. Exactly 12 in passes and gives (12/12)^(1/9) = 1.
             if (dy.inch > 12)
             {
                 throw (new Exception("dy should be < 12"));
             }
             StringBuilder Phrase = new StringBuilder();
             StringBuilder Phrase1 = new StringBuilder();
-            Phrase.Append("Cfu = (12 / dy) ^ 1.9 = ");
+            Phrase.Append("Cfu = (12 / dy) ^ (1/9) = ");
             Phrase1.Append(" (12 / ");
             Phrase1.Append(dy.inch.ToString("F2"));
-            Phrase1.Append(" )^1.9 ");
+            Phrase1.Append(" )^(1/9) ");
             Phrase1.Append(" = ");
-            // The result is capped at 1.
-            UnitLess cfu = new UnitLess(Math.Min(Math.Pow(12 / dy.inch, 1.9), 1));
+            // Smaller dy gives a factor above 1.
+            UnitLess cfu = new UnitLess(Math.Pow(12 / dy.inch, 1.0 / 9));
             Phrase1.Append(cfu.val.ToString("F2"));
-            return new WoodCodeReturn("5.3.7", new UnitLess(Math.Min(Math.Pow(12 / dy.inch, 1.9), 1)), Phrase.ToString(),
+            return new WoodCodeReturn("5.3.7", new UnitLess(Math.Pow(12 / dy.inch, 1.0 / 9)), Phrase.ToString(),
                 Phrase1.ToString(), "Flat use Factor");
         }
         public WoodCodeReturn FlatUseFactor_5_3_7(WoodIOManager woodIOManager)
@@ -1510,7 +1510,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         /// </summary>
         public WoodCodeReturn BendingMoment_5_4_1_3(Force m, Length r, Length b, Length d)
         {
-            Stress Fr = new Stress((3 * m.lb / 2) * (r.inch) * (b.inch) * d.inch, StressUnit.psi);
+            Stress Fr = new Stress((3 * m.lb) / (2 * (r.inch) * (b.inch) * d.inch), StressUnit.psi);
             StringBuilder Phrase = new StringBuilder();
             StringBuilder Phrase1 = new StringBuilder();
             Phrase.Append("Fr = 3 * M / 2 * R * b * d = ");
@@ -1559,7 +1559,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         {
             double temp = Math.Tan(kangle.val);
             kangle = new UnitLess(1 + 2.7 * temp);
-            Stress Fp = new Stress(kangle.val * 6 * m.lb / b.inch * Math.Pow(dc.inch, 2), StressUnit.psi);
+            Stress Fp = new Stress(kangle.val * 6 * m.lb / (b.inch * Math.Pow(dc.inch, 2)), StressUnit.psi);
             StringBuilder Phrase = new StringBuilder();
             StringBuilder Phrase1 = new StringBuilder();
             Phrase.Append("Fr = 3 * M / 2 * R * b * d = ");
@@ -1669,7 +1669,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                     // Load conditions other than uniform load and constant moment are rejected.
                     throw (new Exception("This case is not supported in NDS 2018 for Crs."));
             }
-            Stress fprs = new Stress(Krs.val * Crs.val * 6 * m.lb_in / b.inch * Math.Pow(dc.inch, 2), StressUnit.psi);
+            Stress fprs = new Stress(Krs.val * Crs.val * 6 * m.lb_in / (b.inch * Math.Pow(dc.inch, 2)), StressUnit.psi);
             Phrase.Append(" Krs * Crs * 6 * m / b * (dc.inch) ^ 2 = ");
             Phrase1.Append(Krs.val.ToString("F2"));
             Phrase1.Append(" * ");
@@ -1728,7 +1728,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             dEquiv = new WoodCodeReturn("eq. 5.4-4 parameter", dEquiv1, Phrase.ToString(), Phrase1.ToString(), "A parameter fo vertical mid span deflection of symmetrical double tapered members");
             Phrase.Clear();
             Phrase1.Clear();
-            Length DeltaC1 = new Length(5 * (w.lb) * Math.Pow(l.inch, 4) / 32 * ePrimeX.psi * b.inch * Math.Pow(dEquiv1.inch, 3), LengthUnit.inch);
+            Length DeltaC1 = new Length(5 * (w.lb) * Math.Pow(l.inch, 4) / (32 * ePrimeX.psi * b.inch * Math.Pow(dEquiv1.inch, 3)), LengthUnit.inch);
 
             Phrase.Append("(5 * w * (l)^ 4 / 32 * ePrimeX * b * (iDequiv) ^ 3 = ");
             Phrase1.Append(" ( 5 * ");
