@@ -30,12 +30,12 @@ namespace WoodCalculations.WoodInputsOutputs
         /// Area, Ix, Sx, Iy and Sy defaults are left as set here; the constructor does not read
         /// them from the model.
         /// </summary>
-        public double Area { get; set; } = 25.38;
+        public double Area { get; set; } = 5.25;
 
-        public double Ix { get; set; } = 111.1;
-        public double Sx { get; set; } = 30.66;
-        public double Iy { get; set; } = 25.9;
-        public double Sy { get; set; } = 14.8;
+        public double Ix { get; set; } = 5.359;
+        public double Sx { get; set; } = 3.063;
+        public double Iy { get; set; } = 0.984;
+        public double Sy { get; set; } = 1.313;
 
         public WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3cLConditions3332 ch3CLConditions3332 { get; set; }
         public WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3cLConditions3333 ch3CLConditions3333 { get; set; }
