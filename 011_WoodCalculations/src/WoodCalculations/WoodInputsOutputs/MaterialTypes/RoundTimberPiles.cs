@@ -18,17 +18,17 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         public abstract double GetCls();
 
         /// <summary>
-        /// Getter-only values have no setter, so they stay at their defaults unless assigned here.
+        /// These values have protected setters, so derived classes assign them.
         /// </summary>
-        public string Species { get; }
+        public string Species { get; protected set; }
 
         public Stress Fb;
-        public Stress Ft { get; }
-        public Stress Fv { get; }
-        public Stress FcPerpToGrain { get; }
-        public Stress Fc { get; }
-        public ModulusOfElasticity E { get; }
-        public ModulusOfElasticity Emin { get; }
+        public Stress Ft { get; protected set; }
+        public Stress Fv { get; protected set; }
+        public Stress FcPerpToGrain { get; protected set; }
+        public Stress Fc { get; protected set; }
+        public ModulusOfElasticity E { get; protected set; }
+        public ModulusOfElasticity Emin { get; protected set; }
 
         /// <summary>
         /// Specific gravity is held as a density.
