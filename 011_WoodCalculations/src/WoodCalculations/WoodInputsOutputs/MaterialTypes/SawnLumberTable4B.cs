@@ -39,9 +39,9 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         public WoodCodeReturn GetCf(CfConditions4B cfConditions, Length thickness)
         {
             // Computed before the switch but used only by the Others case. The result is capped at
-            // 1 so the formula can only reduce a value. For example, d = 16 in gives (12/16)^1.9 ≈
-            // 0.58, while any d of 12 in or less gives 1.
-            double CfLocal = Math.Min(Math.Pow(12/thickness.inch, 1.9), 1);
+            // 1 so the formula can only reduce a value. For example, d = 16 in gives (12/16)^(1/9) ≈
+            // 0.97, while any d of 12 in or less gives 1.
+            double CfLocal = Math.Min(Math.Pow(12/thickness.inch, 1.0 / 9.0), 1);
 
             // Every other case returns a fixed table value and ignores thickness.
             switch (cfConditions)
@@ -57,7 +57,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
                 case CfConditions4B.DenseStructural65_72_86GradesWiderThan12Inch:
                     return new WoodCodeReturn(section: "4.3.6", value: new UnitLess(0.90), comment: "Dense structural 65,72 & 86 grades wider than 12 inch");
                 case CfConditions4B.Others:
-                    return new WoodCodeReturn(section: "4.3.6", value: new UnitLess(CfLocal), comment: "Cf = (12 / d)^1.9 ");
+                    return new WoodCodeReturn(section: "4.3.6", value: new UnitLess(CfLocal), comment: "Cf = (12 / d)^(1/9) ");
                 default:
                      // An enum value with no case here throws. A new CfConditions4B member must
                      // get its own case.
