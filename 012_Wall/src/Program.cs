@@ -161,6 +161,7 @@ namespace Wall
             _bearingWallModel.Geometry.Laminations = calcResult.Laminations;
             _bearingWallModel.Geometry.Kx = calcResult.Kx;
             _bearingWallModel.Geometry.Ky = calcResult.Ky;
+            _bearingWallModel.Geometry.Sway_X = calcResult.Sway_X;
             _bearingWallModel.Geometry.Area = calcResult.Area;
             _bearingWallModel.Geometry.Ix = calcResult.Ix;
             _bearingWallModel.Geometry.Sx = calcResult.Sx;
