@@ -298,7 +298,6 @@ namespace Wall {
                 _bearingWallModel.Loads.W_Seismic[i, 0] /= 0.102;
                 _bearingWallModel.Loads.Pressure_Seismic[i] /= 0.102;
             }
-            _bearingWallModel.Loads.PSpacing /= 2.54;
 
             table4ASelectedLine.Fb /= 0.009810000000000001;
             table4ASelectedLine.Ft /= 0.009810000000000001;
