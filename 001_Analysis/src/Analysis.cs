@@ -122,9 +122,10 @@ namespace Analysis
                 V = Rtop - P;
             }
             M = Rtop * x - P * Math.Max(0, x - a);
-            // Only the cantilever carries a nonzero deflectTop, because its top end is free while
-            // the other cases hold the top at zero deflection.
-            Deflect = deflectTop + SlopeTop * x + Rtop * Math.Pow(x, 3) / (6 * E * I) - P / (6 * E * I) * Math.Pow((Math.Max(0, x - a)), 3);
+            // As in the distributed and couple cases, Deflect is measured from the free top end
+            // (deflectTop left out): the beam calculation takes its largest value, at the base, as
+            // the tip deflection.
+            Deflect = SlopeTop * x + Rtop * Math.Pow(x, 3) / (6 * E * I) - P / (6 * E * I) * Math.Pow((Math.Max(0, x - a)), 3);
         }
 
         public void FixedFixed(double x, double w1, double w2, double a, double b)
