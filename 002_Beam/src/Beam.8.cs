@@ -123,117 +123,117 @@ namespace Beam
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: table4ASelectedLine & Load_Specie
 
-            table4ASelectedLine.Fb *= 0.00981;
-            table4ASelectedLine.Ft *= 0.00981;
-            table4ASelectedLine.Fv *= 0.00981;
-            table4ASelectedLine.Fcp *= 0.00981;
-            table4ASelectedLine.Fc *= 0.00981;
-            table4ASelectedLine.E *= 9.81;
-            table4ASelectedLine.Emin *= 9.81;
+            table4ASelectedLine.Fb /= 98.1;
+            table4ASelectedLine.Ft /= 98.1;
+            table4ASelectedLine.Fv /= 98.1;
+            table4ASelectedLine.Fcp /= 98.1;
+            table4ASelectedLine.Fc /= 98.1;
+            table4ASelectedLine.E /= 0.0981;
+            table4ASelectedLine.Emin /= 0.0981;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: table4BSelectedLine & Load_Specie    
 
-            table4BSelectedLine.Fb *= 0.00981;
-            table4BSelectedLine.Ft *= 0.00981;
-            table4BSelectedLine.Fv *= 0.00981;
-            table4BSelectedLine.Fcp *= 0.00981;
-            table4BSelectedLine.Fc *= 0.00981;
-            table4BSelectedLine.E *= 9.81;
-            table4BSelectedLine.Emin *= 9.81;
+            table4BSelectedLine.Fb /= 98.1;
+            table4BSelectedLine.Ft /= 98.1;
+            table4BSelectedLine.Fv /= 98.1;
+            table4BSelectedLine.Fcp /= 98.1;
+            table4BSelectedLine.Fc /= 98.1;
+            table4BSelectedLine.E /= 0.0981;
+            table4BSelectedLine.Emin /= 0.0981;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: table4DSelectedLine & Load_Specie
 
-            table4DSelectedLine.Fb *= 0.00981;
-            table4DSelectedLine.Ft *= 0.00981;
-            table4DSelectedLine.Fv *= 0.00981;
-            table4DSelectedLine.Fcp *= 0.00981;
-            table4DSelectedLine.Fc *= 0.00981;
-            table4DSelectedLine.E *= 9.81;
-            table4DSelectedLine.Emin *= 9.81;
+            table4DSelectedLine.Fb /= 98.1;
+            table4DSelectedLine.Ft /= 98.1;
+            table4DSelectedLine.Fv /= 98.1;
+            table4DSelectedLine.Fcp /= 98.1;
+            table4DSelectedLine.Fc /= 98.1;
+            table4DSelectedLine.E /= 0.0981;
+            table4DSelectedLine.Emin /= 0.0981;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: table5ASelectedLine & Load_Specie
 
-            table5ASelectedLine.FbxPlus *= 0.00981;
-            table5ASelectedLine.FbxMinus *= 0.00981;
-            table5ASelectedLine.Fcxt *= 0.00981;
-            table5ASelectedLine.Fcxc *= 0.00981;
-            table5ASelectedLine.Fvx *= 0.00981;
-            table5ASelectedLine.ExTrue *= 9.81;
-            table5ASelectedLine.ExApp *= 9.81;
-            table5ASelectedLine.ExMin *= 9.81;
-            table5ASelectedLine.Fby *= 0.00981;
-            table5ASelectedLine.Fcy *= 0.00981;
-            table5ASelectedLine.Fvy *= 0.00981;
-            table5ASelectedLine.EyTrue *= 9.81;
-            table5ASelectedLine.EyApp *= 9.81;
-            table5ASelectedLine.EyMin *= 9.81;
-            table5ASelectedLine.Ft *= 0.00981;
-            table5ASelectedLine.Fc *= 0.00981;
+            table5ASelectedLine.FbxPlus /= 98.1;
+            table5ASelectedLine.FbxMinus /= 98.1;
+            table5ASelectedLine.Fcxt /= 98.1;
+            table5ASelectedLine.Fcxc /= 98.1;
+            table5ASelectedLine.Fvx /= 98.1;
+            table5ASelectedLine.ExTrue /= 0.0981;
+            table5ASelectedLine.ExApp /= 0.0981;
+            table5ASelectedLine.ExMin /= 0.0981;
+            table5ASelectedLine.Fby /= 98.1;
+            table5ASelectedLine.Fcy /= 98.1;
+            table5ASelectedLine.Fvy /= 98.1;
+            table5ASelectedLine.EyTrue /= 0.0981;
+            table5ASelectedLine.EyApp /= 0.0981;
+            table5ASelectedLine.EyMin /= 0.0981;
+            table5ASelectedLine.Ft /= 98.1;
+            table5ASelectedLine.Fc /= 98.1;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: tableComposite_MaterialSelectedLine & Load_Specie
 
-            tableComposite_MaterialSelectedLine.Fbx *= 0.00981;
-            tableComposite_MaterialSelectedLine.Fvx *= 0.00981;
-            tableComposite_MaterialSelectedLine.FcxPerpen *= 0.00981;
-            tableComposite_MaterialSelectedLine.Fby *= 0.00981;
-            tableComposite_MaterialSelectedLine.Fvy *= 0.00981;
-            tableComposite_MaterialSelectedLine.FcyPerpen *= 0.00981;
-            tableComposite_MaterialSelectedLine.Ft *= 0.00981;
-            tableComposite_MaterialSelectedLine.Fc *= 0.00981;
-            tableComposite_MaterialSelectedLine.E *= 9.81;
-            tableComposite_MaterialSelectedLine.Emin *= 9.81;
+            tableComposite_MaterialSelectedLine.Fbx /= 98.1;
+            tableComposite_MaterialSelectedLine.Fvx /= 98.1;
+            tableComposite_MaterialSelectedLine.FcxPerpen /= 98.1;
+            tableComposite_MaterialSelectedLine.Fby /= 98.1;
+            tableComposite_MaterialSelectedLine.Fvy /= 98.1;
+            tableComposite_MaterialSelectedLine.FcyPerpen /= 98.1;
+            tableComposite_MaterialSelectedLine.Ft /= 98.1;
+            tableComposite_MaterialSelectedLine.Fc /= 98.1;
+            tableComposite_MaterialSelectedLine.E /= 0.0981;
+            tableComposite_MaterialSelectedLine.Emin /= 0.0981;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: textBox_table4A & Load_Specie
 
-            textBox_table4A.Fb *= 0.00981;
-            textBox_table4A.Ft *= 0.00981;
-            textBox_table4A.Fv *= 0.00981;
-            textBox_table4A.Fcp *= 0.00981;
-            textBox_table4A.Fc *= 0.00981;
-            textBox_table4A.E *= 9.81;
-            textBox_table4A.Emin *= 9.81;
+            textBox_table4A.Fb /= 98.1;
+            textBox_table4A.Ft /= 98.1;
+            textBox_table4A.Fv /= 98.1;
+            textBox_table4A.Fcp /= 98.1;
+            textBox_table4A.Fc /= 98.1;
+            textBox_table4A.E /= 0.0981;
+            textBox_table4A.Emin /= 0.0981;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: textBox_table4B & Load_Specie     
 
-            textBox_table4B.Fb *= 0.00981;
-            textBox_table4B.Ft *= 0.00981;
-            textBox_table4B.Fv *= 0.00981;
-            textBox_table4B.Fcp *= 0.00981;
-            textBox_table4B.Fc *= 0.00981;
-            textBox_table4B.E *= 9.81;
-            textBox_table4B.Emin *= 9.81;
+            textBox_table4B.Fb /= 98.1;
+            textBox_table4B.Ft /= 98.1;
+            textBox_table4B.Fv /= 98.1;
+            textBox_table4B.Fcp /= 98.1;
+            textBox_table4B.Fc /= 98.1;
+            textBox_table4B.E /= 0.0981;
+            textBox_table4B.Emin /= 0.0981;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: textBox_table5A & Load_Specie
 
-            textBox_table5A.FbxPlus *= 0.00981;
-            textBox_table5A.FbxMinus *= 0.00981;
-            textBox_table5A.Fcxt *= 0.00981;
-            textBox_table5A.Fcxc *= 0.00981;
-            textBox_table5A.Fvx *= 0.00981;
-            textBox_table5A.ExTrue *= 9.81;
-            textBox_table5A.ExApp *= 9.81;
-            textBox_table5A.ExMin *= 9.81;
-            textBox_table5A.Fby *= 0.00981;
-            textBox_table5A.Fcy *= 0.00981;
-            textBox_table5A.Fvy *= 0.00981;
-            textBox_table5A.EyTrue *= 9.81;
-            textBox_table5A.EyApp *= 9.81;
-            textBox_table5A.EyMin *= 9.81;
-            textBox_table5A.Ft *= 0.00981;
-            textBox_table5A.Fc *= 0.00981;
+            textBox_table5A.FbxPlus /= 98.1;
+            textBox_table5A.FbxMinus /= 98.1;
+            textBox_table5A.Fcxt /= 98.1;
+            textBox_table5A.Fcxc /= 98.1;
+            textBox_table5A.Fvx /= 98.1;
+            textBox_table5A.ExTrue /= 0.0981;
+            textBox_table5A.ExApp /= 0.0981;
+            textBox_table5A.ExMin /= 0.0981;
+            textBox_table5A.Fby /= 98.1;
+            textBox_table5A.Fcy /= 98.1;
+            textBox_table5A.Fvy /= 98.1;
+            textBox_table5A.EyTrue /= 0.0981;
+            textBox_table5A.EyApp /= 0.0981;
+            textBox_table5A.EyMin /= 0.0981;
+            textBox_table5A.Ft /= 98.1;
+            textBox_table5A.Fc /= 98.1;
 
             //Labels of SelectedLines_ObjectsInGlobalVariables: textBox_tableComposite_Material & Load_Specie
 
-            textBox_tableComposite_Material.Fbx *= 0.00981;
-            textBox_tableComposite_Material.Fvx *= 0.00981;
-            textBox_tableComposite_Material.FcxPerpen *= 0.00981;
-            textBox_tableComposite_Material.Fby *= 0.00981;
-            textBox_tableComposite_Material.Fvy *= 0.00981;
-            textBox_tableComposite_Material.FcyPerpen *= 0.00981;
-            textBox_tableComposite_Material.Ft *= 0.00981;
-            textBox_tableComposite_Material.Fc *= 0.00981;
-            textBox_tableComposite_Material.E *= 9.81;
-            textBox_tableComposite_Material.Emin *= 9.81;
+            textBox_tableComposite_Material.Fbx /= 98.1;
+            textBox_tableComposite_Material.Fvx /= 98.1;
+            textBox_tableComposite_Material.FcxPerpen /= 98.1;
+            textBox_tableComposite_Material.Fby /= 98.1;
+            textBox_tableComposite_Material.Fvy /= 98.1;
+            textBox_tableComposite_Material.FcyPerpen /= 98.1;
+            textBox_tableComposite_Material.Ft /= 98.1;
+            textBox_tableComposite_Material.Fc /= 98.1;
+            textBox_tableComposite_Material.E /= 0.0981;
+            textBox_tableComposite_Material.Emin /= 0.0981;
         }
 
         /// <summary>
