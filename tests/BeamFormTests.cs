@@ -240,6 +240,8 @@ namespace Wood.Tests
                 BeamModel model = Model(beam);
                 var spans = new List<string>();
                 var moments = new List<double>();
+                double usRatio = model.WoodDesignOutputs.maxStress.dcrMax;
+                var ratios = new List<double>();
                 foreach (string system in new[] { "SI", "ME", "US" })
                 {
                     WithDialogs(() => Field<ToolStripMenuItem>(beam, "unitsToolStripMenuItem").PerformClick(), dialog =>
@@ -249,11 +251,14 @@ namespace Wood.Tests
                     });
                     spans.Add(model.UnitsVariables.Units + " " + Field<TextBox>(beam, "textBox_Span1").Text);
                     moments.Add(model.OutputVariables.MMaxPos);
+                    ratios.Add(model.WoodDesignOutputs.maxStress.dcrMax);
                 }
                 Assert.Equal(new[] { "si 3.05", "me 3.05", "us 10.00" }, spans);
                 Near(OneSpanMoment * 1.35582, moments[0], 1e-2);
                 Near(OneSpanMoment * 0.138255, moments[1], 1e-2);
                 Near(OneSpanMoment, moments[2], 1e-2);
+                // The strengths convert with the loads, so the design ratio stays as in US units.
+                Assert.All(ratios, ratio => Near(usRatio, ratio, 1e-2));
             }
         }
 
