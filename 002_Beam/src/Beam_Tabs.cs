@@ -817,8 +817,8 @@ namespace Beam
             }
             else // ASD or LRFD
             {
-                // In pre-combined mode, only the start load box is emptied here.
-                textBox_s2StartLoad_Precombined.Text = "";
+                // In pre-combined mode, the start and end load boxes are emptied here.
+                textBox_s2StartLoad_Precombined.Text = textBox_s2EndLoad_Precombined.Text = "";
                 textBox_s2TribWidth_Precombined.Text = "1.00";
                 textBox_s2Start_Precombined.Text = textBox_s2End_Precombined.Text = "0.00";
                 checkBox_s2Full_Precombined.Checked = false;
@@ -842,8 +842,8 @@ namespace Beam
             }
             else // ASD or LRFD
             {
-                // In pre-combined mode, only the start load box is emptied here.
-                textBox_s3StartLoad_Precombined.Text = "";
+                // In pre-combined mode, the start and end load boxes are emptied here.
+                textBox_s3StartLoad_Precombined.Text = textBox_s3EndLoad_Precombined.Text = "";
                 textBox_s3TribWidth_Precombined.Text = "1.00";
                 textBox_s3Start_Precombined.Text = textBox_s3End_Precombined.Text = "0.00";
                 checkBox_s3Full_Precombined.Checked = false;
