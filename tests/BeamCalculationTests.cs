@@ -200,6 +200,67 @@ namespace Wood.Tests
             Near(5 * (0.200 * 1000 / 12) * Math.Pow(L * 12, 4) / (384 * 1800000.0 * 5904), model.OutputVariables.MaxDeflectionLive);
         }
 
+        [Fact]
+        public void CompositeWeakAxisBendingTakesNoBeamStabilityFactor()
+        {
+            // A 1-3/4 x 11-7/8 LP SolidStart LVL 2900Fb-2.0E (the model's material) over 10 ft,
+            // braced at 10 ft: its strong-axis CL is well below 1, but flatwise bending has no
+            // lateral-torsional buckling, so F'by = Fby Cv (CD 1 for D + L) and, in LRFD,
+            // Fby Cv KF phi lambda.
+            foreach (var method in new[] { "ASD", "LRFD" })
+            {
+                var model = SimpleSpan(10, 20, 40, method);
+                model.Geometry.BeamType = "Composite";
+                model.Geometry.BeamWidth = 1.75; model.Geometry.BeamHeight = 11.875;
+                model.Geometry.Area = 20.78; model.Geometry.Sx = 41.13; model.Geometry.Ix = 244.2;
+                model.Geometry.Sy = 6.061; model.Geometry.Iy = 5.304;
+                model.Geometry.BracingStatus = "Spacing"; model.Geometry.BracingSpacing = 10;
+                Calculate(model);
+                double cv = Math.Pow(12 / 11.875, 0.111);
+                if (method == "ASD")
+                {
+                    model.LvlASDfactors.Combo = model.OutputVariables.Comb_MmaxPos;
+                    Assert.True(model.LvlASDfactors.GetCLx() < 0.9);
+                    Near(2950 * cv, model.LvlASDfactors.GetFPrimeBy());
+                }
+                else
+                {
+                    model.LvlLRFDfactors.Combo = model.OutputVariables.Comb_MmaxPos;
+                    Assert.True(model.LvlLRFDfactors.GetCLx() < 0.9);
+                    Near(2950 * cv * 2.54 * 0.85 * 0.8, model.LvlLRFDfactors.GetFPrimeBy());
+                }
+            }
+        }
+
+        [Fact]
+        public void AGoverningCantileverGivesTheMaximumDeflectionsUnderAbsoluteLimits()
+        {
+            // The 2x8 over 10 ft with a loaded 3 ft cantilever on one side only, against absolute
+            // limits (no span/deflection ratios) that the cantilever governs: the maxima and
+            // their segment are the cantilever's, not those of the absent one.
+            foreach (int cant in new[] { 6, 7 })
+            {
+                var model = Sawn2x8(SimpleSpan(10, 0, 0));
+                if (cant == 6) model.Geometry.LeftCantExists = "y"; else model.Geometry.RightCantExists = "y";
+                model.Geometry.SpanLength[cant] = 3;
+                model.Loads.Uniform[1, 1, cant] = 20; model.Loads.Uniform[1, 2, cant] = 40; model.Loads.Uniform[1, 3, cant] = 20;
+                model.Loads.TribWidth[1, cant] = 1; model.Loads.StartEnd[1, 2, cant] = 3;
+                var criteria = model.CriteriaVariables;
+                criteria.Interior_LDelta = criteria.Cantilever_LDelta = "n";
+                criteria.Interior_delta = criteria.Cantilever_delta = "y";
+                criteria.Allow_delta_A = criteria.Allow_delta_B = criteria.Allow_delta_C = criteria.Allow_delta_D = 1;
+                criteria.AllowCantilever_delta_A = criteria.AllowCantilever_delta_B = criteria.AllowCantilever_delta_C = criteria.AllowCantilever_delta_D = 0.01;
+                var output = Calculate(model).OutputVariables;
+                Assert.Equal("n", output.DeflectionInteriorControls);
+                Assert.True(output.Deflection[2, cant] > 0);
+                Assert.Equal(cant, output.K_maxDeflectionLive);
+                Assert.Equal(output.Deflection[2, cant], output.MaxDeflectionLive);
+                Assert.Equal(cant, output.K_maxDeflectionLiveSnowWind);
+                Assert.Equal(cant, output.K_maxDeflectionLT);
+                Assert.Equal(output.Deflection[8, cant], output.MaxDeflectionLT);
+            }
+        }
+
         // The Beam form's UpdateOutput and Render build these images before they are drawn.
         static void BuildGraphImages(BeamModel model)
         {
