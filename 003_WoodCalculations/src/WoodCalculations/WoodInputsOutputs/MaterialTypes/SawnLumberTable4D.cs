@@ -44,9 +44,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
                 stressUnitString = uv.stressUnitString,
                 stressUnit = uv.stressUnit
             };
-            // Ft is built from mat.Fb, not from a tension value, so tension and bending always
-            // start equal here.
-            Ft = new Stress(mat.Fb, uv.stressUnit)
+            Ft = new Stress(mat.Ft, uv.stressUnit)
             {
                 stressUnitString = uv.stressUnitString,
                 stressUnit = uv.stressUnit
