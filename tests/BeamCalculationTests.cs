@@ -352,5 +352,53 @@ namespace Wood.Tests
             Assert.Equal(6, detailedPages.Count);
             Assert.All(detailedPages, p => Assert.True(Inked(p)));
         }
+
+        // NDS Eq. 3.3-6: CL from FbE = 1.20 E'min / RB^2 with RB^2 = le d / b^2, against Fb*.
+        static double BeamStabilityFactor(double le, double d, double b, double eMin, double fbStar)
+        {
+            double ratio = 1.2 * eMin * b * b / (le * d) / fbStar, a = (1 + ratio) / 1.9;
+            return a - Math.Sqrt(a * a - ratio / 0.95);
+        }
+
+        [Fact]
+        public void UnbracedSpanTakesTheTable333EffectiveLengthOfItsLoads()
+        {
+            // An unbraced 2x8 over 10 ft: lu / d = 120 / 7.25 is above 14.3, so each load kind
+            // picks its own row of NDS Table 3.3.3. fb = M / Sx with the 0.0001 klf placeholder.
+            double lu = 120, d = 7.25, P = 0.2, w = PlaceholderSelfWeight;
+            BeamModel Unbraced(double livePsf)
+            {
+                var model = Sawn2x8(SimpleSpan(10, 0, livePsf));
+                model.Geometry.BracingStatus = "Unbraced";
+                return model;
+            }
+            double Ratio(BeamModel model) => Calculate(model).WoodDesignOutputs.maxStress.dcr_ForMaxPosBending;
+
+            // Uniform load only: le = 1.63 lu + 3d.
+            Near((w + 0.040) * 100 / 8 * 12000 / 13.14 / (925 * BeamStabilityFactor(1.63 * lu + 3 * d, d, 1.5, 510000, 925)), Ratio(Unbraced(40)));
+
+            // One live point load at midspan (load 1 of the live case, at Dist[1, 1]): le = 1.37 lu + 3d.
+            var centre = Unbraced(0);
+            centre.Loads.Concentrated[1, 2, 1] = P;
+            centre.Loads.Dist[1, 1] = 5;
+            Near((P * 10 / 4 + w * 100 / 8) * 12000 / 13.14 / (925 * BeamStabilityFactor(1.37 * lu + 3 * d, d, 1.5, 510000, 925)), Ratio(centre));
+
+            // The point load with a uniform load too is a load case the table does not list: le = 1.84 lu.
+            var mixed = Unbraced(20);
+            mixed.Loads.Concentrated[1, 2, 1] = P;
+            mixed.Loads.Dist[1, 1] = 5;
+            Near((P * 10 / 4 + (w + 0.020) * 100 / 8) * 12000 / 13.14 / (925 * BeamStabilityFactor(1.84 * lu, d, 1.5, 510000, 925)), Ratio(mixed));
+        }
+
+        [Fact]
+        public void FlatUseSouthernPineTakesItsTable4BFactor()
+        {
+            // A 2x8 used flat: Table 4B gives Cfu = 1.15 for 8 in wide, 2 in thick.
+            var model = Sawn2x8(SimpleSpan(10, 20, 40));
+            model.Materials.Flat = true;
+            Calculate(model);
+            var ch4 = model.WoodDesignOutputs.returnCh4(model.WoodDesignOutputs.Ch4, 1, "D+L");
+            Near(1.15, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuFb].unitVal.val);
+        }
     }
 }
