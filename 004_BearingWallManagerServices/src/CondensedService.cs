@@ -1180,17 +1180,14 @@ namespace BearingWallManager.Services
 
         detail.DrawString(_bearingWallModel.UnitsVariables.Psi, times8pt, Brushes.Black, 240, 20);
         detail.TranslateTransform(0, 20);
-        // The composite list has a "Bearing strength Fc*" row, but it displays GetFPrimeC, the
-        // same value as the row above. The FcAsterisk field used by the bearing checks is set
-        // separately, from GetFcAsterisk.
         detail.DrawString("Bearing strength  Fc*  .............", times8pt, Brushes.Black, 20, 20);
         if (_bearingWallModel.Loads.DesignMethod == "ASD")
         {
-          detail.DrawString(_bearingWallModel.LvlASDfactors.GetFPrimeC().ToString("F1"), times8pt, Brushes.Black, 230, 20, far);
+          detail.DrawString(_bearingWallModel.LvlASDfactors.GetFcAsterisk().ToString("F1"), times8pt, Brushes.Black, 230, 20, far);
         }
         else
         {
-          detail.DrawString(_bearingWallModel.LvlLRFDfactors.GetFPrimeC().ToString("F1"), times8pt, Brushes.Black, 230, 20, far);
+          detail.DrawString(_bearingWallModel.LvlLRFDfactors.GetFcAsterisk().ToString("F1"), times8pt, Brushes.Black, 230, 20, far);
         }
 
         detail.DrawString(_bearingWallModel.UnitsVariables.Psi, times8pt, Brushes.Black, 240, 20);
