@@ -1267,11 +1267,10 @@ namespace ColumnManager.Services
 
                     detail.TranslateTransform(0, 20);
                     detail.DrawString("Bearing strength  Fc*  .............", NormalFont, Brushes.Black, 20, 20);
-                    // The bearing row for composite shows F'c from the factor object.
                     if(_columnModel.Loads.DesignMethod == "ASD")
-                        detail.DrawString(_columnModel.LvlASDfactors.GetFPrimeC().ToString("F1"), NormalFont, Brushes.Black, (float)230, 20, FF);
+                        detail.DrawString(_columnModel.LvlASDfactors.GetFcAsterisk().ToString("F1"), NormalFont, Brushes.Black, (float)230, 20, FF);
                     else
-                        detail.DrawString(_columnModel.LvlLRFDfactors.GetFPrimeC().ToString("F1"), NormalFont, Brushes.Black, (float)230, 20, FF);
+                        detail.DrawString(_columnModel.LvlLRFDfactors.GetFcAsterisk().ToString("F1"), NormalFont, Brushes.Black, (float)230, 20, FF);
                     detail.DrawString(_columnModel.UnitsVariables.Psi, NormalFont, Brushes.Black, (float)240, 20);
 
                     detail.TranslateTransform(0, 20);
