@@ -260,9 +260,9 @@ namespace ColumnManager.Services
                     detail.DrawString(_columnModel.Loads.Wy_SeismicImport[McStep].ToString("F1"), NormalFont, Brushes.Blue, 480, 300, FF);
                     detail.DrawString(_columnModel.Loads.Wx_SeismicImport[McStep].ToString("F1"), NormalFont, Brushes.Blue, 480, 320, FF);
 
-                    detail.DrawString(_columnModel.UnitsVariables.Kip, NormalFont, Brushes.Black, 505, 280);
-                    detail.DrawString(_columnModel.UnitsVariables.K_ft, NormalFont, Brushes.Black, 505, 300);
-                    detail.DrawString(_columnModel.UnitsVariables.K_ft, NormalFont, Brushes.Black, 505, 320);
+                    detail.DrawString(_columnModel.UnitsVariables.Lb, NormalFont, Brushes.Black, 505, 280);
+                    detail.DrawString(_columnModel.UnitsVariables.Plf, NormalFont, Brushes.Black, 505, 300);
+                    detail.DrawString(_columnModel.UnitsVariables.Plf, NormalFont, Brushes.Black, 505, 320);
                 }
                 else//biaxial
                 {
