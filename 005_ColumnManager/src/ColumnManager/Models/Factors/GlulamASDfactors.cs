@@ -318,12 +318,12 @@ namespace ColumnManager.Models.Factors
 
         public double GetFPrimeByAsterisk()
         {
-            // The strings compared here differ from those in GetFPrimeBy. Both methods take the
-            // 4-lam value for anything unmatched.
+            // The strings compared here are those of GetFPrimeBy. Both methods take the 4-lam
+            // value for anything unmatched.
             double fPb1;
-            if (_columnModel.Geometry.Laminations == "2 Lam")
+            if (_columnModel.Geometry.Laminations == "2 Lams")
                 fPb1 = _columnModel.Materials.Fby2Lam;
-            else if (_columnModel.Geometry.Laminations == "3 Lam")
+            else if (_columnModel.Geometry.Laminations == "3 Lams")
                 fPb1 = _columnModel.Materials.Fby3Lam;
             else
                 fPb1 = _columnModel.Materials.Fby4Lam;
