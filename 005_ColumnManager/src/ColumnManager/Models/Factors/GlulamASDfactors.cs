@@ -504,6 +504,8 @@ namespace ColumnManager.Models.Factors
                 fBX = fBX / 10.0;
                 fBY = fBY / 10.0;
                 fpc = fpc / 10.0;
+                fcE1 = fcE1 / 10.0;
+                fcE2 = fcE2 / 10.0;
             }
 
             //math.pow(fc/Fx',2) + (fbx/Fbxp * 1/(1-fc/FcEx)) + (fby/Fby' / (1-fc/FcEy)) <= 1
