@@ -80,13 +80,13 @@ namespace ColumnManager.Models.Factors
          if ((_columnModel.Geometry.CompositeType) == "LP SolidStart LVL")
          {
             if (_columnModel.Geometry.ColumnHeight > 12 * _columnModel.UnitsVariables.InchDivider) { Cv = Math.Pow((12.0 * _columnModel.UnitsVariables.InchDivider) / _columnModel.Geometry.ColumnHeight, 0.143); }
-            else if (_columnModel.Geometry.ColumnHeight < 12 * _columnModel.UnitsVariables.InchDivider) { Cv = Math.Pow((12.0 * _columnModel.UnitsVariables.InchDivider) / _columnModel.Geometry.ColumnHeight, 0.111); }
+            else if (_columnModel.Geometry.ColumnHeight < 12 * _columnModel.UnitsVariables.InchDivider && _columnModel.Geometry.ColumnHeight >= 3.5 * _columnModel.UnitsVariables.InchDivider) { Cv = Math.Pow((12.0 * _columnModel.UnitsVariables.InchDivider) / _columnModel.Geometry.ColumnHeight, 0.111); }
             else if (_columnModel.Geometry.ColumnHeight < 3.5 * _columnModel.UnitsVariables.InchDivider) { Cv = 1.147; }
             else Cv = 1.00;
          }
          else if ((_columnModel.Geometry.CompositeType) == "LP SolidStart LSL")
          {
-            if (_columnModel.Geometry.ColumnHeight != 12 * _columnModel.UnitsVariables.InchDivider)
+            if (_columnModel.Geometry.ColumnHeight != 12 * _columnModel.UnitsVariables.InchDivider && _columnModel.Geometry.ColumnHeight >= (3.5 * _columnModel.UnitsVariables.InchDivider))
             {
                Cv = Math.Pow((12.0 * _columnModel.UnitsVariables.InchDivider) / _columnModel.Geometry.ColumnHeight, 0.12);
             }
