@@ -529,6 +529,8 @@ namespace ColumnManager.Models.Factors
             fPrimeBx = fPrimeBx / 10.0;
             fPrimeBy = fPrimeBy / 10.0;
             fPrimeC = fPrimeC / 10.0;
+            fcE1 = fcE1 / 10.0;
+            fcE2 = fcE2 / 10.0;
          }
 
          var result2 = Math.Pow(fc / fPrimeC, 2.0);
