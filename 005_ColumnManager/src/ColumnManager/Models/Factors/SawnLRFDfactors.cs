@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WoodCalculations.Calculations.UnitVariables;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
@@ -147,9 +148,8 @@ namespace ColumnManager.Models.Factors
             {
                 if (type == SizeFactorCf.Fb && nominalWidth > 12) //Fb
                 {
-                    // Raising to the power 0 always yields 1, so this branch returns the same
-                    // value as the return 1 below it.
-                    return Pow(12.0 / Max(12, nominalWidth), 0);
+                    // Deeper than 12 in: (12/d)^(1/9), e.g. a width of 14 gives about 0.983.
+                    return Pow(12.0 / Max(12, nominalWidth), 1.0 / 9.0);
                 }
 
                 return 1;
@@ -163,9 +163,9 @@ namespace ColumnManager.Models.Factors
                 }
                 else
                 {
-                    // The table is matched on nominalWidth, even though the parameter is named
+                    // The table is matched on the width, even though the parameter is named
                     // height.
-                    return GetCfForFc(nominalWidth);
+                    return GetCfForFc(double.Parse(nominalSize[1], CultureInfo.InvariantCulture));
                 }
             }
             else if (_columnModel.Geometry.SpeciesRegion == "Southern Pine")
@@ -183,15 +183,20 @@ namespace ColumnManager.Models.Factors
         {
             var fcTableValues = GetCfTableForFc();
             var cfGrade = getCfGrade();
-            // If there is no matching (grade, size) row, FirstOrDefault returns 0. A zero here
-            // makes every strength that multiplies by Cf equal zero.
-            return fcTableValues.Where(x => ((x.Item1 == cfGrade) && (x.Item2 == height))).Select(x => x.Item3).FirstOrDefault();
+            // The row is the smallest tabulated width at or above the member width. If there is
+            // no such (grade, size) row, FirstOrDefault returns 0. A zero here makes every
+            // strength that multiplies by Cf equal zero.
+            return fcTableValues.Where(x => ((x.Item1 == cfGrade) && (x.Item2 >= height))).OrderBy(x => x.Item2).Select(x => x.Item3).FirstOrDefault();
         }
         private CfGrades getCfGrade()
         {
             var grade = _columnModel.Materials.Grade;
-            // Any grade that contains none of the three keywords falls into the main structural
-            // group. The Stud rows of the table can never be selected here.
+            if (grade.Contains("Stud"))
+            {
+                return CfGrades.Stud;
+            }
+            // Any other grade that contains none of the three keywords falls into the main
+            // structural group.
             if (!grade.Contains("Construction") && !grade.Contains("Standard") && !grade.Contains("Utility"))
             {
                 return CfGrades.SelectStructural_No1AndBtr_No1AndNo2_No3;
