@@ -112,6 +112,27 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void Table4ASizeFactorForFcTakesTheStudRowAndTheRowOfADressedWidth()
+        {
+            // 9 ft, pinned: le/d = 108 / 3.5 about the 3.5 in face. A Stud 4x4 takes CF 1.05; a
+            // No. 1 column 3.5 x 7.25 in takes the 8 in row's 1.05.
+            var stud = Sawn4x4();
+            stud.Materials.Grade = "Stud";
+            var dressed = Sawn4x4();
+            dressed.Geometry.NominalSize = "3.5x7.25";
+            dressed.Geometry.ColumnHeight = 7.25;
+            dressed.Geometry.Area = 3.5 * 7.25;
+            foreach (var model in new[] { stud, dressed })
+            {
+                model.Geometry.ColumnLength = 9;
+                var o = Calculate(model).OutputVariables;
+                Near(108 / 3.5, o.SlendernessRatio);
+                double FcE = 0.822 * 620000 / Math.Pow(108 / 3.5, 2), FcStar = 1500 * 1.05;
+                Near(FcStar * Cp(FcE, FcStar, 0.8), o.CompressionStrength[o.CombinedRatio_combIndex]);
+            }
+        }
+
+        [Fact]
         public void WindOnTheColumnAddsBendingToTheInteraction()
         {
             var model = Calculate(Sawn4x4(windPlf: 150));
