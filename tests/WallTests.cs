@@ -180,6 +180,22 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void MetricToSiKeepsTheLoadSpacingInCm()
+        {
+            using (var wall = NewWall())
+            {
+                Open(wall, WallFile);
+                ShearWallModel model = Model(wall);
+                double spacing = model.Loads.PSpacing;
+                Action<string> pick = item => Call(wall, "unitsToolStripMenuItem_Click", Get(wall, item), EventArgs.Empty);
+                pick("meToolStripMenuItem");
+                pick("siToolStripMenuItem");
+                // Metric and SI both give lengths in cm: the spacing stays the US one × 2.54.
+                Assert.Equal(spacing * 2.54, model.Loads.PSpacing, 6);
+            }
+        }
+
+        [Fact]
         public void CopyAndPasteCarryTheFocusedText()
         {
             using (var wall = NewWall())
