@@ -42,14 +42,14 @@ namespace Combinations
                     }
                     else
                     {
-                        // NumberStyles.Number with CurrentCulture accepts surrounding white space,
-                        // a leading or trailing sign, the culture's decimal separator and its
-                        // group separator. Which of '.' and ',' acts as the decimal point
-                        // therefore depends on the user's regional settings. Where ',' is the
-                        // group separator, "1,5" reads as 15, and a separator the culture uses for
-                        // neither purpose raises FormatException.
+                        // NumberStyles.Number without AllowThousands, with CurrentCulture, accepts
+                        // surrounding white space, a leading or trailing sign and the culture's
+                        // decimal separator, but not its group separator. Which of '.' and ','
+                        // acts as the decimal point therefore depends on the user's regional
+                        // settings. Where ',' is the group separator, "1,5" raises
+                        // FormatException, as does a separator the culture uses for neither purpose.
                         serviceFactors_UserDefined[9, 1] = double.Parse(textBox_10L.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     // The value is written to the table before UpdateInput runs, so the
                     // recalculation works with the new factor.
@@ -84,7 +84,7 @@ namespace Combinations
                     // including text pasted through the context menu, which never passes the
                     // KeyPress filter. Parsing follows the same culture rules as on Enter.
                     serviceFactors_UserDefined[9, 1] = double.Parse(textBox_10L.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 // As on Enter, the table is written before recalculating.
                 UpdateInput();
@@ -124,7 +124,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[10, 1] = double.Parse(textBox_11L.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -150,7 +150,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[10, 1] = double.Parse(textBox_11L.Text, 
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -185,7 +185,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[11, 1] = double.Parse(textBox_12L.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -211,7 +211,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[11, 1] = double.Parse(textBox_12L.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -246,7 +246,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[12, 1] = double.Parse(textBox_13L.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -272,7 +272,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[12, 1] = double.Parse(textBox_13L.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -308,7 +308,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[0, 2] = double.Parse(textBox_1LR.Text, 
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -334,7 +334,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[0, 2] = double.Parse(textBox_1LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -369,7 +369,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[1, 2] = double.Parse(textBox_2LR.Text, 
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -395,7 +395,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[1, 2] = double.Parse(textBox_2LR.Text, 
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -430,7 +430,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[2, 2] = double.Parse(textBox_3LR.Text, 
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -456,7 +456,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[2, 2] = double.Parse(textBox_3LR.Text, 
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -491,7 +491,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[3, 2] = double.Parse(textBox_4LR.Text, 
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -517,7 +517,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[3, 2] = double.Parse(textBox_4LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -552,7 +552,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[4, 2] = double.Parse(textBox_5LR.Text, 
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -578,7 +578,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[4, 2] = double.Parse(textBox_5LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -613,7 +613,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[5, 2] = double.Parse(textBox_6LR.Text, 
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -639,7 +639,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[5, 2] = double.Parse(textBox_6LR.Text, 
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -674,7 +674,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[6, 2] = double.Parse(textBox_7LR.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -700,7 +700,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[6, 2] = double.Parse(textBox_7LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -735,7 +735,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[7, 2] = double.Parse(textBox_8LR.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -761,7 +761,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[7, 2] = double.Parse(textBox_8LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -796,7 +796,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[8, 2] = double.Parse(textBox_9LR.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -822,7 +822,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[8, 2] = double.Parse(textBox_9LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -857,7 +857,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[9, 2] = double.Parse(textBox_10LR.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -883,7 +883,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[9, 2] = double.Parse(textBox_10LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -918,7 +918,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[10, 2] = double.Parse(textBox_11LR.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -944,7 +944,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[10, 2] = double.Parse(textBox_11LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -979,7 +979,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[11, 2] = double.Parse(textBox_12LR.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1005,7 +1005,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[11, 2] = double.Parse(textBox_12LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1040,7 +1040,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[12, 2] = double.Parse(textBox_13LR.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1066,7 +1066,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[12, 2] = double.Parse(textBox_13LR.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1102,7 +1102,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[0, 3] = double.Parse(textBox_1S.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1128,7 +1128,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[0, 3] = double.Parse(textBox_1S.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1163,7 +1163,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[1, 3] = double.Parse(textBox_2S.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1189,7 +1189,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[1, 3] = double.Parse(textBox_2S.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1224,7 +1224,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[2, 3] = double.Parse(textBox_3S.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1250,7 +1250,7 @@ namespace Combinations
                 else
                 {
                     serviceFactors_UserDefined[2, 3] = double.Parse(textBox_3S.Text,
-                        System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                        System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1285,7 +1285,7 @@ namespace Combinations
                     else
                     {
                         serviceFactors_UserDefined[3, 3] = double.Parse(textBox_4S.Text,
-                            System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+                            System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
