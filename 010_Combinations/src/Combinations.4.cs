@@ -24,12 +24,12 @@ namespace Combinations
                 }
                 else
                 {
-                    // Number style with the current culture accepts a leading or trailing sign,
-                    // surrounding white space and group separators. Group separators are not
-                    // checked for position. Where the comma is the group separator, "1,5" stores
-                    // 15. Where the comma is the decimal separator, it stores 1.5, and "1.5"
-                    // stores 15.
-                    serviceFactors_UserDefined[3, 3] = Double.Parse(textBox_4S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    // Number style without AllowThousands, with the current culture, accepts a
+                    // leading or trailing sign and surrounding white space, but no group
+                    // separator. Where the comma is the group separator, "1,5" throws
+                    // FormatException. Where the comma is the decimal separator, it stores 1.5,
+                    // and "1.5" throws.
+                    serviceFactors_UserDefined[3, 3] = Double.Parse(textBox_4S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 // The cell is written before this call, so UpdateInput sees the new value. When
                 // the parse throws, this call is skipped and the cell keeps its last valid value.
@@ -77,7 +77,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[4, 3] = Double.Parse(textBox_5S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[4, 3] = Double.Parse(textBox_5S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -108,7 +108,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[4, 3] = Double.Parse(textBox_5S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[4, 3] = Double.Parse(textBox_5S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -141,7 +141,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[5, 3] = Double.Parse(textBox_6S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[5, 3] = Double.Parse(textBox_6S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -169,7 +169,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[5, 3] = Double.Parse(textBox_6S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[5, 3] = Double.Parse(textBox_6S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -202,7 +202,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[6, 3] = Double.Parse(textBox_7S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[6, 3] = Double.Parse(textBox_7S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -229,7 +229,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[6, 3] = Double.Parse(textBox_7S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[6, 3] = Double.Parse(textBox_7S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -262,7 +262,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[7, 3] = Double.Parse(textBox_8S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[7, 3] = Double.Parse(textBox_8S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -290,7 +290,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[7, 3] = Double.Parse(textBox_8S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[7, 3] = Double.Parse(textBox_8S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -323,7 +323,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[8, 3] = Double.Parse(textBox_9S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[8, 3] = Double.Parse(textBox_9S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -350,7 +350,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[8, 3] = Double.Parse(textBox_9S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[8, 3] = Double.Parse(textBox_9S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -383,7 +383,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[9, 3] = Double.Parse(textBox_10S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[9, 3] = Double.Parse(textBox_10S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -411,7 +411,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[9, 3] = Double.Parse(textBox_10S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[9, 3] = Double.Parse(textBox_10S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -444,7 +444,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[10, 3] = Double.Parse(textBox_11S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[10, 3] = Double.Parse(textBox_11S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -471,7 +471,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[10, 3] = Double.Parse(textBox_11S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[10, 3] = Double.Parse(textBox_11S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -504,7 +504,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[11, 3] = Double.Parse(textBox_12S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[11, 3] = Double.Parse(textBox_12S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -532,7 +532,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[11, 3] = Double.Parse(textBox_12S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[11, 3] = Double.Parse(textBox_12S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -565,7 +565,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[12, 3] = Double.Parse(textBox_13S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[12, 3] = Double.Parse(textBox_13S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -592,7 +592,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[12, 3] = Double.Parse(textBox_13S.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[12, 3] = Double.Parse(textBox_13S.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -625,7 +625,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[0, 4] = Double.Parse(textBox_1W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[0, 4] = Double.Parse(textBox_1W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -653,7 +653,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[0, 4] = Double.Parse(textBox_1W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[0, 4] = Double.Parse(textBox_1W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -686,7 +686,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[1, 4] = Double.Parse(textBox_2W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[1, 4] = Double.Parse(textBox_2W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -713,7 +713,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[1, 4] = Double.Parse(textBox_2W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[1, 4] = Double.Parse(textBox_2W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -746,7 +746,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[2, 4] = Double.Parse(textBox_3W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[2, 4] = Double.Parse(textBox_3W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -774,7 +774,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[2, 4] = Double.Parse(textBox_3W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[2, 4] = Double.Parse(textBox_3W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -807,7 +807,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[3, 4] = Double.Parse(textBox_4W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[3, 4] = Double.Parse(textBox_4W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -834,7 +834,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[3, 4] = Double.Parse(textBox_4W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[3, 4] = Double.Parse(textBox_4W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -867,7 +867,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[4, 4] = Double.Parse(textBox_5W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[4, 4] = Double.Parse(textBox_5W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -895,7 +895,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[4, 4] = Double.Parse(textBox_5W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[4, 4] = Double.Parse(textBox_5W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -928,7 +928,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[5, 4] = Double.Parse(textBox_6W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[5, 4] = Double.Parse(textBox_6W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -955,7 +955,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[5, 4] = Double.Parse(textBox_6W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[5, 4] = Double.Parse(textBox_6W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -988,7 +988,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[6, 4] = Double.Parse(textBox_7W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[6, 4] = Double.Parse(textBox_7W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1016,7 +1016,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[6, 4] = Double.Parse(textBox_7W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[6, 4] = Double.Parse(textBox_7W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1049,7 +1049,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[7, 4] = Double.Parse(textBox_8W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[7, 4] = Double.Parse(textBox_8W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1076,7 +1076,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[7, 4] = Double.Parse(textBox_8W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[7, 4] = Double.Parse(textBox_8W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1109,7 +1109,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[8, 4] = Double.Parse(textBox_9W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[8, 4] = Double.Parse(textBox_9W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1137,7 +1137,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[8, 4] = Double.Parse(textBox_9W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[8, 4] = Double.Parse(textBox_9W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1170,7 +1170,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[9, 4] = Double.Parse(textBox_10W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[9, 4] = Double.Parse(textBox_10W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1197,7 +1197,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[9, 4] = Double.Parse(textBox_10W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[9, 4] = Double.Parse(textBox_10W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1230,7 +1230,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[10, 4] = Double.Parse(textBox_11W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[10, 4] = Double.Parse(textBox_11W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1258,7 +1258,7 @@ namespace Combinations
                 }
                 else
                 {
-                    serviceFactors_UserDefined[10, 4] = Double.Parse(textBox_11W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[10, 4] = Double.Parse(textBox_11W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1291,7 +1291,7 @@ namespace Combinations
                     }
                     else
                     {
-                        serviceFactors_UserDefined[11, 4] = Double.Parse(textBox_12W.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[11, 4] = Double.Parse(textBox_12W.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
