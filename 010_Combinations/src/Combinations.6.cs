@@ -36,14 +36,14 @@ namespace Combinations
                     }
                     else
                     {
-                        // NumberStyles.Number reads the decimal point and group separator from
-                        // CurrentCulture. Both '.' and ',' pass the filter, but only the culture's
-                        // decimal separator marks a fraction. With ',' as decimal separator, "1,5"
-                        // gives 1.5. Only FormatException is caught here; on .NET Framework a
+                        // NumberStyles.Number reads the decimal point from CurrentCulture and,
+                        // without AllowThousands, refuses its group separator. Both '.' and ','
+                        // pass the filter, but only the culture's decimal separator is accepted.
+                        // With ',' as decimal separator, "1,5" gives 1.5. Only FormatException is caught here; on .NET Framework a
                         // value beyond the double range throws OverflowException, which this
                         // handler does not catch.
                         this.factoredFactors_UserDefined[6, 0] = double.Parse(textBox_7D_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     // This runs only after the cell has been written, so the refresh sees the new
                     // value. When the parse throws, control jumps to the catch, the cell keeps its
@@ -78,7 +78,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[6, 0] = double.Parse(textBox_7D_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -116,7 +116,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[7, 0] = double.Parse(textBox_8D_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -143,7 +143,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[7, 0] = double.Parse(textBox_8D_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -178,7 +178,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[8, 0] = double.Parse(textBox_9D_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -205,7 +205,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[8, 0] = double.Parse(textBox_9D_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -240,7 +240,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[9, 0] = double.Parse(textBox_10D_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -267,7 +267,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[9, 0] = double.Parse(textBox_10D_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -303,7 +303,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[10, 0] = double.Parse(textBox_11D_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -330,7 +330,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[10, 0] = double.Parse(textBox_11D_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -366,7 +366,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[11, 0] = double.Parse(textBox_12D_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -393,7 +393,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[11, 0] = double.Parse(textBox_12D_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -429,7 +429,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[0, 1] = double.Parse(textBox_1L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -456,7 +456,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[0, 1] = double.Parse(textBox_1L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -491,7 +491,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[1, 1] = double.Parse(textBox_2L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -518,7 +518,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[1, 1] = double.Parse(textBox_2L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -553,7 +553,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[2, 1] = double.Parse(textBox_3L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -580,7 +580,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[2, 1] = double.Parse(textBox_3L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -615,7 +615,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[3, 1] = double.Parse(textBox_4L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -642,7 +642,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[3, 1] = double.Parse(textBox_4L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -677,7 +677,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[4, 1] = double.Parse(textBox_5L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -704,7 +704,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[4, 1] = double.Parse(textBox_5L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -739,7 +739,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[5, 1] = double.Parse(textBox_6L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -766,7 +766,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[5, 1] = double.Parse(textBox_6L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -801,7 +801,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[6, 1] = double.Parse(textBox_7L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -828,7 +828,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[6, 1] = double.Parse(textBox_7L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -863,7 +863,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[7, 1] = double.Parse(textBox_8L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -890,7 +890,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[7, 1] = double.Parse(textBox_8L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -925,7 +925,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[8, 1] = double.Parse(textBox_9L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -952,7 +952,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[8, 1] = double.Parse(textBox_9L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -987,7 +987,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[9, 1] = double.Parse(textBox_10L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1014,7 +1014,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[9, 1] = double.Parse(textBox_10L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1050,7 +1050,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[10, 1] = double.Parse(textBox_11L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1077,7 +1077,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[10, 1] = double.Parse(textBox_11L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1113,7 +1113,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[11, 1] = double.Parse(textBox_12L_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1140,7 +1140,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[11, 1] = double.Parse(textBox_12L_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1176,7 +1176,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[0, 2] = double.Parse(textBox_1LR_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
@@ -1203,7 +1203,7 @@ namespace Combinations
                 else
                 {
                     this.factoredFactors_UserDefined[0, 2] = double.Parse(textBox_1LR_Factored.Text,
-                        NumberStyles.Number, CultureInfo.CurrentCulture);
+                        NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
             }
@@ -1238,7 +1238,7 @@ namespace Combinations
                     else
                     {
                         this.factoredFactors_UserDefined[1, 2] = double.Parse(textBox_2LR_Factored.Text,
-                            NumberStyles.Number, CultureInfo.CurrentCulture);
+                            NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
                 }
