@@ -27,7 +27,7 @@ private void textBox_2LR_Factored_Leave(System.Object sender, System.EventArgs e
         {
           // The culture rules are the same as in the KeyPress handlers. A change to the user's
           // regional settings changes how '.' and ',' are read here.
-          factoredFactors_UserDefined[1, 2] = double.Parse(textBox_2LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[1, 2] = double.Parse(textBox_2LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         // After Enter, this handler parses the same text again when focus moves away. The cell is
         // rewritten with the same value and UpdateInput runs a second time.
@@ -73,11 +73,11 @@ private void textBox_3LR_Factored_KeyPress(System.Object sender, System.Windows.
           }
           else
           {
-            // NumberStyles.Number allows surrounding whitespace, a leading or trailing sign, one
-            // decimal mark and group separators, all read from CurrentCulture. Under en-US
-            // "1,234.5" gives 1234.5 and "1.2.3" throws FormatException. Under de-DE "1,5" gives
-            // 1.5 and "1.5" gives 15, because '.' is a group separator there.
-            factoredFactors_UserDefined[2, 2] = double.Parse(textBox_3LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            // NumberStyles.Number without AllowThousands allows surrounding whitespace, a leading
+            // or trailing sign and one decimal mark read from CurrentCulture, but no group
+            // separator. Under en-US "1,5" and "1.2.3" throw FormatException. Under de-DE "1,5"
+            // gives 1.5 and "1.5" throws, because '.' is a group separator there.
+            factoredFactors_UserDefined[2, 2] = double.Parse(textBox_3LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           // This runs only after the cell has been written. If Parse throws, UpdateInput is
           // skipped and the cell keeps its previous value.
@@ -111,7 +111,7 @@ private void textBox_3LR_Factored_Leave(System.Object sender, System.EventArgs e
         }
         else
         {
-          factoredFactors_UserDefined[2, 2] = double.Parse(textBox_3LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[2, 2] = double.Parse(textBox_3LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -143,7 +143,7 @@ private void textBox_4LR_Factored_KeyPress(System.Object sender, System.Windows.
           }
           else
           {
-            factoredFactors_UserDefined[3, 2] = double.Parse(textBox_4LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[3, 2] = double.Parse(textBox_4LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -169,7 +169,7 @@ private void textBox_4LR_Factored_Leave(System.Object sender, System.EventArgs e
         }
         else
         {
-          factoredFactors_UserDefined[3, 2] = double.Parse(textBox_4LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[3, 2] = double.Parse(textBox_4LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -201,7 +201,7 @@ private void textBox_5LR_Factored_KeyPress(System.Object sender, System.Windows.
           }
           else
           {
-            factoredFactors_UserDefined[4, 2] = double.Parse(textBox_5LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[4, 2] = double.Parse(textBox_5LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -227,7 +227,7 @@ private void textBox_5LR_Factored_Leave(System.Object sender, System.EventArgs e
         }
         else
         {
-          factoredFactors_UserDefined[4, 2] = double.Parse(textBox_5LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[4, 2] = double.Parse(textBox_5LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -259,7 +259,7 @@ private void textBox_6LR_Factored_KeyPress(System.Object sender, System.Windows.
           }
           else
           {
-            factoredFactors_UserDefined[5, 2] = double.Parse(textBox_6LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[5, 2] = double.Parse(textBox_6LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -285,7 +285,7 @@ private void textBox_6LR_Factored_Leave(System.Object sender, System.EventArgs e
         }
         else
         {
-          factoredFactors_UserDefined[5, 2] = double.Parse(textBox_6LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[5, 2] = double.Parse(textBox_6LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -317,7 +317,7 @@ private void textBox_7LR_Factored_KeyPress(System.Object sender, System.Windows.
           }
           else
           {
-            factoredFactors_UserDefined[6, 2] = double.Parse(textBox_7LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[6, 2] = double.Parse(textBox_7LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -343,7 +343,7 @@ private void textBox_7LR_Factored_Leave(System.Object sender, System.EventArgs e
         }
         else
         {
-          factoredFactors_UserDefined[6, 2] = double.Parse(textBox_7LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[6, 2] = double.Parse(textBox_7LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -375,7 +375,7 @@ private void textBox_8LR_Factored_KeyPress(System.Object sender, System.Windows.
           }
           else
           {
-            factoredFactors_UserDefined[7, 2] = double.Parse(textBox_8LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[7, 2] = double.Parse(textBox_8LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -401,7 +401,7 @@ private void textBox_8LR_Factored_Leave(System.Object sender, System.EventArgs e
         }
         else
         {
-          factoredFactors_UserDefined[7, 2] = double.Parse(textBox_8LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[7, 2] = double.Parse(textBox_8LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -433,7 +433,7 @@ private void textBox_9LR_Factored_KeyPress(System.Object sender, System.Windows.
           }
           else
           {
-            factoredFactors_UserDefined[8, 2] = double.Parse(textBox_9LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[8, 2] = double.Parse(textBox_9LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -459,7 +459,7 @@ private void textBox_9LR_Factored_Leave(System.Object sender, System.EventArgs e
         }
         else
         {
-          factoredFactors_UserDefined[8, 2] = double.Parse(textBox_9LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[8, 2] = double.Parse(textBox_9LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -491,7 +491,7 @@ private void textBox_10LR_Factored_KeyPress(System.Object sender, System.Windows
           }
           else
           {
-            factoredFactors_UserDefined[9, 2] = double.Parse(textBox_10LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[9, 2] = double.Parse(textBox_10LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -517,7 +517,7 @@ private void textBox_10LR_Factored_Leave(System.Object sender, System.EventArgs 
         }
         else
         {
-          factoredFactors_UserDefined[9, 2] = double.Parse(textBox_10LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[9, 2] = double.Parse(textBox_10LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -549,7 +549,7 @@ private void textBox_11LR_Factored_KeyPress(System.Object sender, System.Windows
           }
           else
           {
-            factoredFactors_UserDefined[10, 2] = double.Parse(textBox_11LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[10, 2] = double.Parse(textBox_11LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -575,7 +575,7 @@ private void textBox_11LR_Factored_Leave(System.Object sender, System.EventArgs 
         }
         else
         {
-          factoredFactors_UserDefined[10, 2] = double.Parse(textBox_11LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[10, 2] = double.Parse(textBox_11LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -608,7 +608,7 @@ private void textBox_12LR_Factored_KeyPress(System.Object sender, System.Windows
           }
           else
           {
-            factoredFactors_UserDefined[11, 2] = double.Parse(textBox_12LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[11, 2] = double.Parse(textBox_12LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -634,7 +634,7 @@ private void textBox_12LR_Factored_Leave(System.Object sender, System.EventArgs 
         }
         else
         {
-          factoredFactors_UserDefined[11, 2] = double.Parse(textBox_12LR_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[11, 2] = double.Parse(textBox_12LR_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -668,7 +668,7 @@ private void textBox_1S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[0, 3] = double.Parse(textBox_1S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[0, 3] = double.Parse(textBox_1S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -694,7 +694,7 @@ private void textBox_1S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[0, 3] = double.Parse(textBox_1S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[0, 3] = double.Parse(textBox_1S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -726,7 +726,7 @@ private void textBox_2S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[1, 3] = double.Parse(textBox_2S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[1, 3] = double.Parse(textBox_2S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -752,7 +752,7 @@ private void textBox_2S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[1, 3] = double.Parse(textBox_2S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[1, 3] = double.Parse(textBox_2S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -784,7 +784,7 @@ private void textBox_3S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[2, 3] = double.Parse(textBox_3S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[2, 3] = double.Parse(textBox_3S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -810,7 +810,7 @@ private void textBox_3S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[2, 3] = double.Parse(textBox_3S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[2, 3] = double.Parse(textBox_3S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -842,7 +842,7 @@ private void textBox_4S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[3, 3] = double.Parse(textBox_4S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[3, 3] = double.Parse(textBox_4S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -868,7 +868,7 @@ private void textBox_4S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[3, 3] = double.Parse(textBox_4S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[3, 3] = double.Parse(textBox_4S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -900,7 +900,7 @@ private void textBox_5S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[4, 3] = double.Parse(textBox_5S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[4, 3] = double.Parse(textBox_5S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -926,7 +926,7 @@ private void textBox_5S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[4, 3] = double.Parse(textBox_5S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[4, 3] = double.Parse(textBox_5S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -958,7 +958,7 @@ private void textBox_6S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[5, 3] = double.Parse(textBox_6S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[5, 3] = double.Parse(textBox_6S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -984,7 +984,7 @@ private void textBox_6S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[5, 3] = double.Parse(textBox_6S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[5, 3] = double.Parse(textBox_6S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -1016,7 +1016,7 @@ private void textBox_7S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[6, 3] = double.Parse(textBox_7S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[6, 3] = double.Parse(textBox_7S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -1042,7 +1042,7 @@ private void textBox_7S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[6, 3] = double.Parse(textBox_7S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[6, 3] = double.Parse(textBox_7S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -1074,7 +1074,7 @@ private void textBox_8S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[7, 3] = double.Parse(textBox_8S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[7, 3] = double.Parse(textBox_8S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -1100,7 +1100,7 @@ private void textBox_8S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[7, 3] = double.Parse(textBox_8S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[7, 3] = double.Parse(textBox_8S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
@@ -1132,7 +1132,7 @@ private void textBox_9S_Factored_KeyPress(System.Object sender, System.Windows.F
           }
           else
           {
-            factoredFactors_UserDefined[8, 3] = double.Parse(textBox_9S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+            factoredFactors_UserDefined[8, 3] = double.Parse(textBox_9S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
           }
           UpdateInput();
         }
@@ -1158,7 +1158,7 @@ private void textBox_9S_Factored_Leave(System.Object sender, System.EventArgs e)
         }
         else
         {
-          factoredFactors_UserDefined[8, 3] = double.Parse(textBox_9S_Factored.Text,System.Globalization.NumberStyles.Number,System.Globalization.CultureInfo.CurrentCulture);
+          factoredFactors_UserDefined[8, 3] = double.Parse(textBox_9S_Factored.Text,System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.CurrentCulture);
         }
         UpdateInput();
       }
