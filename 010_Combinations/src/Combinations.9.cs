@@ -39,11 +39,11 @@ namespace Combinations
                     }
                     else
                     {
-                        // NumberStyles.Number with the current culture accepts a leading sign,
-                        // surrounding spaces and group separators. So "1,5" becomes 15 where ','
-                        // groups thousands, and 1.5 where ',' is the decimal mark.
+                        // NumberStyles.Number without AllowThousands accepts a leading sign and
+                        // surrounding spaces but no group separator. So "1,5" throws where ','
+                        // groups thousands, and becomes 1.5 where ',' is the decimal mark.
                         factoredFactors_UserDefined[5, 5] 
-                        = double.Parse(textBox_6E_Factored.Text, NumberStyles.Number,
+                        = double.Parse(textBox_6E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                       CultureInfo.CurrentCulture);
                     }
                     // The display refreshes only after the value is stored. A failed parse jumps
@@ -79,7 +79,7 @@ namespace Combinations
                 else
                 {
                     factoredFactors_UserDefined[5, 5]
-                    = double.Parse(textBox_6E_Factored.Text, NumberStyles.Number,
+                    = double.Parse(textBox_6E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                   CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
@@ -121,7 +121,7 @@ namespace Combinations
                     else
                     {
                         factoredFactors_UserDefined[6, 5]
-                        = double.Parse(textBox_7E_Factored.Text, NumberStyles.Number,
+                        = double.Parse(textBox_7E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                       CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
@@ -149,7 +149,7 @@ namespace Combinations
                 else
                 {
                     factoredFactors_UserDefined[6, 5]
-                    = double.Parse(textBox_7E_Factored.Text, NumberStyles.Number,
+                    = double.Parse(textBox_7E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                   CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
@@ -186,7 +186,7 @@ namespace Combinations
                     else
                     {
                         factoredFactors_UserDefined[7, 5]
-                        = double.Parse(textBox_8E_Factored.Text, NumberStyles.Number,
+                        = double.Parse(textBox_8E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                       CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
@@ -212,7 +212,7 @@ namespace Combinations
                 else
                 {
                     factoredFactors_UserDefined[7, 5]
-                    = double.Parse(textBox_8E_Factored.Text, NumberStyles.Number,
+                    = double.Parse(textBox_8E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                   CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
@@ -249,7 +249,7 @@ namespace Combinations
                     else
                     {
                         factoredFactors_UserDefined[8, 5]
-                        = double.Parse(textBox_9E_Factored.Text, NumberStyles.Number,
+                        = double.Parse(textBox_9E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                       CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
@@ -275,7 +275,7 @@ namespace Combinations
                 else
                 {
                     factoredFactors_UserDefined[8, 5]
-                    = double.Parse(textBox_9E_Factored.Text, NumberStyles.Number,
+                    = double.Parse(textBox_9E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                   CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
@@ -312,7 +312,7 @@ namespace Combinations
                     else
                     {
                         factoredFactors_UserDefined[9, 5]
-                        = double.Parse(textBox_10E_Factored.Text, NumberStyles.Number,
+                        = double.Parse(textBox_10E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                       CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
@@ -338,7 +338,7 @@ namespace Combinations
                 else
                 {
                     factoredFactors_UserDefined[9, 5]
-                    = double.Parse(textBox_10E_Factored.Text, NumberStyles.Number,
+                    = double.Parse(textBox_10E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                   CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
@@ -375,7 +375,7 @@ namespace Combinations
                     else
                     {
                         factoredFactors_UserDefined[10, 5]
-                        = double.Parse(textBox_11E_Factored.Text, NumberStyles.Number,
+                        = double.Parse(textBox_11E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                       CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
@@ -401,7 +401,7 @@ namespace Combinations
                 else
                 {
                     factoredFactors_UserDefined[10, 5]
-                    = double.Parse(textBox_11E_Factored.Text, NumberStyles.Number,
+                    = double.Parse(textBox_11E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                   CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
@@ -438,7 +438,7 @@ namespace Combinations
                     else
                     {
                         factoredFactors_UserDefined[11, 5]
-                        = double.Parse(textBox_12E_Factored.Text, NumberStyles.Number,
+                        = double.Parse(textBox_12E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                       CultureInfo.CurrentCulture);
                     }
                     UpdateInput();
@@ -464,7 +464,7 @@ namespace Combinations
                 else
                 {
                     factoredFactors_UserDefined[11, 5]
-                    = double.Parse(textBox_12E_Factored.Text, NumberStyles.Number,
+                    = double.Parse(textBox_12E_Factored.Text, NumberStyles.Number & ~NumberStyles.AllowThousands,
                                   CultureInfo.CurrentCulture);
                 }
                 UpdateInput();
