@@ -40,11 +40,11 @@ namespace Combinations
                     else
                         {
                         // Whether '.' or ',' is the decimal mark depends on the current culture.
-                        // NumberStyles.Number also accepts the other one as a group separator.
-                        // Under de-DE, "1,5" gives 1.5 and "1.500" gives 1500; under en-US, "1,5"
-                        // gives 15. The cell is written only after a successful parse, so on
+                        // Without AllowThousands the other one, the group separator, is refused.
+                        // Under de-DE, "1,5" gives 1.5 and "1.500" throws; under en-US, "1,5"
+                        // throws. The cell is written only after a successful parse, so on
                         // failure it keeps its previous value.
-                        serviceFactors_UserDefined[1, 0] = double.Parse(textBox_2D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[1, 0] = double.Parse(textBox_2D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     // The recalculation runs only after the cell holds the new value. A failed
                     // parse skips it, so the calculation stays on the old value.
@@ -82,7 +82,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[1, 0] = double.Parse(textBox_2D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[1, 0] = double.Parse(textBox_2D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -123,7 +123,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[2, 0] = double.Parse(textBox_3D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[2, 0] = double.Parse(textBox_3D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -152,7 +152,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[2, 0] = double.Parse(textBox_3D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[2, 0] = double.Parse(textBox_3D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -188,7 +188,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[3, 0] = double.Parse(textBox_4D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[3, 0] = double.Parse(textBox_4D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -217,7 +217,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[3, 0] = double.Parse(textBox_4D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[3, 0] = double.Parse(textBox_4D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -253,7 +253,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[4, 0] = double.Parse(textBox_5D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[4, 0] = double.Parse(textBox_5D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -282,7 +282,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[4, 0] = double.Parse(textBox_5D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[4, 0] = double.Parse(textBox_5D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -318,7 +318,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[5, 0] = double.Parse(textBox_6D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[5, 0] = double.Parse(textBox_6D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -347,7 +347,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[5, 0] = double.Parse(textBox_6D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[5, 0] = double.Parse(textBox_6D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -383,7 +383,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[6, 0] = double.Parse(textBox_7D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[6, 0] = double.Parse(textBox_7D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -412,7 +412,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[6, 0] = double.Parse(textBox_7D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[6, 0] = double.Parse(textBox_7D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -448,7 +448,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[7, 0] = double.Parse(textBox_8D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[7, 0] = double.Parse(textBox_8D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -477,7 +477,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[7, 0] = double.Parse(textBox_8D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[7, 0] = double.Parse(textBox_8D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -513,7 +513,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[8, 0] = double.Parse(textBox_9D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[8, 0] = double.Parse(textBox_9D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -542,7 +542,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[8, 0] = double.Parse(textBox_9D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[8, 0] = double.Parse(textBox_9D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -579,7 +579,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[9, 0] = double.Parse(textBox_10D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[9, 0] = double.Parse(textBox_10D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -608,7 +608,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[9, 0] = double.Parse(textBox_10D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[9, 0] = double.Parse(textBox_10D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -644,7 +644,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[10, 0] = double.Parse(textBox_11D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[10, 0] = double.Parse(textBox_11D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -673,7 +673,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[10, 0] = double.Parse(textBox_11D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[10, 0] = double.Parse(textBox_11D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -709,7 +709,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[11, 0] = double.Parse(textBox_12D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[11, 0] = double.Parse(textBox_12D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -738,7 +738,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[11, 0] = double.Parse(textBox_12D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[11, 0] = double.Parse(textBox_12D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -775,7 +775,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[12, 0] = double.Parse(textBox_13D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[12, 0] = double.Parse(textBox_13D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -804,7 +804,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[12, 0] = double.Parse(textBox_13D.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[12, 0] = double.Parse(textBox_13D.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -841,7 +841,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[0, 1] = double.Parse(textBox_1L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[0, 1] = double.Parse(textBox_1L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -870,7 +870,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[0, 1] = double.Parse(textBox_1L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[0, 1] = double.Parse(textBox_1L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -906,7 +906,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[1, 1] = double.Parse(textBox_2L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[1, 1] = double.Parse(textBox_2L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -935,7 +935,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[1, 1] = double.Parse(textBox_2L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[1, 1] = double.Parse(textBox_2L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -971,7 +971,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[2, 1] = double.Parse(textBox_3L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[2, 1] = double.Parse(textBox_3L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -1000,7 +1000,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[2, 1] = double.Parse(textBox_3L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[2, 1] = double.Parse(textBox_3L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -1036,7 +1036,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[3, 1] = double.Parse(textBox_4L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[3, 1] = double.Parse(textBox_4L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -1065,7 +1065,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[3, 1] = double.Parse(textBox_4L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[3, 1] = double.Parse(textBox_4L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -1101,7 +1101,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[4, 1] = double.Parse(textBox_5L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[4, 1] = double.Parse(textBox_5L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -1130,7 +1130,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[4, 1] = double.Parse(textBox_5L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[4, 1] = double.Parse(textBox_5L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -1166,7 +1166,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[5, 1] = double.Parse(textBox_6L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[5, 1] = double.Parse(textBox_6L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -1195,7 +1195,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[5, 1] = double.Parse(textBox_6L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[5, 1] = double.Parse(textBox_6L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -1231,7 +1231,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[6, 1] = double.Parse(textBox_7L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[6, 1] = double.Parse(textBox_7L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -1260,7 +1260,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[6, 1] = double.Parse(textBox_7L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[6, 1] = double.Parse(textBox_7L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -1296,7 +1296,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[7, 1] = double.Parse(textBox_8L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[7, 1] = double.Parse(textBox_8L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -1325,7 +1325,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[7, 1] = double.Parse(textBox_8L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[7, 1] = double.Parse(textBox_8L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
@@ -1362,7 +1362,7 @@ namespace Combinations
                         }
                     else
                         {
-                        serviceFactors_UserDefined[8, 1] = double.Parse(textBox_9L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                        serviceFactors_UserDefined[8, 1] = double.Parse(textBox_9L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                         }
                     UpdateInput();
                     }
@@ -1391,7 +1391,7 @@ namespace Combinations
                     }
                 else
                     {
-                    serviceFactors_UserDefined[8, 1] = double.Parse(textBox_9L.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+                    serviceFactors_UserDefined[8, 1] = double.Parse(textBox_9L.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
                     }
                 UpdateInput();
