@@ -351,7 +351,7 @@ namespace Combinations {
                   serviceFactors_UserDefined[0, 0] = 0;
                }
                else {
-                  serviceFactors_UserDefined[0, 0] = double.Parse(textBox_1D.Text, System.Globalization.NumberStyles.Number, CultureInfo.CurrentCulture);
+                  serviceFactors_UserDefined[0, 0] = double.Parse(textBox_1D.Text, System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
                }
 
                UpdateInput();
@@ -370,7 +370,7 @@ namespace Combinations {
                serviceFactors_UserDefined[0, 0] = 0;
             }
             else {
-               serviceFactors_UserDefined[0, 0] = double.Parse(textBox_1D.Text, System.Globalization.NumberStyles.Number, CultureInfo.CurrentCulture);
+               serviceFactors_UserDefined[0, 0] = double.Parse(textBox_1D.Text, System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
             }
 
             UpdateInput();
