@@ -113,6 +113,24 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void TheMarkThatIsNotTheDecimalPointIsRefusedNotReadAsAGroupSeparator()
+        {
+            // The tests run in the invariant culture: '.' is the decimal mark, ',' groups thousands.
+            var dlg = LoadedLikeAModel("User-defined", "0.5");
+            foreach (string name in new[] { "textBox_1E", "textBox_10S_Factored" })
+            {
+                var box = Field<TextBox>(dlg, name);
+                var comma = new KeyPressEventArgs(',');
+                Raise(box, "OnKeyPress", comma);
+                Assert.False(comma.Handled);
+                box.Text = "1,5";
+                Assert.Equal(1, MessagesShownDuring(() => Raise(box, "OnLeave", EventArgs.Empty)));
+            }
+            Assert.Equal(0, dlg.ServiceFactors_UserDefined[0, 5]);
+            Assert.Equal(0, dlg.FactoredFactors_UserDefined[9, 3]);
+        }
+
+        [Fact]
         public void SaveThenRetrieveRestoresUserDefinedFactors()
         {
             var dlg = LoadedLikeAModel("User-defined", "0.5");
