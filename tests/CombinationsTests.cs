@@ -131,6 +131,21 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void UserDefinedWithSeismicProvisionsDerivesRow10FromSdsAndOmega()
+        {
+            var dlg = new Combinations.Combinations
+            {
+                CombinationsCode = "User-defined", SeismicProvisions = "y", Sds = 1.0, OmegaZero = 2.5, Rho = 1.3, F1 = "0.5",
+                ServiceFactors_UserDefined = new double[13, 6], FactoredFactors_UserDefined = new double[12, 6]
+            };
+            dlg.Populate();
+            dlg.AssignValues();
+
+            Assert.Equal(1.105, dlg.ServiceFactors[9, 0], 9);
+            Assert.Equal(1.70625, dlg.ServiceFactors[9, 5], 9);
+        }
+
+        [Fact]
         public void SaveThenRetrieveRestoresUserDefinedFactors()
         {
             var dlg = LoadedLikeAModel("User-defined", "0.5");
