@@ -44,6 +44,19 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void SelectWithNoRowPickedIsIgnored()
+        {
+            var dialog = new SelectFromDatabase<Table1B>("us", new Table1B());
+            dialog.Show();
+            Grid(dialog).ClearSelection();
+
+            Click(dialog, "buttonSelect");
+            Assert.True(dialog.Visible);
+            Assert.Equal(0, dialog.SelectedRecordId);
+            dialog.Close();
+        }
+
+        [Fact]
         public void SawnMaterialTableForSiListsOnlySiRows()
         {
             var dialog = new SelectFromDatabase<Table4A>("si", new Table4A());
