@@ -707,7 +707,7 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 if (!temp.ContainsKey(Ch4DesignItems.fPrimeBNoCL)) temp.Add(Ch4DesignItems.fPrimeBNoCL, ch4.GetLRFDFprimeBNoCLTable4_3_1(fb, cmFb, (UnitLess)ct.unitVal, cf, (UnitLess)ciFbFtFcFv.unitVal, (UnitLess)cr.unitVal, lambda));
                 if (!temp.ContainsKey(Ch4DesignItems.fPrimeB) && cL != null) temp.Add(Ch4DesignItems.fPrimeB, ch4.GetLRFDFprimeBTable4_3_1(fb, cmFb, (UnitLess)ct.unitVal, cL, cf, cfu, (UnitLess)ciFbFtFcFv.unitVal, (UnitLess)cr.unitVal, lambda));
                 if (!temp.ContainsKey(Ch4DesignItems.fPrimeV)) temp.Add(Ch4DesignItems.fPrimeV, ch4.GetLRFDfPrimeVTable4_3_1(fv, cmFv, (UnitLess)ct.unitVal, (UnitLess)ciFbFtFcFv.unitVal, lambda));
-                if (!temp.ContainsKey(Ch4DesignItems.fcPerpen)) temp.Add(Ch4DesignItems.fcPerpen, ch4.GetLRFDfPrimeCPerpenTable4_3_1(fcPerpen, cmFv, (UnitLess)ct.unitVal, (UnitLess)ciFcPer.unitVal, (UnitLess)cb.unitVal, lambda));
+                if (!temp.ContainsKey(Ch4DesignItems.fcPerpen)) temp.Add(Ch4DesignItems.fcPerpen, ch4.GetLRFDfPrimeCPerpenTable4_3_1(fcPerpen, (UnitLess)temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)ct.unitVal, (UnitLess)ciFcPer.unitVal, (UnitLess)cb.unitVal, lambda));
                 if (!temp.ContainsKey(Ch4DesignItems.ePrime)) temp.Add(Ch4DesignItems.ePrime, ch4.GetLRFDePrimeTable4_3_1(e, cmE, (UnitLess)ct.unitVal, (UnitLess)ciEEmin.unitVal, is4D, cfuE));
                 if (!temp.ContainsKey(Ch4DesignItems.ePrimeMin)) temp.Add(Ch4DesignItems.ePrimeMin, ch4.GetLRFDfePrimeminTable4_3_1(eMin, cmE, (UnitLess)ct.unitVal, (UnitLess)ciEEmin.unitVal, cT, is4D, cfuE));
             }
