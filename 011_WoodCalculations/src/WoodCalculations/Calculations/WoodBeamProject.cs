@@ -740,15 +740,15 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 {
                     StructuralGluedLaminatedTimberTable5B sawnLumberTable5B = ((StructuralGluedLaminatedTimberTable5B)woodIOManager.material);
 
-                    // Glulam switches to wet-service factors above 16% moisture for every
-                    // property. Exactly 16 counts as dry.
-                    WoodCodeReturn cmFb = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
-                    WoodCodeReturn cmFv = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
-                    WoodCodeReturn cmE = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    // Glulam switches to wet-service factors at 16% moisture or more for every
+                    // property.
+                    WoodCodeReturn cmFb = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
+                    WoodCodeReturn cmFv = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
+                    WoodCodeReturn cmE = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
 
-                    WoodCodeReturn cmFc = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fc) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fc);
-                    WoodCodeReturn cmFt = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Ft) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Ft);
-                    WoodCodeReturn cmFcPerpen = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
+                    WoodCodeReturn cmFc = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fc) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fc);
+                    WoodCodeReturn cmFt = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Ft) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Ft);
+                    WoodCodeReturn cmFcPerpen = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
 
                     // Glulam flat-use factor depends on the nominal width only.
                     WoodCodeReturn cfu = sawnLumberTable5B.GetCfu(rectangularSection.ColumnWidthNominal, sawnLumberTable5B.Flat);
@@ -801,13 +801,13 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 {
                     StructuralGluedLaminatedTimberTable5B sawnLumberTable5B = ((StructuralGluedLaminatedTimberTable5B)woodIOManager.material);
 
-                    WoodCodeReturn cmFb = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
-                    WoodCodeReturn cmFv = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
-                    WoodCodeReturn cmE = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    WoodCodeReturn cmFb = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
+                    WoodCodeReturn cmFv = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
+                    WoodCodeReturn cmE = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
 
-                    WoodCodeReturn cmFc = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fc) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fc);
-                    WoodCodeReturn cmFcPerpen = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
-                    WoodCodeReturn cmFt = woodIOManager.material.MoistureContent.val > 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Ft) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Ft);
+                    WoodCodeReturn cmFc = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fc) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fc);
+                    WoodCodeReturn cmFcPerpen = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
+                    WoodCodeReturn cmFt = woodIOManager.material.MoistureContent.val >= 16 ? sawnLumberTable5B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Ft) : sawnLumberTable5B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Ft);
 
 
                     WoodCodeReturn cfu = sawnLumberTable5B.GetCfu(rectangularSection.ColumnWidthNominal, sawnLumberTable5B.Flat);
@@ -1130,14 +1130,13 @@ namespace ShearWallManager.WoodCalculations.Calculations
         }
 
         /// <summary>
-        /// Wet service means moisture above 19% for sawn members and above 16% for all others. A
-        /// value exactly at the limit counts as dry.
+        /// Wet service means moisture above 19% for sawn members and 16% or more for all others.
         /// </summary>
         private Table233InServiceMoistureCondition setMoistureCondition(WoodIOManager woodIOManager)
         {
             //Please note that this limit for glu-lams is based on the dimensional stability guidelines and not based on chemical stability guidelines...
-            double maxMC = woodIOManager.geometry.ColumnType == "Sawn" ? 19 : 16;
-            if (woodIOManager.material.MoistureContent.val > maxMC)
+            bool sawn = woodIOManager.geometry.ColumnType == "Sawn";
+            if (sawn ? woodIOManager.material.MoistureContent.val > 19 : woodIOManager.material.MoistureContent.val >= 16)
             {
                 return Table233InServiceMoistureCondition.Wet;
             }
