@@ -400,8 +400,7 @@ namespace ShearWallManager.Models.Factors
 
         /// <summary>
         /// Unlike GetFPrimeBxAsterisk, this result still includes Cv and Cfu, and it omits only the
-        /// CL term. Its lamination match uses "2 Lam" and "3 Lam", while GetFPrimeBy uses "2 Lams"
-        /// and "3 Lams".
+        /// CL term. Its lamination match uses "2 Lams" and "3 Lams", as GetFPrimeBy does.
         /// </summary>
         public double GetFPrimeByAsterisk()
         {
@@ -412,11 +411,11 @@ namespace ShearWallManager.Models.Factors
             double stabilityResistrFactorGlulam = 0.85;
 
             double Fby;
-            if (_shearWallModel.Geometry.Laminations == "2 Lam")
+            if (_shearWallModel.Geometry.Laminations == "2 Lams")
             {
                 Fby = _shearWallModel.Materials.Fby2Lam;
             }
-            else if (_shearWallModel.Geometry.Laminations == "3 Lam")
+            else if (_shearWallModel.Geometry.Laminations == "3 Lams")
             {
                 Fby = _shearWallModel.Materials.Fby3Lam;
             }
