@@ -350,14 +350,15 @@ namespace ShearWallManager.Models.Factors
             var fPrimeBy = GetFPrimeBy();
             var fcE1 = GetFcE1();
             var fcE2 = GetFcE2();
+            var fbE = GetFbE();
             var fc = _shearWallModel.OutputVariables.fc[indexCombo, step];
             var fPrimeC = GetFPrimeC();
 
             var fc_div_fPrimec_sqr = Math.Pow(fc / fPrimeC, 2);
             var fc_div_fE1 = 1 - fc / fcE1;
-            var fc_div_fE2 = 1 - fc / fcE2;
-            // Each bending term is amplified by 1/(1 − fc/FcE). It grows without bound as fc
-            // approaches FcE, and it changes sign once fc passes FcE.
+            var fc_div_fE2 = 1 - fc / fcE2 - Math.Pow(fbx / fbE, 2);
+            // Each bending term is amplified by 1/(1 − fc/FcE), the y term also less (fbx/FbE)². It
+            // grows without bound as fc approaches FcE, and it changes sign once fc passes FcE.
             return fc_div_fPrimec_sqr + (fbx / fPrimeBx / fc_div_fE1) + (phi_by / fPrimeBy / fc_div_fE2);
         }
         public double Get3_9_4(int step)
