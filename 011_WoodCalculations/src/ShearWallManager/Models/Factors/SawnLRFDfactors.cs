@@ -400,6 +400,7 @@ namespace ShearWallManager.Models.Factors
             double fprimeBy = GetFPrimeBy();
             double fcE1 = GetFcE1();
             double fcE2 = GetFcE2();
+            double fbE = GetFbE();
             double fc = _shearWallModel.OutputVariables.fc[indx, step];
             double fprimeC = GetFPrimeC();
 
@@ -407,7 +408,7 @@ namespace ShearWallManager.Models.Factors
             // beyond that they turn negative.
             double first = Math.Pow(fc / fprimeC, 2);
             double second = 1 - fc / fcE1;
-            double third = 1 - fc / fcE2;
+            double third = 1 - fc / fcE2 - Math.Pow(fbx / fbE, 2);
             return first + fbx / fprimeBx / second + fby / fprimeBy / third;
         }
         public double Get3_9_4(int step)
