@@ -639,14 +639,15 @@ namespace ShearWallManager.Models.Factors
             var FBy = GetFPrimeBy();
             var FcE1 = GetFcE1();
             var FcE2 = GetFcE2();
+            var FbE = GetFbE();
             double fc = _shearWallModel.OutputVariables.fc[comboIndex, step];
             var FCTemp = GetFPrimeC();
             var squaredTerm = Math.Pow(fc / FCTemp, 2.0);
             var FcE1Term = (1 - fc / FcE1);
-            var FcE2Term = (1 - fc / FcE2);
-            // Each bending term is divided by (1 - fc/FcE). If fc reaches FcE the term divides by
-            // zero, and above FcE the term turns negative. For example, fc/FcE1 = 0.5 doubles the
-            // x-bending ratio.
+            var FcE2Term = (1 - fc / FcE2 - Math.Pow(fbx / FbE, 2.0));
+            // Each bending term is divided by (1 - fc/FcE), the y term also less (fbx/FbE)^2. If fc
+            // reaches FcE the term divides by zero, and above FcE the term turns negative. For
+            // example, fc/FcE1 = 0.5 doubles the x-bending ratio.
             return squaredTerm + fbx / FBx / FcE1Term + fby / FBy / FcE2Term;
         }
 
