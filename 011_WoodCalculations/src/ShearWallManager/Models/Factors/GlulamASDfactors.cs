@@ -516,6 +516,8 @@ namespace ShearWallManager.Models.Factors
                 fbxp /= 10;
                 fbyp /= 10;
                 fcp /= 10;
+                fce1 /= 10;
+                fce2 /= 10;
                 fbe /= 10;
             }
             // Squared axial term plus bending terms amplified by 1/(1 - fc/FcE), the y term also
