@@ -79,11 +79,11 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         public WoodCodeReturn GetCf(CfConditions4D cfConditions, Length thickness)
         {
             // Only structural decking thicker than 12 in is reduced. For a 14 in piece,
-            // (12/14)^1.9 is about 0.746. Math.Min keeps the factor from ever exceeding 1.
+            // (12/14)^(1/9) is about 0.983. Math.Min keeps the factor from ever exceeding 1.
             if (cfConditions == CfConditions4D.StructDecking && thickness.inch > 12)
             { 
-                //Math.Min of tabled value thickness       (12/d)^1.9 or 1
-                double cf = Math.Min(Math.Pow(12/thickness.inch, 1.9), 1);
+                //Math.Min of tabled value thickness       (12/d)^(1/9) or 1
+                double cf = Math.Min(Math.Pow(12/thickness.inch, 1.0 / 9.0), 1);
                 return new WoodCodeReturn("4.3.6", new UnitLess(cf), "Size factor");
             }
 
