@@ -121,6 +121,34 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void LrfdWetStudTakesTheFcPerpenWetFactorAndNoTimeEffect()
+        {
+            // At 20% moisture F'c⊥ = Fc⊥ CM KF φ with Table 4B's CM for Fc⊥, 0.67 (0.97 is Fv's),
+            // and no λ (NDS Table 4.3.1), here under 1.4D, whose λ is 0.6.
+            var model = Wall("LRFD");
+            model.Materials.MoistureContent = 20;
+            Calculate(model);
+            model.SawnLRFDfactors.Combo = "1.4D";
+            Near(565 * 0.67 * 1.67 * 0.9, model.SawnLRFDfactors.GetFcPerpen());
+        }
+
+        [Fact]
+        public void GlulamStudTakesTheTwoLaminationFby()
+        {
+            // The model's glulam stud has "2 Lams": F'by* starts from Fby2Lam, 1300 psi, times
+            // Cfu = (12 / 1.5)^(1/9) and, under the wind, CD 1.6 (ASD) or KF 2.54, φ 0.85, λ 1 (LRFD).
+            foreach (var method in new[] { "ASD", "LRFD" })
+            {
+                var model = Wall(method);
+                model.Geometry.StudType = "Glulam";
+                Calculate(model);
+                bool asd = method == "ASD";
+                int comb = Array.IndexOf(asd ? model.CombinationsVariables.ComboService : model.CombinationsVariables.Combo, asd ? "D+0.6W" : "0.9D+W");
+                Near(1300 * (asd ? 1.6 : 2.54 * 0.85) * Math.Pow(12 / 1.5, 1.0 / 9), model.OutputVariables.FbyAsterisk[comb]);
+            }
+        }
+
+        [Fact]
         public void SlenderSegmentTakesTheAspectRatioFactor()
         {
             // At 10 ft the 4 ft segment has h/b = 2.5: a one-story wall reduces it by 1.25 - 0.25 h/b.
