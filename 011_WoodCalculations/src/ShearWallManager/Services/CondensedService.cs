@@ -1346,14 +1346,12 @@ namespace ShearWallManager.Services
 
                 curGraph1.DrawString(_shearWallModel.UnitsVariables.Psi, curFont, Brushes.Black, 240, 20);
                 curGraph1.TranslateTransform(0, 20);
-                // For composite studs this row shows F'c again, from GetFPrimeC, not the
-                // FcAsterisk value used in the bearing check.
                 curGraph1.DrawString("Bearing strength  Fc*  .............", curFont, Brushes.Black, 20, 20);
 
                 if (_shearWallModel.Loads.DesignMethod == "ASD")
-                    curGraph1.DrawString(_shearWallModel.LvlASDfactors.GetFPrimeC().ToString("F1"), curFont, Brushes.Black, 230, 20, tFormatFarRight);
+                    curGraph1.DrawString(_shearWallModel.LvlASDfactors.GetFcAsterisk().ToString("F1"), curFont, Brushes.Black, 230, 20, tFormatFarRight);
                 else
-                    curGraph1.DrawString(_shearWallModel.LvlLRFDfactors.GetFPrimeC().ToString("F1"), curFont, Brushes.Black, 230, 20, tFormatFarRight);
+                    curGraph1.DrawString(_shearWallModel.LvlLRFDfactors.GetFcAsterisk().ToString("F1"), curFont, Brushes.Black, 230, 20, tFormatFarRight);
 
                 curGraph1.DrawString(_shearWallModel.UnitsVariables.Psi, curFont, Brushes.Black, 240, 20);
                 curGraph1.TranslateTransform(0, 20);
