@@ -1028,16 +1028,14 @@ namespace ShearWallManager.Services
                 e.Graphics.DrawString(_shearWallModel.UnitsVariables.Psi, printFont, Brushes.Black, 270, 20);
 
                 e.Graphics.TranslateTransform(0, 20);
-                // This bearing line prints F'c through GetFPrimeC rather than the FcAsterisk
-                // field. The bearing check below compares against FcAsterisk.
                 e.Graphics.DrawString("Bearing strength  Fc*  ...................", printFont, Brushes.Black, 20, 20);
                 if (_shearWallModel.Loads.DesignMethod == "ASD")
                 {
-                    e.Graphics.DrawString(_shearWallModel.LvlASDfactors.GetFPrimeC().ToString("F1"), printFont, Brushes.Black, 260, 20, sf);
+                    e.Graphics.DrawString(_shearWallModel.LvlASDfactors.GetFcAsterisk().ToString("F1"), printFont, Brushes.Black, 260, 20, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString(_shearWallModel.LvlLRFDfactors.GetFPrimeC().ToString("F1"), printFont, Brushes.Black, 260, 20, sf);
+                    e.Graphics.DrawString(_shearWallModel.LvlLRFDfactors.GetFcAsterisk().ToString("F1"), printFont, Brushes.Black, 260, 20, sf);
                 }
                 e.Graphics.DrawString(_shearWallModel.UnitsVariables.Psi, printFont, Brushes.Black, 270, 20);
 
