@@ -56,7 +56,7 @@ namespace ShearWallManager.Models.Factors
                     cv = Math.Pow(12 * _shearWallModel.UnitsVariables.InchDivider / _shearWallModel.Geometry.StudHeight, 0.143);
                 }
                 // depth of LVL is lower than 12 inches
-                else if (_shearWallModel.Geometry.StudHeight < 12 * _shearWallModel.UnitsVariables.InchDivider)
+                else if (_shearWallModel.Geometry.StudHeight < 12 * _shearWallModel.UnitsVariables.InchDivider && _shearWallModel.Geometry.StudHeight >= 3.5 * _shearWallModel.UnitsVariables.InchDivider)
                 {
                     cv = Math.Pow(12 * _shearWallModel.UnitsVariables.InchDivider / _shearWallModel.Geometry.StudHeight, 0.111);
                 }
@@ -70,7 +70,7 @@ namespace ShearWallManager.Models.Factors
             else if (_shearWallModel.Geometry.CompositeType == "LP SolidStart LSL")
             {
                 // depth of LSL is not 12 inches  
-                if (_shearWallModel.Geometry.StudHeight != 12 * _shearWallModel.UnitsVariables.InchDivider)
+                if (_shearWallModel.Geometry.StudHeight != 12 * _shearWallModel.UnitsVariables.InchDivider && _shearWallModel.Geometry.StudHeight >= 3.5 * _shearWallModel.UnitsVariables.InchDivider)
                 {
                     cv = Math.Pow(12 * _shearWallModel.UnitsVariables.InchDivider / _shearWallModel.Geometry.StudHeight, 0.12);
                 }
