@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WoodCalculations.Calculations.UnitVariables;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
@@ -70,7 +71,7 @@ namespace ShearWallManager.Models.Factors
             if (c1 > 4)
             {
                 if (type == SizeFactorCf.Fb && c2 > 12)
-                    return Math.Pow(12d / Math.Max(12, c2), 0);
+                    return Math.Pow(12d / Math.Max(12, c2), 1.0 / 9.0);
 
                 return 1;
             }
@@ -80,7 +81,7 @@ namespace ShearWallManager.Models.Factors
                 if (type == SizeFactorCf.Fb || type == SizeFactorCf.Ft)
                     return GetChapter4FactorValue(Ch4DesignItems.cf);
 
-                return GetCfForFc(c2);
+                return GetCfForFc(double.Parse(n[1], CultureInfo.InvariantCulture));
             }
 
             if (_shearWallModel.Geometry.SpeciesRegion == "Southern Pine")
@@ -96,16 +97,21 @@ namespace ShearWallManager.Models.Factors
 
             var cfGrade = getCfGrade();
 
-            // FirstOrDefault returns 0 when no row matches the grade and depth. That zero carries
-            // into every Fc-based value through GetFcAsterisk and GetFPrimeC.
-            return cfTable.Where(x => x.Grade == cfGrade && x.Height == height).Select(x => x.Cf).FirstOrDefault();
+            // The row is the smallest tabulated depth at or above the member depth. FirstOrDefault
+            // returns 0 when no row matches the grade and depth. That zero carries into every
+            // Fc-based value through GetFcAsterisk and GetFPrimeC.
+            return cfTable.Where(x => x.Grade == cfGrade && x.Height >= height).OrderBy(x => x.Height).Select(x => x.Cf).FirstOrDefault();
         }
 
         private CfGrades getCfGrade()
         {
             var grade = _shearWallModel.Materials.Grade;
-            // Grade is matched by substring. Any grade that names none of the three words falls
-            // into the first group.
+            if (grade.Contains("Stud"))
+            {
+                return CfGrades.Stud;
+            }
+            // Grade is matched by substring. Any other grade that names none of the three words
+            // falls into the first group.
             if (!grade.Contains("Construction") && !grade.Contains("Standard") && !grade.Contains("Utility"))
             {
                 return CfGrades.SelectStructural_No1AndBtr_No1AndNo2_No3;
