@@ -1,6 +1,7 @@
 using ShearWallManager.Models;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WoodCalculations.Calculations.UnitVariables;
 using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
@@ -98,7 +99,7 @@ namespace ShearWallManager.Models.Factors
                 {
                     // Fb and Ft come from the chapter 4 output, while Fc is read from the local
                     // grade and height table.
-                    return type == SizeFactorCf.Fb || type == SizeFactorCf.Ft ? GetChapter4FactorValue(Ch4DesignItems.cf) : GetCfForFc(height);
+                    return type == SizeFactorCf.Fb || type == SizeFactorCf.Ft ? GetChapter4FactorValue(Ch4DesignItems.cf) : GetCfForFc(double.Parse(nominalSize[1], CultureInfo.InvariantCulture));
                 }
                 else if (_shearWallModel.Geometry.SpeciesRegion == "Southern Pine")
                 {
@@ -114,19 +115,18 @@ namespace ShearWallManager.Models.Factors
             }
         }
         /// <summary>
-        /// A grade and height pair missing from the table returns 0, which zeroes every value that
-        /// multiplies by it.
+        /// The row is the smallest tabulated height at or above the member height. A grade with
+        /// no such row returns 0, which zeroes every value that multiplies by it.
         /// </summary>
         private double GetCfForFc(double height) => GetCfTableForFc().
-                                                     Where(x => x.Item1 == getCfGrade() && x.Item2 == height).
-                                                     Select(x => x.Item3).FirstOrDefault();
-        /// <summary>
-        /// Stud has no branch here, so its table rows are never selected.
-        /// </summary>
+                                                     Where(x => x.Item1 == getCfGrade() && x.Item2 >= height).
+                                                     OrderBy(x => x.Item2).Select(x => x.Item3).FirstOrDefault();
         private CfGrades getCfGrade()
         {
             var grade = _shearWallModel.Materials.Grade;
-            // Any grade not naming Construction, Standard or Utility falls into the Select
+            if (grade.Contains("Stud"))
+                return CfGrades.Stud;
+            // Any other grade not naming Construction, Standard or Utility falls into the Select
             // Structural group.
             if (!grade.Contains("Construction") && !grade.Contains("Standard") && !grade.Contains("Utility"))
                 return CfGrades.SelectStructural_No1AndBtr_No1AndNo2_No3;
