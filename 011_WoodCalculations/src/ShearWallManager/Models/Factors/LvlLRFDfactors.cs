@@ -299,7 +299,7 @@ namespace ShearWallManager.Models.Factors
         public double GetFPrimeBy()
         {
             double cvb = GetCvForFb();
-            double cl = GetCLx();
+            double cl = 1.0; // weak-axis bending has no lateral-torsional buckling, so CL = 1.0
             double kf = GetKfForFb();
             double phi = GetPhiForFb();
             double clcv = cvb * cl;
