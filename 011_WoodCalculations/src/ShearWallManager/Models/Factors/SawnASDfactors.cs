@@ -268,7 +268,7 @@ namespace ShearWallManager.Models.Factors
         public double GetFPrimeC() => _shearWallModel.Materials.FcParallel * GetCd() * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * GetCf(SizeFactorCf.Fc) * GetCi() * GetCp();
         public double GetFPrimeT() => _shearWallModel.Materials.Ft * GetCd() * GetCmForFt() * GetCtForFt_E_Emin() * GetCf(SizeFactorCf.Ft) * GetCi();
         public double GetFPrimeBx() => _shearWallModel.Materials.Fb * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCL() * GetCf(SizeFactorCf.Fb) * 1 * GetCi() * GetCr();
-        public double GetFPrimeBy() => _shearWallModel.Materials.Fb * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCL() * GetCf(SizeFactorCf.Fb) * GetCfu() * GetCi() * GetCr();
+        public double GetFPrimeBy() => _shearWallModel.Materials.Fb * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * 1 * GetCf(SizeFactorCf.Fb) * GetCfu() * GetCi() * GetCr();
 
         public double GetFPrimeBNoCL() => _shearWallModel.Materials.Fb * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCf(SizeFactorCf.Fb) * 1 * GetCi() * GetCr();
         public double GetFPrimeV() => GetValueFromStress(Ch4DesignItems.fPrimeV);
