@@ -311,7 +311,7 @@ namespace ShearWallManager.Models.Factors
         public double GetFPrimeBy()
         {
             return _shearWallModel.Materials.Fb * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() *
-                                 GetCL() * GetCf(SizeFactorCf.Fb) * GetCfu() * GetCi() * GetCr() *
+                                 1 * GetCf(SizeFactorCf.Fb) * GetCfu() * GetCi() * GetCr() *
                                  GetKfForFb() * GetPhiForFb() * GetLambda();
         }
         public double GetFPrimeBNoCL()
