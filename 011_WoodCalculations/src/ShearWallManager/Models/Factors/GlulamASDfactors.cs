@@ -298,7 +298,7 @@ namespace ShearWallManager.Models.Factors
                 FbPrime = _shearWallModel.Materials.Fby4Lam;
             }
             // Also takes Cfu for flatwise bending, which the x-axis value does not use.
-            double FbPrimey = FbPrime * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(GetCLx(), GetCv()) * GetCfu() * GetCc() * GetCI();
+            double FbPrimey = FbPrime * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(1, GetCv()) * GetCfu() * GetCc() * GetCI();
             return FbPrimey;
         }
         public double GetFPrimeBxAsterisk()
