@@ -372,7 +372,7 @@ namespace ShearWallManager.Models.Factors
             }
 
             return Fby * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() *
-                    Math.Min(GetCLx(), GetCv()) * //take the min of stabilityFactor and volume factor
+                    Math.Min(1, GetCv()) * //CL = 1 for weak-axis bending, so the volume factor alone
                     GetCfu() * //flat grade factor
                     GetCc() * GetCI() *
                     kf *
