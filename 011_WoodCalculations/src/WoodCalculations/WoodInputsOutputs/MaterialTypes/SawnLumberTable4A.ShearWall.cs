@@ -31,7 +31,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             this.Fb = new Stress(_shearWallModel.Materials.Fb, uv.stressUnit);
             this.Fb.stressUnitString = uv.stressUnitString;
             this.Fb.stressUnit = uv.stressUnit;
-            this.Ft = new Stress(_shearWallModel.Materials.Fb, uv.stressUnit);
+            this.Ft = new Stress(_shearWallModel.Materials.Ft, uv.stressUnit);
             this.Ft.stressUnitString = uv.stressUnitString;
             this.Ft.stressUnit = uv.stressUnit;
             this.Fv = new Stress(_shearWallModel.Materials.Fv, uv.stressUnit);
