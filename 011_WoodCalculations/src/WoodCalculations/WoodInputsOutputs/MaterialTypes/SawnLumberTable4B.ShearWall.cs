@@ -29,7 +29,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             // values are therefore read in the model's unit system, not forced to a fixed one.
             UnitVariables uv = new UnitVariables(_shearWallModel, false);
             Fb = new Stress(_shearWallModel.Materials.Fb, uv.stressUnit) { stressUnitString = uv.stressUnitString, stressUnit = uv.stressUnit };
-            Ft = new Stress(_shearWallModel.Materials.Fb, uv.stressUnit) { stressUnitString = uv.stressUnitString, stressUnit = uv.stressUnit };
+            Ft = new Stress(_shearWallModel.Materials.Ft, uv.stressUnit) { stressUnitString = uv.stressUnitString, stressUnit = uv.stressUnit };
             Fv = new Stress(_shearWallModel.Materials.Fv, uv.stressUnit) { stressUnitString = uv.stressUnitString, stressUnit = uv.stressUnit };
             FcPerpen = new Stress(_shearWallModel.Materials.FcPerpen, uv.stressUnit) { stressUnitString = uv.stressUnitString, stressUnit = uv.stressUnit };
             FcParallel = new Stress(_shearWallModel.Materials.FcParallel, uv.stressUnit) { stressUnitString = uv.stressUnitString, stressUnit = uv.stressUnit };
