@@ -33,7 +33,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             Fb = new Stress(_shearWallModel.Materials.Fb, getUnits.stressUnit);
             Fb.stressUnitString = getUnits.stressUnitString;
             Fb.stressUnit = getUnits.stressUnit;
-            Ft = new Stress(_shearWallModel.Materials.Fb, getUnits.stressUnit);
+            Ft = new Stress(_shearWallModel.Materials.Ft, getUnits.stressUnit);
             Ft.stressUnitString = getUnits.stressUnitString;
             Ft.stressUnit = getUnits.stressUnit;
             Fv = new Stress(_shearWallModel.Materials.Fv, getUnits.stressUnit);
