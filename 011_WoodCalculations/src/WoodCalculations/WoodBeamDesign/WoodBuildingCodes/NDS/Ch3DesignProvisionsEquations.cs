@@ -881,17 +881,15 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // lu.
             list.Add((Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions, Ch3Table333LuOverDepth.LuOverDBetween7And14p3, new WoodCodeReturn("Table 3.3.3", new Length(1.63 * lu_inch + 3.0 * depth_inch, lu.lengthUnit), lsb.ToString(), rsb.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
 
-            //le = 1.63 lu + 3d
+            //le = 1.84 lu
             lsb.Clear();
             rsb.Clear();
-            lsb.Append("1.63 * lu + 3 * depth = ");
-            rsb.Append(" 1.63 * ");
+            lsb.Append("1.84 * lu = ");
+            rsb.Append(" 1.84 * ");
             rsb.Append(lu_inch.ToString("F2"));
-            rsb.Append(" + 3 * ");
-            rsb.Append(depth_inch.ToString("F2"));
             rsb.Append(" = ");
-            rsb.Append((1.63 * lu_inch + 3.0 * depth_inch).ToString("F2"));
-            list.Add((Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions, Ch3Table333LuOverDepth.LuOverDMoreThan14p3, new WoodCodeReturn("Table 3.3.3", new Length(1.63 * lu_inch + 3.0 * depth_inch, lu.lengthUnit), lsb.ToString(), rsb.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
+            rsb.Append((1.84 * lu_inch).ToString("F2"));
+            list.Add((Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions, Ch3Table333LuOverDepth.LuOverDMoreThan14p3, new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lu_inch, lu.lengthUnit), lsb.ToString(), rsb.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
 
            return list;
         }
