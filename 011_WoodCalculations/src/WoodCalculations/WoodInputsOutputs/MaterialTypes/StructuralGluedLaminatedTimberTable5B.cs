@@ -124,18 +124,18 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         }
         /// <summary>
         /// Maps width to the flat-use factor. Widths come in pairs sharing one factor, such as
-        /// 10.75 and 10.5 in giving 1.1, or 8.75 and 8.5 in giving 1.4. The exception is 6.75 in,
-        /// alone at 1.7, and 2.5 in, alone at 1.19.
+        /// 10.75 and 10.5 in giving 1.01, or 8.75 and 8.5 in giving 1.04. The exception is 6.75 in,
+        /// alone at 1.07, and 2.5 in, alone at 1.19.
         /// </summary>
         private List<(Length b, WoodCodeReturn CfuFactor)> GetCfuTable5B()
         {
             return new List<(Length b, WoodCodeReturn CfuFactor)>
             {
-                { (new Length(10.75, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))) },
-                { (new Length(10.5, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))) },
-                { (new Length(8.75, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.4))) },
-                { (new Length(8.5, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.4))) },
-                { (new Length(6.75, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.7))) },
+                { (new Length(10.75, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.01))) },
+                { (new Length(10.5, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.01))) },
+                { (new Length(8.75, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.04))) },
+                { (new Length(8.5, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.04))) },
+                { (new Length(6.75, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.07))) },
                 { (new Length(5.125, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))) },
                 { (new Length(5.00, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.1))) },
                 { (new Length(3.125, LengthUnit.inch), new WoodCodeReturn("NDS Supplement, Table 5B", new UnitLess(1.16))) },
