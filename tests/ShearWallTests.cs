@@ -149,6 +149,24 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void WesternStudGradeTakesTheStudRowOfTable4AForFc()
+        {
+            // Douglas Fir-Larch Stud 2x4 chords (NDS Supplement Table 4A): CF for Fc is the Stud
+            // row's 1.05, not the structural grades' 1.15; F'c = Fc CD CF CP with le/d = 96 / 3.5.
+            var model = Wall();
+            var g = model.Geometry;
+            g.SpeciesRegion = "Western Species";
+            g.NominalSize = "2x4"; g.StudHeight = 3.5; g.Area = 5.25; g.Sx = 3.063; g.Ix = 5.359; g.Sy = 1.313; g.Iy = 0.984;
+            var m = model.Materials;
+            m.Species = "Douglas Fir-Larch"; m.Grade = "Stud";
+            m.Fb = 700; m.Ft = 450; m.Fv = 180; m.FcPerpen = 625; m.FcParallel = 850; m.Emin = 510; m.SpGravity = 0.5;
+            var o = Calculate(model).OutputVariables;
+            double fcStar = 850 * 1.6 * 1.05, alpha = 0.822 * 510000 / Math.Pow(96 / 3.5, 2) / fcStar, c = 0.8;
+            double cp = (1 + alpha) / (2 * c) - Math.Sqrt(Math.Pow((1 + alpha) / (2 * c), 2) - alpha / c);
+            Near(fcStar * cp, o.CompressionStrength[o.CompressionChordIndex]);
+        }
+
+        [Fact]
         public void SlenderSegmentTakesTheAspectRatioFactor()
         {
             // At 10 ft the 4 ft segment has h/b = 2.5: a one-story wall reduces it by 1.25 - 0.25 h/b.
