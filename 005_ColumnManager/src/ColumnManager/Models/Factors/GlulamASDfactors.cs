@@ -485,7 +485,7 @@ namespace ColumnManager.Models.Factors
 
         public double Get3_9_3(int step)
         {
-            //(fc/Fx')^2 + (fbx/Fbx')*(1 / (1 - fc/FcEx) + (fby/Fby') * 1 / (1 - fc/FcEy) ) <= 1
+            //(fc/Fx')^2 + (fbx/Fbx')*(1 / (1 - fc/FcEx) + (fby/Fby') * 1 / (1 - fc/FcEy - (fbx/FbE)^2) ) <= 1
             var index = Array.IndexOf(_columnModel.CombinationsVariables.ComboService, Combo);
             var fbx = _columnModel.OutputVariables.fbx[index, step];
             var fby = _columnModel.OutputVariables.fby[index, step];
@@ -495,6 +495,7 @@ namespace ColumnManager.Models.Factors
 
             var fcE1 = GetFcE1();
             var fcE2 = GetFcE2();
+            var fbe = GetFbE();
 
             var fc = _columnModel.OutputVariables.fc[index, step];
             var fpc = GetFPrimeC();
@@ -506,17 +507,18 @@ namespace ColumnManager.Models.Factors
                 fpc = fpc / 10.0;
                 fcE1 = fcE1 / 10.0;
                 fcE2 = fcE2 / 10.0;
+                fbe = fbe / 10.0;
             }
 
-            //math.pow(fc/Fx',2) + (fbx/Fbxp * 1/(1-fc/FcEx)) + (fby/Fby' / (1-fc/FcEy)) <= 1
+            //math.pow(fc/Fx',2) + (fbx/Fbxp * 1/(1-fc/FcEx)) + (fby/Fby' / (1-fc/FcEy-(fbx/FbE)^2)) <= 1
             var p1 = Math.Pow(fc / fpc, 2);
             // The denominators become 0 when fc reaches FcE, and they turn negative beyond it, so
             // the ratio is only meaningful while fc stays below both FcE values.
             var p2 = 1 - (fc / fcE1);
-            var p3 = 1 - (fc / fcE2);
+            var p3 = 1 - (fc / fcE2) - Math.Pow(fbx / fbe, 2);
 
             // Each bending term is divided by its own amplifier, x against FcE1 and y against
-            // FcE2.
+            // FcE2 less (fbx/FbE)^2.
             return p1 + (fbx / fBX / p2) + (fby / fBY / p3);
         }
         public double Get3_9_4(int step)
