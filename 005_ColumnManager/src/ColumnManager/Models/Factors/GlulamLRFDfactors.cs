@@ -542,17 +542,18 @@ namespace ColumnManager.Models.Factors
 
             var fcE1Temp = GetFcE1();
             var fcE2Temp = GetFcE2();
+            var fbeTemp = GetFbE();
 
             var fcTemp = _columnModel.OutputVariables.fc[j, step];
             var fcPrime = GetFPrimeC();
 
             // Combined compression and biaxial bending: (fc/F'c)² + fbx/(Fb'x·(1 − fc/FcE1)) +
-            // fby/(Fb'y·(1 − fc/FcE2)). Example: fc/F'c = 0.5, fc/FcE1 = 0.2, fbx/Fb'x = 0.3, fby
-            // = 0 gives 0.25 + 0.375 = 0.625. The amplifiers become undefined or negative once fc
-            // reaches FcE.
+            // fby/(Fb'y·(1 − fc/FcE2 − (fbx/FbE)²)). Example: fc/F'c = 0.5, fc/FcE1 = 0.2, fbx/Fb'x
+            // = 0.3, fby = 0 gives 0.25 + 0.375 = 0.625. The amplifiers become undefined or
+            // negative once fc reaches FcE.
             var value1 = Math.Pow(fcTemp / fcPrime, 2);
             var value2 = 1 - (fcTemp / fcE1Temp);
-            var value3 = 1 - (fcTemp / fcE2Temp);
+            var value3 = 1 - (fcTemp / fcE2Temp) - Math.Pow(fbxTemp / fbeTemp, 2);
 
 
             return value1 + fbxTemp / fbxPrimeTemp / value2 +
