@@ -508,9 +508,9 @@ namespace ColumnManager.Models.Factors
          return ((fbx - ft) / fPrimeBx);
       }
       /// <summary>
-      /// Check 3.9-3: (fc/Fc')² plus each bending ratio divided by its amplifier 1 − fc/FcE. If fc
-      /// reaches FcE the amplifier is zero or negative and the ratio becomes infinite or changes
-      /// sign.
+      /// Check 3.9-3: (fc/Fc')² plus each bending ratio divided by its amplifier 1 − fc/FcE (the y
+      /// one also less (fbx/FbE)²). If fc reaches FcE the amplifier is zero or negative and the ratio
+      /// becomes infinite or changes sign.
       /// </summary>
       public double Get3_9_3(int step) // fc > 0
       {
@@ -521,6 +521,7 @@ namespace ColumnManager.Models.Factors
          var fPrimeBy = GetFPrimeBy();
          var fcE1 = GetFcE1();
          var fcE2 = GetFcE2();
+         var fbE = GetFbE();
          var fc = _columnModel.OutputVariables.fc[comboIndex, step];
          var fPrimeC = GetFPrimeC();
 
@@ -531,11 +532,12 @@ namespace ColumnManager.Models.Factors
             fPrimeC = fPrimeC / 10.0;
             fcE1 = fcE1 / 10.0;
             fcE2 = fcE2 / 10.0;
+            fbE = fbE / 10.0;
          }
 
          var result2 = Math.Pow(fc / fPrimeC, 2.0);
          var result3 = 1.0 - (fc / fcE1);
-         var result4 = 1.0 - (fc / fcE2);
+         var result4 = 1.0 - (fc / fcE2) - Math.Pow(fbx / fbE, 2.0);
 
          return (result2 + (fbx / fPrimeBx) / result3 + (fby / fPrimeBy) / result4);
       }
