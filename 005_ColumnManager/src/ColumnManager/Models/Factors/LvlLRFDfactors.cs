@@ -576,8 +576,8 @@ namespace ColumnManager.Models.Factors
          return ((fbx - ft) / fPrimeBx);
       }
       /// <summary>
-      /// Check 3.9-3. Each bending ratio is divided by 1 − fc/FcE for its own axis, so fc
-      /// approaching FcE makes the ratio grow without bound.
+      /// Check 3.9-3. Each bending ratio is divided by 1 − fc/FcE for its own axis (the y one also
+      /// less (fbx/FbE)²), so fc approaching FcE makes the ratio grow without bound.
       /// </summary>
       public double Get3_9_3(int step) // fc > 0
       {
@@ -588,6 +588,7 @@ namespace ColumnManager.Models.Factors
          var fPrimeBy = GetFPrimeBy();
          var fcE1 = GetFcE1();
          var fcE2 = GetFcE2();
+         var fbE = GetFbE();
          var fc = _columnModel.OutputVariables.fc[comboIndex, step];
          var fPrimeC = GetFPrimeC();
 
@@ -598,11 +599,12 @@ namespace ColumnManager.Models.Factors
             fPrimeC = fPrimeC / 10.0;
             fcE1 = fcE1 / 10.0;
             fcE2 = fcE2 / 10.0;
+            fbE = fbE / 10.0;
          }
 
          var result2 = Math.Pow(fc / fPrimeC, 2.0);
          var result3 = 1.0 - (fc / fcE1);
-         var result4 = 1.0 - (fc / fcE2);
+         var result4 = 1.0 - (fc / fcE2) - Math.Pow(fbx / fbE, 2.0);
 
          return (result2 + (fbx / fPrimeBx) / result3 + (fby / fPrimeBy) / result4);
       }
