@@ -637,16 +637,17 @@ namespace ColumnManager.Models.Factors
 
             var FcE1 = GetFcE1();
             var FcE2 = GetFcE2();
+            var fbe = GetFbE();
             var compression = _columnModel.OutputVariables.fc[comboIndex, step];
             var FcPrimec = GetFPrimeC();
 
             var p1 = Pow(compression / FcPrimec, 2);
             var t1 = 1 - compression / FcE1;
-            var t2 = 1 - compression / FcE2;
+            var t2 = 1 - compression / FcE2 - Pow(bendingX / fbe, 2);
 
             // Combined compression and biaxial bending. Each bending term is amplified by 1/(1 −
-            // fc/FcE). Once fc reaches FcE, the divisor is zero or negative and the ratio is no
-            // longer meaningful.
+            // fc/FcE), the y term also less (fbx/FbE)². Once fc reaches FcE, the divisor is zero or
+            // negative and the ratio is no longer meaningful.
             return p1 + bendingX / Fbprimex / t1 + bendingY / Fbprimey / t2;
         }
 
