@@ -450,10 +450,10 @@ namespace ColumnManager.Models.Factors
         public double GetFPrimeBx() => _columnModel.Materials.Fb * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCL() * GetCf(SizeFactorCf.Fb) * 1 * GetCi() * GetCr();
 
         /// <summary>
-        /// calculate F'by
+        /// calculate F'by, with CL = 1 (weak-axis bending has no lateral-torsional buckling)
         /// </summary>
         /// <returns>F'by value</returns>
-        public double GetFPrimeBy() => _columnModel.Materials.Fb * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCL() * GetCf(SizeFactorCf.Fb) * GetCfu() * GetCi() * GetCr();
+        public double GetFPrimeBy() => _columnModel.Materials.Fb * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * 1 * GetCf(SizeFactorCf.Fb) * GetCfu() * GetCi() * GetCr();
 
         /// <summary>
         /// calculate F'b No CL
