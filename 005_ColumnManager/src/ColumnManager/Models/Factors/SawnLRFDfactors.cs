@@ -481,7 +481,7 @@ namespace ColumnManager.Models.Factors
             var lambda = GetLambda();
             var kfb = GetKfForFb();
             var phib = GetPhiForFb();
-            var cl = GetCL();
+            var cl = 1; // weak-axis bending has no lateral-torsional buckling, so CL = 1
             return (_columnModel.Materials.Fb * cMFcINconvert * cTForFt * cl * cfForFb * cfu * cip * r * kfb * phib * lambda);
         }
         public double GetFPrimeBNoCL()
