@@ -301,8 +301,9 @@ namespace ColumnManager.Models.Factors
                 fPb1 = _columnModel.Materials.Fby3Lam;
             else
                 fPb1 = _columnModel.Materials.Fby4Lam;
+            // CL = 1.0: weak-axis bending has no lateral-torsional buckling.
             return fPb1 * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() *
-                   Math.Min(GetCLx(), GetCv()) *
+                   Math.Min(1.0, GetCv()) *
                    GetCfu() * GetCc() *
                    GetCI();
         }
