@@ -317,10 +317,11 @@ namespace ColumnManager.Models.Factors
                 Fb = _columnModel.Materials.Fby4Lam;
 
             // Unlike Fb'x, Fb'y includes Cfu. The lamination text must match "2 Lams" or "3 Lams"
-            // exactly. Any other text falls through to the 4-lam value.
+            // exactly. Any other text falls through to the 4-lam value. CL = 1.0: weak-axis bending
+            // has no lateral-torsional buckling.
             return Fb * GetCmForFb()
                    * GetCtForFb_Fv_Fc_FcPerp()
-                   * Math.Min(GetCLx(), GetCv())
+                   * Math.Min(1.0, GetCv())
                    * GetCfu()
                    * GetCc()
                    * GetCI()
