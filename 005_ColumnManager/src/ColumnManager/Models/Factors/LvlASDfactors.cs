@@ -302,12 +302,13 @@ namespace ColumnManager.Models.Factors
          return fbPrimeX;
       }
       /// <summary>
-      /// This uses the same Cv·CL combination as the x axis, applied to the y-axis base value.
+      /// This uses the Cv·CL combination of the x axis with CL = 1.0, applied to the y-axis base
+      /// value.
       /// </summary>
       public double GetFPrimeBy()
       {
          var cv = GetCvForFb();
-         var clx = GetCLx();
+         var clx = 1.0; // weak-axis bending has no lateral-torsional buckling, so CL = 1.0
          var cvlx = cv * clx;
          if (cv <= 1.0)
          {
