@@ -356,7 +356,7 @@ namespace ColumnManager.Models.Factors
       public double GetFPrimeBy()
       {
          var cv = GetCvForFb();
-         var clx = GetCLx();
+         var clx = 1.0; // weak-axis bending has no lateral-torsional buckling, so CL = 1.0
          var kf = GetKfForFb();
          var phi = GetPhiForFb();
          var cvlx = cv * clx;
