@@ -29,11 +29,11 @@ namespace WoodCalculations.WoodInputsOutputs
         /// These section defaults are not derived from the size fields and are not updated by the
         /// constructor.
         /// </summary>
-        public double Area { get; set; } = 25.38;
-        public double Ix { get; set; } = 111.10;
-        public double Sx { get; set; } = 30.66;
-        public double Iy { get; set; } = 25.90;
-        public double Sy { get; set; } = 14.80;
+        public double Area { get; set; } = 5.25;
+        public double Ix { get; set; } = 5.359;
+        public double Sx { get; set; } = 3.063;
+        public double Iy { get; set; } = 0.984;
+        public double Sy { get; set; } = 1.313;
 
         /// <summary>
         /// Only the span, the bracing, the column type and the species region are set from the
