@@ -112,6 +112,41 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void BiaxialWindOnTheGlulamColumnTakesEq393WithItsWeakAxisTerms()
+        {
+            // The example's glulam column at the trial's 9 ft with 150 plf of wind about each
+            // axis. NDS Eq. 3.9-3: the weak-axis term is fby / (F'by (1 - fc/FcE2 - (fbx/FbE)^2)),
+            // and F'by = Fby CD Cfu takes no CL (weak-axis bending does not buckle sideways).
+            var model = new ColumnModel();
+            model.Geometry.ColumnType = "Glulam";
+            model.Geometry.SpeciesRegion = "Southern Pine";
+            model.Geometry.NominalSize = "5x5.5";
+            model.Geometry.ColumnWidth = 5; model.Geometry.ColumnHeight = 5.5; model.Geometry.ColumnLength = 9;
+            model.Geometry.Laminations = "4 or more";
+            model.Geometry.Area = 27.5; model.Geometry.Ix = 69.32; model.Geometry.Sx = 25.21; model.Geometry.Iy = 57.29; model.Geometry.Sy = 22.92;
+            model.Materials.Flat = false;
+            model.Loads.PreCombined = "n";
+            model.Loads.P_Dead = 4000;
+            model.Loads.P_Live = 8000;
+            for (int s = 0; s < 12; s++)
+                model.Loads.Wy_WindImport[s] = model.Loads.Wx_WindImport[s] = 150;
+            var o = Calculate(model).OutputVariables;
+            int comb = o.CombinedRatio_combIndex, step = o.CombinedRatio_stepIndex;
+
+            Assert.Equal("D+0.75L+0.75Lr+0.45W", model.CombinationsVariables.ComboService[comb]);
+            double fc = 10000 / 27.5, M = 0.45 * 150 * 81 / 8 * 12, fbx = M / 25.21, fby = M / 22.92;
+            // CD = 1.6, E'min = 740 ksi, Cv = 1, Cfu = (12/b)^(1/9); CL is Eq. 3.3-6, the curve of
+            // Cp with c = 0.95, with le = 1.84 lu (lu/d > 14.3) and RB² = le d / b². The weak-axis
+            // term's share is small here, so the ratio is held to 1e-5.
+            double FcE1 = 0.822 * 740000 / Math.Pow(108 / 5.5, 2), FcE2 = 0.822 * 740000 / Math.Pow(108 / 5.0, 2);
+            double FbE = 1.2 * 740000 / (1.84 * 108 * 5.5 / 25), FcStar = 1900 * 1.6, FbxStar = 1400 * 1.6;
+            double FcPrime = FcStar * Cp(FcE2, FcStar, 0.9), FbxPrime = FbxStar * Cp(FbE, FbxStar, 0.95), FbyPrime = 1750 * 1.6 * Math.Pow(12 / 5.0, 1 / 9.0);
+            Near(FbyPrime, o.BendingStrength_Y[comb]);
+            Near(Math.Pow(fc / FcPrime, 2) + fbx / (FbxPrime * (1 - fc / FcE1)) + fby / (FbyPrime * (1 - fc / FcE2 - Math.Pow(fbx / FbE, 2))),
+                o.CombinedRatio_3_9_3[comb, step], 1e-5);
+        }
+
+        [Fact]
         public void Table4ASizeFactorForFcTakesTheStudRowAndTheRowOfADressedWidth()
         {
             // 9 ft, pinned: le/d = 108 / 3.5 about the 3.5 in face. A Stud 4x4 takes CF 1.05; a
