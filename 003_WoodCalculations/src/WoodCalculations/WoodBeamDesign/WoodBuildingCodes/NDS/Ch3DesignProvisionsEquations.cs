@@ -1572,9 +1572,11 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
                 case Ch3432NotchedBendingMembers.CircularCrossSection:
                     RoundSection circularSection = (RoundSection)woodIOManager.section;
-                    // For round sections the full area pi D^2 / 4 is passed as the net area. For
-                    // example, D = 10 in gives 78.54 in^2.
-                    Area areaNet = new Area((Math.PI * circularSection.Diameter.inch * circularSection.Diameter.inch) / 4.0, AreaUnit.in2);
+                    // For round sections the net area is the circular segment left at the notch, of
+                    // depth dn. For example, D = 10 in with dn = 10 in gives 78.54 in^2.
+                    double notchRadius = circularSection.Diameter.inch / 2.0;
+                    double notchDepth = woodIOManager.section.WoodNotch.Dn.inch;
+                    Area areaNet = new Area(notchRadius * notchRadius * Math.Acos((notchRadius - notchDepth) / notchRadius) - (notchRadius - notchDepth) * Math.Sqrt(2.0 * notchRadius * notchDepth - notchDepth * notchDepth), AreaUnit.in2);
                     return this.GetAdjustedDesignShear_3_4_3_2b(fPrimeV, areaNet, woodIOManager.section.WoodNotch.Dn, circularSection.Diameter);
 
                 case Ch3432NotchedBendingMembers.NotRectangularNorCircular:
