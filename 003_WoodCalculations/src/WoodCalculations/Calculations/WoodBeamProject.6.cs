@@ -72,9 +72,9 @@ namespace WoodCalculations.Calculations
                     UnitLess specificGravitySides = element.SpGravitySide;
 
                     // Cm
-                    WoodCodeReturn CmFb = woodIOManager.material.MoistureContent.val > 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
-                    WoodCodeReturn CmFv = woodIOManager.material.MoistureContent.val > 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
-                    WoodCodeReturn CmE = woodIOManager.material.MoistureContent.val > 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    WoodCodeReturn CmFb = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
+                    WoodCodeReturn CmFv = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
+                    WoodCodeReturn CmE = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
 
                     // Cfu
                     WoodCodeReturn Cfu = element.GetCfu(section.BeamWidthNominal, element.Flat);
@@ -193,9 +193,9 @@ namespace WoodCalculations.Calculations
 
                     // Cm
 
-                    WoodCodeReturn CmFb = woodIOManager.material.MoistureContent.val > 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
-                    WoodCodeReturn CmFv = woodIOManager.material.MoistureContent.val > 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
-                    WoodCodeReturn CmE = woodIOManager.material.MoistureContent.val > 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    WoodCodeReturn CmFb = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
+                    WoodCodeReturn CmFv = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
+                    WoodCodeReturn CmE = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
 
                     // Cfu
                     WoodCodeReturn Cfu = element.GetCfu(section.BeamWidthNominal, element.Flat);
