@@ -382,10 +382,10 @@ namespace WoodCalculations.Calculations
 
         private Table233InServiceMoistureCondition setMoistureCondition(WoodIOManager woodIOManager)
         {
-            // The wet threshold is 19% moisture content for sawn beams and 16% for all other beam
-            // types. A value exactly at the threshold counts as dry.
-            double mcValue = woodIOManager.geometry.BeamType == "Sawn" ? 19 : 16;
-            if (woodIOManager.material.MoistureContent.val > mcValue)
+            // The wet threshold is above 19% moisture content for sawn beams and 16% or more for
+            // all other beam types.
+            bool sawn = woodIOManager.geometry.BeamType == "Sawn";
+            if (sawn ? woodIOManager.material.MoistureContent.val > 19 : woodIOManager.material.MoistureContent.val >= 16)
             {
                 return Table233InServiceMoistureCondition.Wet;
             }
