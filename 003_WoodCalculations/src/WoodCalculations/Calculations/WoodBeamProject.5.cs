@@ -86,11 +86,12 @@ namespace WoodCalculations.Calculations
 
                     // The wet service split is strict. A moisture content of exactly 19 takes the
                     // "less than 19" factor; only values above 19 take the wet factor. The same
-                    // test is repeated for Fb, Fv and E/Emin, so all three always come from the
+                    // test is repeated for Fb, Fv, E/Emin and Fc⊥, so all four always come from the
                     // same condition.
                     var cmFb = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     var cmFv = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     var cmE = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    var cmFcPerpen = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
                     // For table 4A, the size factor depends on the grade as well as the nominal
                     // width and depth. Tables 4B and 4D use the depth alone.
                     var Grade = getCfGradeA(woodIOManager);
@@ -100,6 +101,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cmFb, cmFb);
                     temp.Add(Ch4DesignItems.cmFv, cmFv);
                     temp.Add(Ch4DesignItems.cmE, cmE);
+                    temp.Add(Ch4DesignItems.cmFcPerpen, cmFcPerpen);
                     temp.Add(Ch4DesignItems.cf, cf);
                     temp.Add(Ch4DesignItems.cfuFb, cfu);
                     temp.Add(Ch4DesignItems.lambda, lambda);
@@ -164,6 +166,7 @@ namespace WoodCalculations.Calculations
                     var cmFb = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     var cmFv = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     var cmE = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    var cmFcPerpen = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
                     // The table 4B size factor is always taken with the SouthernPine condition and
                     // the nominal depth alone.
                     var cf = Mat_4B.GetCf(CfConditions4B.SouthernPine, sec.BeamHeightNominal);
@@ -172,6 +175,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cmFb, cmFb);
                     temp.Add(Ch4DesignItems.cmFv, cmFv);
                     temp.Add(Ch4DesignItems.cmE, cmE);
+                    temp.Add(Ch4DesignItems.cmFcPerpen, cmFcPerpen);
                     temp.Add(Ch4DesignItems.cf, cf);
                     temp.Add(Ch4DesignItems.cfuFb, cfu);
                     temp.Add(Ch4DesignItems.lambda, lambda);
@@ -221,6 +225,7 @@ namespace WoodCalculations.Calculations
                     var cmFb = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     var cmFv = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     var cmE = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    var cmFcPerpen = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
                     // The table 4D size factor is always taken for Fb and depends only on the
                     // nominal depth.
                     var cf = Mat_4D.GetCf(CfConditions4D.Fb, sec.BeamHeightNominal);
@@ -233,6 +238,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cmFb, cmFb);
                     temp.Add(Ch4DesignItems.cmFv, cmFv);
                     temp.Add(Ch4DesignItems.cmE, cmE);
+                    temp.Add(Ch4DesignItems.cmFcPerpen, cmFcPerpen);
                     temp.Add(Ch4DesignItems.cf, cf);
                     temp.Add(Ch4DesignItems.cfuFb, cfuFb);
                     temp.Add(Ch4DesignItems.cfuE4D, cfuE);
@@ -289,6 +295,7 @@ namespace WoodCalculations.Calculations
                     var cmFb = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     var cmFv = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     var cmE = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    var cmFcPerpen = woodIOManager.material.MoistureContent.val > 19 ? Mat_4A.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : Mat_4A.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
                     var Grade = getCfGradeA(woodIOManager);
                     var cf = Mat_4A.GetCf(Grade, sec.BeamWidthNominal, sec.BeamHeightNominal);
                     var cfu = Mat_4A.GetCfu(sec.BeamWidthNominal, sec.BeamHeightNominal, Mat_4A.Flat);
@@ -296,6 +303,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cmFb, cmFb);
                     temp.Add(Ch4DesignItems.cmFv, cmFv);
                     temp.Add(Ch4DesignItems.cmE, cmE);
+                    temp.Add(Ch4DesignItems.cmFcPerpen, cmFcPerpen);
                     temp.Add(Ch4DesignItems.cf, cf);
                     temp.Add(Ch4DesignItems.cfuFb, cfu);
 
@@ -346,12 +354,14 @@ namespace WoodCalculations.Calculations
                     var cmFb = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     var cmFv = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     var cmE = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    var cmFcPerpen = woodIOManager.material.MoistureContent.val > 19 ? Mat_4B.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : Mat_4B.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
                     var cf = Mat_4B.GetCf(CfConditions4B.SouthernPine, sec.BeamHeightNominal);
                     var cfu = Mat_4B.GetCfu(sec.BeamWidthNominal, sec.BeamHeightNominal, Mat_4B.Flat);
 
                     temp.Add(Ch4DesignItems.cmFb, cmFb);
                     temp.Add(Ch4DesignItems.cmFv, cmFv);
                     temp.Add(Ch4DesignItems.cmE, cmE);
+                    temp.Add(Ch4DesignItems.cmFcPerpen, cmFcPerpen);
                     temp.Add(Ch4DesignItems.cf, cf);
                     temp.Add(Ch4DesignItems.cfuFb, cfu);
 
@@ -397,6 +407,7 @@ namespace WoodCalculations.Calculations
                     var cmFb = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     var cmFv = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     var cmE = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    var cmFcPerpen = woodIOManager.material.MoistureContent.val > 19 ? Mat_4D.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : Mat_4D.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
                     var cf = Mat_4D.GetCf(CfConditions4D.Fb, sec.BeamHeightNominal);
                     // Both 4D flat use factors are chosen from the same conditions, as in the LRFD
                     // branch.
@@ -407,6 +418,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch4DesignItems.cmFb, cmFb);
                     temp.Add(Ch4DesignItems.cmFv, cmFv);
                     temp.Add(Ch4DesignItems.cmE, cmE);
+                    temp.Add(Ch4DesignItems.cmFcPerpen, cmFcPerpen);
                     temp.Add(Ch4DesignItems.cf, cf);
                     temp.Add(Ch4DesignItems.cfuFb, cfuFb);
                     temp.Add(Ch4DesignItems.cfuE4D, cfuE);
