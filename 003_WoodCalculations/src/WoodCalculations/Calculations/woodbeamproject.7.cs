@@ -482,7 +482,7 @@ namespace WoodCalculations.Calculations
                 b.temp.Add(fPrimeV, b.ch4.GetASDfPrimeVTable4_3_1(fv, (UnitLess)b.cd.unitVal, cmFv, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFbFtFcFv.unitVal));
             if (!b.temp.ContainsKey(Ch4DesignItems.fcPerpen))
                 b.temp.Add(Ch4DesignItems.fcPerpen,
-                    b.ch4.GetASDfPrimeCperpendicularTable4_3_1(fcPerpen, cmFv, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFcPer.unitVal, (UnitLess)b.cb.unitVal));
+                    b.ch4.GetASDfPrimeCperpendicularTable4_3_1(fcPerpen, (UnitLess)b.temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFcPer.unitVal, (UnitLess)b.cb.unitVal));
             // is4D and cfuE are passed through to the E' and Emin' calculations, so those values
             // can take the Table 4D flat-use factor into account.
             if (!b.temp.ContainsKey(ePrime))
@@ -526,7 +526,7 @@ namespace WoodCalculations.Calculations
             if (!b.temp.ContainsKey(Ch4DesignItems.fcPerpen))
                 b.temp.Add(Ch4DesignItems.fcPerpen,
                   b.ch4
-                  .GetLRFDfPrimeCPerpenTable4_3_1(fcPerpen, cmFv, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFcPer.unitVal, (UnitLess)b.cb.unitVal, lambda));
+                  .GetLRFDfPrimeCPerpenTable4_3_1(fcPerpen, (UnitLess)b.temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFcPer.unitVal, (UnitLess)b.cb.unitVal, lambda));
             if (!b.temp.ContainsKey(ePrime))
                 b.temp.Add(ePrime, b.ch4.GetLRFDePrimeTable4_3_1(e, cmE, (UnitLess)b.ct.unitVal, (UnitLess)b.ciEEmin.unitVal, is4D, cfuE));
             if (!b.temp.ContainsKey(ePrimeMin))
