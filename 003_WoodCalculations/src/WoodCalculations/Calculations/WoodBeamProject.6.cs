@@ -75,6 +75,7 @@ namespace WoodCalculations.Calculations
                     WoodCodeReturn CmFb = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     WoodCodeReturn CmFv = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     WoodCodeReturn CmE = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    WoodCodeReturn CmFcp = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
 
                     // Cfu
                     WoodCodeReturn Cfu = element.GetCfu(section.BeamWidthNominal, element.Flat);
@@ -82,6 +83,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch5DesignItems.cmFb, CmFb);
                     temp.Add(Ch5DesignItems.cmFv, CmFv);
                     temp.Add(Ch5DesignItems.cmE, CmE);
+                    temp.Add(Ch5DesignItems.cmFcPerpen, CmFcp);
                     temp.Add(Ch5DesignItems.cfu, Cfu);
                     temp.Add(Ch5DesignItems.ci, cI);
                     temp.Add(Ch5DesignItems.cc, cc);
@@ -196,6 +198,7 @@ namespace WoodCalculations.Calculations
                     WoodCodeReturn CmFb = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fb) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fb);
                     WoodCodeReturn CmFv = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fv) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fv);
                     WoodCodeReturn CmE = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.E_Emin) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.E_Emin);
+                    WoodCodeReturn CmFcp = woodIOManager.material.MoistureContent.val >= 16 ? element.GetCm(CmConditions.MoreThan19pMoistureContent, CmItems.Fcp) : element.GetCm(CmConditions.LessThan19pMoistureContent, CmItems.Fcp);
 
                     // Cfu
                     WoodCodeReturn Cfu = element.GetCfu(section.BeamWidthNominal, element.Flat);
@@ -203,6 +206,7 @@ namespace WoodCalculations.Calculations
                     temp.Add(Ch5DesignItems.cmFb, CmFb);
                     temp.Add(Ch5DesignItems.cmFv, CmFv);
                     temp.Add(Ch5DesignItems.cmE, CmE);
+                    temp.Add(Ch5DesignItems.cmFcPerpen, CmFcp);
                     temp.Add(Ch5DesignItems.cfu, Cfu);
                     temp.Add(Ch5DesignItems.ci, cI);
                     temp.Add(Ch5DesignItems.cc, cc);
