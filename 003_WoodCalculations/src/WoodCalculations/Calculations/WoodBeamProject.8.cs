@@ -60,7 +60,7 @@ namespace WoodCalculations.Calculations
             }
             if (!b.temp.ContainsKey(Ch5DesignItems.fcPerpenBearing))
             {
-                b.temp.Add(Ch5DesignItems.fcPerpenBearing, b.ch5.GetASDfPrimeCperpendicularTable5_3_1(fcPerpen, cmFv, b.ct.unitVal, b.cb.unitVal));
+                b.temp.Add(Ch5DesignItems.fcPerpenBearing, b.ch5.GetASDfPrimeCperpendicularTable5_3_1(fcPerpen, (unitLess)b.temp[Ch5DesignItems.cmFcPerpen].unitVal, b.ct.unitVal, b.cb.unitVal));
             }
             // Apparent, minimum and true modulus are stored separately for each axis. The
             // allowable-stress form applies only the wet-service and temperature factors to them.
@@ -131,7 +131,7 @@ namespace WoodCalculations.Calculations
             }
             if (!b.temp.ContainsKey(Ch5DesignItems.fcPerpenBearing))
             {
-                b.temp.Add(Ch5DesignItems.fcPerpenBearing, b.ch5.GetLRFDfPrimeCperpendicularTable5_3_1(fcPerpen, cmFv, b.ct.unitVal, b.cb.unitVal, lambda));
+                b.temp.Add(Ch5DesignItems.fcPerpenBearing, b.ch5.GetLRFDfPrimeCperpendicularTable5_3_1(fcPerpen, (unitLess)b.temp[Ch5DesignItems.cmFcPerpen].unitVal, b.ct.unitVal, b.cb.unitVal, lambda));
             }
             // Unlike the allowable-stress form, the modulus values here also receive b.cI.
             if (!b.temp.ContainsKey(Ch5DesignItems.ePrimexApp))
