@@ -140,7 +140,7 @@ namespace Wood.Tests
         }
 
         [Fact]
-        public void WetServiceLowersSawnBendingStrength()
+        public void WetServiceLowersSawnBendingAndBearingStrength()
         {
             var model = Sawn2x8(SimpleSpan(10, 20, 40));
             model.Materials.MoistureContent = 25;
@@ -149,6 +149,8 @@ namespace Wood.Tests
 
             // CM for Fb is 0.85 above 19 % moisture (Table 4B adjustment factors).
             Near(w * 100 / 8 * 12000 / 13.14 / (925 * 0.85), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
+            // F'c⊥ takes Fc⊥'s CM of 0.67 (not Fv's 0.97): R / (F'c⊥ b lb) on the 12 in support (Cb 1).
+            Near(w * 10 / 2 * 1000 / (565 * 0.67 * 1.5 * 12), model.WoodDesignOutputs.maxStress.dcr_ForMaxBearing);
         }
 
         [Fact]
@@ -173,11 +175,9 @@ namespace Wood.Tests
             Near(w * L * L / 8 * 12000 / 167.1 / (1350 * Math.Pow(12.0 / 14.0, 1.0 / 9.0)), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
         }
 
-        [Fact]
-        public void GlulamBendingTakesTheVolumeFactor()
+        // A 5-1/8 x 24 24F-V4 DF/DF glulam (Table 5A).
+        static BeamModel Glulam24FV4(BeamModel model)
         {
-            // A 5-1/8 x 24 24F-V4 DF/DF glulam (Table 5A) over 12 ft.
-            var model = SimpleSpan(12, 100, 200);
             model.Geometry.BeamType = "Glulam";
             model.Geometry.SpeciesRegion = "Western Species";
             model.Geometry.NominalSize = "5.1x24.0";
@@ -191,13 +191,34 @@ namespace Wood.Tests
             model.Materials.Fby = 1450; model.Materials.FcyPerpen = 560; model.Materials.Fvy = 230;
             model.Materials.EyTrue = 1600; model.Materials.EyApp = 1600; model.Materials.EyMin = 850;
             model.Materials.Ft_5A = 1100; model.Materials.Fc = 1650; model.Materials.SpGravity = 0.5;
-            Calculate(model);
+            return model;
+        }
+
+        [Fact]
+        public void GlulamBendingTakesTheVolumeFactor()
+        {
+            // The 24F-V4 glulam over 12 ft.
+            var model = Calculate(Glulam24FV4(SimpleSpan(12, 100, 200)));
             double w = 0.300 + PlaceholderSelfWeight, L = 12;
 
             // CV = (21/L)^(1/10) (12/d)^(1/10) (5.125/b)^(1/10) for species other than Southern
             // Pine; it is below the CL of 1 for a braced beam, so it sets F'b.
             Near(w * L * L / 8 * 12000 / 492 / (2400 * Math.Pow(21 / L * 12 / 24, 0.1)), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
             Near(5 * (0.200 * 1000 / 12) * Math.Pow(L * 12, 4) / (384 * 1800000.0 * 5904), model.OutputVariables.MaxDeflectionLive);
+        }
+
+        [Fact]
+        public void GlulamAtSixteenPercentMoistureIsInWetService()
+        {
+            // NDS 5.1.4: glulam is wet at 16 % moisture or more. Table 5A's CM is 0.8 for Fb and
+            // 0.53 for Fc⊥; bearing is R / (F'c⊥ b lb) on the 12 in support (Cb 1).
+            var model = Glulam24FV4(SimpleSpan(12, 100, 200));
+            model.Materials.MoistureContent = 16;
+            var stress = Calculate(model).WoodDesignOutputs.maxStress;
+            double w = 0.300 + PlaceholderSelfWeight, L = 12;
+
+            Near(w * L * L / 8 * 12000 / 492 / (2400 * 0.8 * Math.Pow(21 / L * 12 / 24, 0.1)), stress.dcr_ForMaxPosBending);
+            Near(w * L / 2 * 1000 / (650 * 0.53 * 5.125 * 12), stress.dcr_ForMaxBearing);
         }
 
         [Fact]
