@@ -46,7 +46,7 @@ namespace WoodCalculations.Calculations
             }
             if (!b.temp.ContainsKey(Ch5DesignItems.fPrimeby) && cL != null)
             {
-                b.temp.Add(Ch5DesignItems.fPrimeby, b.ch5.GetASDFprimeBTable5_3_1(fby, b.cd.unitVal, cmFb, b.ct.unitVal, cL, cv, cfu, b.cI.unitVal, b.cc.unitVal, "y"));
+                b.temp.Add(Ch5DesignItems.fPrimeby, b.ch5.GetASDFprimeBTable5_3_1(fby, b.cd.unitVal, cmFb, b.ct.unitVal, new unitLess(1.0), cv, cfu, b.cI.unitVal, b.cc.unitVal, "y"));
             }
             // The shear values for x and y share one wet-service factor and differ only in
             // reference value and axis label.
@@ -119,7 +119,7 @@ namespace WoodCalculations.Calculations
             }
             if (!b.temp.ContainsKey(Ch5DesignItems.fPrimeby) && cL != null)
             {
-                b.temp.Add(Ch5DesignItems.fPrimeby, b.ch5.GetLRFDFprimeBTable5_3_1(fby, cmFb, b.ct.unitVal, cL, cv, cfu, b.cI.unitVal, b.cc.unitVal, lambda, "y"));
+                b.temp.Add(Ch5DesignItems.fPrimeby, b.ch5.GetLRFDFprimeBTable5_3_1(fby, cmFb, b.ct.unitVal, new unitLess(1.0), cv, cfu, b.cI.unitVal, b.cc.unitVal, lambda, "y"));
             }
             if (!b.temp.ContainsKey(Ch5DesignItems.fPrimeVx))
             {
