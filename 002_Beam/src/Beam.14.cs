@@ -227,7 +227,7 @@ namespace Beam
       {
         // Parsing uses the current culture, so the accepted decimal separator depends on the
         // user's regional settings.
-        if (double.Parse(this.textBox_BeamHeight.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < minHeight)
+        if (double.Parse(this.textBox_BeamHeight.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < minHeight)
         {
           // A value below the minimum is replaced by the minimum written in the current culture.
           // For example, 0.5 in "us" units becomes "1".
@@ -282,7 +282,7 @@ namespace Beam
         if (e.KeyChar == '\r')
         {
           // ActiveControl is the focused box, and during this key press that is the height box.
-          if (double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < minHeight)
+          if (double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < minHeight)
           {
             this.ActiveControl.Text = minHeight.ToString();
           }
@@ -331,7 +331,7 @@ namespace Beam
 
       try
       {
-        if (double.Parse(this.textBox_BeamWidth.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < minWidth)
+        if (double.Parse(this.textBox_BeamWidth.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < minWidth)
         {
           // A width below the minimum is replaced by the minimum before it is stored.
           this.textBox_BeamWidth.Text = minWidth.ToString();
@@ -379,7 +379,7 @@ namespace Beam
         if (e.KeyChar == '\r')
         {
           // ActiveControl is the width box while it receives this key press.
-          if (double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < minWidth)
+          if (double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < minWidth)
           {
             this.ActiveControl.Text = minWidth.ToString();
           }
@@ -415,7 +415,7 @@ namespace Beam
       try
       {
         // Span lengths are stored as parsed, with no minimum applied.
-        this._beamModel.Geometry.SpanLength[1] = double.Parse(this.textBox_Span1.Text,NumberStyles.Number, CultureInfo.CurrentCulture);
+        this._beamModel.Geometry.SpanLength[1] = double.Parse(this.textBox_Span1.Text,NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         // UpdateInput(false) runs after the new length is stored and before Refreshing, so the
         // load fields are rebuilt against the new span.
@@ -451,7 +451,7 @@ namespace Beam
         {
           // Enter commits the same way as leaving the box. The text is read from ActiveControl,
           // which is the Span 1 box here.
-          this._beamModel.Geometry.SpanLength[1] = double.Parse(this.ActiveControl.Text,NumberStyles.Number, CultureInfo.CurrentCulture);
+          this._beamModel.Geometry.SpanLength[1] = double.Parse(this.ActiveControl.Text,NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           this.textInControl = this.ActiveControl.Text;
 
@@ -484,7 +484,7 @@ namespace Beam
       {
         // Index 2 of SpanLength is Span 2. Indexes 1 to 5 are the spans, 6 is the left cantilever
         // and 7 is the right.
-        this._beamModel.Geometry.SpanLength[2] = double.Parse(this.textBox_Span2.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+        this._beamModel.Geometry.SpanLength[2] = double.Parse(this.textBox_Span2.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         this.UpdateInput(false);
         this.Refreshing();
@@ -514,7 +514,7 @@ namespace Beam
         // read the value in the text box when enter is clicked, save to undo, and refresh graphs.
         if (e.KeyChar == '\r')
         {
-          this._beamModel.Geometry.SpanLength[2] = double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          this._beamModel.Geometry.SpanLength[2] = double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           this.textInControl = this.ActiveControl.Text;
 
@@ -545,7 +545,7 @@ namespace Beam
     {
       try
       {
-        this._beamModel.Geometry.SpanLength[3] = double.Parse(this.textBox_Span3.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+        this._beamModel.Geometry.SpanLength[3] = double.Parse(this.textBox_Span3.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         this.UpdateInput(false);
         this.Refreshing();
@@ -575,7 +575,7 @@ namespace Beam
         // read the value in the text box when enter is clicked, save to undo, and refresh graphs.
         if (e.KeyChar == '\r')
         {
-          this._beamModel.Geometry.SpanLength[3] = double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          this._beamModel.Geometry.SpanLength[3] = double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           this.textInControl = this.ActiveControl.Text;
 
@@ -606,7 +606,7 @@ namespace Beam
     {
       try
       {
-        this._beamModel.Geometry.SpanLength[4] = double.Parse(this.textBox_Span4.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+        this._beamModel.Geometry.SpanLength[4] = double.Parse(this.textBox_Span4.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         this.UpdateInput(false);
         this.Refreshing();
@@ -636,7 +636,7 @@ namespace Beam
         // read the value in the text box when enter is clicked, save to undo, and refresh graphs.
         if (e.KeyChar == '\r')
         {
-          this._beamModel.Geometry.SpanLength[4] = double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          this._beamModel.Geometry.SpanLength[4] = double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           this.textInControl = this.ActiveControl.Text;
 
@@ -667,7 +667,7 @@ namespace Beam
     {
       try
       {
-        this._beamModel.Geometry.SpanLength[5] = double.Parse(this.textBox_Span5.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+        this._beamModel.Geometry.SpanLength[5] = double.Parse(this.textBox_Span5.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         this.UpdateInput(false);
         this.Refreshing();
@@ -697,7 +697,7 @@ namespace Beam
         // read the value in the text box when enter is clicked, save to undo, and refresh graphs.
         if (e.KeyChar == '\r')
         {
-          this._beamModel.Geometry.SpanLength[5] = double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          this._beamModel.Geometry.SpanLength[5] = double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           this.textInControl = this.ActiveControl.Text;
 
@@ -729,7 +729,7 @@ namespace Beam
       try
       {
         // Index 6 is the slot used for "L Cant" by the load segment switch.
-        this._beamModel.Geometry.SpanLength[6] = double.Parse(this.textBox_Span6.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+        this._beamModel.Geometry.SpanLength[6] = double.Parse(this.textBox_Span6.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         this.UpdateInput(false);
         this.Refreshing();
@@ -793,7 +793,7 @@ namespace Beam
         // read the value in the text box when enter is clicked, save to undo, and refresh graphs.
         if (e.KeyChar == '\r')
         {
-          this._beamModel.Geometry.SpanLength[6] = double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          this._beamModel.Geometry.SpanLength[6] = double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           this.textInControl = this.ActiveControl.Text;
 
@@ -826,7 +826,7 @@ namespace Beam
       {
         // Span 7 is the right cantilever length. Its box is editable only while the right
         // cantilever check box is checked.
-        this._beamModel.Geometry.SpanLength[7] = double.Parse(this.textBox_Span7.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+        this._beamModel.Geometry.SpanLength[7] = double.Parse(this.textBox_Span7.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
         this.UpdateInput(false);
         this.Refreshing();
@@ -856,7 +856,7 @@ namespace Beam
         // read the value in the text box when enter is clicked, save to undo, and refresh graphs.
         if (e.KeyChar == '\r')
         {
-          this._beamModel.Geometry.SpanLength[7] = double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture);
+          this._beamModel.Geometry.SpanLength[7] = double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture);
 
           this.textInControl = this.ActiveControl.Text;
 
