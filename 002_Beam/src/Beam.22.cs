@@ -889,11 +889,12 @@ namespace Beam
 
             try
             {
-                // This parses with the current culture and NumberStyles.Number, so thousands
-                // separators and a leading sign are accepted, and ',' or '.' as the decimal mark
-                // follows the user's regional settings. Text that does not parse throws a
+                // This parses with the current culture and NumberStyles.Number without
+                // AllowThousands, so a leading sign is accepted, ',' or '.' as the decimal mark
+                // follows the user's regional settings and the other one, the group separator, is
+                // refused. Text that does not parse throws a
                 // FormatException, which is handled in the catch below.
-                if (double.Parse(((TextBox)sender).Text, NumberStyles.Number, CultureInfo.CurrentCulture) < nonzero)
+                if (double.Parse(((TextBox)sender).Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
                 {
                     ((TextBox)sender).Text = nonzero.ToString();
                 }
@@ -941,7 +942,7 @@ namespace Beam
                 // that raised the event still has focus.
                 if (e.KeyChar == 13)
                 {
-                    if (double.Parse(this.ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < nonzero)
+                    if (double.Parse(this.ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
                     {
                         this.ActiveControl.Text = nonzero.ToString();
                     }
@@ -980,7 +981,7 @@ namespace Beam
             {
                 // This handler always reads and clamps textBox_FbxNeg, whatever the sender is. The
                 // table update below, however, dispatches on the sender's name.
-                if (double.Parse(textBox_FbxNeg.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < nonzero)
+                if (double.Parse(textBox_FbxNeg.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
                 {
                    textBox_FbxNeg.Text = nonzero.ToString();
                 }
@@ -1014,7 +1015,7 @@ namespace Beam
 
             try
             {
-                if (double.Parse(textBox_Ft.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < nonzero)
+                if (double.Parse(textBox_Ft.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
                 {
                     textBox_Ft.Text = nonzero.ToString();
                 }
@@ -1048,7 +1049,7 @@ namespace Beam
 
             try
             {
-                if (double.Parse(textBox_Fv.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < nonzero)
+                if (double.Parse(textBox_Fv.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
                 {
                     textBox_Fv.Text = nonzero.ToString();
                 }
