@@ -28,10 +28,10 @@ namespace Beam
             }
             try
             {
-                // Parsing follows the current culture, so the accepted decimal and group
-                // separators change with the user's locale. An empty box also fails here and is
-                // reported as an invalid number.
-                if (double.Parse(textBox_FcPerpen.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < num1)
+                // Parsing follows the current culture, so the accepted decimal separator changes
+                // with the user's locale; the group separator is refused. An empty box also fails
+                // here and is reported as an invalid number.
+                if (double.Parse(textBox_FcPerpen.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
                     textBox_FcPerpen.Text = num1.ToString();
                 // The update runs after clamping, so it always sees a value at or above the
                 // minimum. It is keyed by the sender's control name.
@@ -65,7 +65,7 @@ namespace Beam
             }
             try
             {
-                if (double.Parse(textBox_FcParallel.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < num1)
+                if (double.Parse(textBox_FcParallel.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
                     textBox_FcParallel.Text = num1.ToString();
                 UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                 Refreshing();
@@ -95,7 +95,7 @@ namespace Beam
             }
             try
             {
-                if (double.Parse(textBox_E.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < num1)
+                if (double.Parse(textBox_E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
                     textBox_E.Text = num1.ToString();
                 UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                 Refreshing();
@@ -125,7 +125,7 @@ namespace Beam
             }
             try
             {
-                if (double.Parse(textBox_Emin.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < num1)
+                if (double.Parse(textBox_Emin.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
                     textBox_Emin.Text = num1.ToString();
                 UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                 Refreshing();
@@ -185,7 +185,7 @@ namespace Beam
                     // ActiveControl is parsed rather than sender; this assumes the focused control
                     // is the box receiving the key. Empty text on Enter throws FormatException and
                     // reaches the message below.
-                    if (double.Parse(ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < num1)
+                    if (double.Parse(ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
                         ActiveControl.Text = num1.ToString();
                     UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                     textInControl = ActiveControl.Text;
