@@ -432,7 +432,7 @@ namespace Beam
                 // Dead and live percentages together may not exceed 100. For example, with
                 // LivePercent at 30, an entry of 80 is cut back to 70. The check uses the stored
                 // live value, not the live text box.
-                if (double.Parse(textBox_DeadLoadPercent.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.LivePercent))
+                if (double.Parse(textBox_DeadLoadPercent.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.LivePercent))
                 {
                     textBox_DeadLoadPercent.Text = (100 - _beamModel.Loads.LivePercent).ToString();
                 }
@@ -462,7 +462,7 @@ namespace Beam
                 // step.
                 if (e.KeyChar == 13)
                 {
-                    if (double.Parse(ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.LivePercent))
+                    if (double.Parse(ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.LivePercent))
                     {
                         ActiveControl.Text = (100 - _beamModel.Loads.LivePercent).ToString();
                     }
@@ -489,7 +489,7 @@ namespace Beam
             {
                 // This is the mirror of the dead load rule: live percent is capped at 100 minus
                 // the stored dead percent. For example, dead 25 caps live at 75.
-                if (double.Parse(textBox_LiveLoadPercent.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.DeadPercent))
+                if (double.Parse(textBox_LiveLoadPercent.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.DeadPercent))
                 {
                     textBox_LiveLoadPercent.Text = (100 - _beamModel.Loads.DeadPercent).ToString();
                 }
@@ -514,7 +514,7 @@ namespace Beam
                 }
                 if (e.KeyChar == 13)
                 {
-                    if (double.Parse(ActiveControl.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.DeadPercent))
+                    if (double.Parse(ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) > (100 - _beamModel.Loads.DeadPercent))
                     {
                         ActiveControl.Text = (100 - _beamModel.Loads.DeadPercent).ToString();
                     }
