@@ -169,10 +169,15 @@ namespace Wood.Tests
                 Raise(dead, "OnKeyPress", letter);
                 Assert.True(letter.Handled);
 
-                var messages = new List<string>();
-                WithDialogs(() => Type(beam, "textBox_w1Dead", "1..2"), box => { messages.Add(MessageText(box)); box.Close(); });
-                Assert.Contains("Please enter a valid number", messages);
-                Assert.Equal(200, Model(beam).Loads.Uniform[1, 1, 1]);
+                // "1,5": the key filter lets ',' through, and in the tests' invariant culture it is
+                // the group separator, so it is refused, not read as 15.
+                foreach (string text in new[] { "1..2", "1,5" })
+                {
+                    var messages = new List<string>();
+                    WithDialogs(() => Type(beam, "textBox_w1Dead", text), box => { messages.Add(MessageText(box)); box.Close(); });
+                    Assert.Contains("Please enter a valid number", messages);
+                    Assert.Equal(200, Model(beam).Loads.Uniform[1, 1, 1]);
+                }
             }
         }
 
