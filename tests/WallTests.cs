@@ -153,6 +153,7 @@ namespace Wood.Tests
                 Open(wall, WallFile);
                 ShearWallModel model = Model(wall);
                 double fc = MaxFc(model), fbx = model.OutputVariables.fbx[1, 0];
+                double fcParallel = model.Materials.FcParallel, e = model.Materials.E;
                 Action<string> pick = item => Call(wall, "unitsToolStripMenuItem_Click", Get(wall, item), EventArgs.Empty);
                 pick("siToolStripMenuItem");
                 Assert.Equal("si", model.UnitsVariables.Units);
@@ -170,6 +171,9 @@ namespace Wood.Tests
                 Assert.Equal(300 * 4.448 * 0.102, model.Loads.P_Dead[0], 6);
                 // kgf over the same cm², where SI had N × 10 (kPa).
                 Helpers.Near(fcSI / 10 * 0.102, MaxFc(model));
+                // Fc in KPa and E in MPa both go to Kg/cm², as they go there from psi and ksi.
+                Helpers.Near(fcParallel * 0.0703, model.Materials.FcParallel);
+                Helpers.Near(e * 70.307, model.Materials.E);
                 pick("usToolStripMenuItem");
                 Assert.Equal("us", model.UnitsVariables.Units);
                 // Back where it started, but for the rounding of the factors (4.448 × 0.102 / 0.454).
@@ -186,12 +190,15 @@ namespace Wood.Tests
             {
                 Open(wall, WallFile);
                 ShearWallModel model = Model(wall);
-                double spacing = model.Loads.PSpacing;
+                double spacing = model.Loads.PSpacing, fcParallel = model.Materials.FcParallel, e = model.Materials.E;
                 Action<string> pick = item => Call(wall, "unitsToolStripMenuItem_Click", Get(wall, item), EventArgs.Empty);
                 pick("meToolStripMenuItem");
                 pick("siToolStripMenuItem");
                 // Metric and SI both give lengths in cm: the spacing stays the US one × 2.54.
                 Assert.Equal(spacing * 2.54, model.Loads.PSpacing, 6);
+                // Fc and E from Kg/cm² to KPa and MPa land where they land from psi and ksi.
+                Helpers.Near(fcParallel * 6.895, model.Materials.FcParallel);
+                Helpers.Near(e * 6.895, model.Materials.E);
             }
         }
 
