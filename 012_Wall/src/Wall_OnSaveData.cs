@@ -442,7 +442,8 @@ namespace Wall {
             try {
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter reader = new
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                FileStream InfoFile = new FileStream(fileInitial, FileMode.Open, FileAccess.Read);
+                reader.Binder = new InitialBinder();
+                using (FileStream InfoFile = new FileStream(fileInitial, FileMode.Open, FileAccess.Read)) {
 
                 Default temp = reader.Deserialize(InfoFile) as Default;
                 _bearingWallModel.CriteriaVariables.WoodCode = temp.WoodCode;
@@ -453,10 +454,23 @@ namespace Wall {
                 }
                 
                 InfoFile.Close();
+                }
             } catch (System.Runtime.Serialization.SerializationException err) {
                 MessageBox.Show(err.Message, "Open File", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             } catch (System.IO.IOException err) {
                 MessageBox.Show(err.Message, "Open File", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        // Limits the types read from the defaults file to Default's assembly and simple values.
+        private sealed class InitialBinder : System.Runtime.Serialization.SerializationBinder {
+            public override Type BindToType(string assemblyName, string typeName) {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                Type checkedType = type != null && type.IsArray ? type.GetElementType() : type;
+                if (checkedType != null && (checkedType.Assembly == typeof(Default).Assembly || checkedType.IsPrimitive
+                    || checkedType.IsEnum || checkedType == typeof(string) || checkedType == typeof(decimal)))
+                    return type;
+                throw new System.Runtime.Serialization.SerializationException("Unexpected type in file: " + typeName);
             }
         }
     }
