@@ -17,12 +17,9 @@ namespace Beam
 		{
 			ReadInput();
 			SetFormTitle();
-			TabPage newBackgroundColor = tabTemplate;
-			TabPage tabTemplate1 = tabCondensed;
-			TabPage tabCondensed1 = tabDetailed;
 			// All report and diagram tabs share a white background.
-			Color white = tabGraph.BackColor = tabDiagrams.BackColor = Color.White;
-			tabCondensed1.BackColor = newBackgroundColor.BackColor = tabTemplate1.BackColor = white;
+			tabGraph.BackColor = tabDiagrams.BackColor = Color.White;
+			tabDetailed.BackColor = tabTemplate.BackColor = tabCondensed.BackColor = Color.White;
 			// loadEvent stays "y" while the controls are filled from the model and is reset just
 			// before the final Refreshing.
 			loadEvent = "y";
@@ -95,20 +92,16 @@ namespace Beam
 				pictureBox_4supports.Visible = false;
 				pictureBox_3supports.Visible = false;
 				pictureBox_2supports.Visible = false;
-				Label span2 = label_Span2;
 				// A chained assignment like this sets every control in the chain to the same
 				// value; enabled only carries that value to the label.
 				textBox_Span2.Enabled = enabled = label_Span2Units.Enabled = true;
-				span2.Enabled = enabled;
-				Label span3 = label_Span3;
+				label_Span2.Enabled = enabled;
 				textBox_Span3.Enabled = enabled = label_Span3Units.Enabled = true;
-				span3.Enabled = enabled;
-				Label span4 = label_Span4;
+				label_Span3.Enabled = enabled;
 				textBox_Span4.Enabled = enabled = label_Span4Units.Enabled = true;
-				span4.Enabled = enabled;
-				Label span5 = label_Span5;
+				label_Span4.Enabled = enabled;
 				textBox_Span5.Enabled = enabled = label_Span5Units.Enabled = true;
-				span5.Enabled = enabled;
+				label_Span5.Enabled = enabled;
 				label_Support3.Enabled = true;
 				comboBox_Support3.Visible = true;
 				label_Support4.Enabled = true;
@@ -118,11 +111,9 @@ namespace Beam
 				label_Support6.Enabled = true;
 				comboBox_Support6.Visible = true;
 				comboBox_Support1.SelectedItem = _beamModel.Geometry.LeftSupport;
-				ComboBox comboBoxs = comboBox_Support2;
-				ComboBox comboBoxs1 = comboBox_Support3;
 				comboBox_Support4.SelectedIndex = num = comboBox_Support5.SelectedIndex = 0;
-				comboBoxs1.SelectedIndex = num;
-				comboBoxs.SelectedIndex = num;
+				comboBox_Support3.SelectedIndex = num;
+				comboBox_Support2.SelectedIndex = num;
 				comboBox_Support6.SelectedItem = _beamModel.Geometry.RightSupport;
 			}
 			else
@@ -135,18 +126,14 @@ namespace Beam
 					pictureBox_4supports.Visible = false;
 					pictureBox_3supports.Visible = false;
 					pictureBox_2supports.Visible = false;
-					Label label = label_Span2;
 					textBox_Span2.Enabled = enabled = label_Span2Units.Enabled = true;
-					label.Enabled = enabled;
-					Label span3_ = label_Span3;
+					label_Span2.Enabled = enabled;
 					textBox_Span3.Enabled = enabled = label_Span3Units.Enabled = true;
-					span3_.Enabled = enabled;
-					Label span4_ = label_Span4;
+					label_Span3.Enabled = enabled;
 					textBox_Span4.Enabled = enabled = label_Span4Units.Enabled = true;
-					span4_.Enabled = enabled;
-					Label label1 = label_Span5;
+					label_Span4.Enabled = enabled;
 					textBox_Span5.Enabled = enabled = label_Span5Units.Enabled = false;
-					label1.Enabled = enabled;
+					label_Span5.Enabled = enabled;
 					textBox_Span5.Text = "0.00";
 					label_Support3.Enabled = true;
 					comboBox_Support3.Visible = true;
@@ -157,11 +144,9 @@ namespace Beam
 					label_Support6.Enabled = false;
 					comboBox_Support6.Visible = false;
 					comboBox_Support1.SelectedItem = _beamModel.Geometry.LeftSupport;
-					ComboBox comboBoxs2 = comboBox_Support2;
-					ComboBox comboBoxs3 = comboBox_Support3;
 					comboBox_Support4.SelectedIndex = num = 0;
-					comboBoxs3.SelectedIndex = num;
-					comboBoxs2.SelectedIndex = num;
+					comboBox_Support3.SelectedIndex = num;
+					comboBox_Support2.SelectedIndex = num;
 					comboBox_Support5.SelectedItem = _beamModel.Geometry.RightSupport;
 				}
 				else
@@ -174,19 +159,15 @@ namespace Beam
 						pictureBox_4supports.Visible = true;
 						pictureBox_3supports.Visible = false;
 						pictureBox_2supports.Visible = false;
-						Label span2_ = label_Span2;
 						textBox_Span2.Enabled = enabled = label_Span2Units.Enabled = true;
-						span2_.Enabled = enabled;
-						Label label2 = label_Span3;
+						label_Span2.Enabled = enabled;
 						textBox_Span3.Enabled = enabled = label_Span3Units.Enabled = true;
-						label2.Enabled = enabled;
-						Label span4_1 = label_Span4;
+						label_Span3.Enabled = enabled;
 						textBox_Span4.Enabled = enabled = label_Span4Units.Enabled = false;
-						span4_1.Enabled = enabled;
+						label_Span4.Enabled = enabled;
 						textBox_Span4.Text = "0.00";
-						Label span5_ = label_Span5;
 						textBox_Span5.Enabled = enabled = label_Span5Units.Enabled = false;
-						span5_.Enabled = enabled;
+						label_Span5.Enabled = enabled;
 						textBox_Span5.Text = "0.00";
 						label_Support3.Enabled = true;
 						comboBox_Support3.Visible = true;
@@ -197,9 +178,8 @@ namespace Beam
 						label_Support6.Enabled = false;
 						comboBox_Support6.Visible = false;
 						comboBox_Support1.SelectedItem = _beamModel.Geometry.LeftSupport;
-						ComboBox comboBoxs4 = comboBox_Support2;
 						comboBox_Support3.SelectedIndex = num = 0;
-						comboBoxs4.SelectedIndex = num;
+						comboBox_Support2.SelectedIndex = num;
 						comboBox_Support4.SelectedItem = _beamModel.Geometry.RightSupport;
 					}
 					else
@@ -212,20 +192,16 @@ namespace Beam
 							pictureBox_4supports.Visible = false;
 							pictureBox_3supports.Visible = true;
 							pictureBox_2supports.Visible = false;
-							Label label3 = label_Span2;
 							textBox_Span2.Enabled = enabled = label_Span2Units.Enabled = true;
-							label3.Enabled = enabled;
-							Label label4 = label_Span3;
+							label_Span2.Enabled = enabled;
 							textBox_Span3.Enabled = enabled = label_Span3Units.Enabled = false;
-							label4.Enabled = enabled;
+							label_Span3.Enabled = enabled;
 							textBox_Span3.Text = "0.00";
-							Label span4_2 = label_Span4;
 							textBox_Span4.Enabled = enabled = label_Span4Units.Enabled = false;
-							span4_2.Enabled = enabled;
+							label_Span4.Enabled = enabled;
 							textBox_Span4.Text = "0.00";
-							Label span5_1 = label_Span5;
 							textBox_Span5.Enabled = enabled = label_Span5Units.Enabled = false;
-							span5_1.Enabled = enabled;
+							label_Span5.Enabled = enabled;
 							textBox_Span5.Text = "0.00";
 							label_Support3.Enabled = true;
 							comboBox_Support3.Visible = true;
@@ -249,21 +225,17 @@ namespace Beam
 							pictureBox_4supports.Visible = false;
 							pictureBox_3supports.Visible = false;
 							pictureBox_2supports.Visible = true;
-							Label span2_1 = label_Span2;
 							textBox_Span2.Enabled = enabled = label_Span2Units.Enabled = false;
-							span2_1.Enabled = enabled;
+							label_Span2.Enabled = enabled;
 							textBox_Span2.Text = "0.00";
-							Label span3_1 = label_Span3;
 							textBox_Span3.Enabled = enabled = label_Span3Units.Enabled = false;
-							span3_1.Enabled = enabled;
+							label_Span3.Enabled = enabled;
 							textBox_Span3.Text = "0.00";
-							Label span4_3 = label_Span4;
 							textBox_Span4.Enabled = enabled = label_Span4Units.Enabled = false;
-							span4_3.Enabled = enabled;
+							label_Span4.Enabled = enabled;
 							textBox_Span4.Text = "0.00";
-							Label label5 = label_Span5;
 							textBox_Span5.Enabled = enabled = label_Span5Units.Enabled = false;
-							label5.Enabled = enabled;
+							label_Span5.Enabled = enabled;
 							textBox_Span5.Text = "0.00";
 							label_Support3.Enabled = false;
 							comboBox_Support3.Visible = false;
@@ -394,18 +366,16 @@ namespace Beam
 			if (_beamModel.Geometry.LeftCantExists != "y")
 			{
 				checkBox_LeftCantilever.Checked = false;
-				Label label6 = label_Span6;
 				textBox_Span6.Enabled = enabled = label_Span6Units.Enabled = false;
-				label6.Enabled = enabled;
+				label_Span6.Enabled = enabled;
 				textBox_Span6.Text = "0.00";
 				comboBox_Support1.Enabled = true;
 			}
 			else
 			{
 				checkBox_LeftCantilever.Checked = true;
-				Label span6_ = label_Span6;
 				textBox_Span6.Enabled = enabled = label_Span6Units.Enabled = true;
-				span6_.Enabled = enabled;
+				label_Span6.Enabled = enabled;
 				comboBox_Support1.Enabled = false;
 				comboBox_Support1.SelectedIndex = 0;
 			}
@@ -415,16 +385,12 @@ namespace Beam
 			if (_beamModel.Geometry.RightCantExists != "y")
 			{
 				checkBox_RightCantilever.Checked = false;
-				Label span7_ = label_Span7;
 				textBox_Span7.Enabled = enabled = label_Span7Units.Enabled = false;
-				span7_.Enabled = enabled;
+				label_Span7.Enabled = enabled;
 				textBox_Span7.Text = "0.00";
-				ComboBox comboBox = comboBox_Support2;
-				ComboBox comboBoxs5 = comboBox_Support3;
-				ComboBox item = comboBox_Support4;
 				comboBox_Support5.Enabled = enabled = comboBox_Support6.Enabled = false;
-				comboBoxs5.Enabled = item.Enabled = enabled;
-				comboBox.Enabled = enabled;
+				comboBox_Support3.Enabled = comboBox_Support4.Enabled = enabled;
+				comboBox_Support2.Enabled = enabled;
 				if (_beamModel.Geometry.NumberOfSupports == 2)
 				{
 					comboBox_Support2.Enabled = true;
@@ -463,20 +429,14 @@ namespace Beam
 				// With a right cantilever, supports 2 to 6 are all disabled and reset to index 0.
 				// This overwrites the RightSupport selection made above.
 				checkBox_RightCantilever.Checked = true;
-				Label span7_1 = label_Span7;
 				textBox_Span7.Enabled = enabled = label_Span7Units.Enabled = true;
-				span7_1.Enabled = enabled;
-				ComboBox comboBoxs6 = comboBox_Support2;
-				ComboBox comboBoxs7 = comboBox_Support3;
-				ComboBox comboBoxs8 = comboBox_Support4;
+				label_Span7.Enabled = enabled;
 				comboBox_Support5.Enabled = enabled = comboBox_Support6.Enabled = false;
-				comboBoxs7.Enabled = comboBoxs8.Enabled = enabled;
-				comboBoxs6.Enabled = enabled;
-				ComboBox comboBoxs9 = comboBox_Support2;
-				ComboBox comboBoxs10 = comboBox_Support3;
+				comboBox_Support3.Enabled = comboBox_Support4.Enabled = enabled;
+				comboBox_Support2.Enabled = enabled;
 				comboBox_Support4.SelectedIndex = num = comboBox_Support5.SelectedIndex = comboBox_Support6.SelectedIndex = 0;
-				comboBoxs10.SelectedIndex = num;
-				comboBoxs9.SelectedIndex = num;
+				comboBox_Support3.SelectedIndex = num;
+				comboBox_Support2.SelectedIndex = num;
 			}
 			comboBox_SegmentInLoads.SelectedItem = _beamModel.Loads.SegmentInLoads;
 			comboBox_SegmentInGraph.SelectedItem = "ALL";
@@ -495,92 +455,53 @@ namespace Beam
 			}
 			// Every "full length" load checkbox starts cleared, and every start/end box is
 			// enabled, whatever the model holds.
-			CheckBox checkBox_w1Full = this.checkBox_w1Full;
-			CheckBox checkBoxW2Full = checkBox_w2Full;
-			CheckBox checkBoxW3Full = checkBox_w3Full;
 			checkBox_w4Full.Checked = enabled = checkBox_w5Full.Checked = checkBox_w6Full.Checked = false;
-			checkBoxW3Full.Checked = enabled;
-			checkBoxW2Full.Checked = enabled;
+			checkBox_w3Full.Checked = enabled;
+			checkBox_w2Full.Checked = enabled;
 			checkBox_w1Full.Checked = enabled;
-			CheckBox checkBoxW1Fulls = checkBox_w1Full_Precombined;
-			CheckBox checkBoxW2Fulls = checkBox_w2Full_Precombined;
-			CheckBox checkBoxW3Fulls = checkBox_w3Full_Precombined;
 			checkBox_w4Full_Precombined.Checked = enabled = checkBox_w5Full_Precombined.Checked = checkBox_w6Full_Precombined.Checked = false;
-			checkBoxW3Fulls.Checked = enabled;
-			checkBoxW2Fulls.Checked = enabled;
-			checkBoxW1Fulls.Checked = enabled;
-			CheckBox checkBoxS1Full = checkBox_s1Full;
-			CheckBox checkBoxS2Full = checkBox_s2Full;
-			CheckBox checkBoxS3Full = checkBox_s3Full;
+			checkBox_w3Full_Precombined.Checked = enabled;
+			checkBox_w2Full_Precombined.Checked = enabled;
+			checkBox_w1Full_Precombined.Checked = enabled;
 			// This chain clears the precombined snow checkboxes; the plain ones are cleared
 			// through enabled on the next lines.
 			checkBox_s1Full_Precombined.Checked = enabled = checkBox_s2Full_Precombined.Checked = checkBox_s3Full_Precombined.Checked = false;
-			checkBoxS3Full.Checked = enabled;
-			checkBoxS2Full.Checked = enabled;
-			checkBoxS1Full.Checked = enabled;
-			TextBox textBoxW1Start = textBox_w1Start;
-			TextBox textBoxW1End = textBox_w1End;
-			TextBox textBoxW2Start = textBox_w2Start;
-			TextBox textBoxW2End = textBox_w2End;
-			TextBox textBoxW3Start = textBox_w3Start;
-			TextBox textBoxW3End = textBox_w3End;
-			TextBox textBoxW4Start = textBox_w4Start;
-			TextBox textBoxW4End = textBox_w4End;
-			TextBox textBoxW5Start = textBox_w5Start;
-			TextBox textBoxW5End = textBox_w5End;
+			checkBox_s3Full.Checked = enabled;
+			checkBox_s2Full.Checked = enabled;
+			checkBox_s1Full.Checked = enabled;
 			textBox_w6Start.Enabled = enabled = textBox_w6End.Enabled = true;
-			textBoxW5End.Enabled = enabled;
-			textBoxW5Start.Enabled = enabled;
-			textBoxW4End.Enabled = enabled;
-			textBoxW4Start.Enabled = enabled;
-			textBoxW3End.Enabled = enabled;
-			textBoxW3Start.Enabled = enabled;
-			textBoxW2End.Enabled = enabled;
-			textBoxW2Start.Enabled = enabled;
-			textBoxW1End.Enabled = enabled;
-			textBoxW1Start.Enabled = enabled;
-			TextBox textBoxW1StartPrecombined = textBox_w1Start_Precombined;
-			TextBox textBoxW1EndPrecombined = textBox_w1End_Precombined;
-			TextBox textBoxW2StartPrecombined = textBox_w2Start_Precombined;
-			TextBox textBoxW2EndPrecombined = textBox_w2End_Precombined;
-			TextBox textBoxW3StartPrecombined = textBox_w3Start_Precombined;
-			TextBox textBoxW3EndPrecombined = textBox_w3End_Precombined;
-			TextBox textBoxW4StartPrecombined = textBox_w4Start_Precombined;
-			TextBox textBoxW4EndPrecombined = textBox_w4End_Precombined;
-			TextBox textBoxW5StartPrecombined = textBox_w5Start_Precombined;
-			TextBox textBoxW5EndPrecombined = textBox_w5End_Precombined;
+			textBox_w5End.Enabled = enabled;
+			textBox_w5Start.Enabled = enabled;
+			textBox_w4End.Enabled = enabled;
+			textBox_w4Start.Enabled = enabled;
+			textBox_w3End.Enabled = enabled;
+			textBox_w3Start.Enabled = enabled;
+			textBox_w2End.Enabled = enabled;
+			textBox_w2Start.Enabled = enabled;
+			textBox_w1End.Enabled = enabled;
+			textBox_w1Start.Enabled = enabled;
 			textBox_w6Start_Precombined.Enabled = enabled = textBox_w6End_Precombined.Enabled = true;
-			textBoxW5EndPrecombined.Enabled = enabled;
-			textBoxW5StartPrecombined.Enabled = enabled;
-			textBoxW4EndPrecombined.Enabled = enabled;
-			textBoxW4StartPrecombined.Enabled = enabled;
-			textBoxW3EndPrecombined.Enabled = enabled;
-			textBoxW3StartPrecombined.Enabled = enabled;
-			textBoxW2EndPrecombined.Enabled = enabled;
-			textBoxW2StartPrecombined.Enabled = enabled;
-			textBoxW1EndPrecombined.Enabled = enabled;
-			textBoxW1StartPrecombined.Enabled = enabled;
-			TextBox textBoxS1Start = textBox_s1Start;
-			TextBox textBoxS1End = textBox_s1End;
-			TextBox textBoxS2Start = textBox_s2Start;
-			TextBox textBoxS2End = textBox_s2End;
-			TextBox textBoxS3Start = textBox_s3Start;
-			TextBox textBoxS3End = textBox_s3End;
-			TextBox textBoxS1StartPrecombined = textBox_s1Start_Precombined;
-			TextBox textBoxS1EndPrecombined = textBox_s1End_Precombined;
-			TextBox textBoxS2StartPrecombined = textBox_s2Start_Precombined;
-			TextBox textBoxS2EndPrecombined = textBox_s2End_Precombined;
+			textBox_w5End_Precombined.Enabled = enabled;
+			textBox_w5Start_Precombined.Enabled = enabled;
+			textBox_w4End_Precombined.Enabled = enabled;
+			textBox_w4Start_Precombined.Enabled = enabled;
+			textBox_w3End_Precombined.Enabled = enabled;
+			textBox_w3Start_Precombined.Enabled = enabled;
+			textBox_w2End_Precombined.Enabled = enabled;
+			textBox_w2Start_Precombined.Enabled = enabled;
+			textBox_w1End_Precombined.Enabled = enabled;
+			textBox_w1Start_Precombined.Enabled = enabled;
 			textBox_s3Start_Precombined.Enabled = enabled = textBox_s3End_Precombined.Enabled = true;
-			textBoxS2EndPrecombined.Enabled = enabled;
-			textBoxS2StartPrecombined.Enabled = enabled;
-			textBoxS1EndPrecombined.Enabled = enabled;
-			textBoxS1StartPrecombined.Enabled = enabled;
-			textBoxS3End.Enabled = enabled;
-			textBoxS3Start.Enabled = enabled;
-			textBoxS2End.Enabled = enabled;
-			textBoxS2Start.Enabled = enabled;
-			textBoxS1End.Enabled = enabled;
-			textBoxS1Start.Enabled = enabled;
+			textBox_s2End_Precombined.Enabled = enabled;
+			textBox_s2Start_Precombined.Enabled = enabled;
+			textBox_s1End_Precombined.Enabled = enabled;
+			textBox_s1Start_Precombined.Enabled = enabled;
+			textBox_s3End.Enabled = enabled;
+			textBox_s3Start.Enabled = enabled;
+			textBox_s2End.Enabled = enabled;
+			textBox_s2Start.Enabled = enabled;
+			textBox_s1End.Enabled = enabled;
+			textBox_s1Start.Enabled = enabled;
 			// The combination picker for the graph applies only to separate loads, so it is hidden
 			// when loads are precombined.
 			if (_beamModel.Loads.PreCombined != "y")
@@ -801,9 +722,8 @@ namespace Beam
 							return;
 						}
 					}
-					catch (InvalidPrinterException invalidPrinterException1)
+					catch (InvalidPrinterException invalidPrinterException)
 					{
-						InvalidPrinterException invalidPrinterException = invalidPrinterException1;
 						MessageBox.Show(invalidPrinterException.Message, "ALNORIO", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
@@ -821,10 +741,9 @@ namespace Beam
 							return;
 						}
 					}
-					catch (InvalidPrinterException invalidPrinterException3)
+					catch (InvalidPrinterException invalidPrinterException)
 					{
-						InvalidPrinterException invalidPrinterException2 = invalidPrinterException3;
-						MessageBox.Show(invalidPrinterException2.Message, "ALNORIO", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(invalidPrinterException.Message, "ALNORIO", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 			}
