@@ -80,7 +80,6 @@ namespace Beam
 				}
 			}
 			bool enabled;
-			int num;
 			// Each support-count branch sets one picture, enables span boxes up to span (supports
 			// - 1), and zeroes the unused span boxes to "0.00". The end supports come from the
 			// model, and interior supports reset to index 0.
@@ -111,9 +110,9 @@ namespace Beam
 				label_Support6.Enabled = true;
 				comboBox_Support6.Visible = true;
 				comboBox_Support1.SelectedItem = _beamModel.Geometry.LeftSupport;
-				comboBox_Support4.SelectedIndex = num = comboBox_Support5.SelectedIndex = 0;
-				comboBox_Support3.SelectedIndex = num;
-				comboBox_Support2.SelectedIndex = num;
+				comboBox_Support4.SelectedIndex = comboBox_Support5.SelectedIndex = 0;
+				comboBox_Support3.SelectedIndex = 0;
+				comboBox_Support2.SelectedIndex = 0;
 				comboBox_Support6.SelectedItem = _beamModel.Geometry.RightSupport;
 			}
 			else
@@ -144,9 +143,9 @@ namespace Beam
 					label_Support6.Enabled = false;
 					comboBox_Support6.Visible = false;
 					comboBox_Support1.SelectedItem = _beamModel.Geometry.LeftSupport;
-					comboBox_Support4.SelectedIndex = num = 0;
-					comboBox_Support3.SelectedIndex = num;
-					comboBox_Support2.SelectedIndex = num;
+					comboBox_Support4.SelectedIndex = 0;
+					comboBox_Support3.SelectedIndex = 0;
+					comboBox_Support2.SelectedIndex = 0;
 					comboBox_Support5.SelectedItem = _beamModel.Geometry.RightSupport;
 				}
 				else
@@ -178,8 +177,8 @@ namespace Beam
 						label_Support6.Enabled = false;
 						comboBox_Support6.Visible = false;
 						comboBox_Support1.SelectedItem = _beamModel.Geometry.LeftSupport;
-						comboBox_Support3.SelectedIndex = num = 0;
-						comboBox_Support2.SelectedIndex = num;
+						comboBox_Support3.SelectedIndex = 0;
+						comboBox_Support2.SelectedIndex = 0;
 						comboBox_Support4.SelectedItem = _beamModel.Geometry.RightSupport;
 					}
 					else
@@ -434,9 +433,9 @@ namespace Beam
 				comboBox_Support5.Enabled = enabled = comboBox_Support6.Enabled = false;
 				comboBox_Support3.Enabled = comboBox_Support4.Enabled = enabled;
 				comboBox_Support2.Enabled = enabled;
-				comboBox_Support4.SelectedIndex = num = comboBox_Support5.SelectedIndex = comboBox_Support6.SelectedIndex = 0;
-				comboBox_Support3.SelectedIndex = num;
-				comboBox_Support2.SelectedIndex = num;
+				comboBox_Support4.SelectedIndex = comboBox_Support5.SelectedIndex = comboBox_Support6.SelectedIndex = 0;
+				comboBox_Support3.SelectedIndex = 0;
+				comboBox_Support2.SelectedIndex = 0;
 			}
 			comboBox_SegmentInLoads.SelectedItem = _beamModel.Loads.SegmentInLoads;
 			comboBox_SegmentInGraph.SelectedItem = "ALL";
