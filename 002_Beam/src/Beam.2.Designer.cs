@@ -16,29 +16,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -87,29 +83,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -158,29 +150,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -229,29 +217,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -300,29 +284,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -371,29 +351,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -442,29 +418,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -513,29 +485,25 @@ namespace Beam
             try
             {
                 bool flag;
-                var chr = e.KeyChar;
-                if (char.IsDigit(chr))
+                if (char.IsDigit(e.KeyChar))
                 {
                     flag = false;
                 }
                 else
                 {
-                    var c = e.KeyChar;
-                    if (c == 8)
+                    if (e.KeyChar == 8)
                     {
                         flag = false;
                     }
                     else
                     {
-                        var ch2 = e.KeyChar;
-                        if (ch2 == 46)
+                        if (e.KeyChar == 46)
                         {
                             flag = false;
                         }
                         else
                         {
-                            var ch3 = e.KeyChar;
-                            flag = ch3 != 44 && ch3 != 45;
+                            flag = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
@@ -747,10 +715,9 @@ namespace Beam
 
         private void checkForUpdates_Click(object sender, EventArgs e)
         {
-            IntPtr obj = Handle;
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo.FileName = fileTwuX;
-            process.StartInfo.Arguments = "/w:" + obj + " https://www.vendor.example/webupdate/ALNORIO-Wood3-Setup.txt";
+            process.StartInfo.Arguments = "/w:" + Handle + " https://www.vendor.example/webupdate/ALNORIO-Wood3-Setup.txt";
             process.Start();
         }
 
