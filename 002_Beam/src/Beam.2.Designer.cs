@@ -15,31 +15,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
@@ -82,31 +82,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
@@ -149,31 +149,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
@@ -216,31 +216,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
@@ -283,31 +283,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
@@ -350,31 +350,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
@@ -417,31 +417,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
@@ -484,31 +484,31 @@ namespace Beam
         {
             try
             {
-                bool flag;
+                bool refuseKey;
                 if (char.IsDigit(e.KeyChar))
                 {
-                    flag = false;
+                    refuseKey = false;
                 }
                 else
                 {
                     if (e.KeyChar == 8)
                     {
-                        flag = false;
+                        refuseKey = false;
                     }
                     else
                     {
                         if (e.KeyChar == 46)
                         {
-                            flag = false;
+                            refuseKey = false;
                         }
                         else
                         {
-                            flag = e.KeyChar != 44 && e.KeyChar != 45;
+                            refuseKey = e.KeyChar != 44 && e.KeyChar != 45;
                         }
                     }
                 }
 
-                if (flag)
+                if (refuseKey)
                 {
                     e.Handled = true;
                 }
