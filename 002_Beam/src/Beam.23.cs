@@ -11,28 +11,28 @@ namespace Beam
     {
         private void textBox_FcPerpen_Leave(object sender, EventArgs e)
         {
-            double num1;
+            double nonzero;
             // The minimum depends on the unit system: 100 for "us", 690 for "si", and 7 for any
             // other value. The E and Emin handlers use 7000 for the last case.
             if (_beamModel.UnitsVariables.Units == "us")
             {
-                num1 = 100.0;
+                nonzero = 100.0;
             }
             else if (_beamModel.UnitsVariables.Units == "si")
             {
-                num1 = 690.0;
+                nonzero = 690.0;
             }
             else
             {
-                num1 = 7.0;
+                nonzero = 7.0;
             }
             try
             {
                 // Parsing follows the current culture, so the accepted decimal separator changes
                 // with the user's locale; the group separator is refused. An empty box also fails
                 // here and is reported as an invalid number.
-                if (double.Parse(textBox_FcPerpen.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
-                    textBox_FcPerpen.Text = num1.ToString();
+                if (double.Parse(textBox_FcPerpen.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
+                    textBox_FcPerpen.Text = nonzero.ToString();
                 // The update runs after clamping, so it always sees a value at or above the
                 // minimum. It is keyed by the sender's control name.
                 UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
@@ -50,23 +50,23 @@ namespace Beam
 
         private void textBox_FcParallel_Leave(object sender, EventArgs e)
         {
-            double num1;
+            double nonzero;
             if (_beamModel.UnitsVariables.Units == "us")
             {
-                num1 = 100.0;
+                nonzero = 100.0;
             }
             else if (_beamModel.UnitsVariables.Units == "si")
             {
-                num1 = 690.0;
+                nonzero = 690.0;
             }
             else
             {
-                num1 = 7.0;
+                nonzero = 7.0;
             }
             try
             {
-                if (double.Parse(textBox_FcParallel.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
-                    textBox_FcParallel.Text = num1.ToString();
+                if (double.Parse(textBox_FcParallel.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
+                    textBox_FcParallel.Text = nonzero.ToString();
                 UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                 Refreshing();
                 SaveUndo();
@@ -80,23 +80,23 @@ namespace Beam
 
         private void textBox_E_Leave(object sender, EventArgs e)
         {
-            double num1;
+            double nonzero;
             if (_beamModel.UnitsVariables.Units == "us")
             {
-                num1 = 100.0;
+                nonzero = 100.0;
             }
             else if (_beamModel.UnitsVariables.Units == "si")
             {
-                num1 = 690.0;
+                nonzero = 690.0;
             }
             else
             {
-                num1 = 7000.0;
+                nonzero = 7000.0;
             }
             try
             {
-                if (double.Parse(textBox_E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
-                    textBox_E.Text = num1.ToString();
+                if (double.Parse(textBox_E.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
+                    textBox_E.Text = nonzero.ToString();
                 UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                 Refreshing();
                 SaveUndo();
@@ -110,23 +110,23 @@ namespace Beam
 
         private void textBox_Emin_Leave(object sender, EventArgs e)
         {
-            double num1;
+            double nonzero;
             if (_beamModel.UnitsVariables.Units == "us")
             {
-                num1 = 100.0;
+                nonzero = 100.0;
             }
             else if (_beamModel.UnitsVariables.Units == "si")
             {
-                num1 = 690.0;
+                nonzero = 690.0;
             }
             else
             {
-                num1 = 7000.0;
+                nonzero = 7000.0;
             }
             try
             {
-                if (double.Parse(textBox_Emin.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
-                    textBox_Emin.Text = num1.ToString();
+                if (double.Parse(textBox_Emin.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
+                    textBox_Emin.Text = nonzero.ToString();
                 UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                 Refreshing();
                 SaveUndo();
@@ -159,18 +159,18 @@ namespace Beam
         {
             try
             {
-                double num1;
+                double nonzero;
                 if (_beamModel.UnitsVariables.Units == "us")
                 {
-                    num1 = 100.0;
+                    nonzero = 100.0;
                 }
                 else if (_beamModel.UnitsVariables.Units == "si")
                 {
-                    num1 = 690.0;
+                    nonzero = 690.0;
                 }
                 else
                 {
-                    num1 = 7000.0;
+                    nonzero = 7000.0;
                 }
                 // Anything other than a digit, backspace (8), '.' or ',' is swallowed. Enter (13)
                 // is not in that set either, so it is marked handled before being acted on below
@@ -185,8 +185,8 @@ namespace Beam
                     // ActiveControl is parsed rather than sender; this assumes the focused control
                     // is the box receiving the key. Empty text on Enter throws FormatException and
                     // reaches the message below.
-                    if (double.Parse(ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < num1)
-                        ActiveControl.Text = num1.ToString();
+                    if (double.Parse(ActiveControl.Text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture) < nonzero)
+                        ActiveControl.Text = nonzero.ToString();
                     UpdateMaterailTextBoxesUserDefined(((TextBox)sender).Name);
                     textInControl = ActiveControl.Text;
                     Refreshing();
