@@ -2016,9 +2016,8 @@ namespace Beam
 
                 if (tempCh3 != null)
                 {
-                    WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn tempVar = tempCh3[Ch3DesignItems.StrengthBearing_Ru];
                     System.Reflection.FieldInfo fi2 = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
-                    tensBearingVal = Convert.ToDouble(fi2.GetValue((WoodCalculations.Calculations.UnitVariables.Force)tempVar.unitVal));
+                    tensBearingVal = Convert.ToDouble(fi2.GetValue((WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthBearing_Ru].unitVal));
                 }
 
             }
