@@ -36,8 +36,8 @@ namespace Beam
                 // The governing member is whichever one the stress search recorded for this span
                 // and sign. FirstOrDefault yields null when the span has no entry.
                 string designMember = sign.Equals("+") ?
-                                      _beamModel.WoodDesignOutputs.maxStress.MaximumPosMomentPerSpan.Where(bt => bt.Item1 == spanNum).Select(bu => bu.Item2).FirstOrDefault() :
-                                      _beamModel.WoodDesignOutputs.maxStress.MaximumNegMomentPerSpan.Where(bv => bv.Item1 == spanNum).Select(bw => bw.Item2).FirstOrDefault();
+                                      _beamModel.WoodDesignOutputs.maxStress.MaximumPosMomentPerSpan.Where(x => x.Item1 == spanNum).Select(x => x.Item2).FirstOrDefault() :
+                                      _beamModel.WoodDesignOutputs.maxStress.MaximumNegMomentPerSpan.Where(x => x.Item1 == spanNum).Select(x => x.Item2).FirstOrDefault();
 
                 Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> tempCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, spanNum, designMember);
 
@@ -55,8 +55,8 @@ namespace Beam
                     // The unit value stores one field per unit, so the field is looked up by the
                     // unit name chosen in the design outputs. If that name matches no field,
                     // GetField returns null and the next line throws.
-                    System.Reflection.FieldInfo fi5 = typeof(WoodCalculations.Calculations.UnitVariables.Moment).GetField(_beamModel.WoodDesignOutputs.unitVariables.momentUnitString);
-                    capcMoment = Convert.ToDouble(fi5.GetValue(tempUnitMoment));
+                    System.Reflection.FieldInfo momentUnitField = typeof(WoodCalculations.Calculations.UnitVariables.Moment).GetField(_beamModel.WoodDesignOutputs.unitVariables.momentUnitString);
+                    capcMoment = Convert.ToDouble(momentUnitField.GetValue(tempUnitMoment));
 
                 }
 
@@ -71,7 +71,7 @@ namespace Beam
             double findShearCapacity(int spanNum, string sign)
             {
                 // Unlike moment, one governing member per span is used for both signs of shear.
-                string designMember = _beamModel.WoodDesignOutputs.maxStress.MaximumShearPerSpan.Where(fz => fz.Item1 == spanNum).Select(ga => ga.Item2).FirstOrDefault();
+                string designMember = _beamModel.WoodDesignOutputs.maxStress.MaximumShearPerSpan.Where(x => x.Item1 == spanNum).Select(x => x.Item2).FirstOrDefault();
 
                 Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> tempCh3 = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, spanNum, designMember);
                 double capcShear = 0;
@@ -83,8 +83,8 @@ namespace Beam
                                                                     (WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthShearForce_VMaxPos].unitVal :
                                                                     (WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthShearForce_VMaxNeg].unitVal;
 
-                    System.Reflection.FieldInfo fi2 = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
-                    capcShear = Convert.ToDouble(fi2.GetValue(tempUnitForce));
+                    System.Reflection.FieldInfo forceUnitField = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
+                    capcShear = Convert.ToDouble(forceUnitField.GetValue(tempUnitForce));
 
                 }
 
@@ -2016,8 +2016,8 @@ namespace Beam
 
                 if (tempCh3 != null)
                 {
-                    System.Reflection.FieldInfo fi2 = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
-                    tensBearingVal = Convert.ToDouble(fi2.GetValue((WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthBearing_Ru].unitVal));
+                    System.Reflection.FieldInfo forceUnitField = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
+                    tensBearingVal = Convert.ToDouble(forceUnitField.GetValue((WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthBearing_Ru].unitVal));
                 }
 
             }
