@@ -2000,10 +2000,10 @@ namespace Beam
 
             // This starts at 1, so the ratio below reads as raw RMaxPos when no design data is
             // found.
-            double tensBearingVal = 1;
+            double capcBearing = 1;
             if (_beamModel.Geometry.BeamType.Equals("Composite"))
             {
-                tensBearingVal = _beamModel.OutputVariables.BearingStrength[_beamModel.OutputVariables.J_MmaxPos];
+                capcBearing = _beamModel.OutputVariables.BearingStrength[_beamModel.OutputVariables.J_MmaxPos];
             }
             else
             {
@@ -2017,13 +2017,13 @@ namespace Beam
                 if (tempCh3 != null)
                 {
                     System.Reflection.FieldInfo forceUnitField = typeof(WoodCalculations.Calculations.UnitVariables.Force).GetField(_beamModel.WoodDesignOutputs.unitVariables.forceUnitString);
-                    tensBearingVal = Convert.ToDouble(forceUnitField.GetValue((WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthBearing_Ru].unitVal));
+                    capcBearing = Convert.ToDouble(forceUnitField.GetValue((WoodCalculations.Calculations.UnitVariables.Force)tempCh3[Ch3DesignItems.StrengthBearing_Ru].unitVal));
                 }
 
             }
             // For example, RMaxPos = 8.0 with a bearing capacity of 10.0 gives 0.80, which passes.
-            g.DrawString((_beamModel.OutputVariables.RMaxPos / tensBearingVal).ToString("F2"), font, Brushes.Black, 190, 20, right);
-            if (_beamModel.OutputVariables.RMaxPos / tensBearingVal > 1)
+            g.DrawString((_beamModel.OutputVariables.RMaxPos / capcBearing).ToString("F2"), font, Brushes.Black, 190, 20, right);
+            if (_beamModel.OutputVariables.RMaxPos / capcBearing > 1)
             {
                 g.DrawString("X", font, Brushes.Red, 195, 20);
             }
