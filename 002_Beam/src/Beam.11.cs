@@ -588,12 +588,12 @@ namespace Beam
             _beamModel.GraphImage.GraphImage13 = _graphServices.Graph13(_beamModel, currentDPI);
             _beamModel.GraphImage.GraphImage14 = _graphServices.Graph14(_beamModel, currentDPI);
 
-            Graphics panel = panel_ShearDiagram.CreateGraphics();
-            Graphics panel2 = panel_MomentDiagram.CreateGraphics();
-            Graphics panel3 = panel_BeamElevation.CreateGraphics();
-            panel.DrawImage(_beamModel.GraphImage.GraphImage12, 0, 0, _beamModel.GraphImage.GraphImage12.Width, _beamModel.GraphImage.GraphImage12.Height);
-            panel2.DrawImage(_beamModel.GraphImage.GraphImage13, 0, 0, _beamModel.GraphImage.GraphImage13.Width, _beamModel.GraphImage.GraphImage13.Height);
-            panel3.DrawImage(_beamModel.GraphImage.GraphImage14, 0, 0, _beamModel.GraphImage.GraphImage14.Width, _beamModel.GraphImage.GraphImage14.Height);
+            Graphics shearGraphics = panel_ShearDiagram.CreateGraphics();
+            Graphics momentGraphics = panel_MomentDiagram.CreateGraphics();
+            Graphics elevationGraphics = panel_BeamElevation.CreateGraphics();
+            shearGraphics.DrawImage(_beamModel.GraphImage.GraphImage12, 0, 0, _beamModel.GraphImage.GraphImage12.Width, _beamModel.GraphImage.GraphImage12.Height);
+            momentGraphics.DrawImage(_beamModel.GraphImage.GraphImage13, 0, 0, _beamModel.GraphImage.GraphImage13.Width, _beamModel.GraphImage.GraphImage13.Height);
+            elevationGraphics.DrawImage(_beamModel.GraphImage.GraphImage14, 0, 0, _beamModel.GraphImage.GraphImage14.Width, _beamModel.GraphImage.GraphImage14.Height);
         }
     }
 }
