@@ -458,8 +458,7 @@ namespace Beam
             // filename is shared state, and SaveFile and OpenFile act on whichever path it holds.
             filename = fileredo;
 
-            FileInfo m_file = new FileInfo(filename);
-            m_file.CopyTo(fileundo, true);
+            new FileInfo(filename).CopyTo(fileundo, true);
 
             SaveFile();
 
