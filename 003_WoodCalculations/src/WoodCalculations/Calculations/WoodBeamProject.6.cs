@@ -101,12 +101,8 @@ namespace WoodCalculations.Calculations
                     setTable333AllConditions(woodIOManager, spanNum, combo, ref tableCondition, ref table333LuOverDepth, ref cLconditions, ref cLconditions2);
                     #endregion
                     #region Table 3.3.2 Conditions
-                    // The section's BeamWidth is bound to inchDepth and BeamHeight to inchWidth,
-                    // so every Ch3 and Ch5 call below gets the two dimensions under swapped names;
-                    // any change to the argument order of those calls must keep this pairing in
-                    // mind.
-                    Length inchDepth = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    Length inchWidth = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    Length breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    Length depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     Ch3DesignProvisionsEquations ch3Desing = new Ch3DesignProvisionsEquations();
                     Length spanLength = woodIOManager.geometry.SpanLength[spanNum];
                     Length lbx = woodIOManager.geometry.SupportLength;
@@ -119,18 +115,18 @@ namespace WoodCalculations.Calculations
                     WoodCodeReturn length = ch3Desing.BeamStabilityFactorLe_3_3_3_4(tableCondition,
                                                                                    table333LuOverDepth,
                                                                                    le,
-                                                                                   inchWidth);
+                                                                                   depth);
                     WoodCodeReturn RB = ch3Desing.SlendernessRatio_3_3_3_6(le,
-                                                                          inchWidth,
-                                                                          inchDepth,
+                                                                          depth,
+                                                                          breadth,
                                                                           tableCondition,
                                                                           table333LuOverDepth);
                     // Reads ePrimexMin and fPrimeBNoCLxPos from temp, so the first AddLrfdGlulamAdjustedValues
                     // call must have run and stored them; moving this above that call throws
                     // KeyNotFoundException.
                     WoodCodeReturn cL = ch3Desing.GetBeamStabilityFactor_3_3_3(le,
-                                                                              inchDepth,
-                                                                              inchWidth,
+                                                                              breadth,
+                                                                              depth,
                                                                               cLconditions,
                                                                               cLconditions2,
                                                                               tableCondition,
@@ -147,8 +143,8 @@ namespace WoodCalculations.Calculations
                     // zero or near-zero length.
                     Length volFactorL = woodIOManager.geometry.SpanLength[spanNum].inch > 1.0 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1.0, LengthUnit.inch);
                     WoodCodeReturn CV = ch5.GetVolumeFactor_5_3_6(volFactorL,
-                                                                 inchWidth,
-                                                                 inchDepth,
+                                                                 depth,
+                                                                 breadth,
                                                                  speciesType);
                     temp.Add(Ch5DesignItems.Le, length);
                     temp.Add(Ch5DesignItems.rB, RB);
@@ -222,8 +218,8 @@ namespace WoodCalculations.Calculations
                     setTable333AllConditions(woodIOManager, spanNum, combo, ref tableCondition, ref table333LuOverDepth, ref cLconditions, ref cLconditions2);
                     #endregion
                     #region Table 3.3.2 Conditions
-                    Length inchDepth = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    Length inchWidth = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    Length breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    Length depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     Ch3DesignProvisionsEquations ch3Desing = new Ch3DesignProvisionsEquations();
                     Length spanLength = woodIOManager.geometry.SpanLength[spanNum];
                     Length lbx = woodIOManager.geometry.SupportLength;
@@ -232,17 +228,17 @@ namespace WoodCalculations.Calculations
                     WoodCodeReturn length = ch3Desing.BeamStabilityFactorLe_3_3_3_4(tableCondition,
                                                                                    table333LuOverDepth,
                                                                                    le,
-                                                                                   inchWidth);
+                                                                                   depth);
                     WoodCodeReturn RB = ch3Desing.SlendernessRatio_3_3_3_6(le,
-                                                                          inchWidth,
-                                                                          inchDepth,
+                                                                          depth,
+                                                                          breadth,
                                                                           tableCondition,
                                                                           table333LuOverDepth);
                     // Depends on the first AddAsdGlulamAdjustedValues call having stored ePrimexMin and
                     // fPrimeBNoCLxPos in temp.
                     WoodCodeReturn cL = ch3Desing.GetBeamStabilityFactor_3_3_3(le,
-                                                                              inchDepth,
-                                                                              inchWidth,
+                                                                              breadth,
+                                                                              depth,
                                                                               cLconditions,
                                                                               cLconditions2,
                                                                               tableCondition,
@@ -254,8 +250,8 @@ namespace WoodCalculations.Calculations
                     Ch5SpeciesTypes speciesType = woodIOManager.geometry.SpeciesRegion.Equals("Southern Pine") ? Ch5SpeciesTypes.SouthernPine : Ch5SpeciesTypes.WesternSpecies;
                     Length volFactorL = woodIOManager.geometry.SpanLength[spanNum].inch > 1.0 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1.0, LengthUnit.inch);
                     WoodCodeReturn CV = ch5.GetVolumeFactor_5_3_6(volFactorL,
-                                                                 inchWidth,
-                                                                 inchDepth,
+                                                                 depth,
+                                                                 breadth,
                                                                  speciesType);
                     temp.Add(Ch5DesignItems.Le, length);
                     temp.Add(Ch5DesignItems.rB, RB);
