@@ -127,18 +127,18 @@ namespace WoodCalculations.Calculations
                     // For example, a 0.5 in span gives 1 in, and a 120 in span stays 120 in.
                     // Without this floor a zero span would pass a zero length into the slenderness
                     // and stability equations.
-                    var due = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
-                    var cb2 = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    var cd2 = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    var lu = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
+                    var breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    var depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     var ch3DesignProvisionsEquations = new WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignProvisionsEquations();
                     // The effective length and the slenderness ratio both take the same Table
                     // 3.3.3 condition and lu/d range. That keeps them consistent with each other.
-                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, due, cd2);
-                    var rb = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(due, cd2, cb2, ch3ConditionD, ch3VaribleD);
+                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, lu, depth);
+                    var rb = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(lu, depth, breadth, ch3ConditionD, ch3VaribleD);
                     // These lookups read E'min and F'b without cL straight from temp. They throw
                     // KeyNotFoundException unless both keys are already present when this line
                     // runs.
-                    var cL = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(due, cb2, cd2, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
+                    var cL = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(lu, breadth, depth, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
                     // The critical buckling value for bending comes from E'min and the slenderness
                     // ratio RB found just above, so it must follow the slenderness ratio step.
                     var fbE = ch3DesignProvisionsEquations.GetFbe((ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (UnitLess)rb.unitVal);
@@ -189,16 +189,16 @@ namespace WoodCalculations.Calculations
                     var ch3cl2Variable = Ch3cLConditions3333.OtherConditions;
                     setTable333AllConditions(woodIOManager, spanNum, combo, ref ch3ConditionD, ref ch3VaribleD, ref ch3cl1Variable, ref ch3cl2Variable);
 
-                    var cb2 = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    var cd2 = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    var breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    var depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     var ch3DesignProvisionsEquations = new WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignProvisionsEquations();
-                    var due = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
+                    var lu = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
 
-                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, due, cd2);
-                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(due, cd2, cb2, ch3ConditionD, ch3VaribleD);
+                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, lu, depth);
+                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(lu, depth, breadth, ch3ConditionD, ch3VaribleD);
                     // Same ordering rule as in table 4A. E'min and F'b without cL must already be
                     // in temp, or this lookup throws.
-                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(due, cb2, cd2, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
+                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(lu, breadth, depth, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
                     var fbE = ch3DesignProvisionsEquations.GetFbe((ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (UnitLess)r_b.unitVal);
 
                     temp.Add(Ch4DesignItems.Le, Le);
@@ -254,16 +254,16 @@ namespace WoodCalculations.Calculations
                     var ch3cl2Variable = Ch3cLConditions3333.OtherConditions;
                     setTable333AllConditions(woodIOManager, spanNum, combo, ref ch3ConditionD, ref ch3VaribleD, ref ch3cl1Variable, ref ch3cl2Variable);
 
-                    var cb2 = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    var cd2 = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    var breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    var depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     var ch3DesignProvisionsEquations = new WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignProvisionsEquations();
-                    var due = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
+                    var lu = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
 
-                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, due, cd2);
-                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(due, cd2, cb2, ch3ConditionD, ch3VaribleD);
+                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, lu, depth);
+                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(lu, depth, breadth, ch3ConditionD, ch3VaribleD);
                     // E'min here already includes the 4D flat use factor for E, because the first
                     // pass received cfuE.
-                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(due, cb2, cd2, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
+                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(lu, breadth, depth, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
                     var fbE = ch3DesignProvisionsEquations.GetFbe((ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (UnitLess)r_b.unitVal);
 
                     temp.Add(Ch4DesignItems.Le, Le);
@@ -319,18 +319,18 @@ namespace WoodCalculations.Calculations
                     // combination.
                     setTable333AllConditions(woodIOManager, spanNum, combo, ref ch3ConditionD, ref ch3VaribleD, ref ch3cl1Variable, ref ch3cl2Variable);
 
-                    var cb2 = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    var cd2 = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    var breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    var depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     var ch3DesignProvisionsEquations = new WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignProvisionsEquations();
                     // Same rule for unbraced length as in the LRFD branch. It is the bracing
                     // spacing when set to "Spacing", otherwise the span, with a floor of 1 inch.
-                    var due = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
+                    var lu = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
 
-                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, due, cd2);
-                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(due, cd2, cb2, ch3ConditionD, ch3VaribleD);
+                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, lu, depth);
+                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(lu, depth, breadth, ch3ConditionD, ch3VaribleD);
                     // E'min and F'b without cL are read from temp. Both must be present when this
                     // line runs, or the lookup throws.
-                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(due, cb2, cd2, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
+                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(lu, breadth, depth, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
                     var fbE = ch3DesignProvisionsEquations.GetFbe((ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (UnitLess)r_b.unitVal);
 
                     temp.Add(Ch4DesignItems.Le, Le);
@@ -374,14 +374,14 @@ namespace WoodCalculations.Calculations
                     var ch3cl2Variable = Ch3cLConditions3333.OtherConditions;
                     setTable333AllConditions(woodIOManager, spanNum, combo, ref ch3ConditionD, ref ch3VaribleD, ref ch3cl1Variable, ref ch3cl2Variable);
 
-                    var cb2 = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    var cd2 = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    var breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    var depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     var ch3DesignProvisionsEquations = new WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignProvisionsEquations();
-                    var due = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
+                    var lu = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
 
-                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, due, cd2);
-                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(due, cd2, cb2, ch3ConditionD, ch3VaribleD);
-                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(due, cb2, cd2, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
+                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, lu, depth);
+                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(lu, depth, breadth, ch3ConditionD, ch3VaribleD);
+                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(lu, breadth, depth, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
                     var fbE = ch3DesignProvisionsEquations.GetFbe((ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (UnitLess)r_b.unitVal);
 
                     temp.Add(Ch4DesignItems.Le, Le);
@@ -433,14 +433,14 @@ namespace WoodCalculations.Calculations
                     var ch3cl2Variable = Ch3cLConditions3333.OtherConditions;
                     setTable333AllConditions(woodIOManager, spanNum, combo, ref ch3ConditionD, ref ch3VaribleD, ref ch3cl1Variable, ref ch3cl2Variable);
 
-                    var cb2 = ((RectangularSection)woodIOManager.section).BeamWidth;
-                    var cd2 = ((RectangularSection)woodIOManager.section).BeamHeight;
+                    var breadth = ((RectangularSection)woodIOManager.section).BeamWidth;
+                    var depth = ((RectangularSection)woodIOManager.section).BeamHeight;
                     var ch3DesignProvisionsEquations = new WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch3DesignProvisionsEquations();
-                    var due = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
+                    var lu = woodIOManager.geometry.BracingStatus.Equals("Spacing") ? woodIOManager.geometry.BracingSpacing : (woodIOManager.geometry.SpanLength[spanNum].inch > 1 ? woodIOManager.geometry.SpanLength[spanNum] : new Length(1, LengthUnit.inch));
 
-                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, due, cd2);
-                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(due, cd2, cb2, ch3ConditionD, ch3VaribleD);
-                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(due, cb2, cd2, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
+                    var Le = ch3DesignProvisionsEquations.BeamStabilityFactorLe_3_3_3_4(ch3ConditionD, ch3VaribleD, lu, depth);
+                    var r_b = ch3DesignProvisionsEquations.SlendernessRatio_3_3_3_6(lu, depth, breadth, ch3ConditionD, ch3VaribleD);
+                    var cl3 = ch3DesignProvisionsEquations.GetBeamStabilityFactor_3_3_3(lu, breadth, depth, ch3cl1Variable, ch3cl2Variable, ch3ConditionD, (ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (Stress)temp[Ch4DesignItems.fPrimeBNoCL].unitVal);
                     var fbE = ch3DesignProvisionsEquations.GetFbe((ModulusOfElasticity)temp[Ch4DesignItems.ePrimeMin].unitVal, (UnitLess)r_b.unitVal);
 
                     temp.Add(Ch4DesignItems.Le, Le);
