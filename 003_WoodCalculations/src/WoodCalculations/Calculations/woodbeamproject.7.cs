@@ -449,7 +449,7 @@ namespace WoodCalculations.Calculations
         }
 
         /// <summary>
-        /// The ASD adjusted values are computed once and cached in b.temp under their design-item
+        /// The ASD adjusted values are computed once and cached in context.temp under their design-item
         /// keys. An existing key is never overwritten, so a later call with different factors
         /// leaves earlier results in place.
         /// </summary>
@@ -466,34 +466,34 @@ namespace WoodCalculations.Calculations
                                    , [Optional, DefaultParameterValue(null)] UnitLess cL
                                    , [Optional, DefaultParameterValue(false)] bool is4D
                                    , [Optional, DefaultParameterValue(null)] UnitLess cfuE
-                                   , ref SawnLumberContext b)
+                                   , ref SawnLumberContext context)
         {
-            // The load duration, temperature, incising and repetitive factors come from b, not
-            // from the arguments. They must be set on b before this call.
-            if (!b.temp.ContainsKey(fPrimeBNoCL))
-                b.temp.Add(fPrimeBNoCL,
-                    b.ch4.GetASDFprimeBNoCLTable4_3_1(fb, (UnitLess)b.cd.unitVal, cmFb, (UnitLess)b.ct.unitVal, cfFb, (UnitLess)b.ciFbFtFcFv.unitVal, (UnitLess)b.cr.unitVal));
+            // The load duration, temperature, incising and repetitive factors come from context, not
+            // from the arguments. They must be set on context before this call.
+            if (!context.temp.ContainsKey(fPrimeBNoCL))
+                context.temp.Add(fPrimeBNoCL,
+                    context.ch4.GetASDFprimeBNoCLTable4_3_1(fb, (UnitLess)context.cd.unitVal, cmFb, (UnitLess)context.ct.unitVal, cfFb, (UnitLess)context.ciFbFtFcFv.unitVal, (UnitLess)context.cr.unitVal));
             // F'b including lateral stability is added only when cL is supplied. Without cL, only
             // the value without CL is cached.
-            if (!b.temp.ContainsKey(fPrimeB) && cL != null)
-                b.temp.Add(fPrimeB,
-                    b.ch4.GetASDFprimeBTable4_3_1(fb, (UnitLess)b.cd.unitVal, cmFb, (UnitLess)b.ct.unitVal, cL, cfFb, cfu, (UnitLess)b.ciFbFtFcFv.unitVal, (UnitLess)b.cr.unitVal));
-            if (!b.temp.ContainsKey(fPrimeV))
-                b.temp.Add(fPrimeV, b.ch4.GetASDfPrimeVTable4_3_1(fv, (UnitLess)b.cd.unitVal, cmFv, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFbFtFcFv.unitVal));
-            if (!b.temp.ContainsKey(Ch4DesignItems.fcPerpen))
-                b.temp.Add(Ch4DesignItems.fcPerpen,
-                    b.ch4.GetASDfPrimeCperpendicularTable4_3_1(fcPerpen, (UnitLess)b.temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFcPer.unitVal, (UnitLess)b.cb.unitVal));
+            if (!context.temp.ContainsKey(fPrimeB) && cL != null)
+                context.temp.Add(fPrimeB,
+                    context.ch4.GetASDFprimeBTable4_3_1(fb, (UnitLess)context.cd.unitVal, cmFb, (UnitLess)context.ct.unitVal, cL, cfFb, cfu, (UnitLess)context.ciFbFtFcFv.unitVal, (UnitLess)context.cr.unitVal));
+            if (!context.temp.ContainsKey(fPrimeV))
+                context.temp.Add(fPrimeV, context.ch4.GetASDfPrimeVTable4_3_1(fv, (UnitLess)context.cd.unitVal, cmFv, (UnitLess)context.ct.unitVal, (UnitLess)context.ciFbFtFcFv.unitVal));
+            if (!context.temp.ContainsKey(Ch4DesignItems.fcPerpen))
+                context.temp.Add(Ch4DesignItems.fcPerpen,
+                    context.ch4.GetASDfPrimeCperpendicularTable4_3_1(fcPerpen, (UnitLess)context.temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)context.ct.unitVal, (UnitLess)context.ciFcPer.unitVal, (UnitLess)context.cb.unitVal));
             // is4D and cfuE are passed through to the E' and Emin' calculations, so those values
             // can take the Table 4D flat-use factor into account.
-            if (!b.temp.ContainsKey(ePrime))
-                b.temp.Add(ePrime, b.ch4.GetASDePrimeTable4_3_1(e, cmE, (UnitLess)b.ct.unitVal, (UnitLess)b.ciEEmin.unitVal, is4D, cfuE));
-            if (!b.temp.ContainsKey(ePrimeMin))
-                b.temp.Add(ePrimeMin, b.ch4.GetASDePrimeminTable4_3_1(eMin, cmE, (UnitLess)b.ct.unitVal, (UnitLess)b.ciEEmin.unitVal, b.cT, is4D, cfuE));
+            if (!context.temp.ContainsKey(ePrime))
+                context.temp.Add(ePrime, context.ch4.GetASDePrimeTable4_3_1(e, cmE, (UnitLess)context.ct.unitVal, (UnitLess)context.ciEEmin.unitVal, is4D, cfuE));
+            if (!context.temp.ContainsKey(ePrimeMin))
+                context.temp.Add(ePrimeMin, context.ch4.GetASDePrimeminTable4_3_1(eMin, cmE, (UnitLess)context.ct.unitVal, (UnitLess)context.ciEEmin.unitVal, context.cT, is4D, cfuE));
         }
 
         /// <summary>
-        /// This is the LRFD counterpart of ComboAsd. It uses the same b.temp keys, so whichever
-        /// method runs first for a given b fixes the cached values. The time effect factor lambda
+        /// This is the LRFD counterpart of ComboAsd. It uses the same context.temp keys, so whichever
+        /// method runs first for a given context fixes the cached values. The time effect factor lambda
         /// applies to the strength values but not to E' or Emin'.
         /// </summary>
         private static void ComboLrfd(Stress fb
@@ -510,28 +510,28 @@ namespace WoodCalculations.Calculations
                                     , [Optional, DefaultParameterValue(null)] UnitLess cL
                                     , [Optional, DefaultParameterValue(false)] bool is4D
                                     , [Optional, DefaultParameterValue(null)] UnitLess cfuE
-                                    , ref SawnLumberContext b)
+                                    , ref SawnLumberContext context)
         {
             // Unlike ASD, no load duration factor is passed for the strength values. Lambda takes
             // its place.
-            if (!b.temp.ContainsKey(fPrimeBNoCL))
-                b.temp.Add(fPrimeBNoCL,
-                    b.ch4.GetLRFDFprimeBNoCLTable4_3_1(fb, cmFb, (UnitLess)b.ct.unitVal, cf, (UnitLess)b.ciFbFtFcFv.unitVal, (UnitLess)b.cr.unitVal, lambda));
+            if (!context.temp.ContainsKey(fPrimeBNoCL))
+                context.temp.Add(fPrimeBNoCL,
+                    context.ch4.GetLRFDFprimeBNoCLTable4_3_1(fb, cmFb, (UnitLess)context.ct.unitVal, cf, (UnitLess)context.ciFbFtFcFv.unitVal, (UnitLess)context.cr.unitVal, lambda));
             // As in ASD, F'b with CL is cached only when cL is given.
-            if (!b.temp.ContainsKey(fPrimeB) && cL != null)
-                b.temp.Add(fPrimeB,
-                    b.ch4.GetLRFDFprimeBTable4_3_1(fb, cmFb, (UnitLess)b.ct.unitVal, cL, cf, cfu, (UnitLess)b.ciFbFtFcFv.unitVal, (UnitLess)b.cr.unitVal, lambda));
-            if (!b.temp.ContainsKey(fPrimeV))
-                b.temp.Add(fPrimeV, b.ch4.GetLRFDfPrimeVTable4_3_1(fv, cmFv, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFbFtFcFv.unitVal, lambda));
-            if (!b.temp.ContainsKey(Ch4DesignItems.fcPerpen))
-                b.temp.Add(Ch4DesignItems.fcPerpen,
-                  b.ch4
-                  .GetLRFDfPrimeCPerpenTable4_3_1(fcPerpen, (UnitLess)b.temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)b.ct.unitVal, (UnitLess)b.ciFcPer.unitVal, (UnitLess)b.cb.unitVal, lambda));
-            if (!b.temp.ContainsKey(ePrime))
-                b.temp.Add(ePrime, b.ch4.GetLRFDePrimeTable4_3_1(e, cmE, (UnitLess)b.ct.unitVal, (UnitLess)b.ciEEmin.unitVal, is4D, cfuE));
-            if (!b.temp.ContainsKey(ePrimeMin))
-                b.temp.Add(ePrimeMin,
-                    b.ch4.GetLRFDfePrimeminTable4_3_1(eMin, cmE, (UnitLess)b.ct.unitVal, (UnitLess)b.ciEEmin.unitVal, b.cT, is4D, cfuE));
+            if (!context.temp.ContainsKey(fPrimeB) && cL != null)
+                context.temp.Add(fPrimeB,
+                    context.ch4.GetLRFDFprimeBTable4_3_1(fb, cmFb, (UnitLess)context.ct.unitVal, cL, cf, cfu, (UnitLess)context.ciFbFtFcFv.unitVal, (UnitLess)context.cr.unitVal, lambda));
+            if (!context.temp.ContainsKey(fPrimeV))
+                context.temp.Add(fPrimeV, context.ch4.GetLRFDfPrimeVTable4_3_1(fv, cmFv, (UnitLess)context.ct.unitVal, (UnitLess)context.ciFbFtFcFv.unitVal, lambda));
+            if (!context.temp.ContainsKey(Ch4DesignItems.fcPerpen))
+                context.temp.Add(Ch4DesignItems.fcPerpen,
+                  context.ch4
+                  .GetLRFDfPrimeCPerpenTable4_3_1(fcPerpen, (UnitLess)context.temp[Ch4DesignItems.cmFcPerpen].unitVal, (UnitLess)context.ct.unitVal, (UnitLess)context.ciFcPer.unitVal, (UnitLess)context.cb.unitVal, lambda));
+            if (!context.temp.ContainsKey(ePrime))
+                context.temp.Add(ePrime, context.ch4.GetLRFDePrimeTable4_3_1(e, cmE, (UnitLess)context.ct.unitVal, (UnitLess)context.ciEEmin.unitVal, is4D, cfuE));
+            if (!context.temp.ContainsKey(ePrimeMin))
+                context.temp.Add(ePrimeMin,
+                    context.ch4.GetLRFDfePrimeminTable4_3_1(eMin, cmE, (UnitLess)context.ct.unitVal, (UnitLess)context.ciEEmin.unitVal, context.cT, is4D, cfuE));
         }
     }
 }
