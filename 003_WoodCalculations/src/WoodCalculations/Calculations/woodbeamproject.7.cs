@@ -33,7 +33,7 @@ namespace WoodCalculations.Calculations
             double d1 = ((RectangularSection)woodIOManager.section).BeamHeight.inch;
             // The tiny epsilon keeps the depth-to-breadth ratio finite when the width is zero. For
             // example, 11.25 / 1.5 gives a ratio of 7.5.
-            double rb = d1 / (b1 + 0.000000001);
+            double depthToBreadth = d1 / (b1 + 0.000000001);
 
             #region "Possible Others Conditions 3.3.2"
 
@@ -43,17 +43,17 @@ namespace WoodCalculations.Calculations
             {
                 // This branch returns early, so the beam condition and Lu/d ref arguments stay as
                 // the caller passed them.
-                if (rb <= 4 && woodIOManager.geometry.BracingStatus.Equals("Unbraced"))
+                if (depthToBreadth <= 4 && woodIOManager.geometry.BracingStatus.Equals("Unbraced"))
                 {
                     ch3cLConditions3332 = Ch3cLConditions3332.RectangularsSawnLumberBendingMemberLaterallySupportedPer441;
                     return;
                 }
-                else if (rb <= 6 && (woodIOManager.geometry.BracingStatus.Equals("Spacing") && woodIOManager.geometry.BracingSpacing.inch < 96 + 0.000000001))
+                else if (depthToBreadth <= 6 && (woodIOManager.geometry.BracingStatus.Equals("Spacing") && woodIOManager.geometry.BracingSpacing.inch < 96 + 0.000000001))
                 {
                     ch3cLConditions3332 = Ch3cLConditions3332.RectangularsSawnLumberBendingMemberLaterallySupportedPer441;
                     return;
                 }
-                else if (rb > 6 && (woodIOManager.geometry.BracingStatus.Equals("Spacing") && woodIOManager.geometry.BracingSpacing.inch < 96 + 0.000000001))
+                else if (depthToBreadth > 6 && (woodIOManager.geometry.BracingStatus.Equals("Spacing") && woodIOManager.geometry.BracingSpacing.inch < 96 + 0.000000001))
                 {
                     ch3cLConditions3332 = Ch3cLConditions3332.OtherConditions;
                 }
