@@ -82,20 +82,20 @@ namespace WoodCalculations.Calculations
                 UnitVariables.UnitVariables units = woodIOManager.unitVariables;
                 // These suffixes go into the report text only and do not scale any computed value.
                 // The defaults apply to imperial units and are replaced only for si or mks.
-                string apsica1b = " / 12000";
-                string apsica2a = " / 1000";
+                string bendingScaleText = " / 12000";
+                string shearScaleText = " / 1000";
 
                 //Get Pa and psi values for Fv and Fb
 
                 if (units.units == Units.si)
                 {
-                    apsica1b = " * 10^-6";
-                    apsica2a = " * 10^-4";
+                    bendingScaleText = " * 10^-6";
+                    shearScaleText = " * 10^-4";
                 }
                 else if (units.units == Units.mks)
                 {
-                    apsica1b = " * 10^-5";
-                    apsica2a = " * 10^-3";
+                    bendingScaleText = " * 10^-5";
+                    shearScaleText = " * 10^-3";
                 }
 
 
@@ -118,11 +118,11 @@ namespace WoodCalculations.Calculations
                 var Areaf = Convert.ToDouble(pAreaField.GetValue(area));
 
 
-                ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxPos, new WoodCodeReturn("", MfPos, "F'b * Sx = ", Fb.ToString("F0") + " * " + sx.ToString("F1") + apsica1b, "Positive bending strength"));
-                ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxNeg, new WoodCodeReturn("", MfNeg, "F'b * Sx = ", Fb.ToString("F0") + " * " + sx.ToString("F1") + apsica1b, "Negative bending strength"));
+                ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxPos, new WoodCodeReturn("", MfPos, "F'b * Sx = ", Fb.ToString("F0") + " * " + sx.ToString("F1") + bendingScaleText, "Positive bending strength"));
+                ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxNeg, new WoodCodeReturn("", MfNeg, "F'b * Sx = ", Fb.ToString("F0") + " * " + sx.ToString("F1") + bendingScaleText, "Negative bending strength"));
 
-                ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vPos, "Fv' * Av / 1.5 " + apsica2a + " = ", Fv2.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + apsica2a, "Positive shear strength"));
-                ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vNeg, "Fv' * Av / 1.5 " + apsica2a + " = ", Fv2.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + apsica2a, "Negative shear strength"));
+                ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vPos, "Fv' * Av / 1.5 " + shearScaleText + " = ", Fv2.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + shearScaleText, "Positive shear strength"));
+                ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vNeg, "Fv' * Av / 1.5 " + shearScaleText + " = ", Fv2.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + shearScaleText, "Negative shear strength"));
 
                 // Support checks run only for spanNum below 8, so higher span numbers get no
                 // support moment or bearing items. Mu_Support and Ru must hold an entry at
@@ -248,20 +248,20 @@ namespace WoodCalculations.Calculations
                     //Replace fPrimeCheck and fvPrimeCheck reporting with just the strength calcs for bending and shear
 
                     UnitVariables.UnitVariables units = woodIOManager.unitVariables;
-                    string apsica1b = " / 12000";
-                    string apsica2a = " / 1000";
+                    string bendingScaleText = " / 12000";
+                    string shearScaleText = " / 1000";
 
                     //Get Pa and psi values for Fv and Fb
 
                     if (units.units == Units.si)
                     {
-                        apsica1b = " * 10^-6";
-                        apsica2a = " * 10^-4";
+                        bendingScaleText = " * 10^-6";
+                        shearScaleText = " * 10^-4";
                     }
                     else if (units.units == Units.mks)
                     {
-                        apsica1b = " * 10^-5";
-                        apsica2a = " * 10^-3";
+                        bendingScaleText = " * 10^-5";
+                        shearScaleText = " * 10^-3";
                     }
 
 
@@ -282,13 +282,13 @@ namespace WoodCalculations.Calculations
                     var Areaf = Convert.ToDouble(pAreaField.GetValue(area));
 
 
-                    // In this branch the bending formula text has no unit suffix (apsica1b)
+                    // In this branch the bending formula text has no unit suffix (bendingScaleText)
                     // appended, while the shear text does.
                     ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxPos, new WoodCodeReturn("", MfPos, "F'bx(+) * Sx = ", Fbpx.ToString("F0") + " * " + sxunit.ToString("F1"), "Positive bending strength"));
                     ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxNeg, new WoodCodeReturn("", MfNeg, "F'bx(-) * Sx = ", Fbpx2.ToString("F0") + " * " + sxunit.ToString("F1"), "Negative bending strength"));
 
-                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vPos, "Fvx' * Av / 1.5 " + apsica2a + " = ", Fvpx.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + apsica2a, "Positive shear strength"));
-                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vNeg, "Fvx' * Av / 1.5 " + apsica2a + " = ", Fvpx.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + apsica2a, "Negative shear strength"));
+                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vPos, "Fvx' * Av / 1.5 " + shearScaleText + " = ", Fvpx.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + shearScaleText, "Positive shear strength"));
+                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vNeg, "Fvx' * Av / 1.5 " + shearScaleText + " = ", Fvpx.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + shearScaleText, "Negative shear strength"));
 
                     if (spanNum < 8)
                     {
@@ -363,20 +363,20 @@ namespace WoodCalculations.Calculations
                     //Replace fPrimeCheck and fvPrimeCheck reporting with just the strength calcs for bending and shear
 
                     UnitVariables.UnitVariables units = woodIOManager.unitVariables;
-                    string apsica1b = " / 12000";
-                    string apsica2a = " / 1000";
+                    string bendingScaleText = " / 12000";
+                    string shearScaleText = " / 1000";
 
                     //Get Pa and psi values for Fv and Fb
 
                     if (units.units == Units.si)
                     {
-                        apsica1b = " * 10^-6";
-                        apsica2a = " * 10^-4";
+                        bendingScaleText = " * 10^-6";
+                        shearScaleText = " * 10^-4";
                     }
                     else if (units.units == Units.mks)
                     {
-                        apsica1b = " * 10^-5";
-                        apsica2a = " * 10^-3";
+                        bendingScaleText = " * 10^-5";
+                        shearScaleText = " * 10^-3";
                     }
 
 
@@ -398,8 +398,8 @@ namespace WoodCalculations.Calculations
                     ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxPos, new WoodCodeReturn("", MfPos, "F'by * Sy = ", Fby.ToString("F0") + " * " + syunit.ToString("F1") + " " + units.sectionModulusUnitString, "Positive bending strength"));
                     ch3Code.Add(Ch3DesignItems.StrengthBendingMoment_MMaxNeg, new WoodCodeReturn("", MfNeg, "F'by * Sy = ", Fby.ToString("F0") + " * " + syunit.ToString("F1") + " " + units.sectionModulusUnitString, "Negative bending strength"));
 
-                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vPos, "Fvy' * Av / 1.5 " + apsica2a + " = ", Fvpy.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + apsica2a, "Positive shear strength"));
-                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vNeg, "Fvy' * Av / 1.5 " + apsica2a + " = ", Fvpy.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + apsica2a, "Negative shear strength"));
+                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vPos, "Fvy' * Av / 1.5 " + shearScaleText + " = ", Fvpy.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + shearScaleText, "Positive shear strength"));
+                    ch3Code.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vNeg, "Fvy' * Av / 1.5 " + shearScaleText + " = ", Fvpy.ToString("F0") + " * " + Areaf.ToString("F1") + " / 1.5" + shearScaleText, "Negative shear strength"));
 
                     if (spanNum < 8)
                     {
