@@ -397,21 +397,21 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // The ratio lu/d is taken in feet on both sides, so the unit cancels. The 1e-9 keeps a
             // zero depth from dividing by zero. For example, a 12 ft span over a 0.771 ft (9.25
             // in) depth gives 15.6.
-            double lossOverd = lu.feet / (depth.feet + 1E-9);
+            double luOverD = lu.feet / (depth.feet + 1E-9);
             WoodCodeReturn result = new WoodCodeReturn();
             // The Table 3.3.3 band starts as "less than 7" and is moved up only by the tests
             // below. So lu/d < 7 keeps the default, 7 <= lu/d < 14.3 is the middle band, and 14.3
             // and above is the top band. A value of exactly 14.3 falls in the top band.
-            Ch3Table333LuOverDepth ch3Table333LuOverDepthLossOverd = Ch3Table333LuOverDepth.LuOverDLessThan7;
+            Ch3Table333LuOverDepth luOverDBand = Ch3Table333LuOverDepth.LuOverDLessThan7;
 
-            if (lossOverd >= 7 && lossOverd < 14.3)
+            if (luOverD >= 7 && luOverD < 14.3)
             {
-                ch3Table333LuOverDepthLossOverd = Ch3Table333LuOverDepth.LuOverDBetween7And14p3;
+                luOverDBand = Ch3Table333LuOverDepth.LuOverDBetween7And14p3;
             }
 
-            if (lossOverd >= 14.3)
+            if (luOverD >= 14.3)
             {
-                ch3Table333LuOverDepthLossOverd = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
+                luOverDBand = Ch3Table333LuOverDepth.LuOverDMoreThan14p3;
             }
 
             // The lookup here is used only as a non-null test on the table row. The row actually
@@ -424,7 +424,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             {
                 // If the test above yields null, result stays a default WoodCodeReturn. The cast
                 // of its unitVal to UnitLess below then depends on what that default holds.
-                result = SlendernessRatio_3_3_3_6(lu, depth, breath, ch3Table333BeamConditions, ch3Table333LuOverDepthLossOverd);
+                result = SlendernessRatio_3_3_3_6(lu, depth, breath, ch3Table333BeamConditions, luOverDBand);
             }
 
             // 3.3.3.7
@@ -634,22 +634,22 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // Span and depth are both read in the span's display unit, so le = a*lu + 3d mixes
             // like units. For example, lu = 144 in and d = 9.25 in with factor 1.63 gives 234.72 +
             // 27.75 = 262.47 in.
-            double lofSpan = Convert.ToDouble(unit.GetValue(lu));
-            double leafdepth = Convert.ToDouble(unit.GetValue(depth));
+            double luValue = Convert.ToDouble(unit.GetValue(lu));
+            double depthValue = Convert.ToDouble(unit.GetValue(depth));
 
             equationLeft.Append("1.33d * lu = ");
             equationRight.Append(" ( ");
             equationRight.Append(" 1.33 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.33 * lofSpan).ToString("F2"));
+            equationRight.Append((1.33 * luValue).ToString("F2"));
 
             // Each row is built with the value in lu.lengthUnit, so a Length built from a number
             // in the display unit relies on the two units agreeing.
             table333Le.Add((
                Ch3Table333BeamConditions.Cantilever_UniformlyDistributedLoad,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-               new WoodCodeReturn("Table 3.3.3", new Length(1.33 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
+               new WoodCodeReturn("Table 3.3.3", new Length(1.33 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
 
             // The builders are cleared between rows because the text is copied into each return
             // with ToString. Without the clears each row's text would carry all the earlier ones.
@@ -660,32 +660,32 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // the same expression, so both rows hold 0.9 lu + 3d.
             equationLeft.Append("0.9 * lu + 3 * depth = ");
             equationRight.Append(" 0.9 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append(leafdepth.ToString("F2"));
+            equationRight.Append(depthValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((0.9 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((0.9 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.Cantilever_UniformlyDistributedLoad,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((0.9 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((0.9 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("0.9 * lu + 3 * depth = ");
             equationRight.Append(" 0.9 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append(leafdepth.ToString("F2"));
+            equationRight.Append(depthValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((0.9 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((0.9 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.Cantilever_UniformlyDistributedLoad,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((0.9 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((0.9 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
@@ -694,46 +694,46 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // and both higher bands use 1.44 lu + 3d.
             equationLeft.Append("1.87 * lu = ");
             equationRight.Append(" 1.87 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.87 * lofSpan).ToString("F2"));
+            equationRight.Append((1.87 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.Cantilever_ConcentratedLoadAtUnsupportedEnds,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.87 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-cantilever_concentrated load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.87 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-cantilever_concentrated load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.44 * lu + 3 * depth = ");
             equationRight.Append(" 1.44 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append((leafdepth).ToString("F2"));
+            equationRight.Append((depthValue).ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((1.44 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((1.44 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.Cantilever_ConcentratedLoadAtUnsupportedEnds,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((1.44 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-cantilever_concentrated load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((1.44 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-cantilever_concentrated load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.44 * lu + 3 * depth = ");
             equationRight.Append(" 1.44 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append(leafdepth.ToString("F2"));
+            equationRight.Append(depthValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((1.44 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((1.44 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.Cantilever_ConcentratedLoadAtUnsupportedEnds,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((1.44 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-cantilever_concentrated load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((1.44 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-cantilever_concentrated load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
@@ -742,46 +742,46 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // bands use 1.63 lu + 3d. For example, a 144 in span gives 296.64 in below 7.
             equationLeft.Append("2.06 * lu = ");
             equationRight.Append(" 2.06 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((2.06 * lofSpan).ToString("F2"));
+            equationRight.Append((2.06 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_UniformlyDistributedLoad,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(2.06 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(2.06 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.63 * lu + 3 * depth = ");
             equationRight.Append(" 1.63 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append((leafdepth).ToString("F2"));
+            equationRight.Append((depthValue).ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((1.63 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((1.63 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_UniformlyDistributedLoad,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((1.63 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((1.63 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.63 * lu + 3 * depth = ");
             equationRight.Append(" 1.63 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append(leafdepth.ToString("F2"));
+            equationRight.Append(depthValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((1.63 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((1.63 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_UniformlyDistributedLoad,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-               new WoodCodeReturn("Table 3.3.3", new Length((1.63 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
+               new WoodCodeReturn("Table 3.3.3", new Length((1.63 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Uniformly distributed load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
@@ -790,46 +790,46 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // band uses 1.80 lu, and the higher bands use 1.37 lu + 3d.
             equationLeft.Append("1.80 * lu = ");
             equationRight.Append(" 1.80 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.8 * lofSpan).ToString("F2"));
+            equationRight.Append((1.8 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ConcentratedLoadAtCenterNoIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.8 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated no intermediate lateral support ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.8 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated no intermediate lateral support ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.37 * lu + 3 * depth = ");
             equationRight.Append(" 1.37 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append((leafdepth).ToString("F2"));
+            equationRight.Append((depthValue).ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((1.37 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((1.37 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ConcentratedLoadAtCenterNoIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((1.37 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated no intermediate lateral support ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((1.37 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated no intermediate lateral support ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.37 * lu + 3 * depth = ");
             equationRight.Append(" 1.37 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" + 3 * ");
-            equationRight.Append((leafdepth).ToString("F2"));
+            equationRight.Append((depthValue).ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append(((1.37 * lofSpan) + (3 * leafdepth)).ToString("F2"));
+            equationRight.Append(((1.37 * luValue) + (3 * depthValue)).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ConcentratedLoadAtCenterNoIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((1.37 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated no intermediate lateral support ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((1.37 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated no intermediate lateral support ")));
 
             equationLeft.Clear();
             equationRight.Clear();
@@ -838,42 +838,42 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // all three bands, so lu/d has no effect.
             equationLeft.Append("1.11 * lu = ");
             equationRight.Append(" 1.11 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.11 * lofSpan).ToString("F2"));
+            equationRight.Append((1.11 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ConcentratedLoadAtCenterWithIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.11 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated with intermediate lateral support ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.11 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated with intermediate lateral support ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.11 * lu = ");
             equationRight.Append(" 1.11 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.11 * lofSpan).ToString("F2"));
+            equationRight.Append((1.11 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ConcentratedLoadAtCenterWithIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.11 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated with intermediate lateral support ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.11 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated with intermediate lateral support ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.11 * lu = ");
             equationRight.Append(" 1.11 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.11 * lofSpan).ToString("F2"));
+            equationRight.Append((1.11 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ConcentratedLoadAtCenterWithIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.11 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated with intermediate lateral support ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.11 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Concentrated with intermediate lateral support ")));
 
             equationLeft.Clear();
             equationRight.Clear();
@@ -883,336 +883,336 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // seven or more and for equal end moments.
             equationLeft.Append("1.68 * lu = ");
             equationRight.Append(" 1.68 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.68 * lofSpan).ToString("F2"));
+            equationRight.Append((1.68 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_TwoEqualConcentratedLoadAtOneThirdAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Two equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Two equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.68 * lu = ");
             equationRight.Append(" 1.68 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.68 * lofSpan).ToString("F2"));
+            equationRight.Append((1.68 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_TwoEqualConcentratedLoadAtOneThirdAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Two equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Two equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.68 * lu = ");
             equationRight.Append(" 1.68 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.68 * lofSpan).ToString("F2"));
+            equationRight.Append((1.68 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_TwoEqualConcentratedLoadAtOneThirdAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Two equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Two equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.54 * lu = ");
             equationRight.Append(" 1.54 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.54 * lofSpan).ToString("F2"));
+            equationRight.Append((1.54 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ThreeEqualConcentratedLoadAtOneForthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.54 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.54 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.54 * lu = ");
             equationRight.Append(" 1.54 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.54 * lofSpan).ToString("F2"));
+            equationRight.Append((1.54 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ThreeEqualConcentratedLoadAtOneForthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-               new WoodCodeReturn("Table 3.3.3", new Length(1.54 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
+               new WoodCodeReturn("Table 3.3.3", new Length(1.54 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.54 * lu = ");
             equationRight.Append(" 1.54 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.54 * lofSpan).ToString("F2"));
+            equationRight.Append((1.54 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_ThreeEqualConcentratedLoadAtOneForthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.54 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.54 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.68 * lu = ");
             equationRight.Append(" 1.68 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.68 * lofSpan).ToString("F2"));
+            equationRight.Append((1.68 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_FourEqualConcentratedLoadAtOneFifthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.68 * lu = ");
             equationRight.Append(" 1.68 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.68 * lofSpan).ToString("F2"));
+            equationRight.Append((1.68 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_FourEqualConcentratedLoadAtOneFifthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.68 * lu = ");
             equationRight.Append(" 1.68 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.68 * lofSpan).ToString("F2"));
+            equationRight.Append((1.68 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_FourEqualConcentratedLoadAtOneFifthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.68 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Three equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.73 * lu = ");
             equationRight.Append(" 1.73 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.73 * lofSpan).ToString("F2"));
+            equationRight.Append((1.73 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_FiveEqualConcentratedLoadAtOneSixthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.73 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Four equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.73 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Four equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.73 * lu = ");
             equationRight.Append(" 1.73 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.73 * lofSpan).ToString("F2"));
+            equationRight.Append((1.73 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_FiveEqualConcentratedLoadAtOneSixthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.73 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Four equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.73 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Four equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.73 * lu = ");
             equationRight.Append(" 1.73 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.73 * lofSpan).ToString("F2"));
+            equationRight.Append((1.73 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_FiveEqualConcentratedLoadAtOneSixthAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.73 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Four equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.73 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Four equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.78 * lu = ");
             equationRight.Append(" 1.78 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.78 * lofSpan).ToString("F2"));
+            equationRight.Append((1.78 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_SixEqualConcentratedLoadAtOneSeventhAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.78 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Five equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.78 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Five equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.78 * lu = ");
             equationRight.Append(" 1.78 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.78 * lofSpan).ToString("F2"));
+            equationRight.Append((1.78 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_SixEqualConcentratedLoadAtOneSeventhAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.78 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Five equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.78 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Five equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.78 * lu = ");
             equationRight.Append(" 1.78 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.78 * lofSpan).ToString("F2"));
+            equationRight.Append((1.78 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_SixEqualConcentratedLoadAtOneSeventhAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.78 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Five equal concentrated ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.78 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-Five equal concentrated ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_SevenOrMoreEqualConcentratedLoadAtEqualSpacingAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_six equal concentrated load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_six equal concentrated load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_SevenOrMoreEqualConcentratedLoadAtEqualSpacingAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_six equal concentrated load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_six equal concentrated load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_SevenOrMoreEqualConcentratedLoadAtEqualSpacingAndCorrespondingIntermediateLateralSupport,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_six equal concentrated load ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_six equal concentrated load ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_EqualEndMoments,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_equal end moments ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_equal end moments ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_EqualEndMoments,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_equal end moments ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_equal end moments ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanBeam_EqualEndMoments,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-               new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_equal end moments ")));
+               new WoodCodeReturn("Table 3.3.3", new Length(1.84 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span beam_equal end moments ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions,
                Ch3Table333LuOverDepth.LuOverDLessThan7,
-                new WoodCodeReturn("Table 3.3.3", new Length(2.06 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(2.06 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("2.06 * lu = ");
             equationRight.Append(" 2.06 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((2.06 * lofSpan).ToString("F2"));
+            equationRight.Append((2.06 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions,
                Ch3Table333LuOverDepth.LuOverDBetween7And14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length((1.63 * lofSpan) + (3 * leafdepth), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
+                new WoodCodeReturn("Table 3.3.3", new Length((1.63 * luValue) + (3 * depthValue), lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
 
             equationLeft.Clear();
             equationRight.Clear();
 
             equationLeft.Append("1.84 * lu = ");
             equationRight.Append(" 1.84 * ");
-            equationRight.Append(lofSpan.ToString("F2"));
+            equationRight.Append(luValue.ToString("F2"));
             equationRight.Append(" = ");
-            equationRight.Append((1.84 * lofSpan).ToString("F2"));
+            equationRight.Append((1.84 * luValue).ToString("F2"));
 
             table333Le.Add((
                Ch3Table333BeamConditions.SingleSpanOrCantileverBeamWithOtherConditions,
                Ch3Table333LuOverDepth.LuOverDMoreThan14p3,
-                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * lofSpan, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
+                new WoodCodeReturn("Table 3.3.3", new Length(1.84 * luValue, lu.lengthUnit), equationLeft.ToString(), equationRight.ToString(), "Beam stability factor-single span or cantilever beam with other conditions ")));
 
             // The list always holds three bands for each beam condition, so any valid enum pair
             // matches exactly one row.
@@ -1242,19 +1242,19 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // other even when the input was in inches.
             var unit = le.lengthUnitString == null ? typeof(Length).GetField("feet") :
                 typeof(Length).GetField(le.lengthUnitString);
-            double lossDouble = Convert.ToDouble(unit.GetValue(le));
-            double leafdepth = Convert.ToDouble(unit.GetValue(depth));
-            double leafbreadth = Convert.ToDouble(unit.GetValue(breadth));
+            double leValue = Convert.ToDouble(unit.GetValue(le));
+            double depthValue = Convert.ToDouble(unit.GetValue(depth));
+            double breadthValue = Convert.ToDouble(unit.GetValue(breadth));
 
             StringBuilder equationLeft = new StringBuilder();
             StringBuilder equationRight = new StringBuilder();
             equationLeft.Append("R_b = \\sqrt(l_e d / b ^ 2) = ");
             equationRight.Append(" \\sqrt { ");
-            equationRight.Append(lossDouble.ToString("F2"));
+            equationRight.Append(leValue.ToString("F2"));
             equationRight.Append(" * ");
-            equationRight.Append(leafdepth.ToString("F2"));
+            equationRight.Append(depthValue.ToString("F2"));
             equationRight.Append(" / ");
-            equationRight.Append(leafbreadth.ToString("F2"));
+            equationRight.Append(breadthValue.ToString("F2"));
             equationRight.Append(" ^2} ");
             equationRight.Append(" = ");
             equationRight.Append(ratio.val.ToString("F2"));
@@ -1332,15 +1332,15 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             }
 
             var unit = typeof(ModulusOfElasticity).GetField(name);
-            double lossDouble = Convert.ToDouble(unit.GetValue(EPrimeMin));
+            double ePrimeMinValue = Convert.ToDouble(unit.GetValue(EPrimeMin));
 
             equationLeft.Append("fbE = 1.2 * E'min / Rb^2 = ");
             equationRight.Append(" 1.2 * ");
-            equationRight.Append(lossDouble.ToString("F0"));
+            equationRight.Append(ePrimeMinValue.ToString("F0"));
             equationRight.Append(" / ");
             equationRight.Append(Rb.val.ToString("F2"));
             equationRight.Append(" ^2 = ");
-            equationRight.Append((1.2 * lossDouble / Rb.val / Rb.val).ToString("F0"));
+            equationRight.Append((1.2 * ePrimeMinValue / Rb.val / Rb.val).ToString("F0"));
 
             // FbE = 1.2 E'min / Rb^2. For example, E'min = 580,000 psi and Rb = 14.1 give 696,000
             // / 198.8 = 3,501 psi. An Rb of 0 gives infinity.
