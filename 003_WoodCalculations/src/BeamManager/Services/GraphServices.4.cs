@@ -99,8 +99,8 @@ namespace BeamManager.Services
 
             // Font size is inversely proportional to DPI. Integer division truncates, so at 96 DPI
             // the size is 672 / 96 = 7 points and at 120 DPI it is 5 points. A zero DPI throws.
-            Font Liberation20Reg = new Font("Microsoft Sans Serif", (int)(40 * 16.8) / currentDPI);
-            Font Liberation10Reg = new Font("Arial", (int)(40 * 21.6) / currentDPI, FontStyle.Bold);
+            Font axisFont = new Font("Microsoft Sans Serif", (int)(40 * 16.8) / currentDPI);
+            Font titleFont = new Font("Arial", (int)(40 * 21.6) / currentDPI, FontStyle.Bold);
             StringFormat objVCenCenText = new StringFormat(); //Free text format
             objVCenCenText.Alignment = StringAlignment.Center;
             StringFormat objVCenCenTextIn = new StringFormat();
@@ -272,24 +272,24 @@ namespace BeamManager.Services
             }
 
             //Text drawn in (1) the vertical scale and (2) below the diagram
-            objGraph.DrawString(ySpan1.ToString("F1"), Liberation20Reg, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top - 6, objVCenCenTextIn);
+            objGraph.DrawString(ySpan1.ToString("F1"), axisFont, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top - 6, objVCenCenTextIn);
             // Each label steps down by (ySpan1 + ySpan6) / 6 from the top. For example, with +60
             // and -30 the labels run 60, 45, 30, 15, 0, -15, -30. The 6-pixel raise centres the
             // text on its rule.
-            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) / 6.000))).ToString("F1"), Liberation20Reg, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 20 - 6, objVCenCenTextIn);
-            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 2.000 / 6.000))).ToString("F1"), Liberation20Reg, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 40 - 6, objVCenCenTextIn);
-            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 3.000 / 6.000))).ToString("F1"), Liberation20Reg, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 60 - 6, objVCenCenTextIn);
-            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 4.000 / 6.000))).ToString("F1"), Liberation20Reg, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 80 - 6, objVCenCenTextIn);
-            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 5.000 / 6.000))).ToString("F1"), Liberation20Reg, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 100 - 6, objVCenCenTextIn);
-            objGraph.DrawString((-ySpan6).ToString("F1"), Liberation20Reg, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 120 - 6, objVCenCenTextIn);
+            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) / 6.000))).ToString("F1"), axisFont, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 20 - 6, objVCenCenTextIn);
+            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 2.000 / 6.000))).ToString("F1"), axisFont, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 40 - 6, objVCenCenTextIn);
+            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 3.000 / 6.000))).ToString("F1"), axisFont, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 60 - 6, objVCenCenTextIn);
+            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 4.000 / 6.000))).ToString("F1"), axisFont, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 80 - 6, objVCenCenTextIn);
+            objGraph.DrawString((((ySpan1 - (ySpan1 + ySpan6) * 5.000 / 6.000))).ToString("F1"), axisFont, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 100 - 6, objVCenCenTextIn);
+            objGraph.DrawString((-ySpan6).ToString("F1"), axisFont, Brushes.Black, objRectangle1.Left - 10, objRectangle1.Top + 120 - 6, objVCenCenTextIn);
             // The unit text comes from the model's unit settings.
-            objGraph.DrawString("MOMENT DIAGRAM (" + _beamModel.UnitsVariables.K_ft + ")", Liberation10Reg, Brushes.Black, objRectangle1.Left + objRectangle1.Width / 2 - 45 + 35, objRectangle1.Bottom + 13, objVCenCenText);
+            objGraph.DrawString("MOMENT DIAGRAM (" + _beamModel.UnitsVariables.K_ft + ")", titleFont, Brushes.Black, objRectangle1.Left + objRectangle1.Width / 2 - 45 + 35, objRectangle1.Bottom + 13, objVCenCenText);
 
             // Only the Graphics object and the drawing tools are disposed. The bitmap is returned
             // to the caller, who then owns it.
             objGraph.Dispose();
             pLinBla1p0.Dispose(); pLinBla2p0.Dispose(); pLinBla3p0.Dispose(); pLinBlu3p0.Dispose();
-            pLinGra1p0.Dispose(); Liberation20Reg.Dispose(); sBluLig.Dispose();
+            pLinGra1p0.Dispose(); axisFont.Dispose(); sBluLig.Dispose();
             sGreLig.Dispose(); sWhi.Dispose(); sRed.Dispose();
             sBla.Dispose();
             return (objImage);
