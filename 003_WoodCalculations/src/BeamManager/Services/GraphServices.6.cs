@@ -43,26 +43,26 @@ namespace BeamManager.Services
             // 279.48 to the nearest whole number.
             if (beamModel.Geometry.NumberOfSupports < 4)
             {
-                beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)188, (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, 188, pictureBoxHeight);
             }
             else if (beamModel.Geometry.NumberOfSupports == 4)
             {
-                beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 68 * CantOffsetFactor), (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 68 * CantOffsetFactor), pictureBoxHeight);
             }
             else if (beamModel.Geometry.NumberOfSupports == 5)
             {
-                beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 136 * CantOffsetFactor), (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 136 * CantOffsetFactor), pictureBoxHeight);
             }
             else
             {
-                beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 204 * CantOffsetFactor), (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 204 * CantOffsetFactor), pictureBoxHeight);
             }
             surface.FillRectangle(solidOrange, beam1a); surface.DrawRectangle(pen1, beam1a);
             // The triangle has its tip at (0, pictureBoxHeight) and an 8 px base 5 px above it.
             // The fourth point repeats the first so the outline closes. The rotation below flips
             // it so the tip points up at the beam.
-            GraphicsPath path = new GraphicsPath(new Point[] {new Point(-4, (int)pictureBoxHeight - 5), new Point(0, (int)pictureBoxHeight),
-                                            new Point(4, (int)pictureBoxHeight - 5), new Point(-4, (int)pictureBoxHeight -5) },
+            GraphicsPath path = new GraphicsPath(new Point[] {new Point(-4, pictureBoxHeight - 5), new Point(0, pictureBoxHeight),
+                                            new Point(4, pictureBoxHeight - 5), new Point(-4, pictureBoxHeight -5) },
                     new byte[] {(byte)PathPointType.Start,(byte)PathPointType.Line,
                                             (byte)PathPointType.Line,(byte)PathPointType.Line});
             if (beamModel.OutputVariables.DeflectionCondensed == 0)
@@ -124,19 +124,19 @@ namespace BeamManager.Services
                     // it runs 18 px past the first support, which stays at x = 0 + 1 + 18 = 19.
                     if (beamModel.Geometry.NumberOfSupports < 4)
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)206, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, 206, pictureBoxHeight);
                     }
                     else if (beamModel.Geometry.NumberOfSupports == 4)
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 68 * CantOffsetFactor) + 18, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, Convert.ToInt16(188 + 68 * CantOffsetFactor) + 18, pictureBoxHeight);
                     }
                     else if (beamModel.Geometry.NumberOfSupports == 5)
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 136 * CantOffsetFactor) + 18, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, Convert.ToInt16(188 + 136 * CantOffsetFactor) + 18, pictureBoxHeight);
                     }
                     else
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 204 * CantOffsetFactor) + 18, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, Convert.ToInt16(188 + 204 * CantOffsetFactor) + 18, pictureBoxHeight);
                     }
 
                     surface.FillRectangle(solidBrown, beam1a); surface.DrawRectangle(pen1, beam1a);
@@ -183,19 +183,19 @@ namespace BeamManager.Services
                     // the last support on the right.
                     if (beamModel.Geometry.NumberOfSupports < 4)
                     {
-                        beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)206, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(18, pictureBoxHeight, 206, pictureBoxHeight);
                     }
                     else if (beamModel.Geometry.NumberOfSupports == 4)
                     {
-                        beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 68 * CantOffsetFactor) + 18, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 68 * CantOffsetFactor) + 18, pictureBoxHeight);
                     }
                     else if (beamModel.Geometry.NumberOfSupports == 5)
                     {
-                        beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 136 * CantOffsetFactor) + 18, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 136 * CantOffsetFactor) + 18, pictureBoxHeight);
                     }
                     else
                     {
-                        beam1a = new Rectangle(18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 204 * CantOffsetFactor) + 18, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 204 * CantOffsetFactor) + 18, pictureBoxHeight);
                     }
 
                     surface.FillRectangle(solidBrown, beam1a); surface.DrawRectangle(pen1, beam1a);
@@ -239,19 +239,19 @@ namespace BeamManager.Services
                     // support is still at x = 0 + 1 + 18 = 19.
                     if (beamModel.Geometry.NumberOfSupports < 4)
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)224, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, 224, pictureBoxHeight);
                     }
                     else if (beamModel.Geometry.NumberOfSupports == 4)
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 68 * CantOffsetFactor) + 36, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, Convert.ToInt16(188 + 68 * CantOffsetFactor) + 36, pictureBoxHeight);
                     }
                     else if (beamModel.Geometry.NumberOfSupports == 5)
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 136 * CantOffsetFactor) + 36, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, Convert.ToInt16(188 + 136 * CantOffsetFactor) + 36, pictureBoxHeight);
                     }
                     else
                     {
-                        beam1a = new Rectangle(0, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 204 * CantOffsetFactor) + 36, (int)pictureBoxHeight);
+                        beam1a = new Rectangle(0, pictureBoxHeight, Convert.ToInt16(188 + 204 * CantOffsetFactor) + 36, pictureBoxHeight);
                     }
 
                     surface.FillRectangle(solidBrown, beam1a); surface.DrawRectangle(pen1, beam1a);
@@ -497,23 +497,23 @@ namespace BeamManager.Services
             Rectangle beam1a;
             if (beamModel.Geometry.NumberOfSupports < 4)
             {
-                beam1a = new Rectangle((int)18, (int)pictureBoxHeight, (int)(188 + 16), (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, 188 + 16, pictureBoxHeight);
             }
             else if (beamModel.Geometry.NumberOfSupports == 4)
             {
-                beam1a = new Rectangle((int)18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 16 + 68 * CantOffsetFactor), (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 16 + 68 * CantOffsetFactor), pictureBoxHeight);
             }
             else if (beamModel.Geometry.NumberOfSupports == 5)
             {
-                beam1a = new Rectangle((int)18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 16 + 136 * CantOffsetFactor), (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 16 + 136 * CantOffsetFactor), pictureBoxHeight);
             }
             else
             {
-                beam1a = new Rectangle((int)18, (int)pictureBoxHeight, (int)Convert.ToInt16(188 + 16 + 204 * CantOffsetFactor), (int)pictureBoxHeight);
+                beam1a = new Rectangle(18, pictureBoxHeight, Convert.ToInt16(188 + 16 + 204 * CantOffsetFactor), pictureBoxHeight);
             }
             surface.FillRectangle(solidOrange, beam1a); surface.DrawRectangle(pen1, beam1a);
-            GraphicsPath path = new GraphicsPath(new Point[] {new Point(-4, (int)pictureBoxHeight - 5), new Point(0, (int)pictureBoxHeight),
-                                            new Point(4, (int)pictureBoxHeight - 5), new Point(-4, (int)pictureBoxHeight -5) },
+            GraphicsPath path = new GraphicsPath(new Point[] {new Point(-4, pictureBoxHeight - 5), new Point(0, pictureBoxHeight),
+                                            new Point(4, pictureBoxHeight - 5), new Point(-4, pictureBoxHeight -5) },
                     new byte[] {(byte)PathPointType.Start,(byte)PathPointType.Line,
                                             (byte)PathPointType.Line,(byte)PathPointType.Line});
             if (beamModel.OutputVariables.DeflectionCondensed == 0)
@@ -737,7 +737,7 @@ namespace BeamManager.Services
         /// </summary>
         private void BeamFill(BeamModel _beamModel, double factor, Graphics surface, SolidBrush solidBrown, out Rectangle beam, out Rectangle leftCol, out Rectangle rightCol)
         {
-            beam = new Rectangle(15, 70, (int)Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.OutputVariables.SpanTest] * factor), 30);
+            beam = new Rectangle(15, 70, Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.OutputVariables.SpanTest] * factor), 30);
             // Columns are 20 px wide when SpanConst is non-zero and 16 px otherwise. Each is
             // centred on a beam end and reaches 20 px above and below the beam, so top is 50 and
             // height is 70. With a 210 px beam, the 20 px right column spans x 215 to 235.
