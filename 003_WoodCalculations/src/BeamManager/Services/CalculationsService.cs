@@ -60,9 +60,9 @@ namespace BeamManager.Services
                     // squared, times density, over 1000. In US units, 3.5 × 11.25 / 144 × 33.15 /
                     // 1000 ≈ 0.00906 per foot.
                     if (_beamModel.UnitsVariables.Units != "si")
-                        _beamModel.Calculations.W_SW[1] = _beamModel.Geometry.BeamWidth * _beamModel.Geometry.BeamHeight / Math.Pow(_beamModel.UnitsVariables.UnitDivider, 2D) * (double)_beamModel.OutputVariables.Density / 1000D;
+                        _beamModel.Calculations.W_SW[1] = _beamModel.Geometry.BeamWidth * _beamModel.Geometry.BeamHeight / Math.Pow(_beamModel.UnitsVariables.UnitDivider, 2D) * _beamModel.OutputVariables.Density / 1000D;
                     else
-                        _beamModel.Calculations.W_SW[1] = _beamModel.Geometry.BeamWidth * _beamModel.Geometry.BeamHeight / Math.Pow(_beamModel.UnitsVariables.UnitDivider, 2D) * (double)_beamModel.OutputVariables.Density / 1000D;
+                        _beamModel.Calculations.W_SW[1] = _beamModel.Geometry.BeamWidth * _beamModel.Geometry.BeamHeight / Math.Pow(_beamModel.UnitsVariables.UnitDivider, 2D) * _beamModel.OutputVariables.Density / 1000D;
                 }
                 else
                 {
