@@ -33,32 +33,32 @@ namespace BeamManager.Services
 
             bool _Flat = _beamModel.Materials.Flat;
 
-            double _EffectiveLength;
+            double _MomentOfInertia;
 
             // The effective stiffness uses Ix unless Flat is set, in which case it uses Iy.
             if (_Flat.Equals(false))
-                _EffectiveLength = _beamModel.Geometry.Ix;
+                _MomentOfInertia = _beamModel.Geometry.Ix;
             else
-                _EffectiveLength = _beamModel.Geometry.Iy;
+                _MomentOfInertia = _beamModel.Geometry.Iy;
 
 
             if (_beamModel.Geometry.BeamType.Equals("Composite"))
             {
                 // For the composite type this factor takes the place of E in the deflection
                 // divisor, so the same 144 and 12 scaling applies.
-                double tmpLCF = 1.0;
+                double ePrime = 1.0;
                 if (_beamModel.Loads.DesignMethod == "ASD")
                 {
                     // The modulus factor for the composite type depends on the load combination
                     // found at J_MmaxAbs, so that index must already be set by the moment
                     // calculation. ASD reads ComboService and the other method reads Combo.
                     _beamModel.LvlASDfactors.Combo = _beamModel.CombinationsVariables.ComboService[_beamModel.OutputVariables.J_MmaxAbs];
-                    tmpLCF = _beamModel.LvlASDfactors.GetEPrime();
+                    ePrime = _beamModel.LvlASDfactors.GetEPrime();
                 }
                 else
                 {
                     _beamModel.LvlLRFDfactors.Combo = _beamModel.CombinationsVariables.Combo[_beamModel.OutputVariables.J_MmaxAbs];
-                    tmpLCF = _beamModel.LvlLRFDfactors.GetEPrime();
+                    ePrime = _beamModel.LvlLRFDfactors.GetEPrime();
 
                 }
 
@@ -75,7 +75,7 @@ namespace BeamManager.Services
                             // Example: MaxDelta 1000, E 1600 and I 144 give 1000 / 1600 * 12 =
                             // 7.5.
                             _beamModel.OutputVariables.Deflection[i, j] =
-                                _beamModel.OutputVariables.MaxDelta[i, j] / (tmpLCF * _EffectiveLength / 144) * 12;
+                                _beamModel.OutputVariables.MaxDelta[i, j] / (ePrime * _MomentOfInertia / 144) * 12;
                         }
 
                         // Cantilever tip deflection adds the rotation at the adjacent support
@@ -85,11 +85,11 @@ namespace BeamManager.Services
                         _beamModel.OutputVariables.Deflection[i, 6] =
                             (_beamModel.OutputVariables.MaxDelta[i, 6] +
                              _beamModel.OutputVariables.SlopeLeft[1, i, 1] * _beamModel.Geometry.SpanLength[6]) /
-                            (tmpLCF * _EffectiveLength / 144) * 12;
+                            (ePrime * _MomentOfInertia / 144) * 12;
                         _beamModel.OutputVariables.Deflection[i, 7] =
                             (_beamModel.OutputVariables.MaxDelta[i, 7] -
                              _beamModel.OutputVariables.SlopeRight[1, i, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                             _beamModel.Geometry.SpanLength[7]) / (tmpLCF * _EffectiveLength / 144) * 12;
+                             _beamModel.Geometry.SpanLength[7]) / (ePrime * _MomentOfInertia / 144) * 12;
                     }
                 }
                 else
@@ -104,10 +104,10 @@ namespace BeamManager.Services
                         // to 0.
                         _beamModel.OutputVariables.Deflection[1, j] =
                             _beamModel.Loads.DeadPercent / 100 *
-                            _beamModel.OutputVariables.MaxDelta[1, j] / (tmpLCF * _EffectiveLength / 144) * 12;
+                            _beamModel.OutputVariables.MaxDelta[1, j] / (ePrime * _MomentOfInertia / 144) * 12;
                         _beamModel.OutputVariables.Deflection[2, j] =
                             _beamModel.Loads.LivePercent / 100 *
-                            _beamModel.OutputVariables.MaxDelta[2, j] / (tmpLCF * _EffectiveLength / 144) * 12;
+                            _beamModel.OutputVariables.MaxDelta[2, j] / (ePrime * _MomentOfInertia / 144) * 12;
 
                         _beamModel.OutputVariables.Deflection[3, j] = _beamModel.OutputVariables.Deflection[4, j] =
                             _beamModel.OutputVariables.Deflection[5, j] =
@@ -119,23 +119,23 @@ namespace BeamManager.Services
                         _beamModel.Loads.DeadPercent / 100 *
                         (_beamModel.OutputVariables.MaxDelta[1, 6] +
                          _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                        (tmpLCF * _EffectiveLength / 144) * 12;
+                        (ePrime * _MomentOfInertia / 144) * 12;
                     _beamModel.OutputVariables.Deflection[1, 7] =
                         _beamModel.Loads.DeadPercent / 100 *
                         (_beamModel.OutputVariables.MaxDelta[1, 7] -
                          _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                         _beamModel.Geometry.SpanLength[7]) / (tmpLCF * _EffectiveLength / 144) * 12;
+                         _beamModel.Geometry.SpanLength[7]) / (ePrime * _MomentOfInertia / 144) * 12;
 
                     _beamModel.OutputVariables.Deflection[2, 6] =
                         _beamModel.Loads.LivePercent / 100 *
                         (_beamModel.OutputVariables.MaxDelta[1, 6] +
                          _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                        (tmpLCF * _EffectiveLength / 144) * 12;
+                        (ePrime * _MomentOfInertia / 144) * 12;
                     _beamModel.OutputVariables.Deflection[2, 7] =
                         _beamModel.Loads.LivePercent / 100 *
                         (_beamModel.OutputVariables.MaxDelta[1, 7] -
                          _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                         _beamModel.Geometry.SpanLength[7]) / (tmpLCF * _EffectiveLength / 144) * 12;
+                         _beamModel.Geometry.SpanLength[7]) / (ePrime * _MomentOfInertia / 144) * 12;
 
                     _beamModel.OutputVariables.Deflection[3, 6] = _beamModel.OutputVariables.Deflection[4, 6] =
                         _beamModel.OutputVariables.Deflection[5, 6] =
@@ -160,7 +160,7 @@ namespace BeamManager.Services
                             for (int j = 1; j < (_beamModel.Geometry.NumberOfSupports); j++)
                             {
                                 _beamModel.OutputVariables.Deflection[i, j] =
-                                    _beamModel.OutputVariables.MaxDelta[i, j] / (_EffMod.ksi * _EffectiveLength / 144) *
+                                    _beamModel.OutputVariables.MaxDelta[i, j] / (_EffMod.ksi * _MomentOfInertia / 144) *
                                     12;
 
                             }
@@ -168,12 +168,12 @@ namespace BeamManager.Services
                             _beamModel.OutputVariables.Deflection[i, 6] =
                                 (_beamModel.OutputVariables.MaxDelta[i, 6] +
                                  _beamModel.OutputVariables.SlopeLeft[1, i, 1] * _beamModel.Geometry.SpanLength[6]) /
-                                (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                                (_EffMod.ksi * _MomentOfInertia / 144) * 12;
                             _beamModel.OutputVariables.Deflection[i, 7] =
                                 (_beamModel.OutputVariables.MaxDelta[i, 7] -
                                  _beamModel.OutputVariables.SlopeRight[1, i,
                                      (_beamModel.Geometry.NumberOfSupports - 1)] * _beamModel.Geometry.SpanLength[7]) /
-                                (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                                (_EffMod.ksi * _MomentOfInertia / 144) * 12;
                         }
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
@@ -186,7 +186,7 @@ namespace BeamManager.Services
                                 // multiplies by 100. Example: E 10000 and I 10000 give a divisor
                                 // of 1000, so a MaxDelta of 500 becomes 50.
                                 _beamModel.OutputVariables.Deflection[i, j] =
-                                    _beamModel.OutputVariables.MaxDelta[i, j] / (_EffMod.mpa / 10 * _EffectiveLength / 10000) *
+                                    _beamModel.OutputVariables.MaxDelta[i, j] / (_EffMod.mpa / 10 * _MomentOfInertia / 10000) *
                                     100;
 
                             }
@@ -194,12 +194,12 @@ namespace BeamManager.Services
                             _beamModel.OutputVariables.Deflection[i, 6] =
                                 (_beamModel.OutputVariables.MaxDelta[i, 6] +
                                  _beamModel.OutputVariables.SlopeLeft[1, i, 1] * _beamModel.Geometry.SpanLength[6]) /
-                                (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                                (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
                             _beamModel.OutputVariables.Deflection[i, 7] =
                                 (_beamModel.OutputVariables.MaxDelta[i, 7] -
                                  _beamModel.OutputVariables.SlopeRight[1, i,
                                      (_beamModel.Geometry.NumberOfSupports - 1)] * _beamModel.Geometry.SpanLength[7]) /
-                                (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                                (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
                         }
                     }
                     else
@@ -211,7 +211,7 @@ namespace BeamManager.Services
                                 // This branch runs for every Units value other than "us" and "si",
                                 // and it scales E by / 1000 instead of / 10.
                                 _beamModel.OutputVariables.Deflection[i, j] =
-                                    _beamModel.OutputVariables.MaxDelta[i, j] / (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) *
+                                    _beamModel.OutputVariables.MaxDelta[i, j] / (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) *
                                     100;
 
                             }
@@ -219,12 +219,12 @@ namespace BeamManager.Services
                             _beamModel.OutputVariables.Deflection[i, 6] =
                                 (_beamModel.OutputVariables.MaxDelta[i, 6] +
                                  _beamModel.OutputVariables.SlopeLeft[1, i, 1] * _beamModel.Geometry.SpanLength[6]) /
-                                (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) * 100;
+                                (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) * 100;
                             _beamModel.OutputVariables.Deflection[i, 7] =
                                 (_beamModel.OutputVariables.MaxDelta[i, 7] -
                                  _beamModel.OutputVariables.SlopeRight[1, i,
                                      (_beamModel.Geometry.NumberOfSupports - 1)] * _beamModel.Geometry.SpanLength[7]) /
-                                (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) * 100;
+                                (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) * 100;
                         }
                     }
                 }
@@ -236,10 +236,10 @@ namespace BeamManager.Services
                         {
                             _beamModel.OutputVariables.Deflection[1, j] =
                                 _beamModel.Loads.DeadPercent / 100 *
-                                _beamModel.OutputVariables.MaxDelta[1, j] / (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                                _beamModel.OutputVariables.MaxDelta[1, j] / (_EffMod.ksi * _MomentOfInertia / 144) * 12;
                             _beamModel.OutputVariables.Deflection[2, j] =
                                 _beamModel.Loads.LivePercent / 100 *
-                                _beamModel.OutputVariables.MaxDelta[2, j] / (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                                _beamModel.OutputVariables.MaxDelta[2, j] / (_EffMod.ksi * _MomentOfInertia / 144) * 12;
                             _beamModel.OutputVariables.Deflection[3, j] = _beamModel.OutputVariables.Deflection[4, j] =
                                 _beamModel.OutputVariables.Deflection[5, j] =
                                     _beamModel.OutputVariables.Deflection[6, j] =
@@ -250,23 +250,23 @@ namespace BeamManager.Services
                             _beamModel.Loads.DeadPercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 6] +
                              _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                            (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                            (_EffMod.ksi * _MomentOfInertia / 144) * 12;
                         _beamModel.OutputVariables.Deflection[1, 7] =
                             _beamModel.Loads.DeadPercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 7] -
                              _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.ksi * _MomentOfInertia / 144) * 12;
 
                         _beamModel.OutputVariables.Deflection[2, 6] =
                             _beamModel.Loads.LivePercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 6] +
                              _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                            (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                            (_EffMod.ksi * _MomentOfInertia / 144) * 12;
                         _beamModel.OutputVariables.Deflection[2, 7] =
                             _beamModel.Loads.LivePercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 7] -
                              _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.ksi * _EffectiveLength / 144) * 12;
+                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.ksi * _MomentOfInertia / 144) * 12;
                     }
                     else if (_beamModel.UnitsVariables.Units == "si")
                     {
@@ -274,10 +274,10 @@ namespace BeamManager.Services
                         {
                             _beamModel.OutputVariables.Deflection[1, j] =
                                 _beamModel.Loads.DeadPercent / 100 *
-                                _beamModel.OutputVariables.MaxDelta[1, j] / (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                                _beamModel.OutputVariables.MaxDelta[1, j] / (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
                             _beamModel.OutputVariables.Deflection[2, j] =
                                 _beamModel.Loads.LivePercent / 100 *
-                                _beamModel.OutputVariables.MaxDelta[2, j] / (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                                _beamModel.OutputVariables.MaxDelta[2, j] / (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
                             _beamModel.OutputVariables.Deflection[3, j] = _beamModel.OutputVariables.Deflection[4, j] =
                                 _beamModel.OutputVariables.Deflection[5, j] =
                                     _beamModel.OutputVariables.Deflection[6, j] =
@@ -288,23 +288,23 @@ namespace BeamManager.Services
                             _beamModel.Loads.DeadPercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 6] +
                              _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                            (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                            (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
                         _beamModel.OutputVariables.Deflection[1, 7] =
                             _beamModel.Loads.DeadPercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 7] -
                              _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
 
                         _beamModel.OutputVariables.Deflection[2, 6] =
                             _beamModel.Loads.LivePercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 6] +
                              _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                            (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                            (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
                         _beamModel.OutputVariables.Deflection[2, 7] =
                             _beamModel.Loads.LivePercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 7] -
                              _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.mpa / 10 * _EffectiveLength / 10000) * 100;
+                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.mpa / 10 * _MomentOfInertia / 10000) * 100;
                     }
                     else
                     {
@@ -312,10 +312,10 @@ namespace BeamManager.Services
                         {
                             _beamModel.OutputVariables.Deflection[1, j] =
                                 _beamModel.Loads.DeadPercent /100 *
-                                _beamModel.OutputVariables.MaxDelta[1, j] / (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) * 100;
+                                _beamModel.OutputVariables.MaxDelta[1, j] / (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) * 100;
                             _beamModel.OutputVariables.Deflection[2, j] =
                                 _beamModel.Loads.LivePercent / 100 *
-                                _beamModel.OutputVariables.MaxDelta[2, j] / (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) * 100;
+                                _beamModel.OutputVariables.MaxDelta[2, j] / (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) * 100;
                             _beamModel.OutputVariables.Deflection[3, j] = _beamModel.OutputVariables.Deflection[4, j] =
                                 _beamModel.OutputVariables.Deflection[5, j] =
                                     _beamModel.OutputVariables.Deflection[6, j] =
@@ -326,23 +326,23 @@ namespace BeamManager.Services
                             _beamModel.Loads.DeadPercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 6] +
                              _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                            (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) * 100;
+                            (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) * 100;
                         _beamModel.OutputVariables.Deflection[1, 7] =
                             _beamModel.Loads.DeadPercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 7] -
                              _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) * 100;
+                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) * 100;
 
                         _beamModel.OutputVariables.Deflection[2, 6] =
                             _beamModel.Loads.LivePercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 6] +
                              _beamModel.OutputVariables.SlopeLeft[1, 1, 1] * _beamModel.Geometry.SpanLength[6]) /
-                            (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) *100;
+                            (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) *100;
                         _beamModel.OutputVariables.Deflection[2, 7] =
                             _beamModel.Loads.LivePercent / 100 *
                             (_beamModel.OutputVariables.MaxDelta[1, 7] -
                              _beamModel.OutputVariables.SlopeRight[1, 1, (_beamModel.Geometry.NumberOfSupports - 1)] *
-                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.kg_over_cm2 / 1000 * _EffectiveLength / 10000) * 100;
+                             _beamModel.Geometry.SpanLength[7]) / (_EffMod.kg_over_cm2 / 1000 * _MomentOfInertia / 10000) * 100;
                     }
 
                     _beamModel.OutputVariables.Deflection[3, 6] = _beamModel.OutputVariables.Deflection[4, 6] =
