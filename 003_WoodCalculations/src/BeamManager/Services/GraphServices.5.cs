@@ -22,7 +22,7 @@ namespace BeamManager.Services
             // stands for the whole beam, 1 to 5 for spans, 6 for the left cantilever and 7 for the
             // right one. A zero length makes the ratio infinite, and the later Convert.ToInt32
             // calls then throw OverflowException.
-            double spanRatioInMillimeters = 620d / _beamModel.Geometry.SpanLength[_beamModel.OutputVariables.SegmentInDiagramsIndex];
+            double spanScale = 620d / _beamModel.Geometry.SpanLength[_beamModel.OutputVariables.SegmentInDiagramsIndex];
 
             Image _image = new Bitmap(690, 145, PixelFormat.Format24bppRgb);
             Graphics graphics = Graphics.FromImage(_image);
@@ -83,37 +83,37 @@ namespace BeamManager.Services
                 }
                 else
                 {
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * spanRatioInMillimeters), 0);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * spanScale), 0);
                     graphics.DrawPath(blackPen, _support);
                 }
 
                 // TranslateTransform calls accumulate, so each support lands at the running total
                 // of the lengths before it, and these steps must follow the span order. Each step
                 // is rounded to whole pixels on its own.
-                graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * spanRatioInMillimeters), 0);
+                graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * spanScale), 0);
                 graphics.DrawPath(blackPen, _support);
 
                 if (_beamModel.Geometry.NumberOfSupports > 2)
                 {
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * spanRatioInMillimeters), 0);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * spanScale), 0);
                     graphics.DrawPath(blackPen, _support);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 3)
                 {
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * spanRatioInMillimeters), 0);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * spanScale), 0);
                     graphics.DrawPath(blackPen, _support);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 4)
                 {
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * spanRatioInMillimeters), 0);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * spanScale), 0);
                     graphics.DrawPath(blackPen, _support);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 5)
                 {
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[5] * spanRatioInMillimeters), 0);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[5] * spanScale), 0);
                     graphics.DrawPath(blackPen, _support);
                 }
 
@@ -168,7 +168,7 @@ namespace BeamManager.Services
                         // Because the ratio maps this segment to 620 px, this offset comes out at
                         // 620 px up to rounding, which puts the triangle on the right edge of the
                         // beam.
-                        graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.OutputVariables.SegmentInDiagramsIndex] * spanRatioInMillimeters), 0);
+                        graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.OutputVariables.SegmentInDiagramsIndex] * spanScale), 0);
                         graphics.DrawPath(blackPen, _support);
                     }
                 }
@@ -183,55 +183,55 @@ namespace BeamManager.Services
                     // SpanTest names the span for the load helpers. The cantilever is drawn before
                     // any shift, at the beam's left end.
                     _beamModel.OutputVariables.SpanTest = 6;
-                    UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                    ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                    MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                    UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                    ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                    MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
                 }
                 _beamModel.OutputVariables.SpanTest = 1;
                 // This shift is applied even without a left cantilever. In that case the supports
                 // are drawn from the left edge, so SpanLength[6] must then be zero for the loads
                 // to line up with them.
-                graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * spanRatioInMillimeters), 0);
-                UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * spanScale), 0);
+                UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
 
                 // Spans run from 1 to NumberOfSupports - 1, at most 5, so span k is drawn only
                 // when NumberOfSupports exceeds k.
                 if (_beamModel.Geometry.NumberOfSupports > 2)
                 {
                     _beamModel.OutputVariables.SpanTest = 2;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * spanRatioInMillimeters), 0);
-                    UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                    ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                    MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * spanScale), 0);
+                    UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                    ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                    MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 3)
                 {
                     _beamModel.OutputVariables.SpanTest = 3;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * spanRatioInMillimeters), 0);
-                    UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                    ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                    MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * spanScale), 0);
+                    UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                    ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                    MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 4)
                 {
                     _beamModel.OutputVariables.SpanTest = 4;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * spanRatioInMillimeters), 0);
-                    UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                    ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                    MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * spanScale), 0);
+                    UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                    ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                    MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 5)
                 {
                     _beamModel.OutputVariables.SpanTest = 5;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * spanRatioInMillimeters), 0);
-                    UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                    ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                    MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * spanScale), 0);
+                    UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                    ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                    MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
                 }
 
                 if(_beamModel.Geometry.RightCantExists == "y")
@@ -242,10 +242,10 @@ namespace BeamManager.Services
                     // lengths of spans that do not exist must be zero. The sum is rounded once, so
                     // it can differ by a pixel from the stepwise rounded offsets used for the
                     // supports.
-                    graphics.TranslateTransform(Convert.ToInt32((_beamModel.Geometry.SpanLength[6] + _beamModel.Geometry.SpanLength[1] + _beamModel.Geometry.SpanLength[2] + _beamModel.Geometry.SpanLength[3] + _beamModel.Geometry.SpanLength[4] + _beamModel.Geometry.SpanLength[5]) * spanRatioInMillimeters), 0);
-                    UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                    ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                    MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32((_beamModel.Geometry.SpanLength[6] + _beamModel.Geometry.SpanLength[1] + _beamModel.Geometry.SpanLength[2] + _beamModel.Geometry.SpanLength[3] + _beamModel.Geometry.SpanLength[4] + _beamModel.Geometry.SpanLength[5]) * spanScale), 0);
+                    UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                    ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                    MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
                 }
 
                 graphics.ResetTransform();
@@ -254,9 +254,9 @@ namespace BeamManager.Services
             {
                 // A single segment starts at the left edge, so no shift is needed.
                 _beamModel.OutputVariables.SpanTest = _beamModel.OutputVariables.SegmentInDiagramsIndex;
-                UniformLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font3, _lightBlue, _rectangle);
-                ConcentratedLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
-                MomentLoad(_beamModel, spanRatioInMillimeters, graphics, blackPen2, _font1, _rectangle);
+                UniformLoad(_beamModel, spanScale, graphics, blackPen, _font3, _lightBlue, _rectangle);
+                ConcentratedLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
+                MomentLoad(_beamModel, spanScale, graphics, blackPen2, _font1, _rectangle);
             }
 
             // Dimension baseline, 35 px below the beam and 5 px past each end.
@@ -267,11 +267,11 @@ namespace BeamManager.Services
                 if (_beamModel.Geometry.LeftCantExists == "y")
                 {
                     _beamModel.OutputVariables.SpanTest = 6;
-                    Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                    Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                 }
                 _beamModel.OutputVariables.SpanTest = 1;
-                graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * spanRatioInMillimeters), 0);
-                Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * spanScale), 0);
+                Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                 // Ru rows are support numbers: support k sits at the start of span k. The label is
                 // drawn in span-local coordinates at the beam's left edge, which is that support.
                 graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.OutputVariables.SpanTest, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left, _rectangle.Bottom + 9, sf);
@@ -279,32 +279,32 @@ namespace BeamManager.Services
                 if (_beamModel.Geometry.NumberOfSupports > 2)
                 {
                     _beamModel.OutputVariables.SpanTest = 2;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * spanRatioInMillimeters), 0);
-                    Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * spanScale), 0);
+                    Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                     graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.OutputVariables.SpanTest, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left, _rectangle.Bottom + 9, sf);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 3)
                 {
                     _beamModel.OutputVariables.SpanTest = 3;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * spanRatioInMillimeters), 0);
-                    Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * spanScale), 0);
+                    Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                     graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.OutputVariables.SpanTest, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left, _rectangle.Bottom + 9, sf);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 4)
                 {
                     _beamModel.OutputVariables.SpanTest = 4;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * spanRatioInMillimeters), 0);
-                    Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * spanScale), 0);
+                    Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                     graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.OutputVariables.SpanTest, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left, _rectangle.Bottom + 9, sf);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 5)
                 {
                     _beamModel.OutputVariables.SpanTest = 5;
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * spanRatioInMillimeters), 0);
-                    Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * spanScale), 0);
+                    Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                     graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.OutputVariables.SpanTest, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left, _rectangle.Bottom + 9, sf);
                 }
 
@@ -313,8 +313,8 @@ namespace BeamManager.Services
                     _beamModel.OutputVariables.SpanTest = 7;
                     // Moves from the start of the last span to its end, where the last support
                     // sits, row NumberOfSupports of Ru.
-                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.Geometry.NumberOfSupports - 1] * spanRatioInMillimeters), 0);
-                    Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                    graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.Geometry.NumberOfSupports - 1] * spanScale), 0);
+                    Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                     graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.Geometry.NumberOfSupports, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Left, _rectangle.Bottom + 9, sf);
                 }
                 else
@@ -331,7 +331,7 @@ namespace BeamManager.Services
             else
             {
                 _beamModel.OutputVariables.SpanTest = _beamModel.OutputVariables.SegmentInDiagramsIndex;
-                Dimension(_beamModel, spanRatioInMillimeters, graphics, blackPen, _font1, sf, _rectangle);
+                Dimension(_beamModel, spanScale, graphics, blackPen, _font1, sf, _rectangle);
                 // A left cantilever has its only support at its right end, which is support 1.
                 if (_beamModel.OutputVariables.SegmentInDiagramsIndex == 6)
                     graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[1, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, _font1, Brushes.Black, _rectangle.Right - 10, _rectangle.Bottom + 9, sf);
