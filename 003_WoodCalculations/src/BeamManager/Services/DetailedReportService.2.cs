@@ -1057,8 +1057,7 @@ namespace BeamManager.Services
                         sb.Append(" } = ");
                         sb.Append(_beamModel.LvlLRFDfactors.GetCLx().ToString("F2"));
 
-                        string formulaUnit128 = sb.ToString();
-                        System.Drawing.Image img3 = CommonUtilities.FormulaToImageConverter.GetImageFromFormula(formulaUnit128, 28);
+                        System.Drawing.Image img3 = CommonUtilities.FormulaToImageConverter.GetImageFromFormula(sb.ToString(), 28);
                         e.Graphics.DrawImage(img3, 30, 290, (int)(img3.Width * 0.45), (int)(img3.Height * 0.45));
 
                         e.Graphics.DrawString("3.3.3.8", fontGeneralDetails, Brushes.DarkRed, endCoord, 220f + 35f, sf);
@@ -1262,8 +1261,7 @@ namespace BeamManager.Services
                         sb.Append(" } = ");
                         sb.Append(_beamModel.LvlASDfactors.GetCLx().ToString("F2"));
 
-                        string formulaUnit128 = sb.ToString();
-                        System.Drawing.Image img3 = CommonUtilities.FormulaToImageConverter.GetImageFromFormula(formulaUnit128, 28);
+                        System.Drawing.Image img3 = CommonUtilities.FormulaToImageConverter.GetImageFromFormula(sb.ToString(), 28);
                         e.Graphics.DrawImage(img3, 30, 290, (int)(img3.Width * 0.45), (int)(img3.Height * 0.45));
 
                         e.Graphics.DrawString("3.3.3.8", fontGeneralDetails, Brushes.DarkRed, endCoord, 255f, sf);
