@@ -14,7 +14,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         /// Section 2.3.2
         /// </summary>
         public WoodCodeReturn GetLoadDurationFactor_2_3_2(
-            Table232ByLoadDuration tmp,
+            Table232ByLoadDuration loadDuration,
             Table232DesignItem designItem,
             Table232TreatmentType treatType)
         {
@@ -44,7 +44,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             // The table is rebuilt on every call, so changing unitVal below alters only this
             // call's row and never a later lookup.
-            c = LoadByLoadDuration(tmp);
+            c = LoadByLoadDuration(loadDuration);
             // Any design item other than Normal forces the factor to 1.0, whatever the load
             // duration. For example, Impact's 2.0 becomes 1.0.
             if (designItem != Table232DesignItem.Normal)
@@ -67,7 +67,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         /// Section 2.3.2
         /// </summary>
         public WoodCodeReturn GetLoadDurationFactor_2_3_2(
-            Table232ByTypicalDesignLoad tmp,
+            Table232ByTypicalDesignLoad designLoad,
             Table232DesignItem designItem,
             Table232TreatmentType treatType)
         {
@@ -89,7 +89,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             // Same rules as the duration overload: the design item forces 1.0 first, then
             // treatment caps the value at 1.6.
-            c = LoadByDesignLoad(tmp);
+            c = LoadByDesignLoad(designLoad);
             if (designItem != Table232DesignItem.Normal)
             {
                 c.unitVal = new UnitLess(1.0);
