@@ -169,13 +169,13 @@ namespace BeamManager.Services
 
             // The fixed end moments produced here are the inputs to the moment distribution, so
             // the two calls must stay in this order.
-            FixedEndMoments(out double[,,] CantLeftRight, out double[,,] Load_FEM, _beamModel);
+            FixedEndMoments(out double[,,] FEM, out double[,,] Vi, _beamModel);
 
             #endregion
 
             #region Moment distribution
 
-            MomentDistribution(CantLeftRight, Load_FEM, _beamModel);
+            MomentDistribution(FEM, Vi, _beamModel);
 
             #endregion
 
