@@ -14,31 +14,31 @@ namespace BeamManager.Services
         /// </summary>
         private ModulusOfElasticity GetEprime(BeamModel _beamModel, int iSpan)
             {
-                ModulusOfElasticity out_b = new ModulusOfElasticity(1, ModulusOfElasticityUnit.ksi);
+                ModulusOfElasticity ePrime = new ModulusOfElasticity(1, ModulusOfElasticityUnit.ksi);
                 // ASD takes the combination name from the service combinations, any other method
                 // from the strength combinations; index 1 is used in both.
-                string k = _beamModel.Loads.DesignMethod.Equals("ASD") ? _beamModel.CombinationsVariables.ComboService[1] : _beamModel.CombinationsVariables.Combo[1];
+                string combo = _beamModel.Loads.DesignMethod.Equals("ASD") ? _beamModel.CombinationsVariables.ComboService[1] : _beamModel.CombinationsVariables.Combo[1];
                 if (_beamModel.Geometry.BeamType == "Sawn")
                 {
-                    var retCollection = _beamModel.WoodDesignOutputs.returnCh4(_beamModel.WoodDesignOutputs.Ch4, iSpan, k);
+                    var retCollection = _beamModel.WoodDesignOutputs.returnCh4(_beamModel.WoodDesignOutputs.Ch4, iSpan, combo);
                     if (retCollection != null)
-                        out_b = (ModulusOfElasticity)retCollection[Ch4DesignItems.ePrime].unitVal;
+                        ePrime = (ModulusOfElasticity)retCollection[Ch4DesignItems.ePrime].unitVal;
                 }
                 else if (_beamModel.Geometry.BeamType == "Glulam")
                 {
-                    var retCollection = _beamModel.WoodDesignOutputs.returnCh5(_beamModel.WoodDesignOutputs.Ch5, iSpan, k);
+                    var retCollection = _beamModel.WoodDesignOutputs.returnCh5(_beamModel.WoodDesignOutputs.Ch5, iSpan, combo);
                     if (retCollection != null)
                     {
                         // Glulam bent about the strong axis uses E'x app, flat-wise bending uses
                         // E'y app.
                         if (_beamModel.Materials.Flat.Equals(false))
-                            out_b = (ModulusOfElasticity)retCollection[Ch5DesignItems.ePrimexApp].unitVal;
+                            ePrime = (ModulusOfElasticity)retCollection[Ch5DesignItems.ePrimexApp].unitVal;
                         else
-                            out_b = (ModulusOfElasticity)retCollection[Ch5DesignItems.ePrimeyApp].unitVal;
+                            ePrime = (ModulusOfElasticity)retCollection[Ch5DesignItems.ePrimeyApp].unitVal;
                     }
                 }
 
-                return out_b;
+                return ePrime;
 
             }
     }
