@@ -13,7 +13,7 @@ namespace ShearWallManager.Models
         public Image GraphImage_Geometry { get; set; }
         public Image GraphImage_ProjectManager { get; set; }
         public Image GraphImage_Construction { get; set; }
-        // Bearing wall (issue 10): GraphServices.Graph2, Graph3 and Graph4 of BearingWallManager
+        // Bearing wall: GraphServices.Graph2, Graph3 and Graph4 of BearingWallManager
         public Image GraphImage2 { get; set; }
         public Image GraphImage3 { get; set; }
         public Image GraphImage4 { get; set; }

@@ -32,7 +32,7 @@ namespace ShearWallManager.Models
         /// </summary>
         public double P_Spacing { get; set; } = 48.0;
         /// <summary>
-        /// The bearing wall's name for P_Spacing (issue 10): one value under both names.
+        /// The bearing wall's name for P_Spacing: one value under both names.
         /// </summary>
         public double PSpacing { get => P_Spacing; set => P_Spacing = value; }
 

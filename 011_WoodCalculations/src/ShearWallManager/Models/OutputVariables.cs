@@ -45,7 +45,7 @@ namespace ShearWallManager.Models
         public double[,] Vux { get; set; } = new double[14, 12];
         public double[,] Vuy { get; set; } = new double[14, 12];
         public double[,] Pu_Stud { get; set; } = new double[14, 12];
-        // Bearing wall (issue 10): vertical line load and horizontal pressure per [comb, step]
+        // Bearing wall: vertical line load and horizontal pressure per [comb, step]
         public double[,] WuVert { get; set; } = new double[14, 12];
         public double[,] WuHor { get; set; } = new double[14, 12];
 

@@ -11,7 +11,7 @@ using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 using WoodCalculations.WoodInputsOutputs.SectionTypes;
 
 // The shear wall's stud design (one span, the stud), built under the shear-wall namespace beside
-// 003's WoodBeamProject, which designs beams from the beam analysis (issue 9).
+// 003's WoodBeamProject, which designs beams from the beam analysis.
 namespace ShearWallManager.WoodCalculations.Calculations
 {
     /// <summary>

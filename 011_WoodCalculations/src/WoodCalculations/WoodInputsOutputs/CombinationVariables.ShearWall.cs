@@ -3,7 +3,7 @@ using ShearWallManager.Models;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // The shear wall model's constructor, moved here from CombinationVariables.cs so that it joins
-    // the one CombinationVariables (issue 9).
+    // the one CombinationVariables.
     public partial class CombinationVariables
     {
         /// <summary>

@@ -5,7 +5,7 @@ using GeometryInputs = ShearWallManager.Models.Geometry;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // The shear wall model's constructor, moved here from Geometry.cs so that it joins the one
-    // Geometry (issue 9); the ColumnType the stud design reads is the column piece's (005).
+    // Geometry; the ColumnType the stud design reads is the column piece's (005).
     public partial class Geometry
     {
         public Geometry(ShearWallModel _shearWallModel)

@@ -3,8 +3,7 @@ using LoadsInputs = ShearWallManager.Models.Loads;
 
 namespace WoodCalculations.WoodInputsOutputs
 {
-    // The shear wall model's constructor, moved here from Loads.cs so that it joins the one Loads
-    // (issue 9).
+    // The shear wall model's constructor, moved here from Loads.cs so that it joins the one Loads.
     public partial class Loads
     {
         public Loads(ShearWallModel _shearWallModel)

@@ -3,7 +3,7 @@ using ShearWallManager.Models;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // The shear wall model's constructor, moved here from Material.cs so that it joins the one
-    // Material (issue 9).
+    // Material.
     public partial class Material
     {
         /// <summary>

@@ -3,7 +3,7 @@ using ShearWallManager.Models;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // The shear wall model's constructor, moved here from OutputVariables.cs so that it joins the
-    // one OutputVariables (issue 9).
+    // one OutputVariables.
     public partial class OutputVariables
     {
         /// <summary>

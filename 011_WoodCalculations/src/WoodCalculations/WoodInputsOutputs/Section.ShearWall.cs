@@ -3,7 +3,7 @@ using ShearWallManager.Models;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // The shear wall model's constructor, moved here from Section.cs so that it joins the one
-    // Section (issue 9).
+    // Section.
     public partial class Section
     {
         public Section(ShearWallModel _shearWallModel)

@@ -7,7 +7,7 @@ using WoodCalculations.WoodInputsOutputs.SectionTypes;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // The shear wall model's constructor, moved here from WoodIOManager.cs so that it joins the one
-    // WoodIOManager (issue 9); the properties it fills are declared in 005's WoodIOManager.cs.
+    // WoodIOManager; the properties it fills are declared in 005's WoodIOManager.cs.
     public partial class WoodIOManager
     {
         public WoodIOManager(ShearWallModel _shearWallModel )

@@ -3,7 +3,7 @@ using ShearWallManager.Models;
 namespace WoodCalculations.Calculations.UnitVariables
 {
     // The shear wall model's constructor, moved here from UnitsClass.cs so that it joins the one
-    // UnitVariables (issue 9).
+    // UnitVariables.
     public partial class UnitVariables
     {
         /// <summary>

@@ -5,7 +5,7 @@ using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
     // The shear wall model's constructor, moved here from SawnLumberTable4A.cs so that it joins the
-    // one SawnLumberTable4A (issue 9).
+    // one SawnLumberTable4A.
     public partial class SawnLumberTable4A
     {
         /// <summary>

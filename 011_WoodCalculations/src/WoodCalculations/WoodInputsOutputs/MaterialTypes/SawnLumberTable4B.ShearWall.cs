@@ -5,7 +5,7 @@ using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
     // The shear wall model's constructor, moved here from SawnLumberTable4B.cs so that it joins the
-    // one SawnLumberTable4B (issue 9).
+    // one SawnLumberTable4B.
     public partial class SawnLumberTable4B
     {
         /// <summary>

@@ -5,7 +5,7 @@ using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
     // The shear wall model's constructor, moved here from SawnLumberTable4D.cs so that it joins the
-    // one SawnLumberTable4D (issue 9).
+    // one SawnLumberTable4D.
     public partial class SawnLumberTable4D
     {
         /// <summary>

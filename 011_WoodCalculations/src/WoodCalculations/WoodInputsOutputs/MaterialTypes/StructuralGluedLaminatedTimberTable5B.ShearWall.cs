@@ -5,7 +5,7 @@ using WoodCalculations.WoodBeamDesign.WoodBuildingCodes;
 namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 {
     // The shear wall model's constructor, moved here from StructuralGluedLaminatedTimberTable5B.cs
-    // so that it joins the one StructuralGluedLaminatedTimberTable5B (issue 9).
+    // so that it joins the one StructuralGluedLaminatedTimberTable5B.
     public partial class StructuralGluedLaminatedTimberTable5B
     {
         /// <summary>

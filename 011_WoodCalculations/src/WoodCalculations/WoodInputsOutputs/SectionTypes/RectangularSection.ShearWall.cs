@@ -5,7 +5,7 @@ using WoodCalculations.Calculations.UnitVariables;
 namespace WoodCalculations.WoodInputsOutputs.SectionTypes
 {
     // The shear wall model's constructor, moved here from RectangularSection.cs so that it joins
-    // the one RectangularSection (issue 9).
+    // the one RectangularSection.
     public partial class RectangularSection
     {
         public RectangularSection(ShearWallModel _shearWallModel) : base(_shearWallModel)
