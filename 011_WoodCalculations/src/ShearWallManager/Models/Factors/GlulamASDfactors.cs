@@ -465,21 +465,21 @@ namespace ShearWallManager.Models.Factors
             // below then throw.
             int comboCountIndex = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
 
-            //fc
-            double fc = _shearWallModel.OutputVariables.ft[comboCountIndex, step];
-            //fbinbending
-            double fbe = _shearWallModel.OutputVariables.fbx[comboCountIndex, step];
-            double ft = GetFPrimeT();
-            double fbinbending = GetFPrimeBxAsterisk();
+            //ft
+            double ft = _shearWallModel.OutputVariables.ft[comboCountIndex, step];
+            //fbx
+            double fbx = _shearWallModel.OutputVariables.fbx[comboCountIndex, step];
+            double fPrimeT = GetFPrimeT();
+            double fPrimeBxAsterisk = GetFPrimeBxAsterisk();
             if (_shearWallModel.UnitsVariables.Units == "si")
             {
                 // For "si" the capacities are divided by 10 so they match the stresses stored in
                 // OutputVariables.
-                ft /= 10;
-                fbinbending /= 10;
+                fPrimeT /= 10;
+                fPrimeBxAsterisk /= 10;
             }
             // Tension-plus-bending ratio; a value over 1 means the combination governs.
-            double result = fc / ft + fbe / fbinbending;
+            double result = ft / fPrimeT + fbx / fPrimeBxAsterisk;
             return result;
         }
         public double Get3_9_2(int step)
@@ -487,14 +487,14 @@ namespace ShearWallManager.Models.Factors
             //get comboCount Index
             int comboCountIndex = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
 
-            //compression
-            double compression = _shearWallModel.OutputVariables.ft[comboCountIndex, step];
-            //fbBending
-            double fbe = _shearWallModel.OutputVariables.fbx[comboCountIndex, step];
+            //ft
+            double ft = _shearWallModel.OutputVariables.ft[comboCountIndex, step];
+            //fbx
+            double fbx = _shearWallModel.OutputVariables.fbx[comboCountIndex, step];
             double fbBending = GetFPrimeBx();
             if (_shearWallModel.UnitsVariables.Units == "si") { fbBending /= 10; }
             // Net bending less axial stress over F'bx.
-            double result = (fbe - compression) / fbBending;
+            double result = (fbx - ft) / fbBending;
             return result;
         }
 
@@ -555,13 +555,12 @@ namespace ShearWallManager.Models.Factors
         {
             int comboCountIndex = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
             double fc = _shearWallModel.OutputVariables.fc[comboCountIndex, step];
-            // Holds FcE1 despite the local's name.
-            double fce2 = GetFcE1();
+            double fce1 = GetFcE1();
             if (_shearWallModel.UnitsVariables.Units == "si")
             {
-                fce2 /= 10;
+                fce1 /= 10;
             }
-            double result = fc / fce2;
+            double result = fc / fce1;
             return result;
         }
         public double Get3_9_FcE2(int step)
