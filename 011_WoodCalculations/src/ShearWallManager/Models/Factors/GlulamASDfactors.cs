@@ -276,8 +276,7 @@ namespace ShearWallManager.Models.Factors
         public double GetFPrimeBx()
         {
             // Uses the smaller of CLx and Cv, so volume and stability effects are not stacked.
-            double FbPrime = _shearWallModel.Materials.Fbx_5B * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(GetCLx(), GetCv()) * 1 * GetCc() * GetCI();
-            return FbPrime;
+            return _shearWallModel.Materials.Fbx_5B * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(GetCLx(), GetCv()) * 1 * GetCc() * GetCI();
         }
 
         public double GetFPrimeBy()
@@ -298,15 +297,13 @@ namespace ShearWallManager.Models.Factors
                 FbPrime = _shearWallModel.Materials.Fby4Lam;
             }
             // Also takes Cfu for flatwise bending, which the x-axis value does not use.
-            double FbPrimey = FbPrime * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(1, GetCv()) * GetCfu() * GetCc() * GetCI();
-            return FbPrimey;
+            return FbPrime * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(1, GetCv()) * GetCfu() * GetCc() * GetCI();
         }
         public double GetFPrimeBxAsterisk()
         {
             // F'bx* leaves out CLx and Cv because CLx itself divides by it, and including them
             // would make the calculation circular.
-            double FbPrimeAster = _shearWallModel.Materials.Fbx_5B * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCc() * GetCI();
-            return FbPrimeAster;
+            return _shearWallModel.Materials.Fbx_5B * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCc() * GetCI();
         }
 
         public double GetFPrimeByAsterisk()
@@ -328,25 +325,21 @@ namespace ShearWallManager.Models.Factors
                 FbPrime = _shearWallModel.Materials.Fby4Lam;
             }
 
-            double FbPrimeAster = FbPrime * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCv() * GetCfu() * GetCc() * GetCI();
-            return FbPrimeAster;
+            return FbPrime * GetCd() * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * GetCv() * GetCfu() * GetCc() * GetCI();
         }
 
         public double GetFPrimeT()
         {
-            double FPrimeT = _shearWallModel.Materials.Ft_5B * GetCd() * GetCmForFt() * GetCtForFt_E_Emin();
-            return FPrimeT;
+            return _shearWallModel.Materials.Ft_5B * GetCd() * GetCmForFt() * GetCtForFt_E_Emin();
         }
 
         public double GetFPrimeVx()
         {
-            double FvPrimeV = _shearWallModel.Materials.Fvx_5B * GetCd() * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() * GetCvr();
-            return FvPrimeV;
+            return _shearWallModel.Materials.Fvx_5B * GetCd() * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() * GetCvr();
         }
         public double GetFPrimeVy()
         {
-            double FvPrimeV = _shearWallModel.Materials.Fvy_5B * GetCd() * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() * GetCvr();
-            return FvPrimeV;
+            return _shearWallModel.Materials.Fvy_5B * GetCd() * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() * GetCvr();
         }
 
         public double GetFPrimeC()
@@ -364,9 +357,7 @@ namespace ShearWallManager.Models.Factors
 
             // GetCp calls GetFcAsterisk, which re-assigns Fc before it is used here; the same
             // Laminations text keeps the value consistent.
-            double FcPrime = Fc * GetCd() * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * GetCp();
-
-            return FcPrime;
+            return Fc * GetCd() * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * GetCp();
         }
         public double GetFcAsterisk()
         {
@@ -378,25 +369,21 @@ namespace ShearWallManager.Models.Factors
             {
                 Fc = _shearWallModel.Materials.Fc2Lam;
             }
-            double FcPrime = Fc * GetCd() * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp();
-            return FcPrime;
+            return Fc * GetCd() * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp();
         }
         public double GetFPrimeCPerpen()
         {
             // CD is not applied to compression perpendicular to grain.
-            double FcPerp = _shearWallModel.Materials.FcPerpen_5B * GetCmForFcPerpen() * GetCtForFb_Fv_Fc_FcPerp() * GetCb();
-            return FcPerp;
+            return _shearWallModel.Materials.FcPerpen_5B * GetCmForFcPerpen() * GetCtForFb_Fv_Fc_FcPerp() * GetCb();
         }
 
         public double GetEPrime()
         {
-            double EPrime = _shearWallModel.Materials.Eaxial * GetCmForE_Emin() * GetCtForFt_E_Emin();
-            return EPrime;
+            return _shearWallModel.Materials.Eaxial * GetCmForE_Emin() * GetCtForFt_E_Emin();
         }
         public double GetEPrimeMin()
         {
-            double EPrimeMin = _shearWallModel.Materials.EaxialMin * GetCmForE_Emin() * GetCtForFt_E_Emin();
-            return EPrimeMin;
+            return _shearWallModel.Materials.EaxialMin * GetCmForE_Emin() * GetCtForFt_E_Emin();
         }
 
         public double GetFcE1()
@@ -479,8 +466,7 @@ namespace ShearWallManager.Models.Factors
                 fPrimeBxAsterisk /= 10;
             }
             // Tension-plus-bending ratio; a value over 1 means the combination governs.
-            double result = ft / fPrimeT + fbx / fPrimeBxAsterisk;
-            return result;
+            return ft / fPrimeT + fbx / fPrimeBxAsterisk;
         }
         public double Get3_9_2(int step)
         {
@@ -494,8 +480,7 @@ namespace ShearWallManager.Models.Factors
             double fbBending = GetFPrimeBx();
             if (_shearWallModel.UnitsVariables.Units == "si") { fbBending /= 10; }
             // Net bending less axial stress over F'bx.
-            double result = (fbx - ft) / fbBending;
-            return result;
+            return (fbx - ft) / fbBending;
         }
 
         public double Get3_9_3(int step)
@@ -528,8 +513,7 @@ namespace ShearWallManager.Models.Factors
             // meaningless.
             double denominator1 = 1 - (fc / fce1);
             double denominator2 = 1 - (fc / fce2) - Math.Pow((fbx / fbe), 2);
-            double result = firstTerm + (fbx / fbxp / denominator1) + (fby / fbyp / denominator2);
-            return result;
+            return firstTerm + (fbx / fbxp / denominator1) + (fby / fbyp / denominator2);
 
         }
 
@@ -546,8 +530,7 @@ namespace ShearWallManager.Models.Factors
                 fbeValue /= 10;
             }
             // Example: fc/FcE2 = 0.2 and fbx/FbE = 0.5 gives 0.2 + 0.25 = 0.45.
-            double result = fc / fcE2 + Math.Pow((fbx / fbeValue), 2);
-            return result;
+            return fc / fcE2 + Math.Pow((fbx / fbeValue), 2);
 
         }
         //FcE1
@@ -560,8 +543,7 @@ namespace ShearWallManager.Models.Factors
             {
                 fce1 /= 10;
             }
-            double result = fc / fce1;
-            return result;
+            return fc / fce1;
         }
         public double Get3_9_FcE2(int step)
         {
@@ -572,8 +554,7 @@ namespace ShearWallManager.Models.Factors
             {
                 fce2 /= 10;
             }
-            double result = fc / fce2;
-            return result;
+            return fc / fce2;
         }
 
         public double Get3_9_FbE(int step)
@@ -585,8 +566,7 @@ namespace ShearWallManager.Models.Factors
             {
                 fbe /= 10;
             }
-            double result = fbx / fbe;
-            return result;
+            return fbx / fbe;
         }
         #endregion
 
