@@ -24,14 +24,14 @@ namespace ShearWallManager.Models.Factors
         {
             // The cast assumes the chapter 2 entry holds a UnitLess value; an entry of another
             // unit type throws InvalidCastException.
-            var gminResults = (UnitLess)_shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, _spanNum, Combo)[ch2DesignItem].unitVal;
-            return gminResults.val;
+            var factor = (UnitLess)_shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, _spanNum, Combo)[ch2DesignItem].unitVal;
+            return factor.val;
         }
 
         double GetChapter5FactorValue(Ch5DesignItems ch5DesignItem)
         {
-            var gminResults = (UnitLess)_shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, _spanNum, Combo)[ch5DesignItem].unitVal;
-            return gminResults.val;
+            var factor = (UnitLess)_shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, _spanNum, Combo)[ch5DesignItem].unitVal;
+            return factor.val;
         }
 
         double GetValueFromStress(Ch5DesignItems ch5DesignItem)
@@ -236,18 +236,18 @@ namespace ShearWallManager.Models.Factors
         public double GetFbEx()
         {
             double FbEx;
-            var RBxTemp = GetRBx();
+            var RBx = GetRBx();
 
             // Only the "me" unit code skips the 1000 scaling. Any other code, including "us",
             // multiplies E'min by 1000, which brings it to the scale of the stresses in the US
             // branch.
             if (_shearWallModel.UnitsVariables.Units == "me")
             {
-                FbEx = 1.20 * GetEPrimeMin() / Math.Pow(RBxTemp, 2.0);
+                FbEx = 1.20 * GetEPrimeMin() / Math.Pow(RBx, 2.0);
             }
             else
             {
-                FbEx = 1.20 * GetEPrimeMin() * 1000.0 / Math.Pow(RBxTemp, 2.0);
+                FbEx = 1.20 * GetEPrimeMin() * 1000.0 / Math.Pow(RBx, 2.0);
             }
             return FbEx;
         }
@@ -337,14 +337,14 @@ namespace ShearWallManager.Models.Factors
             double kf = 2.54;
 
             // resistance factor (glulam bending)
-            double stabilityResistrFactorGlulam = 0.85;
+            double phi = 0.85;
 
             // Stability and volume effects are not multiplied together. Only the smaller of CL and
             // Cv is applied.
             return _shearWallModel.Materials.Fbx_5B * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(GetCLx(), GetCv()) * 1.0 * //take the min of stabilityFactor and volume factor
                     GetCc() * GetCI() *
                     kf *
-                    stabilityResistrFactorGlulam * GetLambda();
+                    phi * GetLambda();
         }
         public double GetFPrimeBy()
         {
@@ -353,7 +353,7 @@ namespace ShearWallManager.Models.Factors
             double kf = 2.54;
 
             // resistance factor (glulam bending)
-            double stabilityResistrFactorGlulam = 0.85;
+            double phi = 0.85;
 
             double Fby;
             // The lamination text must match these literals exactly. Any other text falls through
@@ -376,7 +376,7 @@ namespace ShearWallManager.Models.Factors
                     GetCfu() * //flat grade factor
                     GetCc() * GetCI() *
                     kf *
-                    stabilityResistrFactorGlulam * GetLambda();
+                    phi * GetLambda();
         }
 
         /// <summary>
@@ -389,12 +389,12 @@ namespace ShearWallManager.Models.Factors
             double kf = 2.54;
 
             // resistance factor (glulam bending)
-            double stabilityResistrFactorGlulam = 0.85;
+            double phi = 0.85;
 
             return _shearWallModel.Materials.Fbx_5B * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() *
                     GetCc() * GetCI() *
                     kf *
-                    stabilityResistrFactorGlulam * GetLambda();
+                    phi * GetLambda();
         }
 
 
@@ -408,7 +408,7 @@ namespace ShearWallManager.Models.Factors
             double kf = 2.54;
 
             // resistance factor (glulam bending)
-            double stabilityResistrFactorGlulam = 0.85;
+            double phi = 0.85;
 
             double Fby;
             if (_shearWallModel.Geometry.Laminations == "2 Lams")
@@ -429,7 +429,7 @@ namespace ShearWallManager.Models.Factors
                     GetCfu() * //flat grade factor
                     GetCc() * GetCI() *
                     kf *
-                    stabilityResistrFactorGlulam * GetLambda();
+                    phi * GetLambda();
         }
 
         public double GetFPrimeT()
@@ -438,9 +438,9 @@ namespace ShearWallManager.Models.Factors
             double kf = 2.7;
 
             // resistance factor (glulam tension)
-            double stabilityResistrFactorGlulam = 0.8;
+            double phi = 0.8;
 
-            return _shearWallModel.Materials.Ft_5B * GetCmForFt() * GetCtForFt_E_Emin() * kf * stabilityResistrFactorGlulam * GetLambda();
+            return _shearWallModel.Materials.Ft_5B * GetCmForFt() * GetCtForFt_E_Emin() * kf * phi * GetLambda();
         }
 
         public double GetFPrimeVx()
@@ -449,10 +449,10 @@ namespace ShearWallManager.Models.Factors
             double kf = 2.88;
 
             // resistance factor (glulam shear)
-            double stabilityResistrFactorGlulam = 0.75;
+            double phi = 0.75;
 
             return _shearWallModel.Materials.Fvx_5B * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() *
-                    GetCvr() * kf * stabilityResistrFactorGlulam * GetLambda();
+                    GetCvr() * kf * phi * GetLambda();
         }
 
         public double GetFPrimeVy()
@@ -461,10 +461,10 @@ namespace ShearWallManager.Models.Factors
             double kf = 2.88;
 
             // resistance factor (glulam shear)
-            double stabilityResistrFactorGlulam = 0.75;
+            double phi = 0.75;
 
             return _shearWallModel.Materials.Fvy_5B * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() *
-                    GetCvr() * kf * stabilityResistrFactorGlulam * GetLambda();
+                    GetCvr() * kf * phi * GetLambda();
 
         }
 
@@ -475,7 +475,7 @@ namespace ShearWallManager.Models.Factors
         public double GetFPrimeC()
         {
             double kf = GetKfForFc();
-            double stabilityFactor = GetPhiForFc();
+            double phi = GetPhiForFc();
 
             double Fc;
             if (_shearWallModel.Geometry.Laminations == "4 or more")
@@ -488,13 +488,13 @@ namespace ShearWallManager.Models.Factors
             }
 
             // Cp is computed from GetFcAsterisk, so this result equals GetFcAsterisk times Cp.
-            return Fc * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * GetCp() * kf * stabilityFactor * GetLambda();
+            return Fc * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * GetCp() * kf * phi * GetLambda();
         }
 
         public double GetFcAsterisk()
         {
             double kf = GetKfForFc();
-            double stabilityFactor = GetPhiForFc();
+            double phi = GetPhiForFc();
 
             double Fc;
             if (_shearWallModel.Geometry.Laminations == "4 or more")
@@ -506,7 +506,7 @@ namespace ShearWallManager.Models.Factors
                 Fc = _shearWallModel.Materials.Fc2Lam;
             }
 
-            return Fc * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * kf * stabilityFactor * GetLambda();
+            return Fc * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * kf * phi * GetLambda();
         }
 
         public double GetFPrimeCPerpen()
@@ -515,10 +515,10 @@ namespace ShearWallManager.Models.Factors
             double kf = 1.67;
 
             // resistance factor (glulam compression)
-            double stabilityResistrFactorGlulam = 0.9;
+            double phi = 0.9;
 
             // Lambda is not applied to perpendicular compression, unlike the other strengths.
-            return _shearWallModel.Materials.FcPerpen_5B * GetCmForFcPerpen() * GetCtForFb_Fv_Fc_FcPerp() * GetCb() * kf * stabilityResistrFactorGlulam;
+            return _shearWallModel.Materials.FcPerpen_5B * GetCmForFcPerpen() * GetCtForFb_Fv_Fc_FcPerp() * GetCb() * kf * phi;
         }
 
         /// <summary>
@@ -535,14 +535,14 @@ namespace ShearWallManager.Models.Factors
             double kf = 1.76;
 
             // resistance factor 
-            double stabilityResistrFactorGlulam = 0.85;
-            return _shearWallModel.Materials.EaxialMin * GetCmForE_Emin() * GetCtForFt_E_Emin() * kf * stabilityResistrFactorGlulam;
+            double phi = 0.85;
+            return _shearWallModel.Materials.EaxialMin * GetCmForE_Emin() * GetCtForFt_E_Emin() * kf * phi;
         }
 
         public double GetFcE1()
         {
-            double FPrimeMin = GetEPrimeMin();
-            double FcE = 0.822 * FPrimeMin / Math.Pow(_shearWallModel.OutputVariables.SlendernessRatio_X, 2.0);
+            double EPrimeMin = GetEPrimeMin();
+            double FcE = 0.822 * EPrimeMin / Math.Pow(_shearWallModel.OutputVariables.SlendernessRatio_X, 2.0);
             if (_shearWallModel.UnitsVariables.Units != "me")
             {
                 FcE *= 1000.0;
@@ -561,8 +561,8 @@ namespace ShearWallManager.Models.Factors
 
         public double GetFcE2()
         {
-            double FPrimeMin = GetEPrimeMin();
-            double FcE = 0.822 * FPrimeMin / Math.Pow(_shearWallModel.OutputVariables.SlendernessRatio_Y, 2.0);
+            double EPrimeMin = GetEPrimeMin();
+            double FcE = 0.822 * EPrimeMin / Math.Pow(_shearWallModel.OutputVariables.SlendernessRatio_Y, 2.0);
             if (_shearWallModel.UnitsVariables.Units != "me")
             {
                 FcE *= 1000.0;
@@ -641,8 +641,8 @@ namespace ShearWallManager.Models.Factors
             var FcE2 = GetFcE2();
             var FbE = GetFbE();
             double fc = _shearWallModel.OutputVariables.fc[comboIndex, step];
-            var FCTemp = GetFPrimeC();
-            var squaredTerm = Math.Pow(fc / FCTemp, 2.0);
+            var FcPrime = GetFPrimeC();
+            var squaredTerm = Math.Pow(fc / FcPrime, 2.0);
             var FcE1Term = (1 - fc / FcE1);
             var FcE2Term = (1 - fc / FcE2 - Math.Pow(fbx / FbE, 2.0));
             // Each bending term is divided by (1 - fc/FcE), the y term also less (fbx/FbE)^2. If fc
