@@ -51,10 +51,10 @@ namespace ShearWallManager.Models.Factors
         }
         private double GetValueFromLength(Ch4DesignItems ch4DesignItem)
         {
-            var lengthModulusOfElasticity = (Length)_shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, _spanNum, Combo)[ch4DesignItem].unitVal;
+            var length = (Length)_shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, _spanNum, Combo)[ch4DesignItem].unitVal;
             // Same reflection lookup. It falls back to the feet field when no unit string is
             // stored.
-            return Convert.ToDouble((lengthModulusOfElasticity.lengthUnitString == null ? typeof(Length).GetField("feet") : typeof(Length).GetField(lengthModulusOfElasticity.lengthUnitString)).GetValue(lengthModulusOfElasticity));
+            return Convert.ToDouble((length.lengthUnitString == null ? typeof(Length).GetField("feet") : typeof(Length).GetField(length.lengthUnitString)).GetValue(length));
         }
         public double GetCd() => GetChapter2FactorValue(Ch2DesignItems.cD);
         public double GetCtForFb_Fv_Fc_FcPerp() => GetChapter2FactorValue(Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
@@ -62,16 +62,16 @@ namespace ShearWallManager.Models.Factors
         public double GetCf(SizeFactorCf type)
         {
             // NominalSize is expected as "BxD", for example "2x6". Any decimal part is cut off, so
-            // "2.5x10" gives 2 and 10. A value without an 'x' fails on n[1].
-            var n = _shearWallModel.Geometry.NominalSize.Split('x');
-            int c1 = Convert.ToInt32(n[0].Split('.')[0]);
-            int c2 = Convert.ToInt32(n[1].Split('.')[0]);
+            // "2.5x10" gives 2 and 10. A value without an 'x' fails on nominalSize[1].
+            var nominalSize = _shearWallModel.Geometry.NominalSize.Split('x');
+            int width = Convert.ToInt32(nominalSize[0].Split('.')[0]);
+            int height = Convert.ToInt32(nominalSize[1].Split('.')[0]);
 
             // For members wider than 4 nominal the method never reaches the species tables below.
-            if (c1 > 4)
+            if (width > 4)
             {
-                if (type == SizeFactorCf.Fb && c2 > 12)
-                    return Math.Pow(12d / Math.Max(12, c2), 1.0 / 9.0);
+                if (type == SizeFactorCf.Fb && height > 12)
+                    return Math.Pow(12d / Math.Max(12, height), 1.0 / 9.0);
 
                 return 1;
             }
@@ -81,11 +81,11 @@ namespace ShearWallManager.Models.Factors
                 if (type == SizeFactorCf.Fb || type == SizeFactorCf.Ft)
                     return GetChapter4FactorValue(Ch4DesignItems.cf);
 
-                return GetCfForFc(double.Parse(n[1], CultureInfo.InvariantCulture));
+                return GetCfForFc(double.Parse(nominalSize[1], CultureInfo.InvariantCulture));
             }
 
             if (_shearWallModel.Geometry.SpeciesRegion == "Southern Pine")
-                return Math.Pow(12d / Math.Max(12d, c2), 0.1111111111111111);
+                return Math.Pow(12d / Math.Max(12d, height), 0.1111111111111111);
 
             // Any SpeciesRegion other than the two exact strings above throws.
             throw new Exception("Not a valid Species");
@@ -200,8 +200,8 @@ namespace ShearWallManager.Models.Factors
         {
             // The bearing factor only applies to bearing lengths under 6 in. For example, a 1.5 in
             // length gives (1.5 + 0.375)/1.5 = 1.25.
-            var x = 6 * _shearWallModel.UnitsVariables.InchDivider;
-            if (_shearWallModel.Geometry.StudLength >= x)
+            var bearingLengthLimit = 6 * _shearWallModel.UnitsVariables.InchDivider;
+            if (_shearWallModel.Geometry.StudLength >= bearingLengthLimit)
                 return 1;
 
             return (_shearWallModel.Geometry.StudLength + 0.375 * _shearWallModel.UnitsVariables.InchDivider) / _shearWallModel.Geometry.StudLength;
@@ -327,9 +327,9 @@ namespace ShearWallManager.Models.Factors
         {
             // IndexOf returns −1 when Combo is not in ComboService, and the array read that
             // follows then throws. The step argument selects the second array dimension.
-            var indexCombo1 = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
-            var ft = _shearWallModel.OutputVariables.ft[indexCombo1, step];
-            var fbx = _shearWallModel.OutputVariables.fbx[indexCombo1, step];
+            var indexCombo = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
+            var ft = _shearWallModel.OutputVariables.ft[indexCombo, step];
+            var fbx = _shearWallModel.OutputVariables.fbx[indexCombo, step];
             var fPrimeT = GetFPrimeT();
             var fPrimeBNoCL = GetFPrimeBNoCL();
 
@@ -351,7 +351,7 @@ namespace ShearWallManager.Models.Factors
         {
             var indexCombo = Array.IndexOf(_shearWallModel.CombinationsVariables.ComboService, Combo);
             var fbx = _shearWallModel.OutputVariables.fbx[indexCombo, step];
-            var phi_by = _shearWallModel.OutputVariables.fby[indexCombo, step];
+            var fby = _shearWallModel.OutputVariables.fby[indexCombo, step];
             var fPrimeBx = GetFPrimeBx();
             var fPrimeBy = GetFPrimeBy();
             var fcE1 = GetFcE1();
@@ -365,7 +365,7 @@ namespace ShearWallManager.Models.Factors
             var fc_div_fE2 = 1 - fc / fcE2 - Math.Pow(fbx / fbE, 2);
             // Each bending term is amplified by 1/(1 − fc/FcE), the y term also less (fbx/FbE)². It
             // grows without bound as fc approaches FcE, and it changes sign once fc passes FcE.
-            return fc_div_fPrimec_sqr + (fbx / fPrimeBx / fc_div_fE1) + (phi_by / fPrimeBy / fc_div_fE2);
+            return fc_div_fPrimec_sqr + (fbx / fPrimeBx / fc_div_fE1) + (fby / fPrimeBy / fc_div_fE2);
         }
         public double Get3_9_4(int step)
         {
