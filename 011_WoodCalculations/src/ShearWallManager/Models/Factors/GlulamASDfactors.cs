@@ -134,9 +134,9 @@ namespace ShearWallManager.Models.Factors
         public double GetCb()
         {
             // Six inches expressed in model length units through InchDivider.
-            double maxStudHeight = 6 * _shearWallModel.UnitsVariables.InchDivider;
+            double bearingLengthLimit = 6 * _shearWallModel.UnitsVariables.InchDivider;
 
-            if (_shearWallModel.Geometry.StudLength >= maxStudHeight)
+            if (_shearWallModel.Geometry.StudLength >= bearingLengthLimit)
             {
                 return 1;
             }

@@ -214,8 +214,8 @@ namespace ShearWallManager.Models.Factors
         /// </summary>
         public double GetCb()
         {
-            double divider = 6.0 * (double)_shearWallModel.UnitsVariables.InchDivider;
-            if (_shearWallModel.Geometry.StudLength >= divider)
+            double bearingLengthLimit = 6.0 * (double)_shearWallModel.UnitsVariables.InchDivider;
+            if (_shearWallModel.Geometry.StudLength >= bearingLengthLimit)
                 return 1;
             else
                 return (_shearWallModel.Geometry.StudLength + 0.375 * (double)_shearWallModel.UnitsVariables.InchDivider) / _shearWallModel.Geometry.StudLength;
