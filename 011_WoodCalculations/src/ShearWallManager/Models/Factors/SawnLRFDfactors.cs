@@ -177,7 +177,7 @@ namespace ShearWallManager.Models.Factors
         /// </summary>
         public double GetLex()
         {
-            double dividedKyMultLength = _shearWallModel.Geometry.Ky * _shearWallModel.Geometry.StudLength * ((double)_shearWallModel.UnitsVariables.UnitDivider);
+            double dividedKyMultLength = _shearWallModel.Geometry.Ky * _shearWallModel.Geometry.StudLength * _shearWallModel.UnitsVariables.UnitDivider;
 
             double Lex;
             if (dividedKyMultLength / _shearWallModel.Geometry.StudHeight < 7)
@@ -214,11 +214,11 @@ namespace ShearWallManager.Models.Factors
         /// </summary>
         public double GetCb()
         {
-            double bearingLengthLimit = 6.0 * (double)_shearWallModel.UnitsVariables.InchDivider;
+            double bearingLengthLimit = 6.0 * _shearWallModel.UnitsVariables.InchDivider;
             if (_shearWallModel.Geometry.StudLength >= bearingLengthLimit)
                 return 1;
             else
-                return (_shearWallModel.Geometry.StudLength + 0.375 * (double)_shearWallModel.UnitsVariables.InchDivider) / _shearWallModel.Geometry.StudLength;
+                return (_shearWallModel.Geometry.StudLength + 0.375 * _shearWallModel.UnitsVariables.InchDivider) / _shearWallModel.Geometry.StudLength;
         }
         public double GetCL()
         {
