@@ -177,20 +177,20 @@ namespace ShearWallManager.Models.Factors
         /// </summary>
         public double GetLex()
         {
-            double dividedKyMultLength = _shearWallModel.Geometry.Ky * _shearWallModel.Geometry.StudLength * _shearWallModel.UnitsVariables.UnitDivider;
+            double kyL = _shearWallModel.Geometry.Ky * _shearWallModel.Geometry.StudLength * _shearWallModel.UnitsVariables.UnitDivider;
 
             double Lex;
-            if (dividedKyMultLength / _shearWallModel.Geometry.StudHeight < 7)
+            if (kyL / _shearWallModel.Geometry.StudHeight < 7)
             {
-                Lex = 2.06 * dividedKyMultLength;
+                Lex = 2.06 * kyL;
             }
-            else if (dividedKyMultLength / _shearWallModel.Geometry.StudHeight <= 14)
+            else if (kyL / _shearWallModel.Geometry.StudHeight <= 14)
             {
-                Lex = 1.63 * dividedKyMultLength + 3 * _shearWallModel.Geometry.StudHeight;
+                Lex = 1.63 * kyL + 3 * _shearWallModel.Geometry.StudHeight;
             }
             else
             {
-                Lex = 1.84 * dividedKyMultLength;
+                Lex = 1.84 * kyL;
             }
 
             return Lex;
