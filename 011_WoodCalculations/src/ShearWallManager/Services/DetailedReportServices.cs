@@ -38,45 +38,45 @@ namespace ShearWallManager.Services
             // offset until the transform is reset at the end.
             e.Graphics.TranslateTransform(80, 180);
             // Retrieve ASD vs LRFD designation
-            string equation;
+            string combo;
             // Only the exact string "ASD" selects allowable stress design. Any other value,
             // including null or a different case, takes the LRFD branch everywhere in this method.
             if (_shearWallModel.Loads.DesignMethod == "ASD")
             {
                 // Retrieve load combination title
-                equation = _shearWallModel.CombinationsVariables.ComboService[_shearWallModel.OutputVariables.CompressionChordIndex];
+                combo = _shearWallModel.CombinationsVariables.ComboService[_shearWallModel.OutputVariables.CompressionChordIndex];
 
                 // Assign device load combination title
-                _shearWallModel.SawnASDfactors.Combo = equation;
+                _shearWallModel.SawnASDfactors.Combo = combo;
                 // The title is written to all three ASD factor sets, not only the one for the
                 // current stud type, so every set carries the same combination.
-                _shearWallModel.GlulamASDfactors.Combo = equation;
-                _shearWallModel.LvlASDfactors.Combo = equation;
+                _shearWallModel.GlulamASDfactors.Combo = combo;
+                _shearWallModel.LvlASDfactors.Combo = combo;
             }
             else
             {
                 // Retrieve load combination title
-                equation = _shearWallModel.CombinationsVariables.Combo[_shearWallModel.OutputVariables.CompressionChordIndex];
+                combo = _shearWallModel.CombinationsVariables.Combo[_shearWallModel.OutputVariables.CompressionChordIndex];
 
                 // Assign device load combination title
-                _shearWallModel.SawnLRFDfactors.Combo = equation;
+                _shearWallModel.SawnLRFDfactors.Combo = combo;
                 // Same as the ASD branch: all three LRFD factor sets get the combination title.
-                _shearWallModel.GlulamLRFDfactors.Combo = equation;
-                _shearWallModel.LvlLRFDfactors.Combo = equation;
+                _shearWallModel.GlulamLRFDfactors.Combo = combo;
+                _shearWallModel.LvlLRFDfactors.Combo = combo;
             }
             // All four chapter outputs are rebuilt for location 1 and this combination before any
             // value is read. Only the chapter 4 dictionary is used on this page.
             int location = 1;
-            _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, location, equation);
-            _shearWallModel.WoodDesignOutputs.returnCh3(_shearWallModel.WoodDesignOutputs.Ch3, location, equation);
+            _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, location, combo);
+            _shearWallModel.WoodDesignOutputs.returnCh3(_shearWallModel.WoodDesignOutputs.Ch3, location, combo);
             // ch4Items supplies the description, equation text and code reference for the sawn
             // shear, E' and Emin' rows, and the code references for bending, tension and both
             // compression rows. It is also the guard for the sawn branch below.
-            Dictionary<Ch4DesignItems, WoodCodeReturn> ch4Items = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, location, equation);
-            _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, location, equation);
+            Dictionary<Ch4DesignItems, WoodCodeReturn> ch4Items = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, location, combo);
+            _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, location, combo);
             // The title is centred between x = 20 and endCoord. For example, endCoord = 700 gives
             // x = (20 + 700) / 2 = 360.
-            e.Graphics.DrawString("ADJUSTED DESIGN VALUES  (Comb. " + equation + ")", bFont, Brushes.Green, (20 + endCoord) / 2, 20, sfCenter);
+            e.Graphics.DrawString("ADJUSTED DESIGN VALUES  (Comb. " + combo + ")", bFont, Brushes.Green, (20 + endCoord) / 2, 20, sfCenter);
             // Two lines 2 units apart, at y = 35 and y = 37, form a double rule under the title.
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(endCoord, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(endCoord, 37));
