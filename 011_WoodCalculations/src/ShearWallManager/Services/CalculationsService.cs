@@ -202,7 +202,7 @@ namespace ShearWallManager.Services
             double tmpRatio = 0;
             double tmpTension = 0;
             double tmpCompression = 0;
-            double tmpStartak;
+            double chordOffset;
             // Stories are processed top-down so that story i+1 holds its accumulated shear before
             // story i adds its own. Reversing the loop would make each lower story read unfilled
             // values.
@@ -268,7 +268,7 @@ namespace ShearWallManager.Services
 
             // This is a 6-inch offset in the current length unit. Divided by UnitDivider, it
             // shortens the lever arm. US example: segment width 4 ft minus 6/12 = 3.5 ft arm.
-            tmpStartak = 6 * _shearWallModel.UnitsVariables.InchDivider;
+            chordOffset = 6 * _shearWallModel.UnitsVariables.InchDivider;
 
             // Defaults point to combination 1, step 0, segment 0. They stay there if no tension or
             // compression exceeds 0.
@@ -330,8 +330,8 @@ namespace ShearWallManager.Services
                             // Tension is the larger of the wind and seismic net overturning
                             // divided by the chord lever arm. Example: (12000 - 4000) / 3.5 is
                             // about 2286.
-                            double tmpPLus = Math.Max((_shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].WindOverturningMoment[r] - _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].ResistingMoment[r, s]) / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - tmpStartak / _shearWallModel.UnitsVariables.UnitDivider),
-                                                       (_shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].SeismicOverturningMoment[r] - _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].ResistingMoment[r, s]) / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - tmpStartak / _shearWallModel.UnitsVariables.UnitDivider));
+                            double tmpPLus = Math.Max((_shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].WindOverturningMoment[r] - _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].ResistingMoment[r, s]) / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - chordOffset / _shearWallModel.UnitsVariables.UnitDivider),
+                                                       (_shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].SeismicOverturningMoment[r] - _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].ResistingMoment[r, s]) / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - chordOffset / _shearWallModel.UnitsVariables.UnitDivider));
 
                             // A negative net value means gravity resists all uplift, so tension is
                             // clamped to 0.
@@ -356,9 +356,9 @@ namespace ShearWallManager.Services
                                          _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].GravityLoadInSegment1.ReactionSW_HeaderRight[r]) + _shearWallModel.OutputVariables.SWu[r] * _shearWallModel.Geometry.StoryHeight[i] * _shearWallModel.Geometry.StudSpacing / (_shearWallModel.UnitsVariables.UnitDivider)
                                 / 2) + (i == _shearWallModel.Geometry.NumberOfStories - 1 ? 0 : _shearWallModel.OutputVariables.ChordAnalysis[i + 1].Segments[j].CompressionInChord_Gravity[r, s]);
 
-                            _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].CompressionInChord_W[r] = _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].WindOverturningMoment[r] / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - tmpStartak / (_shearWallModel.UnitsVariables.UnitDivider));
+                            _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].CompressionInChord_W[r] = _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].WindOverturningMoment[r] / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - chordOffset / (_shearWallModel.UnitsVariables.UnitDivider));
 
-                            _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].CompressionInChord_E[r] = _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].SeismicOverturningMoment[r] / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - tmpStartak / (_shearWallModel.UnitsVariables.UnitDivider));
+                            _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].CompressionInChord_E[r] = _shearWallModel.OutputVariables.ChordAnalysis[i].Segments[j].SeismicOverturningMoment[r] / (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].SegmentWidth - chordOffset / (_shearWallModel.UnitsVariables.UnitDivider));
 
                             // Compression adds the gravity, wind and seismic parts together rather
                             // than taking the larger of wind and seismic as tension does.
@@ -635,9 +635,9 @@ namespace ShearWallManager.Services
         public void Calcs(ShearWallModel _shearWallModel)
         {
             // woodBeamProject is not used after construction in this method.
-            WoodIOManager wd = new WoodIOManager(_shearWallModel);
-            WoodBeamProject woodBeamProject = new WoodBeamProject(wd);
-            _shearWallModel.WoodDesignOutputs = wd.woodOutputs;
+            WoodIOManager woodIOManager = new WoodIOManager(_shearWallModel);
+            WoodBeamProject woodBeamProject = new WoodBeamProject(woodIOManager);
+            _shearWallModel.WoodDesignOutputs = woodIOManager.woodOutputs;
 
             var LvlLRFD = new LvlLRFDfactors(_shearWallModel);
             _shearWallModel.LvlLRFDfactors = LvlLRFD;
