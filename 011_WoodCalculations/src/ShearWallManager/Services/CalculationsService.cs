@@ -997,7 +997,7 @@ namespace ShearWallManager.Services
 
                     // The governing stud ratio is the largest of the seven interaction checks at
                     // this combination and step.
-                    double tmp1 = Math.Max(Math.Max(Math.Max(Math.Max(Math.Max(Math.Max(
+                    double studRatio = Math.Max(Math.Max(Math.Max(Math.Max(Math.Max(Math.Max(
                       _shearWallModel.OutputVariables.CombinedRatio_3_9_1[combs, steps],
                       _shearWallModel.OutputVariables.CombinedRatio_3_9_2[combs, steps]),
                       _shearWallModel.OutputVariables.CombinedRatio_3_9_3[combs, steps]),
@@ -1007,9 +1007,9 @@ namespace ShearWallManager.Services
                       _shearWallModel.OutputVariables.CombinedRatio_3_9_4c[combs, steps]);
 
                     // Strict comparison, so ties keep the earliest combination and step.
-                    if (tmpRatio < tmp1)
+                    if (tmpRatio < studRatio)
                     {
-                        tmpRatio = tmp1;
+                        tmpRatio = studRatio;
                         _shearWallModel.OutputVariables.CombinedRatio_combIndex = combs;
                         _shearWallModel.OutputVariables.CombinedRatio_stepIndex = steps;
                     }
