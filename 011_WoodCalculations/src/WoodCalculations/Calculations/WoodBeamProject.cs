@@ -154,7 +154,7 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 // throws KeyNotFoundException.
                 WoodCodeReturn fbx = ch4DesignOutputsMaterial[Ch4DesignItems.fPrimeB];
                 WoodCodeReturn fvx = ch4DesignOutputsMaterial[Ch4DesignItems.fPrimeV];
-                WoodCodeReturn fcper = ch4DesignOutputsMaterial[Ch4DesignItems.ePrimeMin];
+                WoodCodeReturn ePrimeMin = ch4DesignOutputsMaterial[Ch4DesignItems.ePrimeMin];
                 // A member laid flat bends about its weak axis, so Sy is used in place of Sx. The
                 // section must be a RectangularSection, or the cast throws.
                 SectionModulus sectionModulusx = woodIOManager.material.Flat ? ((RectangularSection)woodIOManager.section).Sy : ((RectangularSection)woodIOManager.section).Sx;
@@ -169,41 +169,41 @@ namespace ShearWallManager.WoodCalculations.Calculations
                 Force vx = new Force(2.0 / 3.0 * ((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.16
                 Force vy = new Force(2.0 / 3.0 * ((Stress)fvx.unitVal).psi * area.in2, ForceUnit.lb); //4.17
 
-                UnitVariables UnitVariablesx = woodIOManager.unitVariables;
+                UnitVariables unitVariables = woodIOManager.unitVariables;
                 // These suffixes only change the displayed formula text, not the computed Moment
                 // or Force. Imperial shows " / 12000" for bending and " / 1000" for shear; SI and
                 // MKS switch to powers of ten.
-                string volumeFactorUnit = " / 12000";
-                string perpendicularToTheGrainBearingFactorUnit = " / 1000";
-                if (UnitVariablesx.units == Units.si)
+                string bendingStrengthUnitFactor = " / 12000";
+                string shearStrengthUnitFactor = " / 1000";
+                if (unitVariables.units == Units.si)
                 {
-                    volumeFactorUnit = " * 10^-6";
-                    perpendicularToTheGrainBearingFactorUnit = " * 10^-4";
+                    bendingStrengthUnitFactor = " * 10^-6";
+                    shearStrengthUnitFactor = " * 10^-4";
                 }
-                else if (UnitVariablesx.units == Units.mks)
+                else if (unitVariables.units == Units.mks)
                 {
-                    volumeFactorUnit = " * 10^-5";
-                    perpendicularToTheGrainBearingFactorUnit = " * 10^-3";
+                    bendingStrengthUnitFactor = " * 10^-5";
+                    shearStrengthUnitFactor = " * 10^-3";
                 }
 
                 // Reads the numeric value in the display unit by reflecting on a public field of
                 // Stress named after stressUnitString. A null unit string falls back to the "psi"
                 // field. A unit string that matches no field makes GetField return null, and
                 // GetValue then throws.
-                double valx = Convert.ToDouble(typeof(Stress).GetField(((Stress)fbx.unitVal).stressUnitString == null ? "psi" : ((Stress)fbx.unitVal).stressUnitString).GetValue(fbx.unitVal));
-                double valy = Convert.ToDouble(typeof(Stress).GetField(((Stress)fvx.unitVal).stressUnitString == null ? "psi" : ((Stress)fvx.unitVal).stressUnitString).GetValue(fvx.unitVal));
+                double fbValue = Convert.ToDouble(typeof(Stress).GetField(((Stress)fbx.unitVal).stressUnitString == null ? "psi" : ((Stress)fbx.unitVal).stressUnitString).GetValue(fbx.unitVal));
+                double fvValue = Convert.ToDouble(typeof(Stress).GetField(((Stress)fvx.unitVal).stressUnitString == null ? "psi" : ((Stress)fvx.unitVal).stressUnitString).GetValue(fvx.unitVal));
                 // Same reflection lookup for the section modulus ("in3" default) and, on the next
                 // line, for the area ("in2" default). The text is formatted with two decimals,
                 // while stresses are formatted with none.
-                double valz = Convert.ToDouble(typeof(SectionModulus).GetField(sectionModulusx.sectionModulusUnitString == null ? "in3" : sectionModulusx.sectionModulusUnitString).GetValue(sectionModulusx));
-                double valqq = Convert.ToDouble(typeof(Area).GetField(area.areaUnitString == null ? "in2" : area.areaUnitString).GetValue(area));
+                double sectionModulusValue = Convert.ToDouble(typeof(SectionModulus).GetField(sectionModulusx.sectionModulusUnitString == null ? "in3" : sectionModulusx.sectionModulusUnitString).GetValue(sectionModulusx));
+                double areaValue = Convert.ToDouble(typeof(Area).GetField(area.areaUnitString == null ? "in2" : area.areaUnitString).GetValue(area));
 
                 // Dictionary.Add throws if these keys already exist. That is why this must run
                 // once per (span, combination) Ch3 dictionary.
-                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthBendingMoment_MMaxPos, new WoodCodeReturn("", mxPos, "F'b * Sx = ", $"{valx.ToString("F0")} * {valz.ToString("F2")}{volumeFactorUnit}", "Positive bending strength"));
-                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthBendingMoment_MMaxNeg, new WoodCodeReturn("", mxNeg, "F'b * Sx = ", $"{valx.ToString("F0")} * {valz.ToString("F2")}{volumeFactorUnit}", "Negative bending strength"));
-                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vx, "Fv' * Av / 1.5 = ", $"{valy.ToString("F0")} * {valqq.ToString("F2")} / 1.5{perpendicularToTheGrainBearingFactorUnit}", "Positive shear strength"));
-                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vy, "Fv' * Av / 1.5 = ", $"{valy.ToString("F0")} * {valqq.ToString("F2")} / 1.5{perpendicularToTheGrainBearingFactorUnit}", "Negative shear strength"));
+                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthBendingMoment_MMaxPos, new WoodCodeReturn("", mxPos, "F'b * Sx = ", $"{fbValue.ToString("F0")} * {sectionModulusValue.ToString("F2")}{bendingStrengthUnitFactor}", "Positive bending strength"));
+                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthBendingMoment_MMaxNeg, new WoodCodeReturn("", mxNeg, "F'b * Sx = ", $"{fbValue.ToString("F0")} * {sectionModulusValue.ToString("F2")}{bendingStrengthUnitFactor}", "Negative bending strength"));
+                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxPos, new WoodCodeReturn("", vx, "Fv' * Av / 1.5 = ", $"{fvValue.ToString("F0")} * {areaValue.ToString("F2")} / 1.5{shearStrengthUnitFactor}", "Positive shear strength"));
+                ch3DesignOutputsMaterial.Add(Ch3DesignItems.StrengthShearForce_VMaxNeg, new WoodCodeReturn("", vy, "Fv' * Av / 1.5 = ", $"{fvValue.ToString("F0")} * {areaValue.ToString("F2")} / 1.5{shearStrengthUnitFactor}", "Negative shear strength"));
                 if (spanNum < 8)
                 {
                     // A flat member takes the section height as the buckling dimension, otherwise
