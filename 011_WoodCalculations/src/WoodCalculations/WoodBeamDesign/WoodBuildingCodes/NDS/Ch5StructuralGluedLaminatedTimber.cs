@@ -1928,10 +1928,10 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         public WoodCodeReturn BeamsExceptMaximumDeflection_5_4_4_3(WoodIOManager woodIOManager)
         {
             UnitLess Cdt = new UnitLess(0);
-            Length dcde = new Length(0, LengthUnit.inch);
             Length de = new Length(0, LengthUnit.inch);
+            Length dc = new Length(0, LengthUnit.inch);
             TaperedConditions taperedConditions = TaperedConditions.SingleTapered;
-            return BeamsExceptMaximumDeflection_5_4_4_3(Cdt, dcde, de, taperedConditions);
+            return BeamsExceptMaximumDeflection_5_4_4_3(Cdt, de, dc, taperedConditions);
         }
         #endregion
         #region 5.4.4 Notch
