@@ -1116,9 +1116,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         /// </summary>
         public WoodCodeReturn GetFlatUseFactor_4_3_7(Ch4FlatUseConditions ch4FlatUseConditions)
         {
-            WoodCodeReturn woodTempCodeReturn = new  WoodCodeReturn();
-
-            return woodTempCodeReturn;
+            return new WoodCodeReturn();
         }
 
 

@@ -1460,8 +1460,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
         public WoodCodeReturn GetTimeEffectFactor_5_3_16(WoodIOManager woodIOManager)
         {
-            string combo1 = "D+L";
-            return GetTimeEffectFactor_5_3_16(combo1);
+            return GetTimeEffectFactor_5_3_16("D+L");
         }
         #endregion
         #region 5.4 Curved bending member
