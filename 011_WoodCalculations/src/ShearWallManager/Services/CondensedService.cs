@@ -442,18 +442,18 @@ namespace ShearWallManager.Services
                 _shearWallModel.LvlLRFDfactors.Combo = sComb;
             }
 
-            // The chapter results below are evaluated at step 1 for the governing compression
+            // The chapter results below are evaluated at span 1 for the governing compression
             // combination.
-            int iStep = 1;
+            int iSpan = 1;
 
             //Call calcs for the load comb governing the compression chord.
-            _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, iStep, sComb);
-            _shearWallModel.WoodDesignOutputs.returnCh3(_shearWallModel.WoodDesignOutputs.Ch3, iStep, sComb);
+            _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, iSpan, sComb);
+            _shearWallModel.WoodDesignOutputs.returnCh3(_shearWallModel.WoodDesignOutputs.Ch3, iSpan, sComb);
             // Only the chapter 4 result is kept. It gates the sawn-lumber branches: with a null or
             // empty result, sawn studs get no factor rows and the design value fields are not
             // refreshed.
-            Dictionary<global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems, global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> Result_Nds4 = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, iStep, sComb);
-            _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iStep, sComb);
+            Dictionary<global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems, global::WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> Result_Nds4 = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, iSpan, sComb);
+            _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iSpan, sComb);
 
             curGraph1.DrawString("ADJUSTMENT FACTORS", curBoldFont, Brushes.Green, 140, 20, tFormatCenter_L);
             curGraph1.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
@@ -694,7 +694,7 @@ namespace ShearWallManager.Services
                     RBx = _shearWallModel.SawnLRFDfactors.GetRBx();
                 }
             }
-            else if (_shearWallModel.Geometry.StudType == "Glulam" && _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iStep, sComb) != null && _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iStep, sComb).Count > 0)
+            else if (_shearWallModel.Geometry.StudType == "Glulam" && _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iSpan, sComb) != null && _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iSpan, sComb).Count > 0)
             {
                 if (_shearWallModel.Loads.DesignMethod.Equals("LRFD"))
                 {
