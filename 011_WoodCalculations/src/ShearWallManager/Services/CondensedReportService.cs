@@ -570,15 +570,15 @@ namespace ShearWallManager.Services
                 _shearWallModel.GlulamLRFDfactors.Combo = Combo;
                 _shearWallModel.LvlLRFDfactors.Combo = Combo;
             }
-            // Design outputs are always requested for segment 1 only.
-            int SegNo = 1;
+            // Design outputs are always requested for span 1 only.
+            int iSpan = 1;
 
-            _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, SegNo, Combo);
-            _shearWallModel.WoodDesignOutputs.returnCh3(_shearWallModel.WoodDesignOutputs.Ch3, SegNo, Combo);
+            _shearWallModel.WoodDesignOutputs.returnCh2(_shearWallModel.WoodDesignOutputs.Ch2, iSpan, Combo);
+            _shearWallModel.WoodDesignOutputs.returnCh3(_shearWallModel.WoodDesignOutputs.Ch3, iSpan, Combo);
             // Only the chapter 4 result is kept. The sawn value table below prints only when it is
             // non-null and non-empty.
-            var ch4 = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, SegNo, Combo);
-            _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, SegNo, Combo);
+            var ch4 = _shearWallModel.WoodDesignOutputs.returnCh4(_shearWallModel.WoodDesignOutputs.Ch4, iSpan, Combo);
+            _shearWallModel.WoodDesignOutputs.returnCh5(_shearWallModel.WoodDesignOutputs.Ch5, iSpan, Combo);
 
             // Sawn
             if (_shearWallModel.Geometry.StudType == "Sawn")
