@@ -54,11 +54,11 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             // The result unit is read back by reflection, using the unit string as a field name on
             // Stress, so the unit string has to match a public field name exactly. A null unit
-            // string falls back to psi. If no field has that name, d2 is null and the next line
+            // string falls back to psi. If no field has that name, unitField is null and the next line
             // throws.
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fb));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -100,9 +100,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fb.stressUnitString;
             ans.stressUnit = fb.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fb));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -162,9 +162,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fb.stressUnitString;
             ans.stressUnit = fb.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fb));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append("F'b = Fb * Cm * Ct * CL * Cf * Cfu * Ci * Cr * Kf * φ * λ ");
@@ -212,9 +212,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fb.stressUnitString;
             ans.stressUnit = fb.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fb));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             // The label lists CL, but the product on the line that computes ans does not include
@@ -278,9 +278,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = ft.stressUnitString;
             ans.stressUnit = ft.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(ft));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(ft));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -331,9 +331,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = ft.stressUnitString;
             ans.stressUnit = ft.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(ft));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(ft));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -386,9 +386,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fv.stressUnitString;
             ans.stressUnit = fv.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fv));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fv));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -434,9 +434,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fv.stressUnitString;
             ans.stressUnit = fv.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fv));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fv));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -487,9 +487,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fc.stressUnitString;
             ans.stressUnit = fc.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fc));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fc));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -545,9 +545,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fc.stressUnitString;
             ans.stressUnit = fc.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fc));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fc));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -600,9 +600,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fcper.stressUnitString;
             ans.stressUnit = fcper.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fcper));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fcper));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -651,9 +651,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.stressUnitString = fcper.stressUnitString;
             ans.stressUnit = fcper.stressUnit;
 
-            FieldInfo d2 = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(fcper));
+            FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(fcper));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
@@ -703,9 +703,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.modulusOfElasticityUnitString = e.modulusOfElasticityUnitString;
             ans.modulusOfElasticityUnit = e.modulusOfElasticityUnit;
 
-            FieldInfo d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(e));
+            FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(e));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
 
@@ -734,9 +734,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 ans.modulusOfElasticityUnitString = e.modulusOfElasticityUnitString;
                 ans.modulusOfElasticityUnit = e.modulusOfElasticityUnit;
                 
-                d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-                result = Convert.ToDouble(d2.GetValue(ans));
-                fbDouble = Convert.ToDouble(d2.GetValue(e));
+                unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+                result = Convert.ToDouble(unitField.GetValue(ans));
+                fbDouble = Convert.ToDouble(unitField.GetValue(e));
                 sbEQ.Append(eq4D);
 
                 sbResult.Append(" = " + fbDouble.ToString("F0"));
@@ -780,9 +780,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.modulusOfElasticityUnitString = e.modulusOfElasticityUnitString;
             ans.modulusOfElasticityUnit = e.modulusOfElasticityUnit;
 
-            FieldInfo d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(e));
+            FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(e));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             string eq4D = "E' = E * Cm * Ct * Ci * Cfu ";
@@ -808,9 +808,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 ans.modulusOfElasticityUnitString = e.modulusOfElasticityUnitString;
                 ans.modulusOfElasticityUnit = e.modulusOfElasticityUnit;
                 
-                d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-                result = Convert.ToDouble(d2.GetValue(ans));
-                fbDouble = Convert.ToDouble(d2.GetValue(e));
+                unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+                result = Convert.ToDouble(unitField.GetValue(ans));
+                fbDouble = Convert.ToDouble(unitField.GetValue(e));
                 sbEQ.Append(eq4D);
 
                 sbResult.Append(" = " + fbDouble.ToString("F0"));
@@ -850,9 +850,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.modulusOfElasticityUnitString = emin.modulusOfElasticityUnitString;
             ans.modulusOfElasticityUnit = emin.modulusOfElasticityUnit;
 
-            FieldInfo d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(emin));
+            FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(emin));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             string eq = "E'min = Emin * Cm * Ct * Ci * CT ";
@@ -880,9 +880,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 ans.modulusOfElasticityUnitString = emin.modulusOfElasticityUnitString;
                 ans.modulusOfElasticityUnit = emin.modulusOfElasticityUnit;
 
-                d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-                result = Convert.ToDouble(d2.GetValue(ans));
-                fbDouble = Convert.ToDouble(d2.GetValue(emin));
+                unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+                result = Convert.ToDouble(unitField.GetValue(ans));
+                fbDouble = Convert.ToDouble(unitField.GetValue(emin));
                 sbEQ.Append(eq4D);
 
                 sbResult.Append(" = " + fbDouble.ToString("F0"));
@@ -928,9 +928,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             ans.modulusOfElasticityUnitString = emin.modulusOfElasticityUnitString;
             ans.modulusOfElasticityUnit = emin.modulusOfElasticityUnit;
 
-            FieldInfo d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-            double result = Convert.ToDouble(d2.GetValue(ans));
-            double fbDouble = Convert.ToDouble(d2.GetValue(emin));
+            FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+            double result = Convert.ToDouble(unitField.GetValue(ans));
+            double fbDouble = Convert.ToDouble(unitField.GetValue(emin));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             string eq = "E'min = Emin * Cm * Ct * Ci * CT * kf * φ ";
@@ -966,9 +966,9 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 ans.modulusOfElasticityUnitString = emin.modulusOfElasticityUnitString;
                 ans.modulusOfElasticityUnit = emin.modulusOfElasticityUnit;
 
-                d2 = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
-                result = Convert.ToDouble(d2.GetValue(ans));
-                fbDouble = Convert.ToDouble(d2.GetValue(emin));
+                unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
+                result = Convert.ToDouble(unitField.GetValue(ans));
+                fbDouble = Convert.ToDouble(unitField.GetValue(emin));
                 sbEQ.Append(eq4D);
 
                 sbResult.Append(" = " + fbDouble.ToString("F0"));
