@@ -58,12 +58,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             // throws.
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cd.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -102,12 +102,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cd.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -164,12 +164,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append("F'b = Fb * Cm * Ct * CL * Cf * Cfu * Ci * Cr * Kf * φ * λ ");
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -214,7 +214,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fb));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fb));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             // The label lists CL, but the product on the line that computes ans does not include
@@ -223,7 +223,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             // This substitution line uses the default ToString instead of the F1 and F2 formats
             // used elsewhere, so its digits can differ from the other report lines.
-            sbResult.Append(" = " + fbDouble.ToString());
+            sbResult.Append(" = " + referenceValue.ToString());
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -280,12 +280,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(ft));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(ft));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cd.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -333,12 +333,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(ft));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(ft));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -388,12 +388,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fv));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fv));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cd.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -436,12 +436,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fv));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fv));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -489,12 +489,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fc));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fc));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cd.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -547,12 +547,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fc));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fc));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -602,12 +602,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fcper));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fcper));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -653,12 +653,12 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.stressUnitString == null ? typeof(Stress).GetField("psi") : typeof(Stress).GetField(ans.stressUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(fcper));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(fcper));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             sbEQ.Append(eq);
 
-            sbResult.Append(" = " + fbDouble.ToString("F1"));
+            sbResult.Append(" = " + referenceValue.ToString("F1"));
             sbResult.Append(" * ");
             sbResult.Append(cm.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -705,7 +705,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(e));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(e));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
 
@@ -715,7 +715,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             {
                 sbEQ.Append(eq);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
@@ -736,10 +736,10 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 
                 unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
                 result = Convert.ToDouble(unitField.GetValue(ans));
-                fbDouble = Convert.ToDouble(unitField.GetValue(e));
+                referenceValue = Convert.ToDouble(unitField.GetValue(e));
                 sbEQ.Append(eq4D);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
@@ -782,7 +782,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(e));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(e));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             string eq4D = "E' = E * Cm * Ct * Ci * Cfu ";
@@ -790,7 +790,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             {
                 sbEQ.Append(eq);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
@@ -810,10 +810,10 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                 
                 unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
                 result = Convert.ToDouble(unitField.GetValue(ans));
-                fbDouble = Convert.ToDouble(unitField.GetValue(e));
+                referenceValue = Convert.ToDouble(unitField.GetValue(e));
                 sbEQ.Append(eq4D);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
@@ -852,7 +852,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(emin));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(emin));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             string eq = "E'min = Emin * Cm * Ct * Ci * CT ";
@@ -861,7 +861,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             {
                 sbEQ.Append(eq);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
@@ -882,10 +882,10 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
                 unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
                 result = Convert.ToDouble(unitField.GetValue(ans));
-                fbDouble = Convert.ToDouble(unitField.GetValue(emin));
+                referenceValue = Convert.ToDouble(unitField.GetValue(emin));
                 sbEQ.Append(eq4D);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
@@ -930,7 +930,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
             FieldInfo unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
             double result = Convert.ToDouble(unitField.GetValue(ans));
-            double fbDouble = Convert.ToDouble(unitField.GetValue(emin));
+            double referenceValue = Convert.ToDouble(unitField.GetValue(emin));
             StringBuilder sbEQ = new StringBuilder();
             StringBuilder sbResult = new StringBuilder();
             string eq = "E'min = Emin * Cm * Ct * Ci * CT * kf * φ ";
@@ -939,7 +939,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             {
                 sbEQ.Append(eq);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
@@ -968,10 +968,10 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
 
                 unitField = ans.modulusOfElasticityUnitString == null ? typeof(ModulusOfElasticity).GetField("ksi") : typeof(ModulusOfElasticity).GetField(ans.modulusOfElasticityUnitString);
                 result = Convert.ToDouble(unitField.GetValue(ans));
-                fbDouble = Convert.ToDouble(unitField.GetValue(emin));
+                referenceValue = Convert.ToDouble(unitField.GetValue(emin));
                 sbEQ.Append(eq4D);
 
-                sbResult.Append(" = " + fbDouble.ToString("F0"));
+                sbResult.Append(" = " + referenceValue.ToString("F0"));
                 sbResult.Append(" * ");
                 sbResult.Append(cm.val.ToString("F2"));
                 sbResult.Append(" * ");
