@@ -39,8 +39,8 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         public WoodCodeReturn StandardSize_5_1_3(WoodIOManager woodIOManager)
         {
             var ch5Table513SpeciesTypes = Ch5SpeciesTypes.SouthernPine;
-            var namely = new Length(0, LengthUnit.inch);
-            return StandardSize_5_1_3(ch5Table513SpeciesTypes, namely);
+            var nominalWidthOfLaminations = new Length(0, LengthUnit.inch);
+            return StandardSize_5_1_3(ch5Table513SpeciesTypes, nominalWidthOfLaminations);
         }
         /// <summary>
         /// Rows are keyed by nominal width and species. For example, a 6 in Southern Pine
@@ -1398,8 +1398,8 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         WoodCodeReturn GetFormatConversionFactor_5_3_14(WoodIOManager woodIOManager)
         {
             Table531DesigneValue table531DesigneValue = Table531DesigneValue.EPrimeMin;
-            DesignMethod designMethod1 = DesignMethod.ASD;
-            return GetFormatConversionFactor_5_3_14(table531DesigneValue, designMethod1);
+            DesignMethod designMethod = DesignMethod.ASD;
+            return GetFormatConversionFactor_5_3_14(table531DesigneValue, designMethod);
         }
 
 
@@ -1443,8 +1443,8 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
         public WoodCodeReturn GetResistanceFactor_5_3_15(WoodIOManager woodIOManager)
         {
             Table531DesigneValue table531DesigneValue = Table531DesigneValue.EPrimeMin;
-            DesignMethod designMethod1 = DesignMethod.LRFD;
-            return GetResistanceFactor_5_3_15(table531DesigneValue, designMethod1);
+            DesignMethod designMethod = DesignMethod.LRFD;
+            return GetResistanceFactor_5_3_15(table531DesigneValue, designMethod);
         }
         #endregion
         #region 5.3.16 Time Effect Factor
