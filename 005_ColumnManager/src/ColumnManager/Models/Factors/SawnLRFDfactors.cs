@@ -278,19 +278,19 @@ namespace ColumnManager.Models.Factors
         public double GetLex()
         {
             // Effective length: Ky times ColumnLength, scaled by UnitDivider.
-            var calculatorLrfd = _columnModel.Geometry.Ky * _columnModel.Geometry.ColumnLength * _columnModel.UnitsVariables.UnitDivider;
+            var lu = _columnModel.Geometry.Ky * _columnModel.Geometry.ColumnLength * _columnModel.UnitsVariables.UnitDivider;
             // The multiplier depends on the ratio of effective length to ColumnHeight. Example:
             // ratio 10 falls in the middle band, giving 1.63·lu + 3·ColumnHeight.
-            if (calculatorLrfd / _columnModel.Geometry.ColumnHeight < 7)
+            if (lu / _columnModel.Geometry.ColumnHeight < 7)
             {
-                return 2.06 * calculatorLrfd;
+                return 2.06 * lu;
             }
 
-            if (calculatorLrfd / _columnModel.Geometry.ColumnHeight <= 14)
+            if (lu / _columnModel.Geometry.ColumnHeight <= 14)
             {
-                return 1.63 * calculatorLrfd + (3 * _columnModel.Geometry.ColumnHeight);
+                return 1.63 * lu + (3 * _columnModel.Geometry.ColumnHeight);
             }
-            return 1.84 * calculatorLrfd;
+            return 1.84 * lu;
         }
 
         public double GetRBx()
@@ -410,7 +410,7 @@ namespace ColumnManager.Models.Factors
 
         public double GetFcAsterisk()
         {
-            var cMFcINconvert = GetCmForFc();
+            var cMForFc = GetCmForFc();
             var cTForFc = GetCtForFb_Fv_Fc_FcPerp();
             double cfForFC = GetCf(SizeFactorCf.Fc);
 
@@ -419,40 +419,40 @@ namespace ColumnManager.Models.Factors
             var phic = GetPhiForFc();
             var lambda = GetLambda();
             // Fc* is Fc' without Cp, and it is the reference that Cp is computed against.
-            return (_columnModel.Materials.FcParallel * cMFcINconvert * cTForFc * cfForFC * cip * kfc * phic * lambda);
+            return (_columnModel.Materials.FcParallel * cMForFc * cTForFc * cfForFC * cip * kfc * phic * lambda);
         }
 
         public double GetFPrimeC()
         {
-            var cMFcINconvert = GetCmForFc();
+            var cMForFc = GetCmForFc();
             var cTForFc = GetCtForFb_Fv_Fc_FcPerp();
             double cfForFC = GetCf(SizeFactorCf.Fc);
 
             var cip = GetCi();
             var kfc = GetKfForFc();
             var phic = GetPhiForFc();
-            var cper = GetCp();
+            var cp = GetCp();
             var lambda = GetLambda();
-            return (_columnModel.Materials.FcParallel * cMFcINconvert * cTForFc * cfForFC * cip * cper * kfc * phic * lambda);
+            return (_columnModel.Materials.FcParallel * cMForFc * cTForFc * cfForFC * cip * cp * kfc * phic * lambda);
         }
 
         public double GetFPrimeT()
         {
-            var cMFcINconvert = GetCmForFt();
+            var cMForFt = GetCmForFt();
             var cTForFt = GetCtForFt_E_Emin();
-            double cfForFC = GetCf(SizeFactorCf.Ft);
+            double cfForFt = GetCf(SizeFactorCf.Ft);
 
             var cip = GetCi();
             var kft = GetKfForFt();
             var phit = GetPhiForFt();
             var lambda = GetLambda();
-            return (_columnModel.Materials.Ft * cMFcINconvert * cTForFt * cfForFC * cip * kft * phit * lambda);
+            return (_columnModel.Materials.Ft * cMForFt * cTForFt * cfForFt * cip * kft * phit * lambda);
         }
 
         public double GetFPrimeBx()
         {
-            var cMFcINconvert = GetCmForFb();
-            var cTForFt = GetCtForFb_Fv_Fc_FcPerp();
+            var cMForFb = GetCmForFb();
+            var cTForFb = GetCtForFb_Fv_Fc_FcPerp();
             double cfForFb = GetCf(SizeFactorCf.Fb);
 
             // Cfu is fixed at 1 for the x axis. Only the y-axis strength reads the flat-use
@@ -465,13 +465,13 @@ namespace ColumnManager.Models.Factors
             var phib = GetPhiForFb();
             var cl = GetCL();
 
-            return (_columnModel.Materials.Fb * cMFcINconvert * cTForFt * cl * cfForFb * cfu * cip * r * kfb * phib * lambda);
+            return (_columnModel.Materials.Fb * cMForFb * cTForFb * cl * cfForFb * cfu * cip * r * kfb * phib * lambda);
         }
 
         public double GetFPrimeBy()
         {
-            var cMFcINconvert = GetCmForFb();
-            var cTForFt = GetCtForFb_Fv_Fc_FcPerp();
+            var cMForFb = GetCmForFb();
+            var cTForFb = GetCtForFb_Fv_Fc_FcPerp();
             double cfForFb = GetCf(SizeFactorCf.Fb);
 
             var cfu = GetCfu();
@@ -482,12 +482,12 @@ namespace ColumnManager.Models.Factors
             var kfb = GetKfForFb();
             var phib = GetPhiForFb();
             var cl = 1; // weak-axis bending has no lateral-torsional buckling, so CL = 1
-            return (_columnModel.Materials.Fb * cMFcINconvert * cTForFt * cl * cfForFb * cfu * cip * r * kfb * phib * lambda);
+            return (_columnModel.Materials.Fb * cMForFb * cTForFb * cl * cfForFb * cfu * cip * r * kfb * phib * lambda);
         }
         public double GetFPrimeBNoCL()
         {
-            var cMFcINconvert = GetCmForFb();
-            var cTForFt = GetCtForFb_Fv_Fc_FcPerp();
+            var cMForFb = GetCmForFb();
+            var cTForFb = GetCtForFb_Fv_Fc_FcPerp();
             double cfForFb = GetCf(SizeFactorCf.Fb);
 
             double cfu = 1;
@@ -498,7 +498,7 @@ namespace ColumnManager.Models.Factors
             var phib = GetPhiForFb();
             // CL is forced to 1 here so that GetCL can use this value without calling itself.
             var cl = 1;
-            return (_columnModel.Materials.Fb * cMFcINconvert * cTForFt * cl * cfForFb * cfu * cip * r * kfb * phib * lambda);
+            return (_columnModel.Materials.Fb * cMForFb * cTForFb * cl * cfForFb * cfu * cip * r * kfb * phib * lambda);
         }
 
         public double GetFPrimeV()
@@ -681,8 +681,8 @@ namespace ColumnManager.Models.Factors
             var comboIndex = Array.IndexOf(_columnModel.CombinationsVariables.Combo, Combo);
             var bending = _columnModel.OutputVariables.fbx[comboIndex, step];
             // Divides the bending stress fb1 (fbx) by FbE, which is the bending critical stress.
-            var fce = GetFbE();
-            return bending / fce;
+            var fbe = GetFbE();
+            return bending / fbe;
         }
     }
 }
