@@ -217,15 +217,15 @@ namespace ColumnManager.Models.Factors
 
         public double GetFbEx()
         {
-            double mod;
+            double fbE;
             var RBx = GetRBx();
             // In non-"me" units E'min is treated as ksi and multiplied by 1000 so that FbE comes
             // out in psi. GetFbE applies the same scaling with the test inverted to != "me".
             if (_columnModel.UnitsVariables.Units == "me")
-                mod = 1.2 * GetEPrimeMin() / Math.Pow(RBx, 2);
+                fbE = 1.2 * GetEPrimeMin() / Math.Pow(RBx, 2);
             else
-                mod = 1.2 * GetEPrimeMin() * 1000 / Math.Pow(RBx, 2);
-            return mod;
+                fbE = 1.2 * GetEPrimeMin() * 1000 / Math.Pow(RBx, 2);
+            return fbE;
         }
 
         public double GetCLx()
@@ -295,19 +295,19 @@ namespace ColumnManager.Models.Factors
 
         public double GetFPrimeBx()
         {
-            var ksim = 2.54;
-            var phiz = 0.85;
+            var kf = 2.54;
+            var phi = 0.85;
             // Fb'x takes the smaller of CL and Cv rather than their product, and it carries no
-            // Cfu. ksim 2.54 and phiz 0.85 are the format-conversion and resistance factors for
+            // Cfu. kf 2.54 and phi 0.85 are the format-conversion and resistance factors for
             // bending.
             return _columnModel.Materials.Fbx_5B * GetCmForFb() * GetCtForFb_Fv_Fc_FcPerp() * Math.Min(GetCLx(), GetCv()) * 1
-                * GetCc() * GetCI() * ksim * phiz * GetLambda();
+                * GetCc() * GetCI() * kf * phi * GetLambda();
         }
 
         public double GetFPrimeBy()
         {
-            var ksim = 2.54;
-            var phiz = 0.85;
+            var kf = 2.54;
+            var phi = 0.85;
             double Fb;
             if (_columnModel.Geometry.Laminations == "2 Lams")
                 Fb = _columnModel.Materials.Fby2Lam;
@@ -325,7 +325,7 @@ namespace ColumnManager.Models.Factors
                    * GetCfu()
                    * GetCc()
                    * GetCI()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
 
         /// <summary>
@@ -334,19 +334,19 @@ namespace ColumnManager.Models.Factors
         /// </summary>
         public double GetFPrimeBxAsterisk()
         {
-            var ksim = 2.54;
-            var phiz = 0.85;
+            var kf = 2.54;
+            var phi = 0.85;
             return _columnModel.Materials.Fbx_5B * GetCmForFb()
                    * GetCtForFb_Fv_Fc_FcPerp()
                     * GetCc()
                    * GetCI()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
 
         public double GetFPrimeByAsterisk()
         {
-            var ksim = 2.54;
-            var phiz = 0.85;
+            var kf = 2.54;
+            var phi = 0.85;
             double Fb;
             // Matches "2 Lams" and "3 Lams", the same strings as GetFPrimeBy, so the same
             // Laminations value picks the same Fby value in the two methods.
@@ -362,37 +362,37 @@ namespace ColumnManager.Models.Factors
                    * GetCfu()
                    * GetCc()
                    * GetCI()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
 
         public double GetFPrimeT()
         {
-            var ksim = 2.7;
-            var phiz = 0.8;
+            var kf = 2.7;
+            var phi = 0.8;
             return _columnModel.Materials.Ft_5B * GetCmForFt() * GetCtForFt_E_Emin()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
 
         public double GetFPrimeVx()
         {
-            var ksim = 2.88;
-            var phiz = 0.75;
+            var kf = 2.88;
+            var phi = 0.75;
             return _columnModel.Materials.Fvx_5B * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() * GetCvr()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
 
         public double GetFPrimeVy()
         {
-            var ksim = 2.88;
-            var phiz = 0.75;
+            var kf = 2.88;
+            var phi = 0.75;
             return _columnModel.Materials.Fvy_5B * GetCmForFv() * GetCtForFb_Fv_Fc_FcPerp() * GetCvr()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
 
         public double GetFPrimeC()
         {
-            var ksim = GetKfForFc();
-            var phiz = GetPhiForFc();
+            var kf = GetKfForFc();
+            var phi = GetPhiForFc();
             double Fc;
             // Only the exact text "4 or more" selects Fc4Lam. Every other value, including an
             // empty one, uses Fc2Lam.
@@ -402,7 +402,7 @@ namespace ColumnManager.Models.Factors
                 Fc = _columnModel.Materials.Fc2Lam;
 
             return Fc * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp() * GetCp()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
         
         /// <summary>
@@ -411,8 +411,8 @@ namespace ColumnManager.Models.Factors
         /// </summary>
         public double GetFcAsterisk()
         {
-            var ksim = GetKfForFc();
-            var phiz = GetPhiForFc();
+            var kf = GetKfForFc();
+            var phi = GetPhiForFc();
             double value;
             if (_columnModel.Geometry.Laminations == "4 or more")
                 value = _columnModel.Materials.Fc4Lam;
@@ -420,16 +420,16 @@ namespace ColumnManager.Models.Factors
                 value = _columnModel.Materials.Fc2Lam;
 
             return value * GetCmForFc() * GetCtForFb_Fv_Fc_FcPerp()
-                   * ksim * phiz * GetLambda();
+                   * kf * phi * GetLambda();
         }
 
         public double GetFPrimeCPerpen()
         {
-            var ksim = 1.67;
-            var phiz = 0.9;
+            var kf = 1.67;
+            var phi = 0.9;
             // Bearing perpendicular to grain has no time-effect factor lambda in this product.
             return _columnModel.Materials.FcPerpen_5B * GetCmForFcPerpen() * GetCtForFb_Fv_Fc_FcPerp() * GetCb()
-                   * ksim * phiz;
+                   * kf * phi;
         }
 
         public double GetEPrime()
@@ -442,19 +442,19 @@ namespace ColumnManager.Models.Factors
 
         public double GetEPrimeMin()
         {
-            var ksim = 1.76;
-            var phiz = 0.85;
+            var kf = 1.76;
+            var phi = 0.85;
             double value;
             value = _columnModel.Materials.EaxialMin * GetCmForE_Emin() * GetCtForFt_E_Emin()
-                     * ksim * phiz;
+                     * kf * phi;
             return value;
         }
 
         public double GetFcE1()
         {
-            var EPrimeTemp = GetEPrimeMin();
+            var eMinPrime = GetEPrimeMin();
 
-            var value = 0.822 * EPrimeTemp /
+            var value = 0.822 * eMinPrime /
                         Math.Pow(_columnModel.OutputVariables.SlendernessRatio_X, 2);
 
             if (_columnModel.UnitsVariables.Units != "me")
@@ -466,9 +466,9 @@ namespace ColumnManager.Models.Factors
 
         public double GetFcE2()
         {
-            var EPrimeTemp = GetEPrimeMin();
+            var eMinPrime = GetEPrimeMin();
 
-            var value = 0.822 * EPrimeTemp /
+            var value = 0.822 * eMinPrime /
                         Math.Pow(_columnModel.OutputVariables.SlendernessRatio_Y, 2);
 
             if (_columnModel.UnitsVariables.Units != "me")
@@ -479,9 +479,9 @@ namespace ColumnManager.Models.Factors
         public double GetFbE()
         {
             var rBxTemp = GetRBx();
-            var ETemp = GetEPrimeMin();
+            var eMinPrime = GetEPrimeMin();
 
-            var value = 1.2 * ETemp / Math.Pow(rBxTemp, 2);
+            var value = 1.2 * eMinPrime / Math.Pow(rBxTemp, 2);
             if (_columnModel.UnitsVariables.Units != "me")
                 value *= 1000.0;
             return rBxTemp > 0.01 ? value : double.PositiveInfinity;
