@@ -68,7 +68,7 @@ namespace ColumnManager.Models.Factors
         public double GetKfForFt()
         {
             // The tension format-conversion factor 2.7 and resistance factor 0.8 are fixed here,
-            // not read from chapter 2. GetFPrimeT repeats them inline.
+            // not read from chapter 2.
             return 2.7;
         }
         public double GetKfForFv()
@@ -367,8 +367,8 @@ namespace ColumnManager.Models.Factors
 
         public double GetFPrimeT()
         {
-            var kf = 2.7;
-            var phi = 0.8;
+            var kf = GetKfForFt();
+            var phi = GetPhiForFt();
             return _columnModel.Materials.Ft_5B * GetCmForFt() * GetCtForFt_E_Emin()
                    * kf * phi * GetLambda();
         }
