@@ -444,10 +444,8 @@ namespace ColumnManager.Models.Factors
         {
             var kf = 1.76;
             var phi = 0.85;
-            double value;
-            value = _columnModel.Materials.EaxialMin * GetCmForE_Emin() * GetCtForFt_E_Emin()
+            return _columnModel.Materials.EaxialMin * GetCmForE_Emin() * GetCtForFt_E_Emin()
                      * kf * phi;
-            return value;
         }
 
         public double GetFcE1()
