@@ -158,23 +158,23 @@ namespace ColumnManager.Models.Factors
         public double GetLex()
         {
             //this is used repetitively and only used in this method
-            var valUpperBound = _columnModel.Geometry.Ky * _columnModel.Geometry.ColumnLength *
+            var lu = _columnModel.Geometry.Ky * _columnModel.Geometry.ColumnLength *
                                 _columnModel.UnitsVariables.UnitDivider;
 
             double returnVal;
 
             //using L/d provide return of le
-            if (valUpperBound / _columnModel.Geometry.ColumnHeight < 7)
+            if (lu / _columnModel.Geometry.ColumnHeight < 7)
             {
-                returnVal = 2.06 * valUpperBound;
+                returnVal = 2.06 * lu;
             }
-            else if (valUpperBound / _columnModel.Geometry.ColumnHeight <= 14)
+            else if (lu / _columnModel.Geometry.ColumnHeight <= 14)
             {
-                returnVal = 1.63 * valUpperBound + 3 * _columnModel.Geometry.ColumnHeight;
+                returnVal = 1.63 * lu + 3 * _columnModel.Geometry.ColumnHeight;
             }
             else
             {
-                returnVal = 1.84 * valUpperBound;
+                returnVal = 1.84 * lu;
             }
             return returnVal;
         }
