@@ -333,9 +333,7 @@ namespace ColumnManager.Models.Factors
         }
         public double GetFPrimeT()
         {
-            double retVal = _columnModel.Materials.Ft_5B * GetCd() * GetCmForFt() * GetCtForFt_E_Emin();
-
-            return retVal;
+            return _columnModel.Materials.Ft_5B * GetCd() * GetCmForFt() * GetCtForFt_E_Emin();
         }
         public double GetFPrimeVx()
         {
