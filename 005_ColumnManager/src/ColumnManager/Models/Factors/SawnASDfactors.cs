@@ -137,16 +137,16 @@ namespace ColumnManager.Models.Factors
             // integer part before any dot is kept, giving 3 and 11. Text that is not numeric makes
             // Convert.ToInt32 throw.
             var sizeArr = _columnModel.Geometry.NominalSize.Split('x');
-            var doubleWidthFirst = Convert.ToInt32((sizeArr[0]).Split('.')[0]);
-            var doubleWidthAfterDot = Convert.ToInt32((sizeArr[1]).Split('.')[0]);
+            var nominalThickness = Convert.ToInt32((sizeArr[0]).Split('.')[0]);
+            var nominalWidth = Convert.ToInt32((sizeArr[1]).Split('.')[0]);
 
             // This branch covers members thicker than 4 in. The dimension-lumber rules below apply
             // only at 4 in and under.
-            if (doubleWidthFirst > 4) // greater than 4'' in thick
+            if (nominalThickness > 4) // greater than 4'' in thick
             {
-                if (type == SizeFactorCf.Fb && doubleWidthAfterDot > 12) // width greater than 12''
+                if (type == SizeFactorCf.Fb && nominalWidth > 12) // width greater than 12''
                 {
-                    var cfFb = Math.Pow(12.0 / Math.Max(12, doubleWidthAfterDot), (1.0 / 9.0));
+                    var cfFb = Math.Pow(12.0 / Math.Max(12, nominalWidth), (1.0 / 9.0));
                     return cfFb;
                 }
 
@@ -164,7 +164,7 @@ namespace ColumnManager.Models.Factors
                     case "Southern Pine":
                         // Southern Pine uses (12/d)^(1/9), so widths of 12 in or less give 1. For
                         // example, d = 14 gives (0.857)^(0.111) ≈ 0.983.
-                        var cfValue = Math.Pow(12.0 / Math.Max(12.0, doubleWidthAfterDot), (1.0 / 9.0));
+                        var cfValue = Math.Pow(12.0 / Math.Max(12.0, nominalWidth), (1.0 / 9.0));
                         return cfValue;
                     default:
                         // Only the two species regions above are handled. Any other SpeciesRegion
@@ -619,10 +619,10 @@ namespace ColumnManager.Models.Factors
         {
             var comboIndex = Array.IndexOf(_columnModel.CombinationsVariables.ComboService, Combo);
             var fbx = _columnModel.OutputVariables.fbx[comboIndex, step];
-            var FbyE = GetFbE();
+            var FbE = GetFbE();
             // Ratio of fb1 (fbx) to FbE for the current combination and step, the NDS Eq. 3.9-3
             // condition fb1 / FbE < 1.0. With FbE infinite it returns 0.
-            return fbx / FbyE;
+            return fbx / FbE;
         }
 
         #endregion Final Results
