@@ -146,8 +146,7 @@ namespace ColumnManager.Models.Factors
             {
                 if (type == SizeFactorCf.Fb && nominalWidth > 12) // width greater than 12''
                 {
-                    var cfFb = Math.Pow(12.0 / Math.Max(12, nominalWidth), (1.0 / 9.0));
-                    return cfFb;
+                    return Math.Pow(12.0 / Math.Max(12, nominalWidth), (1.0 / 9.0));
                 }
 
                 return 1;
@@ -164,8 +163,7 @@ namespace ColumnManager.Models.Factors
                     case "Southern Pine":
                         // Southern Pine uses (12/d)^(1/9), so widths of 12 in or less give 1. For
                         // example, d = 14 gives (0.857)^(0.111) ≈ 0.983.
-                        var cfValue = Math.Pow(12.0 / Math.Max(12.0, nominalWidth), (1.0 / 9.0));
-                        return cfValue;
+                        return Math.Pow(12.0 / Math.Max(12.0, nominalWidth), (1.0 / 9.0));
                     default:
                         // Only the two species regions above are handled. Any other SpeciesRegion
                         // string stops the check.
