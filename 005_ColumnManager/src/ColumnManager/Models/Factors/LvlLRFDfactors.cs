@@ -242,20 +242,20 @@ namespace ColumnManager.Models.Factors
       /// </summary>
       public double GetLex()
       {
-         var lex_no_edge_restrain_inch_1 = _columnModel.Geometry.Ky * _columnModel.Geometry.ColumnLength * _columnModel.UnitsVariables.UnitDivider;
+         var lu = _columnModel.Geometry.Ky * _columnModel.Geometry.ColumnLength * _columnModel.UnitsVariables.UnitDivider;
          double lex_no_edge_restrain_inch;
 
-         if (lex_no_edge_restrain_inch_1 / _columnModel.Geometry.ColumnHeight < 7.0)
+         if (lu / _columnModel.Geometry.ColumnHeight < 7.0)
          {
-            lex_no_edge_restrain_inch = 2.06 * lex_no_edge_restrain_inch_1;
+            lex_no_edge_restrain_inch = 2.06 * lu;
          }
-         else if (lex_no_edge_restrain_inch_1 / _columnModel.Geometry.ColumnHeight <= 14.0)
+         else if (lu / _columnModel.Geometry.ColumnHeight <= 14.0)
          {
-            lex_no_edge_restrain_inch = 1.63 * lex_no_edge_restrain_inch_1 + 3.0 * _columnModel.Geometry.ColumnHeight;
+            lex_no_edge_restrain_inch = 1.63 * lu + 3.0 * _columnModel.Geometry.ColumnHeight;
          }
          else
          {
-            lex_no_edge_restrain_inch = 1.84 * lex_no_edge_restrain_inch_1;
+            lex_no_edge_restrain_inch = 1.84 * lu;
          }
 
          return lex_no_edge_restrain_inch;
