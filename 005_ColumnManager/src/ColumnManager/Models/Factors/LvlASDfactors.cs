@@ -30,8 +30,7 @@ namespace ColumnManager.Models.Factors
       }
       public double GetCd()
       {
-         var cD = GetChapter2FactorValue(Ch2DesignItems.cD);
-         return cD;
+         return GetChapter2FactorValue(Ch2DesignItems.cD);
       }
       public double GetCmForFb()
       {
@@ -59,13 +58,11 @@ namespace ColumnManager.Models.Factors
       }
       public double GetCtForFb_Fv_Fc_FcPerp()
       {
-         var cT = GetChapter2FactorValue(Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
-         return cT;
+         return GetChapter2FactorValue(Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
       }
       public double GetCtForFt_E_Emin()
       {
-         var ctForFt_e_emin = GetChapter2FactorValue(Ch2DesignItems.ct_Ft_E_Emin);
-         return ctForFt_e_emin;
+         return GetChapter2FactorValue(Ch2DesignItems.ct_Ft_E_Emin);
       }
       /// <summary>
       /// Volume factor for bending, taken from the section depth (ColumnHeight) relative to a 12
@@ -558,9 +555,7 @@ namespace ColumnManager.Models.Factors
             fbE = fbE / 10.0;
          }
 
-         var results = (fc / fcE2 + Math.Pow((fbx / fbE), 2.0));
-
-         return results;
+         return (fc / fcE2 + Math.Pow((fbx / fbE), 2.0));
 
       }
       public double Get3_9_FcE1(int step) // fc > 0
