@@ -54,13 +54,11 @@ namespace ColumnManager.Models.Factors
       }
       public double GetCtForFb_Fv_Fc_FcPerp()
       {
-         var cT = GetChapter2FactorValue(Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
-         return cT;
+         return GetChapter2FactorValue(Ch2DesignItems.ct_Fb_Fv_Fc_FcPerp);
       }
       public double GetCtForFt_E_Emin()
       {
-         var ctForFt_e_emin = GetChapter2FactorValue(Ch2DesignItems.ct_Ft_E_Emin);
-         return ctForFt_e_emin;
+         return GetChapter2FactorValue(Ch2DesignItems.ct_Ft_E_Emin);
       }
       /// <summary>
       /// Volume factor for bending, from the section depth relative to 12 in. Composite types
@@ -468,9 +466,7 @@ namespace ColumnManager.Models.Factors
       {
          var kf = GetKfForEmin();
          var phi = GetPhiForEmin();
-         double ePrimeMin1 = _columnModel.Materials.Emin_Composite * GetCmForE_Emin() * GetCtForFt_E_Emin() * kf * phi;
-
-         return ePrimeMin1;
+         return _columnModel.Materials.Emin_Composite * GetCmForE_Emin() * GetCtForFt_E_Emin() * kf * phi;
       }
       // End ratio calculations
       public double GetFcE1()
@@ -624,9 +620,7 @@ namespace ColumnManager.Models.Factors
             fbE = fbE / 10.0;
          }
 
-         var results = (fc / fcE2 + Math.Pow((fbx / fbE), 2.0));
-
-         return results;
+         return (fc / fcE2 + Math.Pow((fbx / fbE), 2.0));
 
       }
       public double Get3_9_FcE1(int step) // fc > 0
