@@ -6,7 +6,7 @@ using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 namespace WoodCalculations.WoodInputsOutputs
 {
     // The column model's constructor, moved here from WoodIOManager.cs so that the one
-    // WoodIOManager builds without ColumnManager (issue 8 brings this piece in).
+    // WoodIOManager builds without ColumnManager.
     public partial class WoodIOManager
     {
         /// <summary>

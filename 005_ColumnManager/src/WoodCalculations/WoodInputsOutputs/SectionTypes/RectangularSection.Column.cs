@@ -5,7 +5,7 @@ using WoodCalculations.Calculations.UnitVariables;
 namespace WoodCalculations.WoodInputsOutputs.SectionTypes
 {
     // The column model's constructor, moved here from RectangularSection.cs so that the one
-    // RectangularSection builds without ColumnManager (issue 8 brings this piece in).
+    // RectangularSection builds without ColumnManager.
     public partial class RectangularSection
     {
         /// <summary>

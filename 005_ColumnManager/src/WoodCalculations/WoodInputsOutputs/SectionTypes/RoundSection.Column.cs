@@ -3,7 +3,7 @@ using ColumnManager.Models;
 namespace WoodCalculations.WoodInputsOutputs.SectionTypes
 {
     // The column model's constructor, moved here from RoundSection.cs so that the one
-    // RoundSection builds without ColumnManager (issue 8 brings this piece in).
+    // RoundSection builds without ColumnManager.
     public partial class RoundSection
     {
         /// <summary>
