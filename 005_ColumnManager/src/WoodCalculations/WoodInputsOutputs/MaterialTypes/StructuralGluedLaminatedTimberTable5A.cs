@@ -31,29 +31,29 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             // Every stress and modulus below takes its unit from this one UnitVariables instance.
             // The raw numbers in Materials are therefore read as already being in that unit, and
             // changing the unit here rescales none of them.
-            var tempProp = new UnitVariables(_columnModel, false);
+            var inputUnits = new UnitVariables(_columnModel, false);
             TableNumber = "Table 5A";
             CombinationSymbol = _columnModel.Materials.CombinationSymbol;
             SpeciesOuterCore = _columnModel.Materials.SpeciesOuterCore;
-            FbxPos = new Stress(_columnModel.Materials.FbxPos, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
-            FbxNeg = new Stress(_columnModel.Materials.FbxNeg, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
-            FcxPerpenTension = new Stress(_columnModel.Materials.FcxPerpenTension, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
-            FcxPerpenCompression = new Stress(_columnModel.Materials.FcxPerpenCompression, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
-            Fvx = new Stress(_columnModel.Materials.Fvx, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
+            FbxPos = new Stress(_columnModel.Materials.FbxPos, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
+            FbxNeg = new Stress(_columnModel.Materials.FbxNeg, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
+            FcxPerpenTension = new Stress(_columnModel.Materials.FcxPerpenTension, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
+            FcxPerpenCompression = new Stress(_columnModel.Materials.FcxPerpenCompression, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
+            Fvx = new Stress(_columnModel.Materials.Fvx, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
 
             // Moduli carry a stress unit as well as their own modulus unit, so both pairs are set.
-            ExTrue = new ModulusOfElasticity(_columnModel.Materials.ExTrue, tempProp.modulusOfElasticityUnit){ modulusOfElasticityUnitString = tempProp.modulusOfElasticityUnitString, modulusOfElasticityUnit = tempProp.modulusOfElasticityUnit, stressUnit = tempProp.stressUnit, stressUnitString = tempProp.stressUnitString};
-            ExApp = new ModulusOfElasticity(_columnModel.Materials.ExApp, tempProp.modulusOfElasticityUnit){ modulusOfElasticityUnitString = tempProp.modulusOfElasticityUnitString, modulusOfElasticityUnit = tempProp.modulusOfElasticityUnit, stressUnit = tempProp.stressUnit, stressUnitString = tempProp.stressUnitString};
-            ExMin = new ModulusOfElasticity(_columnModel.Materials.ExMin, tempProp.modulusOfElasticityUnit){ modulusOfElasticityUnitString = tempProp.modulusOfElasticityUnitString, modulusOfElasticityUnit = tempProp.modulusOfElasticityUnit, stressUnit = tempProp.stressUnit, stressUnitString = tempProp.stressUnitString};
-            Fby = new Stress(_columnModel.Materials.Fby, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
-            FcyPerpen = new Stress(_columnModel.Materials.FcyPerpen, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
-            Fvy = new Stress(_columnModel.Materials.Fvy, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
+            ExTrue = new ModulusOfElasticity(_columnModel.Materials.ExTrue, inputUnits.modulusOfElasticityUnit){ modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString, modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit, stressUnit = inputUnits.stressUnit, stressUnitString = inputUnits.stressUnitString};
+            ExApp = new ModulusOfElasticity(_columnModel.Materials.ExApp, inputUnits.modulusOfElasticityUnit){ modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString, modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit, stressUnit = inputUnits.stressUnit, stressUnitString = inputUnits.stressUnitString};
+            ExMin = new ModulusOfElasticity(_columnModel.Materials.ExMin, inputUnits.modulusOfElasticityUnit){ modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString, modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit, stressUnit = inputUnits.stressUnit, stressUnitString = inputUnits.stressUnitString};
+            Fby = new Stress(_columnModel.Materials.Fby, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
+            FcyPerpen = new Stress(_columnModel.Materials.FcyPerpen, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
+            Fvy = new Stress(_columnModel.Materials.Fvy, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
             
-            EyTrue = new ModulusOfElasticity(_columnModel.Materials.EyTrue, tempProp.modulusOfElasticityUnit){ modulusOfElasticityUnitString = tempProp.modulusOfElasticityUnitString, modulusOfElasticityUnit = tempProp.modulusOfElasticityUnit, stressUnit = tempProp.stressUnit, stressUnitString = tempProp.stressUnitString};
-            EyApp = new ModulusOfElasticity(_columnModel.Materials.EyApp, tempProp.modulusOfElasticityUnit){ modulusOfElasticityUnitString = tempProp.modulusOfElasticityUnitString, modulusOfElasticityUnit = tempProp.modulusOfElasticityUnit, stressUnit = tempProp.stressUnit, stressUnitString = tempProp.stressUnitString};
-            EyMin = new ModulusOfElasticity(_columnModel.Materials.EyMin, tempProp.modulusOfElasticityUnit){ modulusOfElasticityUnitString = tempProp.modulusOfElasticityUnitString, modulusOfElasticityUnit = tempProp.modulusOfElasticityUnit, stressUnit = tempProp.stressUnit, stressUnitString = tempProp.stressUnitString};
-            Ft_5A = new Stress(_columnModel.Materials.Ft_5A, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
-            Fc = new Stress(_columnModel.Materials.Fc, tempProp.stressUnit){ stressUnitString = tempProp.stressUnitString, stressUnit = tempProp.stressUnit };
+            EyTrue = new ModulusOfElasticity(_columnModel.Materials.EyTrue, inputUnits.modulusOfElasticityUnit){ modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString, modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit, stressUnit = inputUnits.stressUnit, stressUnitString = inputUnits.stressUnitString};
+            EyApp = new ModulusOfElasticity(_columnModel.Materials.EyApp, inputUnits.modulusOfElasticityUnit){ modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString, modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit, stressUnit = inputUnits.stressUnit, stressUnitString = inputUnits.stressUnitString};
+            EyMin = new ModulusOfElasticity(_columnModel.Materials.EyMin, inputUnits.modulusOfElasticityUnit){ modulusOfElasticityUnitString = inputUnits.modulusOfElasticityUnitString, modulusOfElasticityUnit = inputUnits.modulusOfElasticityUnit, stressUnit = inputUnits.stressUnit, stressUnitString = inputUnits.stressUnitString};
+            Ft_5A = new Stress(_columnModel.Materials.Ft_5A, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
+            Fc = new Stress(_columnModel.Materials.Fc, inputUnits.stressUnit){ stressUnitString = inputUnits.stressUnitString, stressUnit = inputUnits.stressUnit };
             SpGravityTopBot = new UnitLess(_columnModel.Materials.SpGravityTopBot);
             SpGravitySide = new UnitLess(_columnModel.Materials.SpGravitySide);
         }
