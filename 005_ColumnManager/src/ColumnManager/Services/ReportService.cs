@@ -49,20 +49,20 @@ namespace ColumnManager.Services
                         // 240x30.
                         scale = Math.Min(30f / _columnModel.GlobalVariables.Logo.Height, 240f / _columnModel.GlobalVariables.Logo.Width);
 
-                        var command = new Rectangle(100, 135, 250, 15);
+                        var rectCompany = new Rectangle(100, 135, 250, 15);
                         // Uses strict less-than, so a name exactly as wide as the box drops to the
                         // next smaller font.
-                        if (companyNameSize.Width < command.Width)
+                        if (companyNameSize.Width < rectCompany.Width)
                         {
-                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameBold, Brushes.Green, command, wordwrap);
+                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameBold, Brushes.Green, rectCompany, wordwrap);
                         }
-                        else if (companyNameSmallSize.Width < command.Width)
+                        else if (companyNameSmallSize.Width < rectCompany.Width)
                         {
-                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameNormal, Brushes.Green, command, wordwrap);
+                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameNormal, Brushes.Green, rectCompany, wordwrap);
                         }
                         else
                         {
-                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameSmall, Brushes.Green, command, wordwrap);
+                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameSmall, Brushes.Green, rectCompany, wordwrap);
                         }
                     }
                     else
@@ -89,18 +89,18 @@ namespace ColumnManager.Services
                     {
                         // The name starts at x 160, to the right of the square logo, which is at
                         // most 55 wide.
-                        var command = new Rectangle(160, 100, 215, 15);
-                        if (companyNameSize.Width < command.Width)
+                        var rectCompany = new Rectangle(160, 100, 215, 15);
+                        if (companyNameSize.Width < rectCompany.Width)
                         {
-                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameBold, Brushes.Green, command, wordwrap);
+                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameBold, Brushes.Green, rectCompany, wordwrap);
                         }
-                        else if (companyNameSmallSize.Width < command.Width)
+                        else if (companyNameSmallSize.Width < rectCompany.Width)
                         {
-                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameNormal, Brushes.Green, command, wordwrap);
+                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameNormal, Brushes.Green, rectCompany, wordwrap);
                         }
                         else
                         {
-                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameSmall, Brushes.Green, command, wordwrap);
+                            e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameSmall, Brushes.Green, rectCompany, wordwrap);
                         }
 
                         e.Graphics.DrawString(_columnModel.GlobalVariables.Address, printFont1, Brushes.Green, 160, 120);
@@ -124,18 +124,18 @@ namespace ColumnManager.Services
             }
             else
             {
-                var command = new Rectangle(100, 100, 250, 15);
-                if (companyNameSize.Width < command.Width)
+                var rectCompany = new Rectangle(100, 100, 250, 15);
+                if (companyNameSize.Width < rectCompany.Width)
                 {
-                    e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameBold, Brushes.Green, command, wordwrap);
+                    e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameBold, Brushes.Green, rectCompany, wordwrap);
                 }
-                else if (companyNameSmallSize.Width < command.Width)
+                else if (companyNameSmallSize.Width < rectCompany.Width)
                 {
-                    e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameNormal, Brushes.Green, command, wordwrap);
+                    e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameNormal, Brushes.Green, rectCompany, wordwrap);
                 }
                 else
                 {
-                    e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameSmall, Brushes.Green, command, wordwrap);
+                    e.Graphics.DrawString(_columnModel.GlobalVariables.CompanyName, printFont1CompanyNameSmall, Brushes.Green, rectCompany, wordwrap);
                 }
 
                 e.Graphics.DrawString(_columnModel.GlobalVariables.Address, printFont1, Brushes.Green, 100, 120);
