@@ -322,7 +322,7 @@ namespace ColumnManager.Services
             // line 799 uses the same y, in the right-hand column.
             detail.TranslateTransform(0, 280);
             string ComboUsed;
-            int CodeChapter;
+            int spanNumber;
             // The controlling combination name is pushed into all three factor objects for the
             // method before any factor is read. The getters and the returnCh calls below then work
             // from that combination. The ASD and LRFD names come from separate lists, both indexed
@@ -342,17 +342,17 @@ namespace ColumnManager.Services
                 _columnModel.GlulamLRFDfactors.Combo = ComboUsed;
                 _columnModel.LvlLRFDfactors.Combo = ComboUsed;
             }
-            // Chapter argument passed to every returnCh call below.
-            CodeChapter = 1;
+            // Span argument passed to every returnCh call below.
+            spanNumber = 1;
             _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2,
-                CodeChapter, ComboUsed);
+                spanNumber, ComboUsed);
             _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3,
-                CodeChapter, ComboUsed);
+                spanNumber, ComboUsed);
             // Only the chapter 4 result is kept. The sawn branches check it for null or empty
             // before drawing any factors.
-            Dictionary<Ch4DesignItems, WoodCodeReturn> ndsReturn = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, CodeChapter, ComboUsed);
+            Dictionary<Ch4DesignItems, WoodCodeReturn> ndsReturn = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, spanNumber, ComboUsed);
             _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5,
-                CodeChapter, ComboUsed);
+                spanNumber, ComboUsed);
 
             detail.DrawString("ADJUSTMENT FACTORS", BoldFont, Brushes.Green, (float)140, 20, CC);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
@@ -563,8 +563,8 @@ namespace ColumnManager.Services
                     }
                 }
                 else if (_columnModel.Geometry.ColumnType == "Glulam" && 
-                    _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, CodeChapter, ComboUsed) != null &&
-                    _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, CodeChapter, ComboUsed).Count > 0)
+                    _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, ComboUsed) != null &&
+                    _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, ComboUsed).Count > 0)
                 {
                     if(_columnModel.Loads.DesignMethod.Equals("LRFD"))
                 {
