@@ -94,18 +94,18 @@ namespace ColumnManager.Services
                 _columnModel.LvlLRFDfactors.Combo = CombinedRatio_Combo;
             }
             ////////////
-            int slopeNeutralAxis = 1;  // dummy value not used for the design of columns
+            int spanNumber = 1;  // dummy value not used for the design of columns
             //  Set up the design variables from Chapter 3 of the "National Design Specification for Wood Construction"
-            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, slopeNeutralAxis, CombinedRatio_Combo);
+            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, spanNumber, CombinedRatio_Combo);
             // Chapter 3 is rebuilt with the same combination so that the 3.9 interaction values
             // below match the printed stresses.
-            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, slopeNeutralAxis, CombinedRatio_Combo);
+            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, spanNumber, CombinedRatio_Combo);
             // This result is kept because it gates the sawn adjustment-factor block. A null or
             // empty result skips that block entirely.
-            var WoodDES_Ch4Outputs = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, slopeNeutralAxis, CombinedRatio_Combo);
+            var WoodDES_Ch4Outputs = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, spanNumber, CombinedRatio_Combo);
             // The glulam guard further down calls returnCh5 again, not this variable, so the
             // section depends on that method returning the same result on each call.
-            var WoodDES_Ch5Outputs = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, slopeNeutralAxis, CombinedRatio_Combo);
+            var WoodDES_Ch5Outputs = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, CombinedRatio_Combo);
             ////////////
             /////////// Assign strength values
             if (_columnModel.Geometry.ColumnType == "Sawn")
@@ -664,7 +664,7 @@ namespace ColumnManager.Services
                     e.Graphics.TranslateTransform(0, 180);
                 }
             }
-            else if (_columnModel.Geometry.ColumnType == "Glulam" && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, slopeNeutralAxis, CombinedRatio_Combo) != null && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, slopeNeutralAxis, CombinedRatio_Combo).Count > 0)
+            else if (_columnModel.Geometry.ColumnType == "Glulam" && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, CombinedRatio_Combo) != null && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, CombinedRatio_Combo).Count > 0)
             {
                 if (_columnModel.Loads.DesignMethod.Equals("LRFD"))
                 {
@@ -1138,11 +1138,11 @@ namespace ColumnManager.Services
                 _columnModel.LvlLRFDfactors.Combo = CombinedRatio_Combo;
             }
 
-            int slopeNeutralAxis = 1;
-            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, slopeNeutralAxis, CombinedRatio_Combo);
-            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, slopeNeutralAxis, CombinedRatio_Combo);
-            var WoodDES_Ch4Outputs = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, slopeNeutralAxis, CombinedRatio_Combo);
-            var WoodDES_Ch5Outputs = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, slopeNeutralAxis, CombinedRatio_Combo);
+            int spanNumber = 1;
+            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, spanNumber, CombinedRatio_Combo);
+            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, spanNumber, CombinedRatio_Combo);
+            var WoodDES_Ch4Outputs = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, spanNumber, CombinedRatio_Combo);
+            var WoodDES_Ch5Outputs = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, CombinedRatio_Combo);
 
             if (_columnModel.Geometry.ColumnType == "Sawn")
             {
