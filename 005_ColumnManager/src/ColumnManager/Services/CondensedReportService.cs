@@ -56,17 +56,17 @@ namespace ColumnManager.Services
             Font footnote = new Font("Microsoft Sans Serif", 7f);                    // revised font
             Pen pen = new Pen(Color.Black);
 
-            int yLoc1;
-            int yLoc2;
+            int valueX;
+            int unitX;
             if (_columnModel.UnitsVariables.Units == "me")
             {
-                yLoc1 = 230;
-                yLoc2 = 240;   // working properly, dont move!!!!
+                valueX = 230;
+                unitX = 240;   // working properly, dont move!!!!
             }
             else
             {
-                yLoc1 = 240;
-                yLoc2 = 250;   // working properly, dont move!!!!
+                valueX = 240;
+                unitX = 250;   // working properly, dont move!!!!
             }
 
             /////////// Determine which moment is the controlling moment
@@ -913,8 +913,8 @@ namespace ColumnManager.Services
             e.Graphics.DrawString("Max. tension stress  ft  ................", font, Brushes.Black, 20, 20);
             // The value x position depends on units. For "me" it is 230 and the unit label sits at
             // 240, while any other units use 240 and 250.
-            e.Graphics.DrawString(_columnModel.OutputVariables.ft[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(_columnModel.OutputVariables.ft[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             // Each stress is compared with the F' field filled in at the top of this page. Equal
             // values pass and only a larger stress is NG.
             if (_columnModel.OutputVariables.ft[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FtPrime)
@@ -927,8 +927,8 @@ namespace ColumnManager.Services
             }
             e.Graphics.TranslateTransform(0, 20);
             e.Graphics.DrawString("Max. compressive stress  fc  .......", font, Brushes.Black, 20, 20);
-            e.Graphics.DrawString(_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             // This compares fc with F'c, which includes column stability. The bearing check on
             // page 2 compares the same fc with Fc*.
             if (_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FcPrime)
@@ -941,8 +941,8 @@ namespace ColumnManager.Services
             }
             e.Graphics.TranslateTransform(0, 20);
             e.Graphics.DrawString("Max. strong axis bending  fbx  .....", font, Brushes.Black, 20, 20);
-            e.Graphics.DrawString(_columnModel.OutputVariables.fbx[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(_columnModel.OutputVariables.fbx[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             if (_columnModel.OutputVariables.fbx[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FbxPrime)
             {
                 e.Graphics.DrawString("NG", font, Brushes.Red, 280, 20);
@@ -953,8 +953,8 @@ namespace ColumnManager.Services
             }
             e.Graphics.TranslateTransform(0, 20);
             e.Graphics.DrawString("Max. weak axis bending  fby  .......", font, Brushes.Black, 20, 20);
-            e.Graphics.DrawString(_columnModel.OutputVariables.fby[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(_columnModel.OutputVariables.fby[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             if (_columnModel.OutputVariables.fby[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FbyPrime)
             {
                 e.Graphics.DrawString("NG", font, Brushes.Red, 280, 20);
@@ -965,8 +965,8 @@ namespace ColumnManager.Services
             }
             e.Graphics.TranslateTransform(0, 20);
             e.Graphics.DrawString("Max. strong axis shear  fvx  .........", font, Brushes.Black, 20, 20);
-            e.Graphics.DrawString(_columnModel.OutputVariables.fvx[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(_columnModel.OutputVariables.fvx[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             if (_columnModel.OutputVariables.fvx[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FvxPrime)
             {
                 e.Graphics.DrawString("NG", font, Brushes.Red, 280, 20);
@@ -977,8 +977,8 @@ namespace ColumnManager.Services
             }
             e.Graphics.TranslateTransform(0, 20);
             e.Graphics.DrawString("Max. weak axis shear  fvy  ...........", font, Brushes.Black, 20, 20);
-            e.Graphics.DrawString(_columnModel.OutputVariables.fvy[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(_columnModel.OutputVariables.fvy[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             if (_columnModel.OutputVariables.fvy[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FvyPrime)
             {
                 e.Graphics.DrawString("NG", font, Brushes.Red, 280, 20);
@@ -1104,19 +1104,19 @@ namespace ColumnManager.Services
             Font fontHead = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
             Font footnote = new Font("Microsoft Sans Serif", 7f);
             Pen pen = new Pen(Color.Black);
-            int yLoc1;
-            int yLoc2;
+            int valueX;
+            int unitX;
 
             // The same unit-dependent value columns as on page 1 keep both pages aligned.
             if (_columnModel.UnitsVariables.Units == "me")
             {
-                yLoc1 = 230;
-                yLoc2 = 240;
+                valueX = 230;
+                unitX = 240;
             }
             else
             {
-                yLoc1 = 240;
-                yLoc2 = 250;
+                valueX = 240;
+                unitX = 250;
             }
 
             string CombinedRatio_Combo;
@@ -1655,14 +1655,14 @@ namespace ColumnManager.Services
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(300, 37));
             e.Graphics.TranslateTransform(0, 20);
             e.Graphics.DrawString("Max. bearing stress  fc  ...........", font, Brushes.Black, 20, 20);
-            e.Graphics.DrawString(_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex].ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             // Bearing fails only when fc exceeds Fc*. Equal values print OK.
             e.Graphics.DrawString((_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FcAsterisk ? "NG" : "OK"), font, (_columnModel.OutputVariables.fc[_columnModel.OutputVariables.CombinedRatio_combIndex, _columnModel.OutputVariables.CombinedRatio_stepIndex] > FcAsterisk ? Brushes.Red : Brushes.Green), 280, 20);
             e.Graphics.TranslateTransform(0, 20);
             e.Graphics.DrawString("Bearing strength  Fc*  ..............", font, Brushes.Black, 20, 20);
-            e.Graphics.DrawString(FcAsterisk.ToString("F1"), font, Brushes.Black, yLoc1, 20, sf);
-            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, yLoc2, 20);
+            e.Graphics.DrawString(FcAsterisk.ToString("F1"), font, Brushes.Black, valueX, 20, sf);
+            e.Graphics.DrawString(_columnModel.UnitsVariables.Psi, font, Brushes.Black, unitX, 20);
             e.Graphics.TranslateTransform(0, 20);
 
             // The plate note depends on 0.75·Fc*. With Fc* = 1500 psi the threshold is 1125 psi,
