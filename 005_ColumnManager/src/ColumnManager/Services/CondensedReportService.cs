@@ -49,7 +49,7 @@ namespace ColumnManager.Services
             centerAlign.Alignment = StringAlignment.Center;
             /// fonts and formatting
             Font font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
-            Font fontU = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);    // heading font
+            Font fontB = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);    // heading font
             Font fontI = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);  // heading font
             Font Wingdings = new Font("Wingdings", 8.25f);                           // bullet markers font
             Font fontHead = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);      // revised font
@@ -287,7 +287,7 @@ namespace ColumnManager.Services
             }
             // COLUMN GEOMETRY
             e.Graphics.TranslateTransform(80, 180);
-            e.Graphics.DrawString("GEOMETRY", fontU, Brushes.Green, 160, 20, centerAlign);
+            e.Graphics.DrawString("GEOMETRY", fontB, Brushes.Green, 160, 20, centerAlign);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(300, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(300, 37));
             // Black marks a catalogue size and blue marks a size the user entered, when
@@ -336,7 +336,7 @@ namespace ColumnManager.Services
             }
             // COLUMN SLENDERNESS
             e.Graphics.TranslateTransform(350, 0);
-            e.Graphics.DrawString("SLENDERNESS", fontU, Brushes.Green, 170, 20, centerAlign);
+            e.Graphics.DrawString("SLENDERNESS", fontB, Brushes.Green, 170, 20, centerAlign);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(320, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(320, 37));
             e.Graphics.DrawString("Clear Member Length  Lu  ......................", font, Brushes.Black, 20, 40);
@@ -377,7 +377,7 @@ namespace ColumnManager.Services
                 // prints the service values.
                 if (_columnModel.Loads.DesignMethod == "LRFD")
                 {
-                    e.Graphics.DrawString("FACTORED LOADS", fontU, Brushes.Green, 140, 240, centerAlign);
+                    e.Graphics.DrawString("FACTORED LOADS", fontB, Brushes.Green, 140, 240, centerAlign);
                     e.Graphics.DrawString(_columnModel.Loads.P_Factored.ToString("F1"), font, Brushes.Blue, 210, 260, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wy_Factored.ToString("F1"), font, Brushes.Blue, 210, 280, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wx_Factored.ToString("F1"), font, Brushes.Blue, 210, 300, sf);
@@ -386,7 +386,7 @@ namespace ColumnManager.Services
                 }
                 else
                 {
-                    e.Graphics.DrawString("SERVICE LOADS", fontU, Brushes.Green, 140, 240, centerAlign);
+                    e.Graphics.DrawString("SERVICE LOADS", fontB, Brushes.Green, 140, 240, centerAlign);
                     e.Graphics.DrawString(_columnModel.Loads.P_Service.ToString("F1"), font, Brushes.Blue, 210, 260, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wy_Service.ToString("F1"), font, Brushes.Blue, 210, 280, sf);
                     e.Graphics.DrawString(_columnModel.Loads.Wx_Service.ToString("F1"), font, Brushes.Blue, 210, 300, sf);
@@ -401,7 +401,7 @@ namespace ColumnManager.Services
             }
             else
             {
-                e.Graphics.DrawString("UNFACTORED LOADS", fontU, Brushes.Green, 280, 240, centerAlign);
+                e.Graphics.DrawString("UNFACTORED LOADS", fontB, Brushes.Green, 280, 240, centerAlign);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(540, 255));
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 257), new Point(540, 257));
                 e.Graphics.DrawString("  Dead            Live           RLive        Snow         Wind        Seismic", font, Brushes.DarkRed, 165, 260);
@@ -489,7 +489,7 @@ namespace ColumnManager.Services
             // combined stresses block uses the same 280 so that both sit side by side.
             e.Graphics.TranslateTransform(80, 180);
             e.Graphics.TranslateTransform(0, 280);
-            e.Graphics.DrawString("ADJUSTMENT FACTORS", fontU, Brushes.Green, 160, 20, centerAlign);
+            e.Graphics.DrawString("ADJUSTMENT FACTORS", fontB, Brushes.Green, 160, 20, centerAlign);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(300, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(300, 37));
             // Each TranslateTransform(0, 20) in the factor lists moves one row down. A row's page
@@ -906,7 +906,7 @@ namespace ColumnManager.Services
             e.Graphics.ResetTransform();
             e.Graphics.TranslateTransform(80, 180);
             e.Graphics.TranslateTransform(370, 280);
-            e.Graphics.DrawString("COMBINED STRESSES", fontU, Brushes.Green, 160, 20, centerAlign);
+            e.Graphics.DrawString("COMBINED STRESSES", fontB, Brushes.Green, 160, 20, centerAlign);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(300, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(300, 37));
             e.Graphics.TranslateTransform(0, 20);
@@ -1098,7 +1098,7 @@ namespace ColumnManager.Services
             StringFormat centerAlign = new StringFormat();
             centerAlign.Alignment = StringAlignment.Center;
             Font font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
-            Font fontU = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font fontB = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             Font fontI = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
             Font Wingdings = new Font("Wingdings", 8.25f);
             Font fontHead = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
@@ -1307,7 +1307,7 @@ namespace ColumnManager.Services
             // ADJUSTED DESIGN VALUES
             e.Graphics.ResetTransform();
             e.Graphics.TranslateTransform(80, 180);
-            e.Graphics.DrawString("ADJUSTED DESIGN VALUES", fontU, Brushes.Green, 160, 20, centerAlign);
+            e.Graphics.DrawString("ADJUSTED DESIGN VALUES", fontB, Brushes.Green, 160, 20, centerAlign);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(300, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(300, 37));
             e.Graphics.TranslateTransform(0, 20);
@@ -1650,7 +1650,7 @@ namespace ColumnManager.Services
             // The bearing block starts at x 450, beside the design values block at x 80, with both
             // tops at y 180.
             e.Graphics.TranslateTransform(450, 180);
-            e.Graphics.DrawString("BEARING STRESSES", fontU, Brushes.Green, 160, 20, centerAlign);
+            e.Graphics.DrawString("BEARING STRESSES", fontB, Brushes.Green, 160, 20, centerAlign);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(300, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(300, 37));
             e.Graphics.TranslateTransform(0, 20);
@@ -1680,7 +1680,7 @@ namespace ColumnManager.Services
 
             // DESIGN CODES
             e.Graphics.TranslateTransform(-280, 60);
-            e.Graphics.DrawString("DESIGN CODES", fontU, Brushes.Green, 440, 20, centerAlign);
+            e.Graphics.DrawString("DESIGN CODES", fontB, Brushes.Green, 440, 20, centerAlign);
             e.Graphics.DrawLine(Pens.Black, new Point(300, 35), new Point(580, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(300, 37), new Point(580, 37));
             e.Graphics.DrawString("Wood Design  .............................", font, Brushes.Black, 300, 40);
@@ -1718,7 +1718,7 @@ namespace ColumnManager.Services
             e.Graphics.DrawImage(_columnModel.GraphImage.GraphImage3a, new Rectangle(450, 600, width2, height3a),
                                  new Rectangle(0, 0, _columnModel.GraphImage.GraphImage3a.Width, _columnModel.GraphImage.GraphImage3a.Height), GraphicsUnit.Pixel);
 
-            e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", fontU, Brushes.Black, 520, 970);
+            e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", fontB, Brushes.Black, 520, 970);
 
             // Only the 170 x 160 top-left part of GraphImage4 is copied, at 1:1 into a box of the
             // same size.
