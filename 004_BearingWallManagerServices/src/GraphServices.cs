@@ -43,10 +43,10 @@ namespace BearingWallManager.Services
             // After that only the bitmap stays alive.
             Graphics g = Graphics.FromImage(image);
             g.Clear(Color.White);
-            // Despite its name this pen is black and 1 px wide. It draws the axes, ticks and point
+            // This pen is black and 1 px wide. It draws the axes, ticks and point
             // outlines.
-            Pen whiteGrayPen = new Pen(Color.Black, 1);
-            Pen grayPen = new Pen(Color.Black, 2);
+            Pen blackThinPen = new Pen(Color.Black, 1);
+            Pen blackMediumPen = new Pen(Color.Black, 2);
             Pen blackPen = new Pen(Color.Black, 3);
             Pen greenPen = new Pen(Color.Green, 1);
             Pen lightGrayPen = new Pen(Color.LightGray, 1);
@@ -62,7 +62,7 @@ namespace BearingWallManager.Services
             SolidBrush greenBrush = new SolidBrush(Color.Green);
             SolidBrush blackBrush = new SolidBrush(Color.Black);
             SolidBrush redBrush = new SolidBrush(Color.Red);
-            SolidBrush magentaBrush = new SolidBrush(Color.Coral);
+            SolidBrush coralBrush = new SolidBrush(Color.Coral);
             SolidBrush cyanBrush = new SolidBrush(Color.Cyan);
             SolidBrush pinkBrush = new SolidBrush(Color.Pink);
             SolidBrush salmonBrush = new SolidBrush(Color.Salmon);
@@ -84,24 +84,24 @@ namespace BearingWallManager.Services
             // The y axis runs from 5 px below the origin up to 114 * 2.2 = 250.8, which
             // Convert.ToInt32 rounds to 251 px above it. That meets the base of the arrow drawn at
             // 253.
-            g.DrawLine(whiteGrayPen, shiftX + 0, shiftY + 5, shiftX + 0, shiftY - Convert.ToInt32(114.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX + 0, shiftY + 5, shiftX + 0, shiftY - Convert.ToInt32(114.0 * additionalScale));
             // The x axis starts 5 px left of the origin and runs to 264 px, where the rotated
             // arrow is placed.
-            g.DrawLine(whiteGrayPen, shiftX - 5, shiftY + 0, shiftX + Convert.ToInt32(120.0 * additionalScale), shiftY + 0);
+            g.DrawLine(blackThinPen, shiftX - 5, shiftY + 0, shiftX + Convert.ToInt32(120.0 * additionalScale), shiftY + 0);
 
             // Tick marks every 0.2 of ratio, which is 44 px, on both axes. Each tick extends 3 px
             // to either side of the axis.
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY + 0, shiftX + 3, shiftY + 0);
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(20.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(20.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(40.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(40.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(60.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(60.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(80.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(80.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(100.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(100.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY + 0, shiftX + 3, shiftY + 0);
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(20.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(20.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(40.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(40.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(60.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(60.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(80.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(80.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(100.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(100.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 3);
 
             // A filled triangle with its tip at (0,0) and its 8 px base 10 px below. The
             // transforms below move it to each axis end. The last point repeats the first to close
@@ -185,7 +185,7 @@ namespace BearingWallManager.Services
             // repeats the one above, so fill and outline always appear together.
             if (_bearingWallModel.OutputVariables.ft[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0)
             {
-                g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[1] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[1] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[1] * 100.0 * additionalScale)) - 2), 4, 4);
+                g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[1] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[1] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[1] * 100.0 * additionalScale)) - 2), 4, 4);
             }
 
             // Combinations 2 to 12 are plotted only when loads are not precombined. The comparison
@@ -204,7 +204,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 1)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[2] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[2] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[2] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[2] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[2] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[2] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 // Same pattern for combination 3. The strengths are indexed by combination, the
@@ -216,17 +216,17 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 2)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[3] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[3] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[3] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[3] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[3] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[3] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 3)
                 {
-                    g.FillRectangle(magentaBrush, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[4] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[4] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.FillRectangle(coralBrush, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[4] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[4] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 3)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[4] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[4] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[4] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[4] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 4)
@@ -236,7 +236,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 4)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[5] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[5] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[5] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[5] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[5] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[5] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 5)
@@ -246,7 +246,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 5)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[6] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[6] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[6] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[6] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[6] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[6] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 6)
@@ -256,7 +256,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 6)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[7] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[7] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[7] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[7] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[7] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[7] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 // Combination 8 uses the green brush, which is also the colour of the dashed limit
@@ -268,7 +268,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 7)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[8] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[8] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[8] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[8] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[8] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[8] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 8)
@@ -278,7 +278,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 8)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[9] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[9] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[9] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[9] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[9] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[9] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 9)
@@ -288,7 +288,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 9)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[10] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[10] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[10] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[10] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[10] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[10] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 10)
@@ -298,7 +298,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 10)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[11] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[11] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[11] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[11] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[11] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[11] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.ft[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 11)
@@ -308,12 +308,12 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.ft[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] > 0 && _bearingWallModel.Calculations.NumberOfCombs > 11)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[12] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[12] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[12] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbxAsterisk[12] * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbyAsterisk[12] * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.ft[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.TensionStrength[12] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
             }
             // Only some of the pens, fonts and brushes created above are disposed here. The image
             // itself stays undisposed because it is the return value.
-            g.Dispose(); whiteGrayPen.Dispose(); grayPen.Dispose(); blackPen.Dispose(); greenPen.Dispose();
+            g.Dispose(); blackThinPen.Dispose(); blackMediumPen.Dispose(); blackPen.Dispose(); greenPen.Dispose();
             verdana.Dispose(); mediumBlueBrush.Dispose(); greenBrush.Dispose(); blackBrush.Dispose(); redBrush.Dispose();
             return image;
         }
@@ -333,8 +333,8 @@ namespace BearingWallManager.Services
             Graphics g = Graphics.FromImage(image);
             g.Clear(Color.White);
             // As in Graph2, this black 1 px pen draws the axes, ticks and point outlines.
-            Pen whiteGrayPen = new Pen(Color.Black, 1);
-            Pen grayPen = new Pen(Color.Black, 2);
+            Pen blackThinPen = new Pen(Color.Black, 1);
+            Pen blackMediumPen = new Pen(Color.Black, 2);
             Pen blackPen = new Pen(Color.Black, 3);
             Pen greenPen = new Pen(Color.Green, 1);
             Pen lightGrayPen = new Pen(Color.LightGray, 1);
@@ -348,7 +348,7 @@ namespace BearingWallManager.Services
             SolidBrush greenBrush = new SolidBrush(Color.Green);
             SolidBrush blackBrush = new SolidBrush(Color.Black);
             SolidBrush redBrush = new SolidBrush(Color.Red);
-            SolidBrush magentaBrush = new SolidBrush(Color.Coral);
+            SolidBrush coralBrush = new SolidBrush(Color.Coral);
             SolidBrush cyanBrush = new SolidBrush(Color.Cyan);
             SolidBrush pinkBrush = new SolidBrush(Color.Pink);
             SolidBrush salmonBrush = new SolidBrush(Color.Salmon);
@@ -365,20 +365,20 @@ namespace BearingWallManager.Services
 
             // The axes, ticks, arrows and grid below repeat Graph2 exactly. A layout change has to
             // be made in both methods.
-            g.DrawLine(whiteGrayPen, shiftX + 0, shiftY + 5, shiftX + 0, shiftY - Convert.ToInt32(114.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 5, shiftY + 0, shiftX + Convert.ToInt32(120.0 * additionalScale), shiftY + 0);
+            g.DrawLine(blackThinPen, shiftX + 0, shiftY + 5, shiftX + 0, shiftY - Convert.ToInt32(114.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 5, shiftY + 0, shiftX + Convert.ToInt32(120.0 * additionalScale), shiftY + 0);
 
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY + 0, shiftX + 3, shiftY + 0);
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(20.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(20.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(40.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(40.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(60.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(60.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(80.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(80.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX - 3, shiftY - Convert.ToInt32(100.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(100.0 * additionalScale));
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 3);
-            g.DrawLine(whiteGrayPen, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY + 0, shiftX + 3, shiftY + 0);
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(20.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(20.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(40.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(40.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(60.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(60.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(80.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(80.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX - 3, shiftY - Convert.ToInt32(100.0 * additionalScale), shiftX + 3, shiftY - Convert.ToInt32(100.0 * additionalScale));
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 3);
+            g.DrawLine(blackThinPen, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY - 3, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 3);
 
             // The same arrow triangle as in Graph2, placed by translate and rotate. Each placement
             // resets the transform first.
@@ -507,7 +507,7 @@ namespace BearingWallManager.Services
             // The outline goes over the fill, under the same condition.
             if (_bearingWallModel.OutputVariables.fc[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0)
             {
-                g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[1] / (1.0 - _bearingWallModel.OutputVariables.fc[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[1] / (1 - _bearingWallModel.OutputVariables.fc[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[1] * 100.0 * additionalScale)) - 2), 4, 4);
+                g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[1] / (1.0 - _bearingWallModel.OutputVariables.fc[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[1] / (1 - _bearingWallModel.OutputVariables.fc[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[1, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[1] * 100.0 * additionalScale)) - 2), 4, 4);
             }
 
             // The same gating as Graph2: only exactly "n" plots combinations 2 to 12, each limited
@@ -523,7 +523,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 1)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[2] / (1.0 - _bearingWallModel.OutputVariables.fc[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[2] / (1 - _bearingWallModel.OutputVariables.fc[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[2] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[2] / (1.0 - _bearingWallModel.OutputVariables.fc[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[2] / (1 - _bearingWallModel.OutputVariables.fc[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[2, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[2] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 2)
@@ -533,17 +533,17 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 2)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[3] / (1.0 - _bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[3] / (1 - _bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[3] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[3] / (1.0 - _bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[3] / (1 - _bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[3, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[3] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 3)
                 {
-                    g.FillRectangle(magentaBrush, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[4] / (1.0 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[4] / (1 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.FillRectangle(coralBrush, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[4] / (1.0 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[4] / (1 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 3)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[4] / (1.0 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[4] / (1 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[4] / (1.0 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[4] / (1 - _bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[4, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[4] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 4)
@@ -553,7 +553,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 4)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[5] / (1.0 - _bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[5] / (1 - _bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[5] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[5] / (1.0 - _bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[5] / (1 - _bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[5, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[5] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 5)
@@ -563,7 +563,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 5)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[6] / (1.0 - _bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[6] / (1 - _bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[6] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[6] / (1.0 - _bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[6] / (1 - _bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[6, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[6] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 6)
@@ -573,7 +573,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 6)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[7] / (1.0 - _bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[7] / (1 - _bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[7] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[7] / (1.0 - _bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[7] / (1 - _bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[7, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[7] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 7)
@@ -583,7 +583,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 7)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[8] / (1.0 - _bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[8] / (1 - _bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[8] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[8] / (1.0 - _bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[8] / (1 - _bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[8, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[8] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 8)
@@ -593,7 +593,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 8)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[9] / (1.0 - _bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[9] / (1 - _bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[9] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[9] / (1.0 - _bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[9] / (1 - _bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[9, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[9] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 9)
@@ -603,7 +603,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 9)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[10] / (1.0 - _bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[10] / (1 - _bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[10] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[10] / (1.0 - _bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[10] / (1 - _bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[10, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[10] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 10)
@@ -613,7 +613,7 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 10)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[11] / (1.0 - _bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[11] / (1 - _bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[11] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[11] / (1.0 - _bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[11] / (1 - _bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[11, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[11] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
 
                 if (_bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 11)
@@ -623,13 +623,13 @@ namespace BearingWallManager.Services
 
                 if (_bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] >= 0 && _bearingWallModel.Calculations.NumberOfCombs > 11)
                 {
-                    g.DrawRectangle(whiteGrayPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[12] / (1.0 - _bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[12] / (1 - _bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[12] * 100.0 * additionalScale)) - 2), 4, 4);
+                    g.DrawRectangle(blackThinPen, ((shiftX + Convert.ToInt32(_bearingWallModel.OutputVariables.fbx[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_X[12] / (1.0 - _bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE1) * 100.0 * additionalScale)) + Convert.ToInt32(_bearingWallModel.OutputVariables.fby[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.BendingStrength_Y[12] / (1 - _bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FcE2 - Math.Pow(_bearingWallModel.OutputVariables.fbx[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.FbE, 2.0)) * 100.0 * additionalScale) - 2), ((shiftY - Convert.ToInt32(_bearingWallModel.OutputVariables.fc[12, _bearingWallModel.OutputVariables.CombinedRatio_stepIndex] / _bearingWallModel.OutputVariables.CompressionStrength[12] * 100.0 * additionalScale)) - 2), 4, 4);
                 }
             }
 
             // This disposes the same subset of resources as Graph2. The returned bitmap belongs to
             // the caller.
-            g.Dispose(); whiteGrayPen.Dispose(); grayPen.Dispose(); blackPen.Dispose(); greenPen.Dispose();
+            g.Dispose(); blackThinPen.Dispose(); blackMediumPen.Dispose(); blackPen.Dispose(); greenPen.Dispose();
             verdana.Dispose(); mediumBlueBrush.Dispose(); greenBrush.Dispose(); blackBrush.Dispose(); redBrush.Dispose();
             return image;
         }
@@ -646,11 +646,11 @@ namespace BearingWallManager.Services
             Bitmap graph4image = new Bitmap(170, 160, PixelFormat.Format24bppRgb);
             Graphics g = Graphics.FromImage(graph4image);
             g.Clear(Color.White);
-            Pen whiteGrayPen = new Pen(Color.Black, 1);
-            Pen grayPen = new Pen(Color.Black, 2);
+            Pen blackThinPen = new Pen(Color.Black, 1);
+            Pen blackMediumPen = new Pen(Color.Black, 2);
             Pen blackPen = new Pen(Color.Black, 3);
-            // Despite its name, redPen is blue and 3 px wide.
-            Pen redPen = new Pen(Color.Blue, 3);
+            // bluePen is blue and 3 px wide.
+            Pen bluePen = new Pen(Color.Blue, 3);
             Pen dashedPen = new Pen(Color.Black, 1); dashedPen.DashStyle = DashStyle.Dash;
             StringFormat sfCenter = new StringFormat();
             sfCenter.Alignment = StringAlignment.Center;
@@ -677,64 +677,64 @@ namespace BearingWallManager.Services
             // The top is 160 - height - 40, which keeps the bottom edge 40 px above the image
             // bottom. A 90 px tall stud starts at y = 30. Width and height are rounded separately,
             // so the sketch can be 1 px off the exact ratio.
-            Rectangle studLabel = new Rectangle(40, 160 - Convert.ToInt32(_bearingWallModel.Geometry.StudHeight * scale) - 40, Convert.ToInt32(_bearingWallModel.Geometry.StudWidth * scale), Convert.ToInt32(_bearingWallModel.Geometry.StudHeight * scale));
+            Rectangle studRectangle = new Rectangle(40, 160 - Convert.ToInt32(_bearingWallModel.Geometry.StudHeight * scale) - 40, Convert.ToInt32(_bearingWallModel.Geometry.StudWidth * scale), Convert.ToInt32(_bearingWallModel.Geometry.StudHeight * scale));
             // The arc box starts 5 px left of the stud and is 30 px wider. Its height is the
             // larger stud side and it is centred on the stud mid-height. Width / 2 and Height / 2
             // use integer division, so an odd size loses half a pixel.
-            Rectangle arcRectangle = new Rectangle(studLabel.Left - 5, studLabel.Top + studLabel.Height / 2 - Math.Max(studLabel.Width / 2, studLabel.Height / 2), studLabel.Width + 30, Math.Max(studLabel.Width, studLabel.Height));
-            g.FillRectangle(khakiBrush, studLabel);
-            g.DrawRectangle(whiteGrayPen, studLabel);
+            Rectangle arcRectangle = new Rectangle(studRectangle.Left - 5, studRectangle.Top + studRectangle.Height / 2 - Math.Max(studRectangle.Width / 2, studRectangle.Height / 2), studRectangle.Width + 30, Math.Max(studRectangle.Width, studRectangle.Height));
+            g.FillRectangle(khakiBrush, studRectangle);
+            g.DrawRectangle(blackThinPen, studRectangle);
             // The vertical dimension line sits 26 px left of the stud and overshoots it by 5 px at
             // each end.
-            g.DrawLine(whiteGrayPen, studLabel.Left - 26, studLabel.Bottom + 5, studLabel.Left - 26, studLabel.Top - 5);
+            g.DrawLine(blackThinPen, studRectangle.Left - 26, studRectangle.Bottom + 5, studRectangle.Left - 26, studRectangle.Top - 5);
             // Extension lines run from 5 px beyond the dimension line to 5 px short of the stud,
             // at the top and bottom edges.
-            g.DrawLine(whiteGrayPen, studLabel.Left - 26 - 5, studLabel.Top, studLabel.Left - 5, studLabel.Top);
+            g.DrawLine(blackThinPen, studRectangle.Left - 26 - 5, studRectangle.Top, studRectangle.Left - 5, studRectangle.Top);
 
-            g.DrawLine(whiteGrayPen, studLabel.Left - 26 - 5, studLabel.Bottom, studLabel.Left - 5, studLabel.Bottom);
+            g.DrawLine(blackThinPen, studRectangle.Left - 26 - 5, studRectangle.Bottom, studRectangle.Left - 5, studRectangle.Bottom);
             // Short 45 degree slashes mark where the dimension line meets each extension line.
-            g.DrawLine(whiteGrayPen, studLabel.Left - 26 - 3, studLabel.Top + 3, studLabel.Left - 26 + 3, studLabel.Top - 3);
-            g.DrawLine(whiteGrayPen, studLabel.Left - 26 - 3, studLabel.Bottom + 3, studLabel.Left - 26 + 3, studLabel.Bottom - 3);
+            g.DrawLine(blackThinPen, studRectangle.Left - 26 - 3, studRectangle.Top + 3, studRectangle.Left - 26 + 3, studRectangle.Top - 3);
+            g.DrawLine(blackThinPen, studRectangle.Left - 26 - 3, studRectangle.Bottom + 3, studRectangle.Left - 26 + 3, studRectangle.Bottom - 3);
 
             // The width dimension line sits 23 px below the stud, with extension lines from 5 px
             // below the stud to 5 px past the line.
-            g.DrawLine(whiteGrayPen, studLabel.Left - 5, studLabel.Bottom + 23, studLabel.Right + 5, studLabel.Bottom + 23);
-            g.DrawLine(whiteGrayPen, studLabel.Left, studLabel.Bottom + 5, studLabel.Left, studLabel.Bottom + 23 + 5);
-            g.DrawLine(whiteGrayPen, studLabel.Right, studLabel.Bottom + 5, studLabel.Right, studLabel.Bottom + 23 + 5);
+            g.DrawLine(blackThinPen, studRectangle.Left - 5, studRectangle.Bottom + 23, studRectangle.Right + 5, studRectangle.Bottom + 23);
+            g.DrawLine(blackThinPen, studRectangle.Left, studRectangle.Bottom + 5, studRectangle.Left, studRectangle.Bottom + 23 + 5);
+            g.DrawLine(blackThinPen, studRectangle.Right, studRectangle.Bottom + 5, studRectangle.Right, studRectangle.Bottom + 23 + 5);
             // The extra +1 on the slash end shifts it so it looks centred on the 1 px extension
             // line.
-            g.DrawLine(whiteGrayPen, studLabel.Left - 3, studLabel.Bottom + 23 + 3, studLabel.Left + 3 + 1, studLabel.Bottom + 23 - 3);
-            g.DrawLine(whiteGrayPen, studLabel.Right - 3, studLabel.Bottom + 23 + 3, studLabel.Right + 3 + 1, studLabel.Bottom + 23 - 3);
+            g.DrawLine(blackThinPen, studRectangle.Left - 3, studRectangle.Bottom + 23 + 3, studRectangle.Left + 3 + 1, studRectangle.Bottom + 23 - 3);
+            g.DrawLine(blackThinPen, studRectangle.Right - 3, studRectangle.Bottom + 23 + 3, studRectangle.Right + 3 + 1, studRectangle.Bottom + 23 - 3);
             // Dashed centre lines. The vertical one crosses the stud with an 8 px and 10 px
             // overshoot. The horizontal one runs on past the right side to make room for the θ
             // mark.
-            g.DrawLine(dashedPen, studLabel.Left + studLabel.Width / 2, studLabel.Top - 8, studLabel.Left + studLabel.Width / 2, studLabel.Bottom + 10);
-            g.DrawLine(dashedPen, studLabel.Left - 10, studLabel.Top + studLabel.Height / 2, studLabel.Right + 35, studLabel.Top + studLabel.Height / 2);
+            g.DrawLine(dashedPen, studRectangle.Left + studRectangle.Width / 2, studRectangle.Top - 8, studRectangle.Left + studRectangle.Width / 2, studRectangle.Bottom + 10);
+            g.DrawLine(dashedPen, studRectangle.Left - 10, studRectangle.Top + studRectangle.Height / 2, studRectangle.Right + 35, studRectangle.Top + studRectangle.Height / 2);
             // The inclined line passes through the stud centre at 15 degrees. Each end offset is
             // its horizontal reach times sin 15, about 0.259. The end 35 px past half the width,
             // with a width of 25, drops (12 + 35) * 0.259, about 12 px.
-            g.DrawLine(dashedPen, studLabel.Left - 10, Convert.ToInt32(studLabel.Top + studLabel.Height / 2 - (studLabel.Width / 2 + 10) * Math.Sin(15.0 * Math.PI / 180.0)), studLabel.Right + 35, Convert.ToInt32(studLabel.Top + studLabel.Height / 2 + (studLabel.Width / 2 + 35) * Math.Sin(15.0 * Math.PI / 180.0)));
+            g.DrawLine(dashedPen, studRectangle.Left - 10, Convert.ToInt32(studRectangle.Top + studRectangle.Height / 2 - (studRectangle.Width / 2 + 10) * Math.Sin(15.0 * Math.PI / 180.0)), studRectangle.Right + 35, Convert.ToInt32(studRectangle.Top + studRectangle.Height / 2 + (studRectangle.Width / 2 + 35) * Math.Sin(15.0 * Math.PI / 180.0)));
             // The arc is swept from -5 to 25 degrees, clockwise from the x axis. In screen
             // coordinates that runs downward, so it spans the 15 degree line.
             g.DrawArc(dashedPen, arcRectangle, -5, 30);
             // Right alignment puts the θ so it ends 20 px right of the stud, 12 px above the
             // centre line.
-            g.DrawString("θ", verdana11, Brushes.Black, studLabel.Right + 20, studLabel.Top + studLabel.Height / 2 - 12, sfRight);
+            g.DrawString("θ", verdana11, Brushes.Black, studRectangle.Right + 20, studRectangle.Top + studRectangle.Height / 2 - 12, sfRight);
             // The height text is drawn rotated so it reads bottom to top, centred on the stud
             // mid-height and 40 px left of it. The reset afterwards keeps the width text
             // unrotated.
-            g.TranslateTransform(studLabel.Left - 40, studLabel.Top + studLabel.Height / 2);
+            g.TranslateTransform(studRectangle.Left - 40, studRectangle.Top + studRectangle.Height / 2);
             g.RotateTransform(-90.0F);
             // Dimensions are printed with one decimal and the unit label taken from the model.
             g.DrawString(_bearingWallModel.Geometry.StudHeight.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches, verdana8, Brushes.Black, 0, 0, sfCenter);
             g.ResetTransform();
             // The width label is centred under the stud, 26 px below it, just under the dimension
             // line.
-            g.DrawString(_bearingWallModel.Geometry.StudWidth.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches, verdana8, Brushes.Black, studLabel.Left + studLabel.Width / 2, studLabel.Bottom + 26, sfCenter);
+            g.DrawString(_bearingWallModel.Geometry.StudWidth.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches, verdana8, Brushes.Black, studRectangle.Left + studRectangle.Width / 2, studRectangle.Bottom + 26, sfCenter);
 
             // The graphics object and part of the resources are disposed. The bitmap is returned
             // to the caller, who owns it.
-            g.Dispose(); whiteGrayPen.Dispose(); grayPen.Dispose(); blackPen.Dispose(); redPen.Dispose(); verdana11.Dispose(); khakiBrush.Dispose(); lightGreenBrush.Dispose(); whiteBrush.Dispose(); redBrush.Dispose();
+            g.Dispose(); blackThinPen.Dispose(); blackMediumPen.Dispose(); blackPen.Dispose(); bluePen.Dispose(); verdana11.Dispose(); khakiBrush.Dispose(); lightGreenBrush.Dispose(); whiteBrush.Dispose(); redBrush.Dispose();
             return graph4image;
         }
     }
