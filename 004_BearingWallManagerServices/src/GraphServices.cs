@@ -54,7 +54,7 @@ namespace BearingWallManager.Services
             dashedPen.DashStyle = DashStyle.Dash;
             // The point size is 11 * 72 / currentDPI, so text keeps about 11 px of height at the
             // given DPI. At 96 DPI that is 8.25 pt. currentDPI must not be zero.
-            Font verdana = new Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI));
+            Font sansSerif = new Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI));
             // 12 * 72 / currentDPI is evaluated in integers before the cast. At 96 DPI it gives
             // 864 / 96 = 9 pt, and at 120 DPI it gives 7 pt.
             Font arial = new Font("Arial", (float)(12 * 72 / currentDPI), FontStyle.Bold);
@@ -137,25 +137,25 @@ namespace BearingWallManager.Services
 
             // The same label values are repeated for the y axis further down. "F1" formats with
             // the current culture, so 0.2 may show as "0,2".
-            g.DrawString("0", verdana, Brushes.Black, shiftX + 0, shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.2).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.4).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.6).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.8).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((1.0).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString("0", sansSerif, Brushes.Black, shiftX + 0, shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.2).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.4).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.6).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.8).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((1.0).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
             // The axis titles are placed beside the arrow tips. The y title is offset 7 px right
             // so it clears the axis line.
-            g.DrawString("ft/F't (Tension)", verdana, Brushes.Black, shiftX + 7, shiftY - Convert.ToInt32(110.0 * additionalScale));
-            g.DrawString("fb/Fb*", verdana, Brushes.Black, shiftX + Convert.ToInt32(105.0 * additionalScale), shiftY - 18);
+            g.DrawString("ft/F't (Tension)", sansSerif, Brushes.Black, shiftX + 7, shiftY - Convert.ToInt32(110.0 * additionalScale));
+            g.DrawString("fb/Fb*", sansSerif, Brushes.Black, shiftX + Convert.ToInt32(105.0 * additionalScale), shiftY - 18);
 
             // The "0" label is pushed 2 px further left than the others so it does not touch the x
             // axis at the corner.
-            g.DrawString("0", verdana, Brushes.Black, shiftX - 7, shiftY - 5, sfRight1Decimal);
-            g.DrawString((0.2).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(20.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((0.4).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(40.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((0.6).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(60.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((0.8).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(80.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((1.0).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(100.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString("0", sansSerif, Brushes.Black, shiftX - 7, shiftY - 5, sfRight1Decimal);
+            g.DrawString((0.2).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(20.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((0.4).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(40.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((0.6).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(60.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((0.8).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(80.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((1.0).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(100.0 * additionalScale) - 5, sfRight1Decimal);
 
             // RotationAngle is printed as stored, with no number format, so the degree text shows
             // all its digits.
@@ -314,7 +314,7 @@ namespace BearingWallManager.Services
             // Only some of the pens, fonts and brushes created above are disposed here. The image
             // itself stays undisposed because it is the return value.
             g.Dispose(); blackThinPen.Dispose(); blackMediumPen.Dispose(); blackPen.Dispose(); greenPen.Dispose();
-            verdana.Dispose(); mediumBlueBrush.Dispose(); greenBrush.Dispose(); blackBrush.Dispose(); redBrush.Dispose();
+            sansSerif.Dispose(); mediumBlueBrush.Dispose(); greenBrush.Dispose(); blackBrush.Dispose(); redBrush.Dispose();
             return image;
         }
 
@@ -342,7 +342,7 @@ namespace BearingWallManager.Services
             dashedPen.DashStyle = DashStyle.Dash;
             // Font sizes are computed as in Graph2. The bold title size is integer-divided the
             // same way.
-            Font verdana = new Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI));
+            Font sansSerif = new Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI));
             Font arial = new Font("Arial", (float)(12 * 72 / currentDPI), FontStyle.Bold);
             SolidBrush mediumBlueBrush = new SolidBrush(Color.MediumBlue);
             SolidBrush greenBrush = new SolidBrush(Color.Green);
@@ -466,22 +466,22 @@ namespace BearingWallManager.Services
             // reaches the full-height grid line whatever the angle.
             g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[15] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[15] * 100.0 * additionalScale), shiftX + 0, shiftY - Convert.ToInt32(100.0 * additionalScale));
 
-            g.DrawString("0", verdana, Brushes.Black, shiftX + 0, shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.2).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.4).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.6).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((0.8).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
-            g.DrawString((1.0).ToString("F1"), verdana, Brushes.Black, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString("0", sansSerif, Brushes.Black, shiftX + 0, shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.2).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.4).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(40.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.6).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(60.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((0.8).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
+            g.DrawString((1.0).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
             // The axis titles differ from Graph2. This chart plots fc/F'c against fb/F'b.
-            g.DrawString("fc/F'c (Compression)", verdana, Brushes.Black, shiftX + 7, shiftY - Convert.ToInt32(110.0 * additionalScale));
-            g.DrawString("fb/F'b", verdana, Brushes.Black, shiftX + Convert.ToInt32(105.0 * additionalScale), shiftY - 18);
+            g.DrawString("fc/F'c (Compression)", sansSerif, Brushes.Black, shiftX + 7, shiftY - Convert.ToInt32(110.0 * additionalScale));
+            g.DrawString("fb/F'b", sansSerif, Brushes.Black, shiftX + Convert.ToInt32(105.0 * additionalScale), shiftY - 18);
 
-            g.DrawString("0", verdana, Brushes.Black, shiftX - 7, shiftY - 5, sfRight1Decimal);
-            g.DrawString((0.2).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(20.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((0.4).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(40.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((0.6).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(60.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((0.8).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(80.0 * additionalScale) - 5, sfRight1Decimal);
-            g.DrawString((1.0).ToString("F1"), verdana, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(100.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString("0", sansSerif, Brushes.Black, shiftX - 7, shiftY - 5, sfRight1Decimal);
+            g.DrawString((0.2).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(20.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((0.4).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(40.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((0.6).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(60.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((0.8).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(80.0 * additionalScale) - 5, sfRight1Decimal);
+            g.DrawString((1.0).ToString("F1"), sansSerif, Brushes.Black, shiftX - 5, shiftY - Convert.ToInt32(100.0 * additionalScale) - 5, sfRight1Decimal);
 
             // The title format matches Graph2, showing the stored angle unformatted.
             g.DrawString(
@@ -630,7 +630,7 @@ namespace BearingWallManager.Services
             // This disposes the same subset of resources as Graph2. The returned bitmap belongs to
             // the caller.
             g.Dispose(); blackThinPen.Dispose(); blackMediumPen.Dispose(); blackPen.Dispose(); greenPen.Dispose();
-            verdana.Dispose(); mediumBlueBrush.Dispose(); greenBrush.Dispose(); blackBrush.Dispose(); redBrush.Dispose();
+            sansSerif.Dispose(); mediumBlueBrush.Dispose(); greenBrush.Dispose(); blackBrush.Dispose(); redBrush.Dispose();
             return image;
         }
         /// <summary>
@@ -658,10 +658,10 @@ namespace BearingWallManager.Services
             sfRight.Alignment = StringAlignment.Far;
             // The point size is computed the same way as in the other graphs: 11 px for the θ
             // symbol.
-            Font verdana11 = new Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI));
+            Font sansSerif11 = new Font("Microsoft Sans Serif", (float)(11.0 * 72 / currentDPI));
             // 8 * 72 / currentDPI is integer division. At 96 DPI it gives 6 pt, at 120 DPI 4 pt,
             // and at 144 DPI 4 pt.
-            Font verdana8 = new Font("Microsoft Sans Serif", (float)(8 * 72 / currentDPI));
+            Font sansSerif8 = new Font("Microsoft Sans Serif", (float)(8 * 72 / currentDPI));
             SolidBrush khakiBrush = new SolidBrush(Color.Khaki);
             SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
             SolidBrush whiteBrush = new SolidBrush(Color.White);
@@ -719,22 +719,22 @@ namespace BearingWallManager.Services
             g.DrawArc(dashedPen, arcRectangle, -5, 30);
             // Right alignment puts the θ so it ends 20 px right of the stud, 12 px above the
             // centre line.
-            g.DrawString("θ", verdana11, Brushes.Black, studRectangle.Right + 20, studRectangle.Top + studRectangle.Height / 2 - 12, sfRight);
+            g.DrawString("θ", sansSerif11, Brushes.Black, studRectangle.Right + 20, studRectangle.Top + studRectangle.Height / 2 - 12, sfRight);
             // The height text is drawn rotated so it reads bottom to top, centred on the stud
             // mid-height and 40 px left of it. The reset afterwards keeps the width text
             // unrotated.
             g.TranslateTransform(studRectangle.Left - 40, studRectangle.Top + studRectangle.Height / 2);
             g.RotateTransform(-90.0F);
             // Dimensions are printed with one decimal and the unit label taken from the model.
-            g.DrawString(_bearingWallModel.Geometry.StudHeight.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches, verdana8, Brushes.Black, 0, 0, sfCenter);
+            g.DrawString(_bearingWallModel.Geometry.StudHeight.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches, sansSerif8, Brushes.Black, 0, 0, sfCenter);
             g.ResetTransform();
             // The width label is centred under the stud, 26 px below it, just under the dimension
             // line.
-            g.DrawString(_bearingWallModel.Geometry.StudWidth.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches, verdana8, Brushes.Black, studRectangle.Left + studRectangle.Width / 2, studRectangle.Bottom + 26, sfCenter);
+            g.DrawString(_bearingWallModel.Geometry.StudWidth.ToString("F1") + " " + _bearingWallModel.UnitsVariables.Inches, sansSerif8, Brushes.Black, studRectangle.Left + studRectangle.Width / 2, studRectangle.Bottom + 26, sfCenter);
 
             // The graphics object and part of the resources are disposed. The bitmap is returned
             // to the caller, who owns it.
-            g.Dispose(); blackThinPen.Dispose(); blackMediumPen.Dispose(); blackPen.Dispose(); bluePen.Dispose(); verdana11.Dispose(); khakiBrush.Dispose(); lightGreenBrush.Dispose(); whiteBrush.Dispose(); redBrush.Dispose();
+            g.Dispose(); blackThinPen.Dispose(); blackMediumPen.Dispose(); blackPen.Dispose(); bluePen.Dispose(); sansSerif11.Dispose(); khakiBrush.Dispose(); lightGreenBrush.Dispose(); whiteBrush.Dispose(); redBrush.Dispose();
             return graph4image;
         }
     }
