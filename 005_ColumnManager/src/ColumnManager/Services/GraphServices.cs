@@ -371,68 +371,68 @@ namespace ColumnManager.Services
 
             // There are 16 samples at steps of 1/16, from 0 to 15/16. Changing the count means
             // changing every DrawLine below, because each segment indexes the arrays directly.
-            double[] cu1k1 = new double[16];
-            double[] cv1k1 = new double[16];
+            double[] cu = new double[16];
+            double[] cv = new double[16];
 
-            cu1k1[0] = 0;
-            cu1k1[1] = 1 / 16.0;
-            cu1k1[2] = 1 / 8.0;
-            cu1k1[3] = 3 / 16.0;
-            cu1k1[4] = 2 / 8.0;
-            cu1k1[5] = 5 / 16.0;
-            cu1k1[6] = 3 / 8.0;
-            cu1k1[7] = 7 / 16.0;
-            cu1k1[8] = 4 / 8.0;
-            cu1k1[9] = 9 / 16.0;
-            cu1k1[10] = 5 / 8.0;
-            cu1k1[11] = 11 / 16.0;
-            cu1k1[12] = 6 / 8.0;
-            cu1k1[13] = 13 / 16.0;
-            cu1k1[14] = 7 / 8.0;
-            cu1k1[15] = 15 / 16.0;
+            cu[0] = 0;
+            cu[1] = 1 / 16.0;
+            cu[2] = 1 / 8.0;
+            cu[3] = 3 / 16.0;
+            cu[4] = 2 / 8.0;
+            cu[5] = 5 / 16.0;
+            cu[6] = 3 / 8.0;
+            cu[7] = 7 / 16.0;
+            cu[8] = 4 / 8.0;
+            cu[9] = 9 / 16.0;
+            cu[10] = 5 / 8.0;
+            cu[11] = 11 / 16.0;
+            cu[12] = 6 / 8.0;
+            cu[13] = 13 / 16.0;
+            cu[14] = 7 / 8.0;
+            cu[15] = 15 / 16.0;
 
             for (int i = 0; i < 16; i++)
             {
                 // The curve is parabolic: the bending ratio allowed is 1 minus the square of the
                 // compression ratio. For example, cu = 0.5 gives cv = 0.75, which becomes 0.530 at
                 // 45°. That plots at x = 40 + round(53.03 × 2.2) = 157.
-                cv1k1[i] = 1 - Math.Pow(cu1k1[i], 2);
+                cv[i] = 1 - Math.Pow(cu[i], 2);
                 if (_columnModel.OutputVariables.RotationAngle <= 45)
                 {
                     // Below 45° this factor falls linearly from 1.00005 at 0° to 0.7071 at 45°.
                     // The slope 0.00651 × 45 = 0.29295, which is added to 0.7071. So the limit
                     // curve is pulled in most at 45° and is close to full size at 0° and 90°.
-                    cv1k1[i] = cv1k1[i] * (-0.00651 * (_columnModel.OutputVariables.RotationAngle - 45) + 0.7071);
+                    cv[i] = cv[i] * (-0.00651 * (_columnModel.OutputVariables.RotationAngle - 45) + 0.7071);
                 }
                 else
                 {
                     // Above 45° the same slope rises again, so the factor is 0.7071 at 45° and
                     // 1.00005 at 90°. Angles outside 0–90 give a factor above 1 and push the curve
                     // past the 1.0 gridline.
-                    cv1k1[i] = cv1k1[i] * (0.00651 * (_columnModel.OutputVariables.RotationAngle - 45) + 0.7071);
+                    cv[i] = cv[i] * (0.00651 * (_columnModel.OutputVariables.RotationAngle - 45) + 0.7071);
                 }
             }
 
-            // The first segment starts from cv1k1[0] on the horizontal axis, which is the angle
+            // The first segment starts from cv[0] on the horizontal axis, which is the angle
             // factor times 1. The polyline then climbs through 16 samples spaced 1/16 apart.
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[0] * 100 * scaleFactor), originY, originX + Convert.ToInt32(cv1k1[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[1] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[1] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[2] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[2] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[3] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[3] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[4] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[4] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[5] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[5] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[6] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[6] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[7] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[7] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[8] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[8] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[9] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[9] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[10] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[10] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[11] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[11] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[12] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[12] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[13] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[13] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[14] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[14] * 100 * scaleFactor), originX + Convert.ToInt32(cv1k1[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[15] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[0] * 100 * scaleFactor), originY, originX + Convert.ToInt32(cv[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu[1] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu[1] * 100 * scaleFactor), originX + Convert.ToInt32(cv[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu[2] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu[2] * 100 * scaleFactor), originX + Convert.ToInt32(cv[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu[3] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu[3] * 100 * scaleFactor), originX + Convert.ToInt32(cv[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu[4] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu[4] * 100 * scaleFactor), originX + Convert.ToInt32(cv[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu[5] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu[5] * 100 * scaleFactor), originX + Convert.ToInt32(cv[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu[6] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu[6] * 100 * scaleFactor), originX + Convert.ToInt32(cv[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu[7] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu[7] * 100 * scaleFactor), originX + Convert.ToInt32(cv[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu[8] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu[8] * 100 * scaleFactor), originX + Convert.ToInt32(cv[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu[9] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu[9] * 100 * scaleFactor), originX + Convert.ToInt32(cv[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu[10] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu[10] * 100 * scaleFactor), originX + Convert.ToInt32(cv[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu[11] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu[11] * 100 * scaleFactor), originX + Convert.ToInt32(cv[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu[12] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu[12] * 100 * scaleFactor), originX + Convert.ToInt32(cv[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu[13] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu[13] * 100 * scaleFactor), originX + Convert.ToInt32(cv[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu[14] * 100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu[14] * 100 * scaleFactor), originX + Convert.ToInt32(cv[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu[15] * 100 * scaleFactor));
             // The last segment closes the curve at compression ratio 1.0, where the allowed
             // bending is zero. Sample cu = 1 is not in the array and is drawn explicitly here.
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv1k1[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu1k1[15] * 100 * scaleFactor), originX, originY - Convert.ToInt32(100 * scaleFactor));
+            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu[15] * 100 * scaleFactor), originX, originY - Convert.ToInt32(100 * scaleFactor));
 
             // Axis labels
             g.DrawString("0", txt12, Brushes.Black, originX, originY + 5, sfCenterAligned);
@@ -663,52 +663,52 @@ namespace ColumnManager.Services
 
             SeriesFactory curve = new SeriesFactory();
 
-            double[] cu1k1 = new double[16];
-            double[] cv1k1 = new double[16];
+            double[] cu = new double[16];
+            double[] cv = new double[16];
 
-            cu1k1[0] = 0;
-            cu1k1[1] = 1 / 16.0;
-            cu1k1[2] = 1 / 8.0;
-            cu1k1[3] = 3 / 16.0;
-            cu1k1[4] = 2 / 8.0;
-            cu1k1[5] = 5 / 16.0;
-            cu1k1[6] = 3 / 8.0;
-            cu1k1[7] = 7 / 16.0;
-            cu1k1[8] = 4 / 8.0;
-            cu1k1[9] = 9 / 16.0;
-            cu1k1[10] = 5 / 8.0;
-            cu1k1[11] = 11 / 16.0;
-            cu1k1[12] = 6 / 8.0;
-            cu1k1[13] = 13 / 16.0;
-            cu1k1[14] = 7 / 8.0;
-            cu1k1[15] = 15 / 16.0;
+            cu[0] = 0;
+            cu[1] = 1 / 16.0;
+            cu[2] = 1 / 8.0;
+            cu[3] = 3 / 16.0;
+            cu[4] = 2 / 8.0;
+            cu[5] = 5 / 16.0;
+            cu[6] = 3 / 8.0;
+            cu[7] = 7 / 16.0;
+            cu[8] = 4 / 8.0;
+            cu[9] = 9 / 16.0;
+            cu[10] = 5 / 8.0;
+            cu[11] = 11 / 16.0;
+            cu[12] = 6 / 8.0;
+            cu[13] = 13 / 16.0;
+            cu[14] = 7 / 8.0;
+            cu[15] = 15 / 16.0;
 
             // This uses the same parabola as the compression chart but without the angle factor.
             // The surface is therefore the unreduced limit, with cv from 1 at cu = 0 down to 0 at
             // cu = 1.
             for (int i = 0; i < 16; i++)
             {
-                cv1k1[i] = 1 - Math.Pow(cu1k1[i], 2);
+                cv[i] = 1 - Math.Pow(cu[i], 2);
             }
 
             // The first curve lies entirely in the X–Y plane (z = 0), which is bending about one
             // axis only.
-            curve.AddPoint(((float)cv1k1[0]), ((float)cu1k1[0]), 0);
-            curve.AddPoint(((float)cv1k1[1]), ((float)cu1k1[1]), 0);
-            curve.AddPoint(((float)cv1k1[2]), ((float)cu1k1[2]), 0);
-            curve.AddPoint(((float)cv1k1[3]), ((float)cu1k1[3]), 0);
-            curve.AddPoint(((float)cv1k1[4]), ((float)cu1k1[4]), 0);
-            curve.AddPoint(((float)cv1k1[5]), ((float)cu1k1[5]), 0);
-            curve.AddPoint(((float)cv1k1[6]), ((float)cu1k1[6]), 0);
-            curve.AddPoint(((float)cv1k1[7]), ((float)cu1k1[7]), 0);
-            curve.AddPoint(((float)cv1k1[8]), ((float)cu1k1[8]), 0);
-            curve.AddPoint(((float)cv1k1[9]), ((float)cu1k1[9]), 0);
-            curve.AddPoint(((float)cv1k1[10]), ((float)cu1k1[10]), 0);
-            curve.AddPoint(((float)cv1k1[11]), ((float)cu1k1[11]), 0);
-            curve.AddPoint(((float)cv1k1[12]), ((float)cu1k1[12]), 0);
-            curve.AddPoint(((float)cv1k1[13]), ((float)cu1k1[13]), 0);
-            curve.AddPoint(((float)cv1k1[14]), ((float)cu1k1[14]), 0);
-            curve.AddPoint(((float)cv1k1[15]), ((float)cu1k1[15]), 0);
+            curve.AddPoint(((float)cv[0]), ((float)cu[0]), 0);
+            curve.AddPoint(((float)cv[1]), ((float)cu[1]), 0);
+            curve.AddPoint(((float)cv[2]), ((float)cu[2]), 0);
+            curve.AddPoint(((float)cv[3]), ((float)cu[3]), 0);
+            curve.AddPoint(((float)cv[4]), ((float)cu[4]), 0);
+            curve.AddPoint(((float)cv[5]), ((float)cu[5]), 0);
+            curve.AddPoint(((float)cv[6]), ((float)cu[6]), 0);
+            curve.AddPoint(((float)cv[7]), ((float)cu[7]), 0);
+            curve.AddPoint(((float)cv[8]), ((float)cu[8]), 0);
+            curve.AddPoint(((float)cv[9]), ((float)cu[9]), 0);
+            curve.AddPoint(((float)cv[10]), ((float)cu[10]), 0);
+            curve.AddPoint(((float)cv[11]), ((float)cu[11]), 0);
+            curve.AddPoint(((float)cv[12]), ((float)cu[12]), 0);
+            curve.AddPoint(((float)cv[13]), ((float)cu[13]), 0);
+            curve.AddPoint(((float)cv[14]), ((float)cu[14]), 0);
+            curve.AddPoint(((float)cv[15]), ((float)cu[15]), 0);
             // Every curve ends at (0, 1, 0), so all curves meet at full compression with no
             // bending.
             curve.AddPoint(0, 1, 0);
@@ -720,122 +720,122 @@ namespace ColumnManager.Services
 
             // This curve uses a 5/6 : 1/6 split. At cu = 0.5, cv = 0.75 becomes x = 0.625 and z =
             // 0.125.
-            curve.AddPoint(((float)(cv1k1[0] * 5 / 6)), ((float)cu1k1[0]), ((float)(cv1k1[0] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[1] * 5 / 6)), ((float)cu1k1[1]), ((float)(cv1k1[1] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[2] * 5 / 6)), ((float)cu1k1[2]), ((float)(cv1k1[2] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[3] * 5 / 6)), ((float)cu1k1[3]), ((float)(cv1k1[3] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[4] * 5 / 6)), ((float)cu1k1[4]), ((float)(cv1k1[4] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[5] * 5 / 6)), ((float)cu1k1[5]), ((float)(cv1k1[5] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[6] * 5 / 6)), ((float)cu1k1[6]), ((float)(cv1k1[6] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[7] * 5 / 6)), ((float)cu1k1[7]), ((float)(cv1k1[7] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[8] * 5 / 6)), ((float)cu1k1[8]), ((float)(cv1k1[8] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[9] * 5 / 6)), ((float)cu1k1[9]), ((float)(cv1k1[9] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[10] * 5 / 6)), ((float)cu1k1[10]), ((float)(cv1k1[10] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[11] * 5 / 6)), ((float)cu1k1[11]), ((float)(cv1k1[11] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[12] * 5 / 6)), ((float)cu1k1[12]), ((float)(cv1k1[12] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[13] * 5 / 6)), ((float)cu1k1[13]), ((float)(cv1k1[13] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[14] * 5 / 6)), ((float)cu1k1[14]), ((float)(cv1k1[14] * 1 / 6)));
-            curve.AddPoint(((float)(cv1k1[15] * 5 / 6)), ((float)cu1k1[15]), ((float)(cv1k1[15] * 1 / 6)));
+            curve.AddPoint(((float)(cv[0] * 5 / 6)), ((float)cu[0]), ((float)(cv[0] * 1 / 6)));
+            curve.AddPoint(((float)(cv[1] * 5 / 6)), ((float)cu[1]), ((float)(cv[1] * 1 / 6)));
+            curve.AddPoint(((float)(cv[2] * 5 / 6)), ((float)cu[2]), ((float)(cv[2] * 1 / 6)));
+            curve.AddPoint(((float)(cv[3] * 5 / 6)), ((float)cu[3]), ((float)(cv[3] * 1 / 6)));
+            curve.AddPoint(((float)(cv[4] * 5 / 6)), ((float)cu[4]), ((float)(cv[4] * 1 / 6)));
+            curve.AddPoint(((float)(cv[5] * 5 / 6)), ((float)cu[5]), ((float)(cv[5] * 1 / 6)));
+            curve.AddPoint(((float)(cv[6] * 5 / 6)), ((float)cu[6]), ((float)(cv[6] * 1 / 6)));
+            curve.AddPoint(((float)(cv[7] * 5 / 6)), ((float)cu[7]), ((float)(cv[7] * 1 / 6)));
+            curve.AddPoint(((float)(cv[8] * 5 / 6)), ((float)cu[8]), ((float)(cv[8] * 1 / 6)));
+            curve.AddPoint(((float)(cv[9] * 5 / 6)), ((float)cu[9]), ((float)(cv[9] * 1 / 6)));
+            curve.AddPoint(((float)(cv[10] * 5 / 6)), ((float)cu[10]), ((float)(cv[10] * 1 / 6)));
+            curve.AddPoint(((float)(cv[11] * 5 / 6)), ((float)cu[11]), ((float)(cv[11] * 1 / 6)));
+            curve.AddPoint(((float)(cv[12] * 5 / 6)), ((float)cu[12]), ((float)(cv[12] * 1 / 6)));
+            curve.AddPoint(((float)(cv[13] * 5 / 6)), ((float)cu[13]), ((float)(cv[13] * 1 / 6)));
+            curve.AddPoint(((float)(cv[14] * 5 / 6)), ((float)cu[14]), ((float)(cv[14] * 1 / 6)));
+            curve.AddPoint(((float)(cv[15] * 5 / 6)), ((float)cu[15]), ((float)(cv[15] * 1 / 6)));
             curve.AddPoint(0, 1, 0);
 
             curve.NewSerie();
             // This curve uses a 4/6 : 2/6 split.
-            curve.AddPoint(((float)(cv1k1[0] * 4 / 6)), ((float)cu1k1[0]), ((float)(cv1k1[0] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[1] * 4 / 6)), ((float)cu1k1[1]), ((float)(cv1k1[1] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[2] * 4 / 6)), ((float)cu1k1[2]), ((float)(cv1k1[2] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[3] * 4 / 6)), ((float)cu1k1[3]), ((float)(cv1k1[3] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[4] * 4 / 6)), ((float)cu1k1[4]), ((float)(cv1k1[4] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[5] * 4 / 6)), ((float)cu1k1[5]), ((float)(cv1k1[5] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[6] * 4 / 6)), ((float)cu1k1[6]), ((float)(cv1k1[6] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[7] * 4 / 6)), ((float)cu1k1[7]), ((float)(cv1k1[7] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[8] * 4 / 6)), ((float)cu1k1[8]), ((float)(cv1k1[8] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[9] * 4 / 6)), ((float)cu1k1[9]), ((float)(cv1k1[9] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[10] * 4 / 6)), ((float)cu1k1[10]), ((float)(cv1k1[10] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[11] * 4 / 6)), ((float)cu1k1[11]), ((float)(cv1k1[11] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[12] * 4 / 6)), ((float)cu1k1[12]), ((float)(cv1k1[12] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[13] * 4 / 6)), ((float)cu1k1[13]), ((float)(cv1k1[13] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[14] * 4 / 6)), ((float)cu1k1[14]), ((float)(cv1k1[14] * 2 / 6)));
-            curve.AddPoint(((float)(cv1k1[15] * 4 / 6)), ((float)cu1k1[15]), ((float)(cv1k1[15] * 2 / 6)));
+            curve.AddPoint(((float)(cv[0] * 4 / 6)), ((float)cu[0]), ((float)(cv[0] * 2 / 6)));
+            curve.AddPoint(((float)(cv[1] * 4 / 6)), ((float)cu[1]), ((float)(cv[1] * 2 / 6)));
+            curve.AddPoint(((float)(cv[2] * 4 / 6)), ((float)cu[2]), ((float)(cv[2] * 2 / 6)));
+            curve.AddPoint(((float)(cv[3] * 4 / 6)), ((float)cu[3]), ((float)(cv[3] * 2 / 6)));
+            curve.AddPoint(((float)(cv[4] * 4 / 6)), ((float)cu[4]), ((float)(cv[4] * 2 / 6)));
+            curve.AddPoint(((float)(cv[5] * 4 / 6)), ((float)cu[5]), ((float)(cv[5] * 2 / 6)));
+            curve.AddPoint(((float)(cv[6] * 4 / 6)), ((float)cu[6]), ((float)(cv[6] * 2 / 6)));
+            curve.AddPoint(((float)(cv[7] * 4 / 6)), ((float)cu[7]), ((float)(cv[7] * 2 / 6)));
+            curve.AddPoint(((float)(cv[8] * 4 / 6)), ((float)cu[8]), ((float)(cv[8] * 2 / 6)));
+            curve.AddPoint(((float)(cv[9] * 4 / 6)), ((float)cu[9]), ((float)(cv[9] * 2 / 6)));
+            curve.AddPoint(((float)(cv[10] * 4 / 6)), ((float)cu[10]), ((float)(cv[10] * 2 / 6)));
+            curve.AddPoint(((float)(cv[11] * 4 / 6)), ((float)cu[11]), ((float)(cv[11] * 2 / 6)));
+            curve.AddPoint(((float)(cv[12] * 4 / 6)), ((float)cu[12]), ((float)(cv[12] * 2 / 6)));
+            curve.AddPoint(((float)(cv[13] * 4 / 6)), ((float)cu[13]), ((float)(cv[13] * 2 / 6)));
+            curve.AddPoint(((float)(cv[14] * 4 / 6)), ((float)cu[14]), ((float)(cv[14] * 2 / 6)));
+            curve.AddPoint(((float)(cv[15] * 4 / 6)), ((float)cu[15]), ((float)(cv[15] * 2 / 6)));
             curve.AddPoint(0, 1, 0);
 
             curve.NewSerie();
             // This is the midway curve, with cv shared equally between X and Z.
-            curve.AddPoint(((float)(cv1k1[0] * 1 / 2)), ((float)cu1k1[0]), ((float)(cv1k1[0] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[1] * 1 / 2)), ((float)cu1k1[1]), ((float)(cv1k1[1] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[2] * 1 / 2)), ((float)cu1k1[2]), ((float)(cv1k1[2] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[3] * 1 / 2)), ((float)cu1k1[3]), ((float)(cv1k1[3] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[4] * 1 / 2)), ((float)cu1k1[4]), ((float)(cv1k1[4] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[5] * 1 / 2)), ((float)cu1k1[5]), ((float)(cv1k1[5] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[6] * 1 / 2)), ((float)cu1k1[6]), ((float)(cv1k1[6] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[7] * 1 / 2)), ((float)cu1k1[7]), ((float)(cv1k1[7] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[8] * 1 / 2)), ((float)cu1k1[8]), ((float)(cv1k1[8] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[9] * 1 / 2)), ((float)cu1k1[9]), ((float)(cv1k1[9] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[10] * 1 / 2)), ((float)cu1k1[10]), ((float)(cv1k1[10] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[11] * 1 / 2)), ((float)cu1k1[11]), ((float)(cv1k1[11] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[12] * 1 / 2)), ((float)cu1k1[12]), ((float)(cv1k1[12] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[13] * 1 / 2)), ((float)cu1k1[13]), ((float)(cv1k1[13] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[14] * 1 / 2)), ((float)cu1k1[14]), ((float)(cv1k1[14] * 1 / 2)));
-            curve.AddPoint(((float)(cv1k1[15] * 1 / 2)), ((float)cu1k1[15]), ((float)(cv1k1[15] * 1 / 2)));
+            curve.AddPoint(((float)(cv[0] * 1 / 2)), ((float)cu[0]), ((float)(cv[0] * 1 / 2)));
+            curve.AddPoint(((float)(cv[1] * 1 / 2)), ((float)cu[1]), ((float)(cv[1] * 1 / 2)));
+            curve.AddPoint(((float)(cv[2] * 1 / 2)), ((float)cu[2]), ((float)(cv[2] * 1 / 2)));
+            curve.AddPoint(((float)(cv[3] * 1 / 2)), ((float)cu[3]), ((float)(cv[3] * 1 / 2)));
+            curve.AddPoint(((float)(cv[4] * 1 / 2)), ((float)cu[4]), ((float)(cv[4] * 1 / 2)));
+            curve.AddPoint(((float)(cv[5] * 1 / 2)), ((float)cu[5]), ((float)(cv[5] * 1 / 2)));
+            curve.AddPoint(((float)(cv[6] * 1 / 2)), ((float)cu[6]), ((float)(cv[6] * 1 / 2)));
+            curve.AddPoint(((float)(cv[7] * 1 / 2)), ((float)cu[7]), ((float)(cv[7] * 1 / 2)));
+            curve.AddPoint(((float)(cv[8] * 1 / 2)), ((float)cu[8]), ((float)(cv[8] * 1 / 2)));
+            curve.AddPoint(((float)(cv[9] * 1 / 2)), ((float)cu[9]), ((float)(cv[9] * 1 / 2)));
+            curve.AddPoint(((float)(cv[10] * 1 / 2)), ((float)cu[10]), ((float)(cv[10] * 1 / 2)));
+            curve.AddPoint(((float)(cv[11] * 1 / 2)), ((float)cu[11]), ((float)(cv[11] * 1 / 2)));
+            curve.AddPoint(((float)(cv[12] * 1 / 2)), ((float)cu[12]), ((float)(cv[12] * 1 / 2)));
+            curve.AddPoint(((float)(cv[13] * 1 / 2)), ((float)cu[13]), ((float)(cv[13] * 1 / 2)));
+            curve.AddPoint(((float)(cv[14] * 1 / 2)), ((float)cu[14]), ((float)(cv[14] * 1 / 2)));
+            curve.AddPoint(((float)(cv[15] * 1 / 2)), ((float)cu[15]), ((float)(cv[15] * 1 / 2)));
             curve.AddPoint(0, 1, 0);
 
             curve.NewSerie();
             // This curve uses a 2/6 : 4/6 split, which mirrors the 4/6 curve.
-            curve.AddPoint(((float)(cv1k1[0] * 2 / 6)), ((float)cu1k1[0]), ((float)(cv1k1[0] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[1] * 2 / 6)), ((float)cu1k1[1]), ((float)(cv1k1[1] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[2] * 2 / 6)), ((float)cu1k1[2]), ((float)(cv1k1[2] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[3] * 2 / 6)), ((float)cu1k1[3]), ((float)(cv1k1[3] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[4] * 2 / 6)), ((float)cu1k1[4]), ((float)(cv1k1[4] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[5] * 2 / 6)), ((float)cu1k1[5]), ((float)(cv1k1[5] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[6] * 2 / 6)), ((float)cu1k1[6]), ((float)(cv1k1[6] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[7] * 2 / 6)), ((float)cu1k1[7]), ((float)(cv1k1[7] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[8] * 2 / 6)), ((float)cu1k1[8]), ((float)(cv1k1[8] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[9] * 2 / 6)), ((float)cu1k1[9]), ((float)(cv1k1[9] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[10] * 2 / 6)), ((float)cu1k1[10]), ((float)(cv1k1[10] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[11] * 2 / 6)), ((float)cu1k1[11]), ((float)(cv1k1[11] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[12] * 2 / 6)), ((float)cu1k1[12]), ((float)(cv1k1[12] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[13] * 2 / 6)), ((float)cu1k1[13]), ((float)(cv1k1[13] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[14] * 2 / 6)), ((float)cu1k1[14]), ((float)(cv1k1[14] * 4 / 6)));
-            curve.AddPoint(((float)(cv1k1[15] * 2 / 6)), ((float)cu1k1[15]), ((float)(cv1k1[15] * 4 / 6)));
+            curve.AddPoint(((float)(cv[0] * 2 / 6)), ((float)cu[0]), ((float)(cv[0] * 4 / 6)));
+            curve.AddPoint(((float)(cv[1] * 2 / 6)), ((float)cu[1]), ((float)(cv[1] * 4 / 6)));
+            curve.AddPoint(((float)(cv[2] * 2 / 6)), ((float)cu[2]), ((float)(cv[2] * 4 / 6)));
+            curve.AddPoint(((float)(cv[3] * 2 / 6)), ((float)cu[3]), ((float)(cv[3] * 4 / 6)));
+            curve.AddPoint(((float)(cv[4] * 2 / 6)), ((float)cu[4]), ((float)(cv[4] * 4 / 6)));
+            curve.AddPoint(((float)(cv[5] * 2 / 6)), ((float)cu[5]), ((float)(cv[5] * 4 / 6)));
+            curve.AddPoint(((float)(cv[6] * 2 / 6)), ((float)cu[6]), ((float)(cv[6] * 4 / 6)));
+            curve.AddPoint(((float)(cv[7] * 2 / 6)), ((float)cu[7]), ((float)(cv[7] * 4 / 6)));
+            curve.AddPoint(((float)(cv[8] * 2 / 6)), ((float)cu[8]), ((float)(cv[8] * 4 / 6)));
+            curve.AddPoint(((float)(cv[9] * 2 / 6)), ((float)cu[9]), ((float)(cv[9] * 4 / 6)));
+            curve.AddPoint(((float)(cv[10] * 2 / 6)), ((float)cu[10]), ((float)(cv[10] * 4 / 6)));
+            curve.AddPoint(((float)(cv[11] * 2 / 6)), ((float)cu[11]), ((float)(cv[11] * 4 / 6)));
+            curve.AddPoint(((float)(cv[12] * 2 / 6)), ((float)cu[12]), ((float)(cv[12] * 4 / 6)));
+            curve.AddPoint(((float)(cv[13] * 2 / 6)), ((float)cu[13]), ((float)(cv[13] * 4 / 6)));
+            curve.AddPoint(((float)(cv[14] * 2 / 6)), ((float)cu[14]), ((float)(cv[14] * 4 / 6)));
+            curve.AddPoint(((float)(cv[15] * 2 / 6)), ((float)cu[15]), ((float)(cv[15] * 4 / 6)));
             curve.AddPoint(0, 1, 0);
 
             curve.NewSerie();
             // This curve uses a 1/6 : 5/6 split, which mirrors the 5/6 curve.
-            curve.AddPoint(((float)(cv1k1[0] * 1 / 6)), ((float)cu1k1[0]), ((float)(cv1k1[0] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[1] * 1 / 6)), ((float)cu1k1[1]), ((float)(cv1k1[1] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[2] * 1 / 6)), ((float)cu1k1[2]), ((float)(cv1k1[2] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[3] * 1 / 6)), ((float)cu1k1[3]), ((float)(cv1k1[3] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[4] * 1 / 6)), ((float)cu1k1[4]), ((float)(cv1k1[4] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[5] * 1 / 6)), ((float)cu1k1[5]), ((float)(cv1k1[5] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[6] * 1 / 6)), ((float)cu1k1[6]), ((float)(cv1k1[6] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[7] * 1 / 6)), ((float)cu1k1[7]), ((float)(cv1k1[7] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[8] * 1 / 6)), ((float)cu1k1[8]), ((float)(cv1k1[8] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[9] * 1 / 6)), ((float)cu1k1[9]), ((float)(cv1k1[9] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[10] * 1 / 6)), ((float)cu1k1[10]), ((float)(cv1k1[10] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[11] * 1 / 6)), ((float)cu1k1[11]), ((float)(cv1k1[11] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[12] * 1 / 6)), ((float)cu1k1[12]), ((float)(cv1k1[12] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[13] * 1 / 6)), ((float)cu1k1[13]), ((float)(cv1k1[13] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[14] * 1 / 6)), ((float)cu1k1[14]), ((float)(cv1k1[14] * 5 / 6)));
-            curve.AddPoint(((float)(cv1k1[15] * 1 / 6)), ((float)cu1k1[15]), ((float)(cv1k1[15] * 5 / 6)));
+            curve.AddPoint(((float)(cv[0] * 1 / 6)), ((float)cu[0]), ((float)(cv[0] * 5 / 6)));
+            curve.AddPoint(((float)(cv[1] * 1 / 6)), ((float)cu[1]), ((float)(cv[1] * 5 / 6)));
+            curve.AddPoint(((float)(cv[2] * 1 / 6)), ((float)cu[2]), ((float)(cv[2] * 5 / 6)));
+            curve.AddPoint(((float)(cv[3] * 1 / 6)), ((float)cu[3]), ((float)(cv[3] * 5 / 6)));
+            curve.AddPoint(((float)(cv[4] * 1 / 6)), ((float)cu[4]), ((float)(cv[4] * 5 / 6)));
+            curve.AddPoint(((float)(cv[5] * 1 / 6)), ((float)cu[5]), ((float)(cv[5] * 5 / 6)));
+            curve.AddPoint(((float)(cv[6] * 1 / 6)), ((float)cu[6]), ((float)(cv[6] * 5 / 6)));
+            curve.AddPoint(((float)(cv[7] * 1 / 6)), ((float)cu[7]), ((float)(cv[7] * 5 / 6)));
+            curve.AddPoint(((float)(cv[8] * 1 / 6)), ((float)cu[8]), ((float)(cv[8] * 5 / 6)));
+            curve.AddPoint(((float)(cv[9] * 1 / 6)), ((float)cu[9]), ((float)(cv[9] * 5 / 6)));
+            curve.AddPoint(((float)(cv[10] * 1 / 6)), ((float)cu[10]), ((float)(cv[10] * 5 / 6)));
+            curve.AddPoint(((float)(cv[11] * 1 / 6)), ((float)cu[11]), ((float)(cv[11] * 5 / 6)));
+            curve.AddPoint(((float)(cv[12] * 1 / 6)), ((float)cu[12]), ((float)(cv[12] * 5 / 6)));
+            curve.AddPoint(((float)(cv[13] * 1 / 6)), ((float)cu[13]), ((float)(cv[13] * 5 / 6)));
+            curve.AddPoint(((float)(cv[14] * 1 / 6)), ((float)cu[14]), ((float)(cv[14] * 5 / 6)));
+            curve.AddPoint(((float)(cv[15] * 1 / 6)), ((float)cu[15]), ((float)(cv[15] * 5 / 6)));
             curve.AddPoint(0, 1, 0);
 
             curve.NewSerie();
             // The final curve lies entirely in the Z–Y plane, which mirrors the first curve.
-            curve.AddPoint(0, ((float)cu1k1[0]), ((float)cv1k1[0]));
-            curve.AddPoint(0, ((float)cu1k1[1]), ((float)cv1k1[1]));
-            curve.AddPoint(0, ((float)cu1k1[2]), ((float)cv1k1[2]));
-            curve.AddPoint(0, ((float)cu1k1[3]), ((float)cv1k1[3]));
-            curve.AddPoint(0, ((float)cu1k1[4]), ((float)cv1k1[4]));
-            curve.AddPoint(0, ((float)cu1k1[5]), ((float)cv1k1[5]));
-            curve.AddPoint(0, ((float)cu1k1[6]), ((float)cv1k1[6]));
-            curve.AddPoint(0, ((float)cu1k1[7]), ((float)cv1k1[7]));
-            curve.AddPoint(0, ((float)cu1k1[8]), ((float)cv1k1[8]));
-            curve.AddPoint(0, ((float)cu1k1[9]), ((float)cv1k1[9]));
-            curve.AddPoint(0, ((float)cu1k1[10]), ((float)cv1k1[10]));
-            curve.AddPoint(0, ((float)cu1k1[11]), ((float)cv1k1[11]));
-            curve.AddPoint(0, ((float)cu1k1[12]), ((float)cv1k1[12]));
-            curve.AddPoint(0, ((float)cu1k1[13]), ((float)cv1k1[13]));
-            curve.AddPoint(0, ((float)cu1k1[14]), ((float)cv1k1[14]));
-            curve.AddPoint(0, ((float)cu1k1[15]), ((float)cv1k1[15]));
+            curve.AddPoint(0, ((float)cu[0]), ((float)cv[0]));
+            curve.AddPoint(0, ((float)cu[1]), ((float)cv[1]));
+            curve.AddPoint(0, ((float)cu[2]), ((float)cv[2]));
+            curve.AddPoint(0, ((float)cu[3]), ((float)cv[3]));
+            curve.AddPoint(0, ((float)cu[4]), ((float)cv[4]));
+            curve.AddPoint(0, ((float)cu[5]), ((float)cv[5]));
+            curve.AddPoint(0, ((float)cu[6]), ((float)cv[6]));
+            curve.AddPoint(0, ((float)cu[7]), ((float)cv[7]));
+            curve.AddPoint(0, ((float)cu[8]), ((float)cv[8]));
+            curve.AddPoint(0, ((float)cu[9]), ((float)cv[9]));
+            curve.AddPoint(0, ((float)cu[10]), ((float)cv[10]));
+            curve.AddPoint(0, ((float)cu[11]), ((float)cv[11]));
+            curve.AddPoint(0, ((float)cu[12]), ((float)cv[12]));
+            curve.AddPoint(0, ((float)cu[13]), ((float)cv[13]));
+            curve.AddPoint(0, ((float)cu[14]), ((float)cv[14]));
+            curve.AddPoint(0, ((float)cu[15]), ((float)cv[15]));
             curve.AddPoint(0, 1, 0);
 
             // Series are added to the chart only here, so the chart shows nothing until this call.
