@@ -863,7 +863,7 @@ namespace ColumnManager.Services
             Pen blueThick = new Pen(Color.Blue, 3);
             // This pen draws every dashed line in the sketch: the centrelines, the tilted line and
             // the arc.
-            Pen greenThin = new Pen(Color.Black, 1) { DashStyle = DashStyle.Dash };
+            Pen blackDashed = new Pen(Color.Black, 1) { DashStyle = DashStyle.Dash };
             StringFormat sfCenterAligned = new StringFormat { Alignment = StringAlignment.Center };
             StringFormat sfRightAligned = new StringFormat { Alignment = StringAlignment.Far };
             // The 66/DPI factor is applied in double arithmetic, giving 8.25 pt at 96 DPI.
@@ -914,16 +914,16 @@ namespace ColumnManager.Services
             g.DrawLine(blackThin, shape.Right - 3, shape.Bottom + 23 + 3, shape.Right + 4, shape.Bottom + 23 - 3);
 
             // Dividing lines
-            g.DrawLine(greenThin, shape.Left + shape.Width / 2, shape.Top - 8, shape.Left + shape.Width / 2, shape.Bottom + 10);
-            g.DrawLine(greenThin, shape.Left - 10, shape.Top + shape.Height / 2, shape.Right + 35, shape.Top + shape.Height / 2);
+            g.DrawLine(blackDashed, shape.Left + shape.Width / 2, shape.Top - 8, shape.Left + shape.Width / 2, shape.Bottom + 10);
+            g.DrawLine(blackDashed, shape.Left - 10, shape.Top + shape.Height / 2, shape.Right + 35, shape.Top + shape.Height / 2);
             // The tilted line passes through the shape's centre. Its ends are offset vertically by
             // the horizontal run times the sine of 15°, rising to the left and falling to the
             // right.
-            g.DrawLine(greenThin, shape.Left - 10, Convert.ToInt32(shape.Top + shape.Height / 2 - ((shape.Width / 2 + 10) * Math.Sin(15 * Math.PI / 180))),
+            g.DrawLine(blackDashed, shape.Left - 10, Convert.ToInt32(shape.Top + shape.Height / 2 - ((shape.Width / 2 + 10) * Math.Sin(15 * Math.PI / 180))),
                 shape.Right + 35, Convert.ToInt32(shape.Top + shape.Height / 2 + ((shape.Width / 2 + 35) * Math.Sin(15 * Math.PI / 180))));
 
             // Angle
-            g.DrawArc(greenThin, pie, -5, 30);
+            g.DrawArc(blackDashed, pie, -5, 30);
             // The θ label is right-aligned to end 20 px past the shape, 12 px above the mid-line.
             g.DrawString("θ", txt12, Brushes.Black, shape.Right + 20, shape.Top + shape.Height / 2 - 12, sfRightAligned);
 
