@@ -38,7 +38,7 @@ namespace ColumnManager.Services
             Pen blackThick = new Pen(Color.Black, 3);
             Pen greenThin = new Pen(Color.Green, 1);
             Pen lightGrayThin = new Pen(Color.LightGray, 1);
-            Pen greenDashedThick = new Pen(Color.Green, 1)
+            Pen greenDashed = new Pen(Color.Green, 1)
             {
                 DashStyle = DashStyle.Dash
             };
@@ -120,7 +120,7 @@ namespace ColumnManager.Services
             g.DrawLine(lightGrayThin, originX + Convert.ToInt32(100 * scaleFactor), originY - Convert.ToInt32(100 * scaleFactor), originX + Convert.ToInt32(100 * scaleFactor), originY);
             // This is the linear limit line from ratio 1.0 on the bending axis to 1.0 on the
             // tension axis. Points beyond it exceed the summed-ratio limit.
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(100 * scaleFactor), originY, originX, originY - Convert.ToInt32(100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(100 * scaleFactor), originY, originX, originY - Convert.ToInt32(100 * scaleFactor));
 
             // Axis labels
             g.DrawString("0", txt12, Brushes.Black, originX, originY + 5, sfCenter);
@@ -305,7 +305,7 @@ namespace ColumnManager.Services
             Pen blackThick = new Pen(Color.Black, 3);
             Pen greenThin = new Pen(Color.Green, 1);
             Pen lightGrayThin = new Pen(Color.LightGray, 1);
-            Pen greenDashedThick = new Pen(Color.Green, 1) { DashStyle = DashStyle.Dash };
+            Pen greenDashed = new Pen(Color.Green, 1) { DashStyle = DashStyle.Dash };
             Font txt12 = new Font("Microsoft Sans Serif", (float)(12.0 * 66 / currentDPI));
             Font txt14bold = new Font("Arial", (float)(12 * 72 / currentDPI), FontStyle.Bold);
             SolidBrush blue = new SolidBrush(Color.MediumBlue);
@@ -415,24 +415,24 @@ namespace ColumnManager.Services
 
             // The first segment starts from cv[0] on the horizontal axis, which is the angle
             // factor times 1. The polyline then climbs through 16 samples spaced 1/16 apart.
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[0] * 100 * scaleFactor), originY, originX + Convert.ToInt32(cv[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu[1] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu[1] * 100 * scaleFactor), originX + Convert.ToInt32(cv[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu[2] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu[2] * 100 * scaleFactor), originX + Convert.ToInt32(cv[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu[3] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu[3] * 100 * scaleFactor), originX + Convert.ToInt32(cv[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu[4] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu[4] * 100 * scaleFactor), originX + Convert.ToInt32(cv[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu[5] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu[5] * 100 * scaleFactor), originX + Convert.ToInt32(cv[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu[6] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu[6] * 100 * scaleFactor), originX + Convert.ToInt32(cv[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu[7] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu[7] * 100 * scaleFactor), originX + Convert.ToInt32(cv[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu[8] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu[8] * 100 * scaleFactor), originX + Convert.ToInt32(cv[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu[9] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu[9] * 100 * scaleFactor), originX + Convert.ToInt32(cv[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu[10] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu[10] * 100 * scaleFactor), originX + Convert.ToInt32(cv[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu[11] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu[11] * 100 * scaleFactor), originX + Convert.ToInt32(cv[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu[12] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu[12] * 100 * scaleFactor), originX + Convert.ToInt32(cv[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu[13] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu[13] * 100 * scaleFactor), originX + Convert.ToInt32(cv[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu[14] * 100 * scaleFactor));
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu[14] * 100 * scaleFactor), originX + Convert.ToInt32(cv[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu[15] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[0] * 100 * scaleFactor), originY, originX + Convert.ToInt32(cv[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu[1] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[1] * 100 * scaleFactor), originY - Convert.ToInt32(cu[1] * 100 * scaleFactor), originX + Convert.ToInt32(cv[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu[2] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[2] * 100 * scaleFactor), originY - Convert.ToInt32(cu[2] * 100 * scaleFactor), originX + Convert.ToInt32(cv[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu[3] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[3] * 100 * scaleFactor), originY - Convert.ToInt32(cu[3] * 100 * scaleFactor), originX + Convert.ToInt32(cv[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu[4] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[4] * 100 * scaleFactor), originY - Convert.ToInt32(cu[4] * 100 * scaleFactor), originX + Convert.ToInt32(cv[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu[5] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[5] * 100 * scaleFactor), originY - Convert.ToInt32(cu[5] * 100 * scaleFactor), originX + Convert.ToInt32(cv[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu[6] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[6] * 100 * scaleFactor), originY - Convert.ToInt32(cu[6] * 100 * scaleFactor), originX + Convert.ToInt32(cv[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu[7] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[7] * 100 * scaleFactor), originY - Convert.ToInt32(cu[7] * 100 * scaleFactor), originX + Convert.ToInt32(cv[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu[8] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[8] * 100 * scaleFactor), originY - Convert.ToInt32(cu[8] * 100 * scaleFactor), originX + Convert.ToInt32(cv[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu[9] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[9] * 100 * scaleFactor), originY - Convert.ToInt32(cu[9] * 100 * scaleFactor), originX + Convert.ToInt32(cv[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu[10] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[10] * 100 * scaleFactor), originY - Convert.ToInt32(cu[10] * 100 * scaleFactor), originX + Convert.ToInt32(cv[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu[11] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[11] * 100 * scaleFactor), originY - Convert.ToInt32(cu[11] * 100 * scaleFactor), originX + Convert.ToInt32(cv[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu[12] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[12] * 100 * scaleFactor), originY - Convert.ToInt32(cu[12] * 100 * scaleFactor), originX + Convert.ToInt32(cv[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu[13] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[13] * 100 * scaleFactor), originY - Convert.ToInt32(cu[13] * 100 * scaleFactor), originX + Convert.ToInt32(cv[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu[14] * 100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[14] * 100 * scaleFactor), originY - Convert.ToInt32(cu[14] * 100 * scaleFactor), originX + Convert.ToInt32(cv[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu[15] * 100 * scaleFactor));
             // The last segment closes the curve at compression ratio 1.0, where the allowed
             // bending is zero. Sample cu = 1 is not in the array and is drawn explicitly here.
-            g.DrawLine(greenDashedThick, originX + Convert.ToInt32(cv[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu[15] * 100 * scaleFactor), originX, originY - Convert.ToInt32(100 * scaleFactor));
+            g.DrawLine(greenDashed, originX + Convert.ToInt32(cv[15] * 100 * scaleFactor), originY - Convert.ToInt32(cu[15] * 100 * scaleFactor), originX, originY - Convert.ToInt32(100 * scaleFactor));
 
             // Axis labels
             g.DrawString("0", txt12, Brushes.Black, originX, originY + 5, sfCenterAligned);
