@@ -28,7 +28,7 @@ namespace ColumnManager.Services
             // Several of these fonts and the pen are not used anywhere on this page.
             Font wing = new Font("Wingdings", 12);
             Font underlineFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
-            Font tinyBoldFont = new Font("Microsoft Sans Serif", 7);
+            Font tinyFont = new Font("Microsoft Sans Serif", 7);
             Font boldUnderlineFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
             Pen blackPen = new Pen(Color.Black);
 
