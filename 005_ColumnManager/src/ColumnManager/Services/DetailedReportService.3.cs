@@ -69,15 +69,15 @@ namespace ColumnManager.Services
             }
 
 
-            // Every chapter lookup below uses id 1 together with the governing combo.
-            var id = 1;
+            // Every chapter lookup below uses span 1 together with the governing combo.
+            var spanNumber = 1;
 
             // The lookups run once here and are indexed by design item later. Sawn rows read
             // ch4Comps, glulam rows read ch5Comps, and every type reads ch2Comps.
-            var ch2Comps = _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, id, combo);
-            var ch3Comps = _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, id, combo);
-            var ch4Comps = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, id, combo);
-            var ch5Comps = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, id, combo);
+            var ch2Comps = _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, spanNumber, combo);
+            var ch3Comps = _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, spanNumber, combo);
+            var ch4Comps = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, spanNumber, combo);
+            var ch5Comps = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, combo);
 
             // When loads are pre-combined, the title shows no combination name, but the factor
             // rows still use the combo picked above.
@@ -912,8 +912,8 @@ namespace ColumnManager.Services
                 }
 
             }
-            else if (_columnModel.Geometry.ColumnType == "Glulam" && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, id, combo) != null
-                && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, id, combo).Count > 0)
+            else if (_columnModel.Geometry.ColumnType == "Glulam" && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, combo) != null
+                && _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, combo).Count > 0)
             {
                 if (_columnModel.Loads.DesignMethod.Equals("LRFD"))
                 {
