@@ -60,18 +60,18 @@ namespace ColumnManager.Services
                 _columnModel.LvlLRFDfactors.Combo = combo;
             }
 
-            // Step 1 is passed to every chapter refresh below. It is separate from
+            // Span 1 is passed to every chapter refresh below. It is separate from
             // CombinedRatio_stepIndex, which is used later for the 3.9 equation values.
-            int step = 1;
+            int spanNumber = 1;
 
-            // Update the ch2, ch3, ch5 strings with the new step
-            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, step, combo);
-            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, step, combo);
+            // Update the ch2, ch3, ch5 strings with the new span
+            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, spanNumber, combo);
+            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, spanNumber, combo);
 
             // Only the chapter 4 result is kept. The sawn branch indexes it by Ch4DesignItems, and
             // a key missing from the dictionary throws KeyNotFoundException.
-            Dictionary<Ch4DesignItems, WoodCodeReturn> chapter4PrtVals = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, step, combo);
-            _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, step, combo);
+            Dictionary<Ch4DesignItems, WoodCodeReturn> chapter4PrtVals = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, spanNumber, combo);
+            _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, combo);
 
             // PreCombined equal to "n" means loads were combined by the program, so the
             // combination name is printed. Any other value prints the pre-combined label.
@@ -304,7 +304,7 @@ namespace ColumnManager.Services
                     FtPrime = _columnModel.SawnASDfactors.GetFPrimeT();
                     EminPrime = _columnModel.SawnASDfactors.GetEPrimeMin();
                     // The 3.9 equation values are taken at CombinedRatio_stepIndex, the step that
-                    // produced the governing combined ratio, rather than at the step passed to the
+                    // produced the governing combined ratio, rather than at the span passed to the
                     // chapter refreshes above.
                     Eq_3_9_1 = _columnModel.SawnASDfactors.Get3_9_1(_columnModel.OutputVariables.CombinedRatio_stepIndex);
                     Eq_3_9_2 = _columnModel.SawnASDfactors.Get3_9_2(_columnModel.OutputVariables.CombinedRatio_stepIndex);
