@@ -16,7 +16,7 @@ namespace ColumnManager.Services
             // Centre alignment, used with an x of (20 + endCoord) / 2, centres the header between
             // the left rule at 20 and the right edge. For example, endCoord = 700 puts the centre
             // at x = 360.
-            StringFormat rightCoordSf = new StringFormat() { Alignment = StringAlignment.Center };
+            StringFormat centerSf = new StringFormat() { Alignment = StringAlignment.Center };
             Font text8 = new Font("Microsoft Sans Serif", 8.25f);
             Font header8Bold = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             Font italicText = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
@@ -77,10 +77,10 @@ namespace ColumnManager.Services
             // combination name is printed. Any other value prints the pre-combined label.
             if (_columnModel.Loads.PreCombined == "n")
                 e.Graphics.DrawString("ADJUSTED DESIGN VALUES  (Comb. " + combo + ")", header8Bold,
-                Brushes.Green, ((20 + endCoord) / 2), 20f, rightCoordSf);
+                Brushes.Green, ((20 + endCoord) / 2), 20f, centerSf);
             else
                 e.Graphics.DrawString("ADJUSTED DESIGN VALUES  (Comb. Pre-combined)", header8Bold,
-                Brushes.Green, ((20 + endCoord) / 2), 20f, rightCoordSf);
+                Brushes.Green, ((20 + endCoord) / 2), 20f, centerSf);
             e.Graphics.DrawLine(Pens.Black, 20, 35, endCoord, 35);
             e.Graphics.DrawLine(Pens.Black, 20, 37, endCoord, 37); // Second line to make the header bolder and easier to see
 
