@@ -72,12 +72,12 @@ namespace ColumnManager.Services
 
             // The return values of returnCh2 and returnCh3 are not kept here. Only the chapter 4
             // and chapter 5 items are used later, for the slenderness formula images.
-            int member = 1;
-            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, member, combo);
-            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, member, combo);
+            int spanNumber = 1;
+            _columnModel.WoodDesignOutputs.returnCh2(_columnModel.WoodDesignOutputs.Ch2, spanNumber, combo);
+            _columnModel.WoodDesignOutputs.returnCh3(_columnModel.WoodDesignOutputs.Ch3, spanNumber, combo);
 
-            var _ch4 = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, member, combo);
-            var _ch5 = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, member, combo);
+            var _ch4 = _columnModel.WoodDesignOutputs.returnCh4(_columnModel.WoodDesignOutputs.Ch4, spanNumber, combo);
+            var _ch5 = _columnModel.WoodDesignOutputs.returnCh5(_columnModel.WoodDesignOutputs.Ch5, spanNumber, combo);
 
 
 
