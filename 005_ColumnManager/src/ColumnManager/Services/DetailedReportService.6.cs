@@ -162,25 +162,25 @@ namespace ColumnManager.Services
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             // Sizes are floored at 1 so the destination rectangles are never zero-sized.
-            var cargaWidth = (int) Math.Max(_columnModel.GraphImage.GraphImage2.Width * 1d, 1d);
-            var cargaHeight = (int) Math.Max(_columnModel.GraphImage.GraphImage2.Height * 1d, 1d);
-            var kfWidth = (int) Math.Max(_columnModel.GraphImage.GraphImage3a.Width * 1d, 1d);
-            var kfHeight = (int) Math.Max(_columnModel.GraphImage.GraphImage3a.Height * 1d, 1d);
+            var width2 = (int) Math.Max(_columnModel.GraphImage.GraphImage2.Width * 1d, 1d);
+            var height2 = (int) Math.Max(_columnModel.GraphImage.GraphImage2.Height * 1d, 1d);
+            var width3a = (int) Math.Max(_columnModel.GraphImage.GraphImage3a.Width * 1d, 1d);
+            var height3a = (int) Math.Max(_columnModel.GraphImage.GraphImage3a.Height * 1d, 1d);
 
-            e.Graphics.DrawImage(_columnModel.GraphImage.GraphImage2, new Rectangle(90, 400, cargaWidth, cargaHeight),
+            e.Graphics.DrawImage(_columnModel.GraphImage.GraphImage2, new Rectangle(90, 400, width2, height2),
                 new Rectangle(0, 0, _columnModel.GraphImage.GraphImage2.Width,
                     _columnModel.GraphImage.GraphImage2.Height), GraphicsUnit.Pixel);
 
             // GraphImage3 is drawn at GraphImage2's size, not its own, so it is scaled if the two
             // differ.
-            e.Graphics.DrawImage(_columnModel.GraphImage.GraphImage3, new Rectangle(90, 710, cargaWidth, cargaHeight),
+            e.Graphics.DrawImage(_columnModel.GraphImage.GraphImage3, new Rectangle(90, 710, width2, height2),
                 new Rectangle(0, 0, _columnModel.GraphImage.GraphImage3.Width,
                     _columnModel.GraphImage.GraphImage3.Height), GraphicsUnit.Pixel);
 
-            // Width comes from GraphImage2 and height from GraphImage3a; kfWidth is computed but
+            // Width comes from GraphImage2 and height from GraphImage3a; width3a is computed but
             // this rectangle does not use it.
             e.Graphics.DrawImage(_columnModel.GraphImage.GraphImage3a,
-                new Rectangle(450, 600, cargaWidth, kfHeight),
+                new Rectangle(450, 600, width2, height3a),
                 new Rectangle(0, 0, _columnModel.GraphImage.GraphImage3a.Width,
                     _columnModel.GraphImage.GraphImage3a.Height), GraphicsUnit.Pixel);
 
