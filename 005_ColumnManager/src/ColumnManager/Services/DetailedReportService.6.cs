@@ -25,7 +25,7 @@ namespace ColumnManager.Services
             var mFontUnderline = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
             var mFont7Pt = new Font("Microsoft Sans Serif", 7);
             var mFontBoldUnderline = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
-            var pWhitePen = new Pen(Color.Black);
+            var blackPen = new Pen(Color.Black);
 
             var res = new StringBuilder();
             string comb;
