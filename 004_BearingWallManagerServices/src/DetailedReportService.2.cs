@@ -25,9 +25,9 @@ namespace BearingWallManager.Services
             var Fstr = new System.Text.StringBuilder();
             var eFormulaImage = default(Image);
             string comboString;
-            // combo stays 1 for every chapter call on this page. The actual combination is carried
+            // spanNumber stays 1 for every chapter call on this page. The actual combination is carried
             // by comboString.
-            int combo = 1;
+            int spanNumber = 1;
 
             // Shifts the origin to (80, 180). Every later TranslateTransform adds to this shift,
             // so each section's fixed y values of 20, 40 and 60 are measured from the running
@@ -53,15 +53,15 @@ namespace BearingWallManager.Services
                 _bearingWallModel.LvlLRFDfactors.Combo = comboString;
             }
             // The code-chapter outputs are refreshed for this combination before anything is
-            // drawn. They are always called with combo = 1; the Ch2 and Ch3 return values are not
+            // drawn. They are always called with spanNumber = 1; the Ch2 and Ch3 return values are not
             // kept here.
-            _bearingWallModel.WoodDesignOutputs.returnCh2(_bearingWallModel.WoodDesignOutputs.Ch2, combo, comboString);
-            _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, combo, comboString);
+            _bearingWallModel.WoodDesignOutputs.returnCh2(_bearingWallModel.WoodDesignOutputs.Ch2, spanNumber, comboString);
+            _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, spanNumber, comboString);
             // The chapter 4 and chapter 5 results are kept because the slenderness section later
             // reads their rB entry to draw the Rb formula.
-            var returnCh4_item = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, combo, comboString);
+            var returnCh4_item = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, spanNumber, comboString);
             Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> returnCh4 = returnCh4_item;
-            var returnCh5_item = _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, combo, comboString);
+            var returnCh5_item = _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, comboString);
             Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch5DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> returnCh5 = returnCh5_item;
 
 
