@@ -59,10 +59,8 @@ namespace BearingWallManager.Services
             _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, spanNumber, comboString);
             // The chapter 4 and chapter 5 results are kept because the slenderness section later
             // reads their rB entry to draw the Rb formula.
-            var returnCh4_item = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, spanNumber, comboString);
-            Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> returnCh4 = returnCh4_item;
-            var returnCh5_item = _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, comboString);
-            Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch5DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> returnCh5 = returnCh5_item;
+            Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> returnCh4 = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, spanNumber, comboString);
+            Dictionary<WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch5DesignItems, WoodCalculations.WoodBeamDesign.WoodBuildingCodes.WoodCodeReturn> returnCh5 = _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, comboString);
 
 
             e.Graphics.DrawString("COMBINED STRESSES  (Comb. " + comboString + ")", fontHelv8B, Brushes.Green, (20 + endCoord) / 2, 20f, sfAlignToCenter);
