@@ -87,15 +87,15 @@ namespace BearingWallManager.Services
         _bearingWallModel.GlulamLRFDfactors.Combo = Combo;
         _bearingWallModel.LvlLRFDfactors.Combo = Combo;
       }
-      // Index 1 is passed to every chapter output lookup, together with the controlling
+      // Span 1 is passed to every chapter output lookup, together with the controlling
       // combination.
-      var index = 1;
-      _bearingWallModel.WoodDesignOutputs.returnCh2(_bearingWallModel.WoodDesignOutputs.Ch2, index, Combo);
-      _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, index, Combo);
+      var spanNumber = 1;
+      _bearingWallModel.WoodDesignOutputs.returnCh2(_bearingWallModel.WoodDesignOutputs.Ch2, spanNumber, Combo);
+      _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, spanNumber, Combo);
       // Only the chapter 4 result is kept. The sawn adjustment factor table is drawn only when
       // this list is non-null and non-empty.
-      var CH4 = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, index, Combo);
-      _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, index, Combo);
+      var CH4 = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, spanNumber, Combo);
+      _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, Combo);
       // Loads the fields from the factor object that matches the stud type and design method. A
       // stud type other than "Sawn", "Glulam" or "Composite" leaves the values from the previous
       // load in place.
@@ -574,8 +574,8 @@ namespace BearingWallManager.Services
       }
       //Glulam
       else if (_bearingWallModel.Geometry.StudType == "Glulam" &&
-          _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, index, Combo) != null &&
-          _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, index, Combo).Count > 0)
+          _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, Combo) != null &&
+          _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, Combo).Count > 0)
       {
         if (_bearingWallModel.Loads.DesignMethod.Equals("LRFD"))
         {
@@ -1010,11 +1010,11 @@ namespace BearingWallManager.Services
         _bearingWallModel.GlulamLRFDfactors.Combo = Combo;
         _bearingWallModel.LvlLRFDfactors.Combo = Combo;
       }
-      var index = 1;
-      _bearingWallModel.WoodDesignOutputs.returnCh2(_bearingWallModel.WoodDesignOutputs.Ch2, index, Combo);
-      _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, index, Combo);
-      var CH4 = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, index, Combo);
-      _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, index, Combo);
+      var spanNumber = 1;
+      _bearingWallModel.WoodDesignOutputs.returnCh2(_bearingWallModel.WoodDesignOutputs.Ch2, spanNumber, Combo);
+      _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, spanNumber, Combo);
+      var CH4 = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, spanNumber, Combo);
+      _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, Combo);
 
       // Loads the fields again from the factor object that matches the stud type and design
       // method. The bearing checks below read FcAsterisk and FcPerpen from these fields.
