@@ -256,7 +256,7 @@ namespace BearingWallManager.Services
       _bearingWallModel.WoodDesignOutputs.returnCh3(_bearingWallModel.WoodDesignOutputs.Ch3, spanNumber, loadCombiSelected);
       // Only the chapter 4 result is kept. The sawn sections below are drawn only when it is
       // non-null and non-empty.
-      Dictionary<Ch4DesignItems, WoodCodeReturn> ch4ShearReturn = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, spanNumber, loadCombiSelected);
+      Dictionary<Ch4DesignItems, WoodCodeReturn> ch4Return = _bearingWallModel.WoodDesignOutputs.returnCh4(_bearingWallModel.WoodDesignOutputs.Ch4, spanNumber, loadCombiSelected);
       _bearingWallModel.WoodDesignOutputs.returnCh5(_bearingWallModel.WoodDesignOutputs.Ch5, spanNumber, loadCombiSelected);
 
       //****************************************************************
@@ -277,7 +277,7 @@ namespace BearingWallManager.Services
 
       // Sawn factors are drawn only when the chapter 4 evaluation returned entries. Otherwise this
       // whole block is skipped and the layout offsets it would add are not applied.
-      if (_bearingWallModel.Geometry.StudType == "Sawn" && ch4ShearReturn != null && ch4ShearReturn.Count > 0)
+      if (_bearingWallModel.Geometry.StudType == "Sawn" && ch4Return != null && ch4Return.Count > 0)
       {
         if (_bearingWallModel.Loads.DesignMethod.Equals("LRFD"))
         {
@@ -716,7 +716,7 @@ namespace BearingWallManager.Services
       // Fc* and the plate's F'c⊥ for the bearing checks, as the adjusted-values block further
       // down works them out.
       bool asd = _bearingWallModel.Loads.DesignMethod == "ASD";
-      if (_bearingWallModel.Geometry.StudType == "Sawn" && ch4ShearReturn != null && ch4ShearReturn.Count > 0)
+      if (_bearingWallModel.Geometry.StudType == "Sawn" && ch4Return != null && ch4Return.Count > 0)
       {
         FcAsterisk = asd ? _bearingWallModel.SawnASDfactors.GetFcAsterisk() : _bearingWallModel.SawnLRFDfactors.GetFcAsterisk();
         FcPerpen = asd ? _bearingWallModel.SawnASDfactors.GetFcPerpen() : _bearingWallModel.SawnLRFDfactors.GetFcPerpen();
@@ -808,7 +808,7 @@ namespace BearingWallManager.Services
       // The sawn block again depends on the chapter 4 result being present. When it is absent, no
       // adjusted values are drawn and the fields used by the combined checks keep their earlier
       // contents.
-      if (_bearingWallModel.Geometry.StudType == "Sawn" && ch4ShearReturn != null && ch4ShearReturn.Count > 0)
+      if (_bearingWallModel.Geometry.StudType == "Sawn" && ch4Return != null && ch4Return.Count > 0)
       {
         // Sawn lumber has a single shear row, F'v. The same GetFPrimeV value is stored into both
         // FvxPrime and FvyPrime below, so both shear checks compare against it.
