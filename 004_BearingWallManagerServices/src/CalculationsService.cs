@@ -194,7 +194,7 @@ namespace BearingWallManager.Services
             _model.OutputVariables.SlendernessRatio = Math.Max(_model.OutputVariables.SlendernessRatio_X, 
                 _model.OutputVariables.SlendernessRatio_Y);
 
-            _model.OutputVariables.SlendernessLimit = Convert.ToDouble(50);
+            _model.OutputVariables.SlendernessLimit = 50;
             #endregion Slenderness
 
             #region Calculating governing demand (the most demanding situation)
