@@ -402,69 +402,69 @@ namespace BearingWallManager.Services
             g.DrawLine(lightGrayPen, shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY - Convert.ToInt32(100.0 * additionalScale), shiftX + Convert.ToInt32(80.0 * additionalScale), shiftY + 0);
             g.DrawLine(lightGrayPen, shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY - Convert.ToInt32(100.0 * additionalScale), shiftX + Convert.ToInt32(100.0 * additionalScale), shiftY + 0);
 
-            // Sample points of the limit curve. stepX holds the vertical ratio in steps of 1/16
+            // Sample points of the limit curve. cu holds the vertical ratio in steps of 1/16
             // from 0 to 0.9375. The end at 1.0 is added by the last line segment, not by this
             // array.
-            double[] stepX = new double[16];
-            double[] stepY = new double[16];
-            stepX[0] = 0.0;
-            stepX[1] = 0.0625;
-            stepX[2] = 0.125;
-            stepX[3] = 0.1875;
-            stepX[4] = 0.25;
-            stepX[5] = 0.3125;
-            stepX[6] = 0.375;
-            stepX[7] = 0.4375;
-            stepX[8] = 0.5;
-            stepX[9] = 0.5625;
-            stepX[10] = 0.625;
-            stepX[11] = 0.6875;
-            stepX[12] = 0.75;
-            stepX[13] = 0.8125;
-            stepX[14] = 0.875;
-            stepX[15] = 0.9375;
+            double[] cu = new double[16];
+            double[] cv = new double[16];
+            cu[0] = 0.0;
+            cu[1] = 0.0625;
+            cu[2] = 0.125;
+            cu[3] = 0.1875;
+            cu[4] = 0.25;
+            cu[5] = 0.3125;
+            cu[6] = 0.375;
+            cu[7] = 0.4375;
+            cu[8] = 0.5;
+            cu[9] = 0.5625;
+            cu[10] = 0.625;
+            cu[11] = 0.6875;
+            cu[12] = 0.75;
+            cu[13] = 0.8125;
+            cu[14] = 0.875;
+            cu[15] = 0.9375;
 
             // For each sample, the horizontal value is (1 - v^2) times a factor that depends on
             // the angle. For example, v = 0.5 gives 0.75 before the factor.
             for (int i = 0; i < 16; i++)
             {
-                stepY[i] = 1.0 - Math.Pow(stepX[i], 2.0);
+                cv[i] = 1.0 - Math.Pow(cu[i], 2.0);
                 // The factor is lowest at 45 degrees and rises linearly on both sides. At 0
                 // degrees, -0.00651 * (-45) + 0.7071 = 0.99999. At 45 degrees it is 0.7071, and at
                 // 90 degrees it is 0.99999 again. The two branches meet at 45, so the curve
                 // changes smoothly with the angle. Angles outside 0 to 90 push the factor above 1.
                 if (_bearingWallModel.OutputVariables.RotationAngle <= 45)
                 {
-                    stepY[i] *= -0.00651 * (_bearingWallModel.OutputVariables.RotationAngle - 45) + 0.7071;
+                    cv[i] *= -0.00651 * (_bearingWallModel.OutputVariables.RotationAngle - 45) + 0.7071;
                 }
                 else
                 {
-                    stepY[i] *= 0.00651 * (_bearingWallModel.OutputVariables.RotationAngle - 45) + 0.7071;
+                    cv[i] *= 0.00651 * (_bearingWallModel.OutputVariables.RotationAngle - 45) + 0.7071;
                 }
             }
 
-            // The curve is drawn as 16 straight dashed segments. Note the swap: stepY is the
-            // horizontal pixel offset and stepX the vertical one. The first segment starts on the
-            // x axis at stepY[0], which is the factor itself, about 220 px at 0 degrees and about
+            // The curve is drawn as 16 straight dashed segments. cv is the horizontal pixel offset
+            // and cu the vertical one. The first segment starts on the
+            // x axis at cv[0], which is the factor itself, about 220 px at 0 degrees and about
             // 156 px at 45 degrees.
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[0] * 100.0 * additionalScale), shiftY + 0, shiftX + Convert.ToInt32(stepY[1] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[1] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[1] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[1] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[2] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[2] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[2] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[2] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[3] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[3] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[3] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[3] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[4] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[4] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[4] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[4] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[5] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[5] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[5] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[5] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[6] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[6] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[6] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[6] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[7] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[7] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[7] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[7] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[8] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[8] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[8] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[8] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[9] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[9] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[9] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[9] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[10] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[10] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[10] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[10] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[11] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[11] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[11] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[11] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[12] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[12] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[12] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[12] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[13] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[13] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[13] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[13] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[14] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[14] * 100.0 * additionalScale));
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[14] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[14] * 100.0 * additionalScale), shiftX + Convert.ToInt32(stepY[15] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[15] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[0] * 100.0 * additionalScale), shiftY + 0, shiftX + Convert.ToInt32(cv[1] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[1] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[1] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[1] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[2] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[2] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[2] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[2] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[3] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[3] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[3] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[3] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[4] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[4] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[4] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[4] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[5] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[5] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[5] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[5] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[6] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[6] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[6] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[6] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[7] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[7] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[7] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[7] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[8] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[8] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[8] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[8] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[9] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[9] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[9] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[9] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[10] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[10] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[10] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[10] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[11] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[11] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[11] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[11] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[12] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[12] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[12] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[12] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[13] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[13] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[13] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[13] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[14] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[14] * 100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[14] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[14] * 100.0 * additionalScale), shiftX + Convert.ToInt32(cv[15] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[15] * 100.0 * additionalScale));
             // The closing segment ends at (0, 1.0) on the y axis, so pure compression always
             // reaches the full-height grid line whatever the angle.
-            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(stepY[15] * 100.0 * additionalScale), shiftY - Convert.ToInt32(stepX[15] * 100.0 * additionalScale), shiftX + 0, shiftY - Convert.ToInt32(100.0 * additionalScale));
+            g.DrawLine(dashedPen, shiftX + Convert.ToInt32(cv[15] * 100.0 * additionalScale), shiftY - Convert.ToInt32(cu[15] * 100.0 * additionalScale), shiftX + 0, shiftY - Convert.ToInt32(100.0 * additionalScale));
 
             g.DrawString("0", sansSerif, Brushes.Black, shiftX + 0, shiftY + 5, sfCenter1Decimal);
             g.DrawString((0.2).ToString("F1"), sansSerif, Brushes.Black, shiftX + Convert.ToInt32(20.0 * additionalScale), shiftY + 5, sfCenter1Decimal);
