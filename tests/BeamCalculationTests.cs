@@ -22,7 +22,7 @@ namespace Wood.Tests
         // With self-weight off, Calcs still puts 0.0001 klf of dead load on the span.
         const double PlaceholderSelfWeight = 0.0001;
 
-        // The Beam form's LoadCombinations (002 Beam.9.cs), in its order: the model's code and
+        // The Beam form's LoadCombinations (002 Beam.LoadCombinations.cs), in its order: the model's code and
         // factors into the dialog, Populate, AssignValues, the labels and the active counts.
         static void LoadCombinations(BeamModel model)
         {
@@ -50,7 +50,7 @@ namespace Wood.Tests
                 ? model.Calculations.NumberOfFactoredCombs : model.Calculations.NumberOfServiceCombs;
         }
 
-        // Beam.9.cs's label rule: D, L, Lr, S, W, E joined with "+", factor 1.0 shows the letter only.
+        // Beam.LoadCombinations.cs's label rule: D, L, Lr, S, W, E joined with "+", factor 1.0 shows the letter only.
         static string Label(double[,] factors, int row)
         {
             string[] letters = { "D", "L", "Lr", "S", "W", "E" };
@@ -336,7 +336,7 @@ namespace Wood.Tests
             var sf = new StringFormat();
             int page = 1, endCoord = 540;
 
-            // The Beam form's condensed print handlers (002 Beam.12.cs).
+            // The Beam form's condensed print handlers (002 Beam.LoadAndPrint.cs).
             var condensedReport = new CondensedReportService();
             var condensed = new PrintDocument();
             condensed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 3; };
@@ -353,7 +353,7 @@ namespace Wood.Tests
             Assert.Equal(3, condensedPages.Count);
             Assert.All(condensedPages, p => Assert.True(Inked(p)));
 
-            // The Beam form's detailed print handlers (002 Beam.2.Designer.cs).
+            // The Beam form's detailed print handlers (002 Beam.PointSnowAndGraphEvents.cs).
             var detailedReport = new DetailedReportService();
             var detailed = new PrintDocument();
             detailed.BeginPrint += (s, e) => { page = 1; model.OutputVariables.TotalPages = 6; };
