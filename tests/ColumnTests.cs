@@ -84,20 +84,27 @@ namespace Wood.Tests
             Near(fc / FcE, GoverningRatio(model));
         }
 
-        [Fact]
-        public void GlulamColumnTakesTable5BValuesAndTheGlulamColumnCurve()
+        // The example's 5 x 5-1/2 Southern Pine glulam column under 4000 lb dead and 8000 lb live load.
+        static ColumnModel GlulamColumn(double length)
         {
             var model = new ColumnModel();
             model.Geometry.ColumnType = "Glulam";
             model.Geometry.SpeciesRegion = "Southern Pine";
             model.Geometry.NominalSize = "5x5.5";
-            model.Geometry.ColumnWidth = 5; model.Geometry.ColumnHeight = 5.5; model.Geometry.ColumnLength = 10;
+            model.Geometry.ColumnWidth = 5; model.Geometry.ColumnHeight = 5.5; model.Geometry.ColumnLength = length;
             model.Geometry.Laminations = "4 or more";
             model.Geometry.Area = 27.5; model.Geometry.Ix = 69.32; model.Geometry.Sx = 25.21; model.Geometry.Iy = 57.29; model.Geometry.Sy = 22.92;
             model.Materials.Flat = false;
             model.Loads.PreCombined = "n";
             model.Loads.P_Dead = 4000;
             model.Loads.P_Live = 8000;
+            return model;
+        }
+
+        [Fact]
+        public void GlulamColumnTakesTable5BValuesAndTheGlulamColumnCurve()
+        {
+            var model = GlulamColumn(10);
             Calculate(model);
             var o = model.OutputVariables;
             int comb = o.CombinedRatio_combIndex;
@@ -117,17 +124,7 @@ namespace Wood.Tests
             // The example's glulam column at the trial's 9 ft with 150 plf of wind about each
             // axis. NDS Eq. 3.9-3: the weak-axis term is fby / (F'by (1 - fc/FcE2 - (fbx/FbE)^2)),
             // and F'by = Fby CD Cfu takes no CL (weak-axis bending does not buckle sideways).
-            var model = new ColumnModel();
-            model.Geometry.ColumnType = "Glulam";
-            model.Geometry.SpeciesRegion = "Southern Pine";
-            model.Geometry.NominalSize = "5x5.5";
-            model.Geometry.ColumnWidth = 5; model.Geometry.ColumnHeight = 5.5; model.Geometry.ColumnLength = 9;
-            model.Geometry.Laminations = "4 or more";
-            model.Geometry.Area = 27.5; model.Geometry.Ix = 69.32; model.Geometry.Sx = 25.21; model.Geometry.Iy = 57.29; model.Geometry.Sy = 22.92;
-            model.Materials.Flat = false;
-            model.Loads.PreCombined = "n";
-            model.Loads.P_Dead = 4000;
-            model.Loads.P_Live = 8000;
+            var model = GlulamColumn(9);
             for (int s = 0; s < 12; s++)
                 model.Loads.Wy_WindImport[s] = model.Loads.Wx_WindImport[s] = 150;
             var o = Calculate(model).OutputVariables;
