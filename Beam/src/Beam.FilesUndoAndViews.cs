@@ -336,16 +336,15 @@ namespace Beam
 
             _beamModel.CombinationsVariables.F1 = calcResult.f1;
 
-            // With no saved user-defined factors, only the diagonal cells up to 5 are cleared. The
-            // outer loop repeats the same writes 12 times.
+            // With no saved user-defined factors, the first 12 rows of both matrices are cleared.
             if (calcResult.factoredFactors_UserDefined == null)
             {
                 for (var i = 0; i < 12; ++i)
                 {
                     for (var j = 0; j < 6; ++j)
                     {
-                        _beamModel.CombinationsVariables.ServiceFactors_UserDefined[j, j] = 0;
-                        _beamModel.CombinationsVariables.FactoredFactors_UserDefined[j, j] = 0;
+                        _beamModel.CombinationsVariables.ServiceFactors_UserDefined[i, j] = 0;
+                        _beamModel.CombinationsVariables.FactoredFactors_UserDefined[i, j] = 0;
                     }
                 }
             }

@@ -289,16 +289,16 @@ namespace Wall
             _bearingWallModel.CriteriaVariables.CombinationsCode = calcResult.CombinationsCode;
             _bearingWallModel.CombinationsVariables.F1 = calcResult.F1;
             // A null factored-factor matrix marks a save made before user-defined combination
-            // factors existed. The model's own matrices are then kept, with entries [0,0] through
-            // [5,5] set to zero. The model matrices must already be at least 6 by 6.
+            // factors existed. The model's own matrices are then kept, with their first 12 rows
+            // set to zero. The model matrices must already be at least 12 by 6.
             if (calcResult.FactoredFactors_UserDefined == null)
             {
                 for (int row = 0; row < 12; row++)
                 {
                     for (int col = 0; col < 6; col++)
                     {
-                        _bearingWallModel.CombinationsVariables.ServiceFactors_UserDefined[col, col] = 0;
-                        _bearingWallModel.CombinationsVariables.FactoredFactors_UserDefined[col, col] = 0;
+                        _bearingWallModel.CombinationsVariables.ServiceFactors_UserDefined[row, col] = 0;
+                        _bearingWallModel.CombinationsVariables.FactoredFactors_UserDefined[row, col] = 0;
                     }
                 }
             }
