@@ -86,10 +86,10 @@ namespace ShearWallManager.Services
                             // multi-story wall uses 2 / AR.
                             if (_shearWallModel.Geometry.NumberOfStories == 1)
                             {
-                                // Single-story reduction. Example: AR 3.0 gives 1.25 - 0.75 = 0.5.
-                                // The multi-story branch would give 2 / 3.0 = 0.667 for the same
-                                // AR.
-                                _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatioFactor = 1.25 - 0.25 * _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatio;
+                                // Single-story reduction, 1.0 at AR 2. Example: AR 3.0 gives
+                                // 1.25 - 0.375 = 0.875. The multi-story branch would give
+                                // 2 / 3.0 = 0.667 for the same AR.
+                                _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatioFactor = 1.25 - 0.125 * _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatio;
                             }
                             else
                             {
@@ -156,7 +156,7 @@ namespace ShearWallManager.Services
                         {
                             if (_shearWallModel.Geometry.NumberOfStories == 1)
                             {
-                                _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatioFactor = 1.25 - 0.25 * _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatio;
+                                _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatioFactor = 1.25 - 0.125 * _shearWallModel.OutputVariables.AllowableUnitShearCapacities[i].Segments[j].AspectRatio;
                             }
                             else
                             {

@@ -99,14 +99,14 @@ namespace ShearWallManager.Services
                     e.Graphics.TranslateTransform(00, 20);
                     // The ARF branches here only choose the formula text. The factor itself is
                     // AspectRatioFactor from the model. For h / b = 3.0, one story gives 1.25 -
-                    // 0.25 * 3.0 = 0.50, and more than one story gives 2 / 3.0 = 0.67.
+                    // 0.125 * 3.0 = 0.875, and more than one story gives 2 / 3.0 = 0.67.
                     if (_shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].AspectRatio <= 2.0)
                     {
                         e.Graphics.DrawString("Aspect ratio factor  ARF = 1.0 ,   since h / b = " + _shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].AspectRatio.ToString("F2") + "  <=  2.0", fBody, Brushes.Black, 20, 100);
                     }
                     else if (_shearWallModel.Geometry.NumberOfStories == 1)
                     {
-                        e.Graphics.DrawString("Aspect ratio factor  ARF = 1.25 - 0.25 * h / b =  1.25 - 0.25 * " + _shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].AspectRatio.ToString("F2") + " = " + _shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].AspectRatioFactor.ToString("F2") + " ,   since # of stories = 1", fBody, Brushes.Black, 20, 100);
+                        e.Graphics.DrawString("Aspect ratio factor  ARF = 1.25 - 0.125 * h / b =  1.25 - 0.125 * " + _shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].AspectRatio.ToString("F2") + " = " + _shearWallModel.OutputVariables.AllowableUnitShearCapacities[0].Segments[i].AspectRatioFactor.ToString("F2") + " ,   since # of stories = 1", fBody, Brushes.Black, 20, 100);
                     }
                     else
                     {
