@@ -20,9 +20,8 @@ namespace WoodCalculations.WoodInputsOutputs.SectionTypes
 
             ColumnWidth = new Length(_columnModel.Geometry.ColumnWidth, GeometryUnits.lengthUnit);
             ColumnWidth.lengthUnitString = GeometryUnits.lengthUnitString;
-            // ColumnHeight is read from ColumnWidth, so both actual dimensions hold the same
-            // value.
-            ColumnHeight = new Length(_columnModel.Geometry.ColumnWidth, GeometryUnits.lengthUnit);
+            // ColumnHeight is the depth d about the x axis, as in the column's own checks.
+            ColumnHeight = new Length(_columnModel.Geometry.ColumnHeight, GeometryUnits.lengthUnit);
             ColumnHeight.lengthUnitString = GeometryUnits.lengthUnitString;
 
             // NominalSize is split on 'x'; the first part is width and the second is height, both
