@@ -274,6 +274,32 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void DetailedReportPrintsTheGlulamFcPerpYInItsOwnRow()
+        {
+            // The input page's Fc⊥y row reads Fc⊥y: a user value below Fc⊥xC (565 psi) shows on
+            // the page.
+            byte[] InputPage(double fcyPerpen)
+            {
+                var model = Calculate(GlulamColumn(10));
+                model.Materials.ValuesUserDefined = "y";
+                model.Materials.FcyPerpen = fcyPerpen;
+                int page = 1, endCoord = 540, step = 0;
+                var detailed = new PrintDocument();
+                detailed.PrintPage += (s, e) =>
+                {
+                    new DetailedReportService().Page10(e, model, ref endCoord, ref page, new StringFormat { Alignment = StringAlignment.Far }, ref step);
+                    e.HasMorePages = false;
+                };
+                using (var png = new System.IO.MemoryStream())
+                {
+                    Pages(detailed)[0].Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                    return png.ToArray();
+                }
+            }
+            Assert.NotEqual(InputPage(565), InputPage(375));
+        }
+
+        [Fact]
         public void ReportsPrintTwoCondensedAndFiveDetailedPages()
         {
             var model = Calculate(Sawn4x4(windPlf: 150));

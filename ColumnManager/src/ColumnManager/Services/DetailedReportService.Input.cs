@@ -416,9 +416,8 @@ namespace ColumnManager.Services
                 e.Graphics.DrawString(_columnModel.Materials.Fby.ToString("F0"), regularFont, colorMaterial, 220, 220, sf);
                 e.Graphics.DrawString(_columnModel.UnitsVariables.Units.Equals("us") ? _columnModel.UnitsVariables.Psi : 
                                             _columnModel.UnitsVariables.Psi, regularFont, colorMaterial, 230, 220);
-                // This row reads the same x-direction compression value shown for Fc⊥xC above.
                 e.Graphics.DrawString("Compression  Fc⊥y  ...........", regularFont, Brushes.Black, 20, 240);
-                e.Graphics.DrawString(_columnModel.Materials.FcxPerpenCompression.ToString("F0"), regularFont, colorMaterial, 220, 240, sf);
+                e.Graphics.DrawString(_columnModel.Materials.FcyPerpen.ToString("F0"), regularFont, colorMaterial, 220, 240, sf);
                 e.Graphics.DrawString(_columnModel.UnitsVariables.Units.Equals("us") ? _columnModel.UnitsVariables.Psi : 
                                             _columnModel.UnitsVariables.Psi, regularFont, colorMaterial, 230, 240);
                 e.Graphics.DrawString("Shear  Fvy  ...........................", regularFont, Brushes.Black, 20, 260);
