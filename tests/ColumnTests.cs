@@ -146,15 +146,15 @@ namespace Wood.Tests
         [Fact]
         public void DeepGlulamColumnTakesTheVolumeFactorOfItsDepth()
         {
-            // A 6.75 x 24 column, 20 ft: Cv = (21/L)^(1/20) (12/d)^(1/20) (5.125/b)^(1/20) with
-            // d = 24 in is 0.955, below CL = 0.971 (le = 1.63 lu + 3 d, RB² = le d / b²), so
+            // An 8.75 x 36 column, 9 ft: Cv = (21/L)^(1/20) (12/d)^(1/20) (5.125/b)^(1/20) with
+            // d = 36 in is 0.961, below CL = 0.987 (le = 1.63 lu + 3 d, RB² = le d / b²), so
             // F'bx = Fbx CD Cv with CD 1.0 for D+L.
-            var model = GlulamColumn(20);
-            model.Geometry.NominalSize = "6.75x24";
-            model.Geometry.ColumnWidth = 6.75; model.Geometry.ColumnHeight = 24; model.Geometry.Area = 162;
+            var model = GlulamColumn(9);
+            model.Geometry.NominalSize = "8.75x36";
+            model.Geometry.ColumnWidth = 8.75; model.Geometry.ColumnHeight = 36; model.Geometry.Area = 315;
             var o = Calculate(model).OutputVariables;
-            double Cv = Math.Pow(21 / 20.0 * 12 / 24 * 5.125 / 6.75, 1 / 20.0);
-            double FbE = 1.2 * 740000 / ((1.63 * 240 + 3 * 24) * 24 / (6.75 * 6.75));
+            double Cv = Math.Pow(21 / 9.0 * 12 / 36 * 5.125 / 8.75, 1 / 20.0);
+            double FbE = 1.2 * 740000 / ((1.63 * 108 + 3 * 36) * 36 / (8.75 * 8.75));
             Assert.True(Cv < Cp(FbE, 1400, 0.95));
             Near(1400 * Cv, o.BendingStrength_X[o.CombinedRatio_combIndex]);
         }
@@ -280,7 +280,7 @@ namespace Wood.Tests
             // the page.
             byte[] InputPage(double fcyPerpen)
             {
-                var model = Calculate(GlulamColumn(10));
+                var model = Calculate(GlulamColumn(9));
                 model.Materials.ValuesUserDefined = "y";
                 model.Materials.FcyPerpen = fcyPerpen;
                 int page = 1, endCoord = 540, step = 0;
