@@ -144,6 +144,22 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void DeepGlulamColumnTakesTheVolumeFactorOfItsDepth()
+        {
+            // An 8.75 x 36 column, 9 ft: Cv = (21/L)^(1/20) (12/d)^(1/20) (5.125/b)^(1/20) with
+            // d = 36 in is 0.961, below CL = 0.987 (le = 1.63 lu + 3 d, RB² = le d / b²), so
+            // F'bx = Fbx CD Cv with CD 1.0 for D+L.
+            var model = GlulamColumn(9);
+            model.Geometry.NominalSize = "8.75x36";
+            model.Geometry.ColumnWidth = 8.75; model.Geometry.ColumnHeight = 36; model.Geometry.Area = 315;
+            var o = Calculate(model).OutputVariables;
+            double Cv = Math.Pow(21 / 9.0 * 12 / 36 * 5.125 / 8.75, 1 / 20.0);
+            double FbE = 1.2 * 740000 / ((1.63 * 108 + 3 * 36) * 36 / (8.75 * 8.75));
+            Assert.True(Cv < Cp(FbE, 1400, 0.95));
+            Near(1400 * Cv, o.BendingStrength_X[o.CombinedRatio_combIndex]);
+        }
+
+        [Fact]
         public void Table4ASizeFactorForFcTakesTheStudRowAndTheRowOfADressedWidth()
         {
             // 9 ft, pinned: le/d = 108 / 3.5 about the 3.5 in face. A Stud 4x4 takes CF 1.05; a
@@ -255,6 +271,32 @@ namespace Wood.Tests
                 // not NG in red (x 265-300 beside the bearing block, y 600-800).
                 Assert.True(MarkedOkNotNg(screen, Rectangle.FromLTRB(265, 600, 300, 800)));
             }
+        }
+
+        [Fact]
+        public void DetailedReportPrintsTheGlulamFcPerpYInItsOwnRow()
+        {
+            // The input page's Fc⊥y row reads Fc⊥y: a user value below Fc⊥xC (565 psi) shows on
+            // the page.
+            byte[] InputPage(double fcyPerpen)
+            {
+                var model = Calculate(GlulamColumn(9));
+                model.Materials.ValuesUserDefined = "y";
+                model.Materials.FcyPerpen = fcyPerpen;
+                int page = 1, endCoord = 540, step = 0;
+                var detailed = new PrintDocument();
+                detailed.PrintPage += (s, e) =>
+                {
+                    new DetailedReportService().Page10(e, model, ref endCoord, ref page, new StringFormat { Alignment = StringAlignment.Far }, ref step);
+                    e.HasMorePages = false;
+                };
+                using (var png = new System.IO.MemoryStream())
+                {
+                    Pages(detailed)[0].Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                    return png.ToArray();
+                }
+            }
+            Assert.NotEqual(InputPage(565), InputPage(375));
         }
 
         [Fact]
