@@ -169,15 +169,15 @@ namespace Wood.Tests
         [Fact]
         public void SlenderSegmentTakesTheAspectRatioFactor()
         {
-            // At 10 ft the 4 ft segment has h/b = 2.5: a one-story wall reduces it by 1.25 - 0.125 h/b
+            // At 9 ft the 4 ft segment has h/b = 2.25: a one-story wall reduces it by 1.25 - 0.125 h/b
             // (SDPWS), 1.0 at h/b = 2.
-            var model = Calculate(Wall(storyHeight: 10));
+            var model = Calculate(Wall(storyHeight: 9));
             var segments = model.OutputVariables.AllowableUnitShearCapacities[0].Segments;
-            Near(0.9375, segments[1].AspectRatioFactor);
-            Near(310 * 6 + 310 * 0.9375 * 4, model.OutputVariables.ShearCapacityPerStory[0].StoryAllowableWindShearLoad);
+            Near(0.96875, segments[1].AspectRatioFactor);
+            Near(310 * 6 + 310 * 0.96875 * 4, model.OutputVariables.ShearCapacityPerStory[0].StoryAllowableWindShearLoad);
             // The story shear is shared by capacity, not by width.
             var chords = model.OutputVariables.ChordAnalysis[0].Segments;
-            Near(1800 * 310 * 0.9375 * 4 / (310 * 6 + 310 * 0.9375 * 4), chords[1].WindShearInSegment[model.OutputVariables.ShearCapacityIndex]);
+            Near(1800 * 310 * 0.96875 * 4 / (310 * 6 + 310 * 0.96875 * 4), chords[1].WindShearInSegment[model.OutputVariables.ShearCapacityIndex]);
         }
 
         // The graphs the screen views and reports draw, built as the example does.
