@@ -282,6 +282,27 @@ namespace Wood.Tests
             }
         }
 
+        // The 2x8 continuous over two 10 ft spans, the same dead and live load on both.
+        static BeamModel TwoSpans(double deadPsf, double livePsf)
+        {
+            var model = Sawn2x8(SimpleSpan(10, deadPsf, livePsf));
+            model.Geometry.NumberOfSupports = 3;
+            model.Geometry.SpanLength[2] = 10;
+            model.Loads.Uniform[1, 1, 2] = deadPsf; model.Loads.Uniform[1, 2, 2] = livePsf;
+            model.Loads.TribWidth[1, 2] = 1; model.Loads.StartEnd[1, 2, 2] = 10;
+            return model;
+        }
+
+        [Fact]
+        public void TwoSpanShearMaximaKeepTheirSide()
+        {
+            // Shear rises to +5wL/8 at the left end of span 2 and falls to -5wL/8 at the right
+            // end of span 1: the maximum positive shear is span 2's, the negative span 1's.
+            var stress = Calculate(TwoSpans(20, 40)).WoodDesignOutputs.maxStress;
+            Assert.Equal(2, stress.spanNumForMaxPosShear);
+            Assert.Equal(1, stress.spanNumForMaxNegShear);
+        }
+
         // The Beam form's UpdateOutput and Render build these images before they are drawn.
         static void BuildGraphImages(BeamModel model)
         {

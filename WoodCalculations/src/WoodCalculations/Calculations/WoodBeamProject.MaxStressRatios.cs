@@ -40,15 +40,15 @@ namespace WoodCalculations.Calculations
                 woodIOManager.woodOutputs.maxStress.comboForMaxNegBending = combo;
                 woodIOManager.woodOutputs.maxStress.spanNumForMaxNegBending = spanNum;
             }
-            if (woodIOManager.woodOutputs.maxStress.dcr_ForMaxNegShear < results[Ch3DesignItems.ShearStressCheck_VMaxPos].unitVal.val)
+            if (woodIOManager.woodOutputs.maxStress.dcr_ForMaxNegShear < results[Ch3DesignItems.ShearStressCheck_VMaxNeg].unitVal.val)
             {
-                woodIOManager.woodOutputs.maxStress.dcr_ForMaxNegShear = results[Ch3DesignItems.ShearStressCheck_VMaxPos].unitVal.val;
+                woodIOManager.woodOutputs.maxStress.dcr_ForMaxNegShear = results[Ch3DesignItems.ShearStressCheck_VMaxNeg].unitVal.val;
                 woodIOManager.woodOutputs.maxStress.comboForMaxNegShear = combo;
                 woodIOManager.woodOutputs.maxStress.spanNumForMaxNegShear = spanNum;
             }
-            if (woodIOManager.woodOutputs.maxStress.dcr_ForMaxPosShear < results[Ch3DesignItems.ShearStressCheck_VMaxNeg].unitVal.val)
+            if (woodIOManager.woodOutputs.maxStress.dcr_ForMaxPosShear < results[Ch3DesignItems.ShearStressCheck_VMaxPos].unitVal.val)
             {
-                woodIOManager.woodOutputs.maxStress.dcr_ForMaxPosShear = results[Ch3DesignItems.ShearStressCheck_VMaxNeg].unitVal.val;
+                woodIOManager.woodOutputs.maxStress.dcr_ForMaxPosShear = results[Ch3DesignItems.ShearStressCheck_VMaxPos].unitVal.val;
                 woodIOManager.woodOutputs.maxStress.comboForMaxPosShear = combo;
                 woodIOManager.woodOutputs.maxStress.spanNumForMaxPosShear = spanNum;
             }
