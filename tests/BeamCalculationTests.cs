@@ -303,6 +303,28 @@ namespace Wood.Tests
             Assert.Equal(1, stress.spanNumForMaxNegShear);
         }
 
+        [Fact]
+        public void DetailedBearingCheckIsTheMaximumReactionsOwn()
+        {
+            // The interior reaction 5wL/4 = 11.25 kips exceeds F'c⊥ b lb = 565 * 1.5 * 12 lb; the
+            // end reaction 3wL/8 does not. The bearing rows of the detailed design-check page
+            // (y 590 on) are those of support 2, whichever span the negative shear took.
+            var model = Calculate(TwoSpans(300, 600));
+            var stress = model.WoodDesignOutputs.maxStress;
+            Assert.Equal(2, stress.spanNumForMaxBearing);
+            Bitmap DesignChecks(int negativeShearSpan)
+            {
+                stress.spanNumForMaxNegShear = negativeShearSpan;
+                int page = 4, endCoord = 540;
+                var report = new DetailedReportService();
+                return Pages((s, e) => report.Page40(e, model, ref endCoord, ref page, new StringFormat(), Segment))[0];
+            }
+            Bitmap first = DesignChecks(1), second = DesignChecks(2);
+            for (int y = 590; y < 800; y++)
+                for (int x = 0; x < first.Width; x++)
+                    Assert.Equal(second.GetPixel(x, y), first.GetPixel(x, y));
+        }
+
         // The Beam form's UpdateOutput and Render build these images before they are drawn.
         static void BuildGraphImages(BeamModel model)
         {

@@ -691,7 +691,7 @@ namespace BeamManager.Services
             {
                 // Retreive dataa
                 critComb = _beamModel.OutputVariables.Comb_RmaxPos;
-                maxStressSpanNum = _beamModel.WoodDesignOutputs.maxStress.spanNumForMaxNegShear;
+                maxStressSpanNum = _beamModel.WoodDesignOutputs.maxStress.spanNumForMaxBearing;
                 Ch2_ = _beamModel.WoodDesignOutputs.returnCh2(_beamModel.WoodDesignOutputs.Ch2, maxStressSpanNum, critComb);
                 Ch3_ = _beamModel.WoodDesignOutputs.returnCh3(_beamModel.WoodDesignOutputs.Ch3, maxStressSpanNum, critComb);
 
