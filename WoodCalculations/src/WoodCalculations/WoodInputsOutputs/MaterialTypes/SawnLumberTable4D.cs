@@ -24,7 +24,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         public SawnLumberTable4D(BeamModel _beamModel)
         {
             species = _beamModel.Materials.Species;
-            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+            sawnLumberType = SawnLumberType.SawnLumberTable4D;
             CommercialGrade = _beamModel.Materials.Grade;
 
             var mat = _beamModel.Materials;
@@ -83,9 +83,9 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
             SpGravity = new UnitLess(mat.SpGravity);
 
-            // The type is set to SawnLumberTable4B a second time after the property setup, so it
+            // The type is set to SawnLumberTable4D a second time after the property setup, so it
             // keeps that value on exit.
-            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+            sawnLumberType = SawnLumberType.SawnLumberTable4D;
         }
 
         /// <summary>
