@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using System.IO;
 using BeamManager.Models;
 using BeamManager.Services;
+using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 using Xunit;
 using static Wood.Tests.Helpers;
 
@@ -452,6 +453,14 @@ namespace Wood.Tests
             mixed.Loads.Concentrated[1, 2, 1] = P;
             mixed.Loads.Dist[1, 1] = 5;
             Near((P * 10 / 4 + (w + 0.020) * 100 / 8) * 12000 / 13.14 / (925 * BeamStabilityFactor(1.84 * lu, d, 1.5, 510000, 925)), Ratio(mixed));
+        }
+
+        [Fact]
+        public void FlatUseTimberTakesItsTable4DFactors()
+        {
+            // Table 4D's flat use factors are 1 for any grade and value but Select Structural
+            // and No. 1 bending and stiffness.
+            Near(1, new SawnLumberTable4D().GetCfu(CfuConditions4D.Others, CfuItems4D.Others, true).unitVal.val);
         }
 
         [Fact]

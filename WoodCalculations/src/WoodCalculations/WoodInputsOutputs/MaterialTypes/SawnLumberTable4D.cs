@@ -222,8 +222,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
             if (flatUse) 
             {
-                // Returns null when no row matches the condition and item pair, so callers must
-                // handle a null result; only the first match is used.
+                // Every condition and item pair has a row; only the first match is used.
                 return cfuTable
                     .Where(x => x.Item2 == cfuItems4D  && x.Item1 == cfuConditions4D)
                     .Select(x => x.Item3)
@@ -302,6 +301,8 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             cfuTable.Add((CfuConditions4D.Others, CfuItems4D.E_Emin, 
                 new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")));
             cfuTable.Add((CfuConditions4D.Others, CfuItems4D.E_Emin, 
+                new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")));
+            cfuTable.Add((CfuConditions4D.Others, CfuItems4D.Others,
                 new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")));
 
             return cfuTable;
