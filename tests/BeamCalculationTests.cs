@@ -154,11 +154,9 @@ namespace Wood.Tests
             Near(w * 10 / 2 * 1000 / (565 * 0.67 * 1.5 * 12), model.WoodDesignOutputs.maxStress.dcr_ForMaxBearing);
         }
 
-        [Fact]
-        public void TimberSizeFactorIsTwelveOverDepthToTheNinth()
+        // A Douglas Fir-Larch No. 1 6x14 (Table 4D).
+        static BeamModel Timber6x14(BeamModel model)
         {
-            // A Douglas Fir-Larch No. 1 6x14 beam (Table 4D) over 12 ft.
-            var model = SimpleSpan(12, 100, 200);
             model.Geometry.BeamType = "Sawn";
             model.Geometry.SpeciesRegion = "Douglas Fir-Larch";
             model.Geometry.NominalSize = "6x14";
@@ -169,7 +167,14 @@ namespace Wood.Tests
             model.Materials.Fb = 1350; model.Materials.Ft = 675; model.Materials.Fv = 170;
             model.Materials.FcPerpen = 625; model.Materials.FcParallel = 925;
             model.Materials.E = 1600; model.Materials.Emin = 580; model.Materials.SpGravity = 0.5;
-            Calculate(model);
+            return model;
+        }
+
+        [Fact]
+        public void TimberSizeFactorIsTwelveOverDepthToTheNinth()
+        {
+            // The 6x14 beam over 12 ft.
+            var model = Calculate(Timber6x14(SimpleSpan(12, 100, 200)));
             double w = 0.300 + PlaceholderSelfWeight, L = 12;
 
             // CF = (12/d)^(1/9) (NDS Eq. 4.3-1) with the nominal 14 in depth.
@@ -461,6 +466,13 @@ namespace Wood.Tests
             // Table 4D's flat use factors are 1 for any grade and value but Select Structural
             // and No. 1 bending and stiffness.
             Near(1, new SawnLumberTable4D().GetCfu(CfuConditions4D.Others, CfuItems4D.Others, true).unitVal.val);
+            // The 6x14 No. 1 used flat: Cfu 0.74 for Fb and 0.90 for E and Emin.
+            var model = Timber6x14(SimpleSpan(12, 100, 200));
+            model.Materials.Flat = true;
+            Calculate(model);
+            var ch4 = model.WoodDesignOutputs.returnCh4(model.WoodDesignOutputs.Ch4, 1, "D+L");
+            Near(0.74, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuFb].unitVal.val);
+            Near(0.9, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuE4D].unitVal.val);
         }
 
         [Fact]

@@ -280,14 +280,14 @@ namespace WoodCalculations.Calculations
             // The material must be a Table 4D sawn lumber entry, or the cast throws.
             string commercialGrade = ((SawnLumberTable4D)woodIOManager.material).CommercialGrade;
 
-            // Grades are matched by substring in this order. Any grade text containing "No.1" is
+            // Grades are matched by substring in this order. Any grade text containing "No. 1" is
             // classed as No.1, even if it also names another grade.
-            if (commercialGrade.Contains("No.1"))
+            if (commercialGrade.Contains("No. 1"))
             {
                 return CfuConditions4D.No1;
             }
 
-            if (commercialGrade.Contains("No.2"))
+            if (commercialGrade.Contains("No. 2"))
             {
                 return CfuConditions4D.No2;
             }
