@@ -152,6 +152,13 @@ namespace Wood.Tests
             Near(w * 100 / 8 * 12000 / 13.14 / (925 * 0.85), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
             // F'c⊥ takes Fc⊥'s CM of 0.67 (not Fv's 0.97): R / (F'c⊥ b lb) on the 12 in support (Cb 1).
             Near(w * 10 / 2 * 1000 / (565 * 0.67 * 1.5 * 12), model.WoodDesignOutputs.maxStress.dcr_ForMaxBearing);
+
+            // Table 4D's CM for Fb is 1: the wet 6x14 keeps F'b = Fb CF.
+            var timber = Timber6x14(SimpleSpan(12, 100, 200));
+            timber.Materials.MoistureContent = 25;
+            Calculate(timber);
+            w = 0.300 + PlaceholderSelfWeight;
+            Near(w * 144 / 8 * 12000 / 167.1 / (1350 * Math.Pow(12.0 / 14.0, 1.0 / 9.0)), timber.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
         }
 
         // A Douglas Fir-Larch No. 1 6x14 (Table 4D).

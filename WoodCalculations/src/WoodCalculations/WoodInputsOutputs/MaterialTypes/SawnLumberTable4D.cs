@@ -241,7 +241,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
                 switch (cmItems)
                 {
                     case CmItems.Fb:
-                        return new WoodCodeReturn("4.3.3", new UnitLess(.85), "Moisture content > 19%.");
+                        return new WoodCodeReturn("4.3.3", new UnitLess(1), "Moisture content > 19%.");
                     case CmItems.Ft:
                         return new WoodCodeReturn("4.3.3", new UnitLess(1), "Moisture content > 19%.");
                     case CmItems.Fv:
