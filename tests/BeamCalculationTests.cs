@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using System.IO;
 using BeamManager.Models;
 using BeamManager.Services;
+using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 using Xunit;
 using static Wood.Tests.Helpers;
 
@@ -151,13 +152,18 @@ namespace Wood.Tests
             Near(w * 100 / 8 * 12000 / 13.14 / (925 * 0.85), model.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
             // F'c⊥ takes Fc⊥'s CM of 0.67 (not Fv's 0.97): R / (F'c⊥ b lb) on the 12 in support (Cb 1).
             Near(w * 10 / 2 * 1000 / (565 * 0.67 * 1.5 * 12), model.WoodDesignOutputs.maxStress.dcr_ForMaxBearing);
+
+            // Table 4D's CM for Fb is 1: the wet 6x14 keeps F'b = Fb CF.
+            var timber = Timber6x14(SimpleSpan(12, 100, 200));
+            timber.Materials.MoistureContent = 25;
+            Calculate(timber);
+            w = 0.300 + PlaceholderSelfWeight;
+            Near(w * 144 / 8 * 12000 / 167.1 / (1350 * Math.Pow(12.0 / 14.0, 1.0 / 9.0)), timber.WoodDesignOutputs.maxStress.dcr_ForMaxPosBending);
         }
 
-        [Fact]
-        public void TimberSizeFactorIsTwelveOverDepthToTheNinth()
+        // A Douglas Fir-Larch No. 1 6x14 (Table 4D).
+        static BeamModel Timber6x14(BeamModel model)
         {
-            // A Douglas Fir-Larch No. 1 6x14 beam (Table 4D) over 12 ft.
-            var model = SimpleSpan(12, 100, 200);
             model.Geometry.BeamType = "Sawn";
             model.Geometry.SpeciesRegion = "Douglas Fir-Larch";
             model.Geometry.NominalSize = "6x14";
@@ -168,7 +174,14 @@ namespace Wood.Tests
             model.Materials.Fb = 1350; model.Materials.Ft = 675; model.Materials.Fv = 170;
             model.Materials.FcPerpen = 625; model.Materials.FcParallel = 925;
             model.Materials.E = 1600; model.Materials.Emin = 580; model.Materials.SpGravity = 0.5;
-            Calculate(model);
+            return model;
+        }
+
+        [Fact]
+        public void TimberSizeFactorIsTwelveOverDepthToTheNinth()
+        {
+            // The 6x14 beam over 12 ft.
+            var model = Calculate(Timber6x14(SimpleSpan(12, 100, 200)));
             double w = 0.300 + PlaceholderSelfWeight, L = 12;
 
             // CF = (12/d)^(1/9) (NDS Eq. 4.3-1) with the nominal 14 in depth.
@@ -280,6 +293,49 @@ namespace Wood.Tests
                 Assert.Equal(cant, output.K_maxDeflectionLT);
                 Assert.Equal(output.Deflection[8, cant], output.MaxDeflectionLT);
             }
+        }
+
+        // The 2x8 continuous over two 10 ft spans, the same dead and live load on both.
+        static BeamModel TwoSpans(double deadPsf, double livePsf)
+        {
+            var model = Sawn2x8(SimpleSpan(10, deadPsf, livePsf));
+            model.Geometry.NumberOfSupports = 3;
+            model.Geometry.SpanLength[2] = 10;
+            model.Loads.Uniform[1, 1, 2] = deadPsf; model.Loads.Uniform[1, 2, 2] = livePsf;
+            model.Loads.TribWidth[1, 2] = 1; model.Loads.StartEnd[1, 2, 2] = 10;
+            return model;
+        }
+
+        [Fact]
+        public void TwoSpanShearMaximaKeepTheirSide()
+        {
+            // Shear rises to +5wL/8 at the left end of span 2 and falls to -5wL/8 at the right
+            // end of span 1: the maximum positive shear is span 2's, the negative span 1's.
+            var stress = Calculate(TwoSpans(20, 40)).WoodDesignOutputs.maxStress;
+            Assert.Equal(2, stress.spanNumForMaxPosShear);
+            Assert.Equal(1, stress.spanNumForMaxNegShear);
+        }
+
+        [Fact]
+        public void DetailedBearingCheckIsTheMaximumReactionsOwn()
+        {
+            // The interior reaction 5wL/4 = 11.25 kips exceeds F'c⊥ b lb = 565 * 1.5 * 12 lb; the
+            // end reaction 3wL/8 does not. The bearing rows of the detailed design-check page
+            // (y 590 on) are those of support 2, whichever span the negative shear took.
+            var model = Calculate(TwoSpans(300, 600));
+            var stress = model.WoodDesignOutputs.maxStress;
+            Assert.Equal(2, stress.spanNumForMaxBearing);
+            Bitmap DesignChecks(int negativeShearSpan)
+            {
+                stress.spanNumForMaxNegShear = negativeShearSpan;
+                int page = 4, endCoord = 540;
+                var report = new DetailedReportService();
+                return Pages((s, e) => report.Page40(e, model, ref endCoord, ref page, new StringFormat(), Segment))[0];
+            }
+            Bitmap first = DesignChecks(1), second = DesignChecks(2);
+            for (int y = 590; y < 800; y++)
+                for (int x = 0; x < first.Width; x++)
+                    Assert.Equal(second.GetPixel(x, y), first.GetPixel(x, y));
         }
 
         // The Beam form's UpdateOutput and Render build these images before they are drawn.
@@ -409,6 +465,21 @@ namespace Wood.Tests
             mixed.Loads.Concentrated[1, 2, 1] = P;
             mixed.Loads.Dist[1, 1] = 5;
             Near((P * 10 / 4 + (w + 0.020) * 100 / 8) * 12000 / 13.14 / (925 * BeamStabilityFactor(1.84 * lu, d, 1.5, 510000, 925)), Ratio(mixed));
+        }
+
+        [Fact]
+        public void FlatUseTimberTakesItsTable4DFactors()
+        {
+            // Table 4D's flat use factors are 1 for any grade and value but Select Structural
+            // and No. 1 bending and stiffness.
+            Near(1, new SawnLumberTable4D().GetCfu(CfuConditions4D.Others, CfuItems4D.Others, true).unitVal.val);
+            // The 6x14 No. 1 used flat: Cfu 0.74 for Fb and 0.90 for E and Emin.
+            var model = Timber6x14(SimpleSpan(12, 100, 200));
+            model.Materials.Flat = true;
+            Calculate(model);
+            var ch4 = model.WoodDesignOutputs.returnCh4(model.WoodDesignOutputs.Ch4, 1, "D+L");
+            Near(0.74, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuFb].unitVal.val);
+            Near(0.9, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuE4D].unitVal.val);
         }
 
         [Fact]

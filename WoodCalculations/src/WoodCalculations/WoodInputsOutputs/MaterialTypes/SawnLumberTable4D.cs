@@ -24,7 +24,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         public SawnLumberTable4D(BeamModel _beamModel)
         {
             species = _beamModel.Materials.Species;
-            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+            sawnLumberType = SawnLumberType.SawnLumberTable4D;
             CommercialGrade = _beamModel.Materials.Grade;
 
             var mat = _beamModel.Materials;
@@ -83,9 +83,9 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
             SpGravity = new UnitLess(mat.SpGravity);
 
-            // The type is set to SawnLumberTable4B a second time after the property setup, so it
+            // The type is set to SawnLumberTable4D a second time after the property setup, so it
             // keeps that value on exit.
-            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+            sawnLumberType = SawnLumberType.SawnLumberTable4D;
         }
 
         /// <summary>
@@ -222,8 +222,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
             if (flatUse) 
             {
-                // Returns null when no row matches the condition and item pair, so callers must
-                // handle a null result; only the first match is used.
+                // Every condition and item pair has a row; only the first match is used.
                 return cfuTable
                     .Where(x => x.Item2 == cfuItems4D  && x.Item1 == cfuConditions4D)
                     .Select(x => x.Item3)
@@ -242,7 +241,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
                 switch (cmItems)
                 {
                     case CmItems.Fb:
-                        return new WoodCodeReturn("4.3.3", new UnitLess(.85), "Moisture content > 19%.");
+                        return new WoodCodeReturn("4.3.3", new UnitLess(1), "Moisture content > 19%.");
                     case CmItems.Ft:
                         return new WoodCodeReturn("4.3.3", new UnitLess(1), "Moisture content > 19%.");
                     case CmItems.Fv:
@@ -302,6 +301,8 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             cfuTable.Add((CfuConditions4D.Others, CfuItems4D.E_Emin, 
                 new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")));
             cfuTable.Add((CfuConditions4D.Others, CfuItems4D.E_Emin, 
+                new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")));
+            cfuTable.Add((CfuConditions4D.Others, CfuItems4D.Others,
                 new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")));
 
             return cfuTable;
