@@ -221,6 +221,25 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void DetailedReportPrintsTheGlulamFcPerpYInItsOwnRow()
+        {
+            // The input page's Fc⊥y row reads Fc⊥y: another value than 560 psi shows on the page.
+            var model = Calculate(Glulam24FV4(SimpleSpan(12, 100, 200)));
+            BuildGraphImages(model);
+            byte[] InputPage(double fcyPerpen)
+            {
+                model.Materials.FcyPerpen = fcyPerpen;
+                int page = 1, endCoord = 540;
+                using (var png = new MemoryStream())
+                {
+                    Pages((s, e) => new DetailedReportService().Page10(e, model, ref endCoord, ref page, new StringFormat()))[0].Save(png, ImageFormat.Png);
+                    return png.ToArray();
+                }
+            }
+            Assert.NotEqual(InputPage(560), InputPage(375));
+        }
+
+        [Fact]
         public void GlulamAtSixteenPercentMoistureIsInWetService()
         {
             // NDS 5.1.4: glulam is wet at 16 % moisture or more. Table 5A's CM is 0.8 for Fb and

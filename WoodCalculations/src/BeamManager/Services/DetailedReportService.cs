@@ -498,8 +498,7 @@ namespace BeamManager.Services
                     beamModel.UnitsVariables.Units.Equals("us") ? beamModel.UnitsVariables.Psi : beamModel.UnitsVariables.Psi, 
                     font, transformBrush, 230, 220);
                 e.Graphics.DrawString("Compression  Fc⊥y  ...........", font, Brushes.Black, 20, 240);
-                // This row reuses FcxPerpenCompression, which is also printed under Fc⊥xC.
-                e.Graphics.DrawString(beamModel.Materials.FcxPerpenCompression.ToString("F0"), font, transformBrush, 220, 240, sf);
+                e.Graphics.DrawString(beamModel.Materials.FcyPerpen.ToString("F0"), font, transformBrush, 220, 240, sf);
                 e.Graphics.DrawString(
                     beamModel.UnitsVariables.Units.Equals("us") ? beamModel.UnitsVariables.Psi : beamModel.UnitsVariables.Psi, 
                     font, transformBrush, 230, 240);
