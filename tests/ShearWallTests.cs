@@ -93,6 +93,20 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void GlulamStudVolumeFactorTakesTheStudDepth()
+        {
+            // A 6.75 x 24 in Southern Pine glulam stud 9 ft long: Cv = [(21/L)(12/d)(5.125/b)]^(1/20)
+            // with d the depth, 24 in, not the width.
+            var model = Wall();
+            var g = model.Geometry;
+            g.StudType = "Glulam"; g.StudWidth = 6.75; g.StudHeight = 24;
+            g.Area = 162; g.Sx = 648; g.Ix = 7776; g.Sy = 182.3; g.Iy = 615.1;
+            Calculate(model);
+            model.GlulamASDfactors.Combo = "D+L";
+            Near(Math.Pow(21 / 9.0 * 12 / 24 * 5.125 / 6.75, 1.0 / 20), model.GlulamASDfactors.GetCv());
+        }
+
+        [Fact]
         public void SiWallSelfWeightAdds143Point7Pa()
         {
             // The wall in SI: 2.4 m high, 3.8 x 18.4 cm studs at 40.6 cm, 9810 G N/m³; the fixed

@@ -17,8 +17,7 @@ namespace WoodCalculations.WoodInputsOutputs.SectionTypes
             ColumnWidth = new Length(_shearWallModel.Geometry.StudWidth, unitVariables.lengthUnit);
             ColumnWidth.lengthUnitString = unitVariables.lengthUnitString;
 
-            // Height is taken from StudWidth too, so both dimensions come out equal.
-            ColumnHeight = new Length(_shearWallModel.Geometry.StudWidth, unitVariables.lengthUnit);
+            ColumnHeight = new Length(_shearWallModel.Geometry.StudHeight, unitVariables.lengthUnit);
             ColumnHeight.lengthUnitString = unitVariables.lengthUnitString;
 
             // NominalSize must be "AxB" with numbers, or Convert throws; "2x6" gives 2 in and 6
