@@ -1654,9 +1654,10 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
                     Phrase1.Append(Rm.inch.ToString("F2"));
                     Phrase1.Append(" ) + 1 = ");
                     Phrase1.Append(temp1.ToString("F2"));
-                    // The computed Crs is used only when it is at most 1 and dc / Rm is at most
-                    // 0.3. Otherwise Crs is 1.
-                    if ((temp1 <= 1) && (dc.inch / Rm.inch <= 0.3))
+                    // The computed Crs is used only when the roof slope's tangent is above 0 (its
+                    // log has a value), Crs is at most 1 and dc / Rm is at most 0.3. Otherwise Crs
+                    // is 1.
+                    if ((temp > 0) && (temp1 <= 1) && (dc.inch / Rm.inch <= 0.3))
                         Crs = new UnitLess(temp1);
                     else
                         Crs = new UnitLess(1);
