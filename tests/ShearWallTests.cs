@@ -120,6 +120,15 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void LrfdSawnCompressionTakesTheSizeFactor()
+        {
+            // NDS Table 4.3.1: F'c = Fc CM Ct CF Ci CP KF φ λ, KF 2.4 and φ 0.9 for compression.
+            var fc = new Ch4SawnLumber(null).GetLRFDfPrimeCTable4_3_1(new Stress(1350, StressUnit.psi),
+                new UnitLess(1), new UnitLess(1), new UnitLess(1.1), new UnitLess(0.5), new UnitLess(1), new UnitLess(0.8));
+            Near(1350 * 1.1 * 0.5 * 2.4 * 0.9 * 0.8, ((Stress)fc.unitVal).psi);
+        }
+
+        [Fact]
         public void SiWallSelfWeightAdds143Point7Pa()
         {
             // The wall in SI: 2.4 m high, 3.8 x 18.4 cm studs at 40.6 cm, 9810 G N/m³; the fixed

@@ -531,7 +531,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             return GetASDfPrimeCTable4_3_1(fc,cd,cm,ct,cp,cf,ci);
         }
 
-        public WoodCodeReturn GetLRFDfPrimeCTable4_3_1(Stress fc, UnitLess cm, UnitLess ct, UnitLess cp, UnitLess ci, UnitLess lambda)
+        public WoodCodeReturn GetLRFDfPrimeCTable4_3_1(Stress fc, UnitLess cm, UnitLess ct, UnitLess cf, UnitLess cp, UnitLess ci, UnitLess lambda)
         {
 
             // 2.4 and 0.9 must stay equal to the FPrimeC LRFD row in GetTable_4_3_1.
@@ -540,8 +540,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             //EQ: 8.3-18
             string eq = "F'c = Fc * Cm * Ct * Cf * Ci * Cp * Kf * φ * λ ";
 
-            // The product has no Cf, even though the eq string lists it.
-            Stress ans = new Stress(fc.psi * cm.val * ct.val * ci.val *cp.val * kF * phi * lambda.val, StressUnit.psi);
+            Stress ans = new Stress(fc.psi * cm.val * ct.val * cf.val * ci.val *cp.val * kF * phi * lambda.val, StressUnit.psi);
             ans.stressUnitString = fc.stressUnitString;
             ans.stressUnit = fc.stressUnit;
 
@@ -558,7 +557,7 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             sbResult.Append(" * ");
             sbResult.Append(ct.val.ToString("F2"));
             sbResult.Append(" * ");
-            sbResult.Append(ct.val.ToString("F2"));
+            sbResult.Append(cf.val.ToString("F2"));
             sbResult.Append(" * ");
             sbResult.Append(ci.val.ToString("F2"));
             sbResult.Append(" * ");
@@ -582,13 +581,14 @@ namespace WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS
             Stress fc = new Stress(0, StressUnit.psi);
             UnitLess cm = new UnitLess(0);
             UnitLess ct = new UnitLess(0);
+            UnitLess cf = new UnitLess(0);
             UnitLess cp = new UnitLess(0);
             UnitLess ci = new UnitLess(0);
             UnitLess lambda = new UnitLess(0);
 
             // ci and cp are passed by position into the parameters cp and ci. They are all zero
             // here.
-            return GetLRFDfPrimeCTable4_3_1(fc, cm, ct,ci, cp ,lambda);
+            return GetLRFDfPrimeCTable4_3_1(fc, cm, ct, cf, ci, cp ,lambda);
         }
 
         public WoodCodeReturn GetASDfPrimeCperpendicularTable4_3_1(Stress fcper, UnitLess cm, UnitLess ct, UnitLess ci, UnitLess cb)
