@@ -76,12 +76,12 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
 
         /// <summary>
         /// Returns the wet-service factor for one design-value kind. Only the
-        /// TempMoistLessThan16Percent condition goes to the Table 5B list. Any other condition
+        /// MoreThan19pMoistureContent condition goes to the Table 5B list. Any other condition
         /// returns 1.0, cited to Table 4A.
         /// </summary>
         public override WoodCodeReturn GetCm(CmConditions cmConditions, CmItems cmItems)
         {
-            if (cmConditions == CmConditions.TempMoistLessThan16Percent)
+            if (cmConditions == CmConditions.MoreThan19pMoistureContent)
             {
                 var cmTable5B = GetCmTable5B();
                 // If cmItems has no entry in the list, FirstOrDefault returns null. Callers must
