@@ -107,7 +107,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             List<(CfuConditions4D precond, CfuItems4D toapply, WoodCodeReturn returnCode)> cfuTable = GetCfuTable();
 
             // The lookup is by grade condition and value type. FirstOrDefault returns the first
-            // matching row, or null when no row matches, so a flat-use caller can receive null.
+            // matching row; every grade condition and value type pair has one.
             WoodCodeReturn dau = cfuTable.Where(x => x.toapply == cfuItems4D && x.precond == cfuConditions4D).Select(x => x.returnCode).FirstOrDefault();
 
 
@@ -145,6 +145,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             (CfuConditions4D.Others, CfuItems4D.E_Emin, new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")),
             (CfuConditions4D.Others, CfuItems4D.E_Emin, new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")),
 
+            (CfuConditions4D.Others, CfuItems4D.Others, new WoodCodeReturn("4.3.7", new UnitLess(1), "Flat use")),
             };
         }
 
