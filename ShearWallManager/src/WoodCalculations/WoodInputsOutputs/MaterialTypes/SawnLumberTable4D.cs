@@ -161,10 +161,10 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             {
                 switch (cmItems)
                 {
-                    // Wet service reduces Fb to 0.85, Fc⊥ to 0.67 and Fc to 0.91. Ft, Fv and
-                    // E/Emin keep 1.
+                    // Wet service reduces Fc⊥ to 0.67 and Fc to 0.91. Fb, Ft, Fv and E/Emin
+                    // keep 1.
                     case CmItems.Fb:
-                        return new WoodCodeReturn("4.3.3", new UnitLess(0.85), "Moisture content > 19%.");
+                        return new WoodCodeReturn("4.3.3", new UnitLess(1), "Moisture content > 19%.");
                     case CmItems.Ft:
                         return new WoodCodeReturn("4.3.3", new UnitLess(1), "Moisture content > 19%.");
                     case CmItems.Fv:
