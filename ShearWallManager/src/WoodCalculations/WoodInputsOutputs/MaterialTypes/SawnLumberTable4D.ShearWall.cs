@@ -15,7 +15,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
         {
             //SAWNLUMBER
             species = _shearWallModel.Materials.Species;
-            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+            sawnLumberType = SawnLumberType.SawnLumberTable4D;
             CommercialGrade = _shearWallModel.Materials.Grade;
             ValuesUserDefined = _shearWallModel.Materials.ValuesUserDefined;
             PressureTreated = _shearWallModel.Materials.PressureTreated;
@@ -59,7 +59,7 @@ namespace WoodCalculations.WoodInputsOutputs.MaterialTypes
             Emin.stressUnitString = getUnits.stressUnitString;
             SpGravity = new UnitLess(_shearWallModel.Materials.SpGravity);
 
-            sawnLumberType = SawnLumberType.SawnLumberTable4B;
+            sawnLumberType = SawnLumberType.SawnLumberTable4D;
         }
     }
 }
