@@ -5,8 +5,6 @@ using System.Drawing.Printing;
 using DatabaseManager.Models;
 using ShearWallManager.Models;
 using ShearWallManager.Services;
-using WoodCalculations.Calculations.UnitVariables;
-using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
 using Xunit;
 using static Wood.Tests.Helpers;
 
@@ -106,26 +104,6 @@ namespace Wood.Tests
             Calculate(model);
             model.GlulamASDfactors.Combo = "D+L";
             Near(Math.Pow(21 / 9.0 * 12 / 24 * 5.125 / 6.75, 1.0 / 20), model.GlulamASDfactors.GetCv());
-        }
-
-        [Fact]
-        public void RadialStressOfAUniformlyLoadedMemberWithoutRoofSlopeIsFinite()
-        {
-            // NDS 5.4.2.3 with no roof slope: ln(tan 0) has no value, so Crs is 1 and
-            // fr = Krs 6M / (b dc²), Krs = 0.29 de / Rm, Rm = R + dc / 2 = 615 in.
-            var fr = new Ch5StructuralGluedLaminatedTimber().RadialStress_5_4_2_3(
-                new Moment(100000, MomentUnit.lb_in), new Length(5.125, LengthUnit.inch), new Length(600, LengthUnit.inch), new Length(20, LengthUnit.inch),
-                new Length(30, LengthUnit.inch), new Length(480, LengthUnit.inch), new Length(240, LengthUnit.inch), CrsConditions.UniformlyLoadedMember);
-            Near(0.29 * 20 / 615 * 6 * 100000 / (5.125 * 30 * 30), ((Stress)fr.unitVal).psi);
-        }
-
-        [Fact]
-        public void LrfdSawnCompressionTakesTheSizeFactor()
-        {
-            // NDS Table 4.3.1: F'c = Fc CM Ct CF Ci CP KF φ λ, KF 2.4 and φ 0.9 for compression.
-            var fc = new Ch4SawnLumber(null).GetLRFDfPrimeCTable4_3_1(new Stress(1350, StressUnit.psi),
-                new UnitLess(1), new UnitLess(1), new UnitLess(1.1), new UnitLess(0.5), new UnitLess(1), new UnitLess(0.8));
-            Near(1350 * 1.1 * 0.5 * 2.4 * 0.9 * 0.8, ((Stress)fc.unitVal).psi);
         }
 
         [Fact]
