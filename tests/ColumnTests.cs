@@ -160,6 +160,20 @@ namespace Wood.Tests
         }
 
         [Fact]
+        public void FlatNo1TimberColumnTakesItsTable4DFlatUseFactors()
+        {
+            // A 6x6 Douglas Fir-Larch No. 1 (Table 4D) used flat: Cfu 0.74 for Fb, 0.90 for E.
+            var model = Sawn4x4();
+            model.Geometry.NominalSize = "6x6";
+            model.Geometry.ColumnWidth = model.Geometry.ColumnHeight = 5.5; model.Geometry.Area = 30.25;
+            model.Materials.Flat = true;
+            Calculate(model);
+            model.SawnASDfactors.Combo = "D+L";
+            Near(0.74, model.SawnASDfactors.GetCfu());
+            Near(0.9, model.SawnASDfactors.GetCfuForTable4D());
+        }
+
+        [Fact]
         public void Table4ASizeFactorForFcTakesTheStudRowAndTheRowOfADressedWidth()
         {
             // 9 ft, pinned: le/d = 108 / 3.5 about the 3.5 in face. A Stud 4x4 takes CF 1.05; a

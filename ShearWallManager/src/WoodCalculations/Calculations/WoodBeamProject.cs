@@ -1033,18 +1033,18 @@ namespace ShearWallManager.WoodCalculations.Calculations
             return Ch3cLConditions3332.OtherConditions;
         }
         /// <summary>
-        /// Grade text is matched by substring in this order, so "No.1" wins over "No.2" when a
+        /// Grade text is matched by substring in this order, so "No. 1" wins over "No. 2" when a
         /// grade contains both, and anything unmatched maps to Others.
         /// </summary>
         private CfuConditions4D setCfuConditions4D(WoodIOManager woodIOManager)
         {
             // Casts without checking, so this may be called only when the material is Table 4D.
             string comm = ((SawnLumberTable4D)woodIOManager.material).CommercialGrade;
-            if (comm.Contains("No.1"))
+            if (comm.Contains("No. 1"))
             {
                 return CfuConditions4D.No1;
             }
-            else if (comm.Contains("No.2"))
+            else if (comm.Contains("No. 2"))
             {
                 return CfuConditions4D.No2;
             }
