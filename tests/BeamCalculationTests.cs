@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using System.IO;
 using BeamManager.Models;
 using BeamManager.Services;
+using WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS;
 using WoodCalculations.WoodInputsOutputs.MaterialTypes;
 using Xunit;
 using static Wood.Tests.Helpers;
@@ -497,8 +498,8 @@ namespace Wood.Tests
             model.Materials.Flat = true;
             Calculate(model);
             var ch4 = model.WoodDesignOutputs.returnCh4(model.WoodDesignOutputs.Ch4, 1, "D+L");
-            Near(0.74, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuFb].unitVal.val);
-            Near(0.9, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuE4D].unitVal.val);
+            Near(0.74, ch4[Ch4DesignItems.cfuFb].unitVal.val);
+            Near(0.9, ch4[Ch4DesignItems.cfuE4D].unitVal.val);
         }
 
         [Fact]
@@ -509,7 +510,7 @@ namespace Wood.Tests
             model.Materials.Flat = true;
             Calculate(model);
             var ch4 = model.WoodDesignOutputs.returnCh4(model.WoodDesignOutputs.Ch4, 1, "D+L");
-            Near(1.15, ch4[WoodCalculations.WoodBeamDesign.WoodBuildingCodes.NDS.Ch4DesignItems.cfuFb].unitVal.val);
+            Near(1.15, ch4[Ch4DesignItems.cfuFb].unitVal.val);
         }
     }
 }

@@ -298,15 +298,13 @@ namespace Wood.Tests
                 model.Materials.ValuesUserDefined = "y";
                 model.Materials.FcyPerpen = fcyPerpen;
                 int page = 1, endCoord = 540, step = 0;
-                var detailed = new PrintDocument();
-                detailed.PrintPage += (s, e) =>
-                {
-                    new DetailedReportService().Page10(e, model, ref endCoord, ref page, new StringFormat { Alignment = StringAlignment.Far }, ref step);
-                    e.HasMorePages = false;
-                };
                 using (var png = new System.IO.MemoryStream())
                 {
-                    Pages(detailed)[0].Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                    Pages((s, e) =>
+                    {
+                        new DetailedReportService().Page10(e, model, ref endCoord, ref page, new StringFormat { Alignment = StringAlignment.Far }, ref step);
+                        e.HasMorePages = false;
+                    })[0].Save(png, System.Drawing.Imaging.ImageFormat.Png);
                     return png.ToArray();
                 }
             }
